@@ -1,0 +1,21 @@
+namespace ParkSystem
+{
+    partial class Park
+    {
+        private System.ComponentModel.IContainer components;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.ServiceName = "ParkService";
+        }
+    }
+}

@@ -1,0 +1,27 @@
+/*
+ * Defines OffLineThreadF, whose only member is an empty parameterless constructor, so creating one
+ * does nothing and holds no state.
+ */
+using System.Net.NetworkInformation;
+using System.Windows.Forms;
+using Db_Services;
+using ElneRix;
+using DateProcessing;
+using BuildQrCode;
+using System.Drawing.Imaging;
+using Lantalia_UserLibriary;
+using EncodedQrCode;
+
+namespace DallaVia.Sdk_F
+{
+    public class OffLineThreadF
+    {
+
+        public OffLineThreadF()
+        {
+
+        }
+    }
+
+
+}
