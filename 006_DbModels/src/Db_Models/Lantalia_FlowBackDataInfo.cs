@@ -6,20 +6,20 @@ namespace Db_Models
     /// <summary>
     /// 回流数据表
     /// </summary>
-    [Table (Name="Lantalia_FlowBackDataInfo")]
-    public class Lantalia_FlowBackDataInfo
+    [Table (Name="Tcc_FlowBackDataInfo")]
+    public class Tcc_FlowBackDataInfo
     {
         /// <summary>
         /// 无参数化构造函数
         /// </summary>
-        public Lantalia_FlowBackDataInfo()
+        public Tcc_FlowBackDataInfo()
         {
             this.recordID = Guid.NewGuid();
         }
         /// <summary>
         /// 传入Tcc_PlateResult参数化构造结构体
         /// </summary>
-        public Lantalia_FlowBackDataInfo(Lantalia_PlateResult plateResult)
+        public Tcc_FlowBackDataInfo(Tcc_PlateResult plateResult)
         {
             // An empty or null plate returns at once, leaving RecordID as Guid.Empty and every
             // other field at its default. Callers must check for this before inserting, because

@@ -6,13 +6,13 @@ namespace Db_Models
     /// <summary>
     /// 0-1点所属车辆
     /// </summary>
-    [Table (Name="Lantalia_OnePMVehicleInfo")]
-    public class Lantalia_OnePMVehicleInfo
+    [Table (Name="Tcc_OnePMVehicleInfo")]
+    public class Tcc_OnePMVehicleInfo
     {
         /// <summary>
         /// 无参构造函数
         /// </summary>
-        public Lantalia_OnePMVehicleInfo()
+        public Tcc_OnePMVehicleInfo()
         {
             
         }
@@ -23,7 +23,7 @@ namespace Db_Models
         /// <param name="vehicleNo" vehicleType="string">车牌号</param>
         /// <param name="cardTypeCode" vehicleType="string">卡类型编码</param>
         /// <param name="payEndTime" vehicleType="string">付款截止时间</param>
-        public Lantalia_OnePMVehicleInfo(string vehicleNo, string cardTypeCode, DateTime payEndTime)
+        public Tcc_OnePMVehicleInfo(string vehicleNo, string cardTypeCode, DateTime payEndTime)
         {
             this.vehicleNo = vehicleNo;
             this.cardTypeCode = cardTypeCode;

@@ -88,6 +88,7 @@ namespace Db_Models
    }
 
    #region 警告灯显示内容类型常量
+#if DUPLICATE_COPY // OtherLedSoundType: the fuller copy (4 sounds) is built from SpareModel.cs
    /// <summary>
    /// 警告灯显示的内容类型常量类
    /// </summary>
@@ -102,6 +103,7 @@ namespace Db_Models
        /// </summary>
        public const string OutOwe = "02";
    }
+#endif
    #endregion
 
 
@@ -125,7 +127,7 @@ namespace Db_Models
     public struct InOutSign
     {
         /// <summary>
-        /// These values are matched in the Lantalia_TransitShowInfo constructor: In and Transit are
+        /// These values are matched in the Tcc_TransitShowInfo constructor: In and Transit are
         /// treated as entry-side, and Out and OutCenter as exit-side.
         /// </summary>
         public const string In = "01";
@@ -212,6 +214,7 @@ namespace Db_Models
         
     }
 
+#if DUPLICATE_COPY // MoneyChargeKind: the fuller copy (11 payment kinds) is built from MoneyChargeKind.cs
     /// <summary>
     /// 补办账户时的类型
     /// </summary>
@@ -243,6 +246,7 @@ namespace Db_Models
         /// </summary>
         public const string Charge_AddMoney = "08";
     }
+#endif
 
     /// <summary>
     /// 开关项类型

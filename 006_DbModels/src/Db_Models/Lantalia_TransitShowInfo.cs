@@ -7,14 +7,14 @@ namespace Db_Models
 /// <summary>
 /// 显示使用
 /// </summary>
-    [Table(Name="Lantalia_TransitShowInfo")]
-    public class Lantalia_TransitShowInfo
+    [Table(Name="Tcc_TransitShowInfo")]
+    public class Tcc_TransitShowInfo
     {
         /// <summary>
         /// Every field gets a non-null default here so the row can be displayed or saved even when
         /// no transit data is supplied; the defaults match those in the other constructor.
         /// </summary>
-        public Lantalia_TransitShowInfo()
+        public Tcc_TransitShowInfo()
         {
             this.userID=Guid.Empty;
             this.userNo=String.Empty;
@@ -51,7 +51,7 @@ namespace Db_Models
         /// <summary>
         /// 初始化一个Tcc_TransitShowInfo结构体
         /// </summary>
-        public Lantalia_TransitShowInfo(Lantalia_TransitInfo transitInfo)
+        public Tcc_TransitShowInfo(Tcc_TransitInfo transitInfo)
         {
             // These defaults stay in place when transitInfo is null or when any of its optional
             // parts are null.

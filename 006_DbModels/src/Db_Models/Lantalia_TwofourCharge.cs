@@ -7,13 +7,13 @@ namespace Db_Models
     /// One charge row per plate, since VehicleNo is the primary key; a second row for the same
     /// plate conflicts with the first.
     /// </summary>
-    [Table (Name="Lantalia_TwofourCharge")]
-    public class Lantalia_TwofourCharge
+    [Table (Name="Tcc_TwofourCharge")]
+    public class Tcc_TwofourCharge
     {
         /// <summary>
         /// 无参数构造函数
         /// </summary>
-        public Lantalia_TwofourCharge() { }
+        public Tcc_TwofourCharge() { }
 
         /// <summary>
         /// 初始化结构体
@@ -21,7 +21,7 @@ namespace Db_Models
         /// <param name="vehicleNo" vehicleType="String">车牌号</param>
         /// <param name="chargeTime" vehicleType="DateTime">结算时间</param>
         /// <param name="money" vehicleType="int">结算金额</param>
-        public Lantalia_TwofourCharge(string vehicleNo, DateTime chargeTime, int money)
+        public Tcc_TwofourCharge(string vehicleNo, DateTime chargeTime, int money)
         {
             this.vehicleNo = vehicleNo;
             this.chargeTime = chargeTime;

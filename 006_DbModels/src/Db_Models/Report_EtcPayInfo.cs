@@ -47,7 +47,7 @@ namespace Db_Models
         /// ID is filled by the database on insert and read back into the object, so a value set
         /// before insert is not what gets stored.
         /// </summary>
-        [Column(IsPrimaryKey = true, IsDbGenerated = true, AutoSync = AutoSync.OnInsert, Storage = "id", DbType = "int")]
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, AutoSync = AutoSync.OnInsert, Storage = "id", DbType = "Int NOT NULL IDENTITY")]
         public int ID
         {
             get { return this.id; }

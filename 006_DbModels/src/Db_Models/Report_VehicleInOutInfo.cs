@@ -323,7 +323,7 @@ namespace Db_Models
         /// Excluded from inserts and written back from the database after insert, because of
         /// AutoSync.OnInsert.
         /// </summary>
-        [Column(IsPrimaryKey = true, IsDbGenerated = true, AutoSync = AutoSync.OnInsert, Storage = "id", DbType = "int")]
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, AutoSync = AutoSync.OnInsert, Storage = "id", DbType = "Int NOT NULL IDENTITY")]
         public int ID
         {
             get { return this.id; }

@@ -128,7 +128,7 @@ namespace Db_Models
         /// The database assigns ID on insert and LINQ to SQL writes it back to the object, so any
         /// value set before insert is ignored.
         /// </summary>
-        [Column(Storage = "id", IsPrimaryKey = true, IsDbGenerated = true, AutoSync = AutoSync.OnInsert, DbType = "int")]
+        [Column(Storage = "id", IsPrimaryKey = true, IsDbGenerated = true, AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY")]
         public int ID
         {
             get { return id; }

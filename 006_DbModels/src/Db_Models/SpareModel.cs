@@ -134,6 +134,7 @@ namespace Db_Models
         public const string SoundType_Four = "3";
     }
 
+#if DUPLICATE_COPY // MoneyDialogType: the fuller copy (14 dialog types) is built from Lantalia_ParkingConst.cs
     /// <summary>
     /// 收费弹出框类型
     /// </summary>
@@ -156,4 +157,5 @@ namespace Db_Models
         /// </summary>
         public const string OvertimeClose = "3";
     }
+#endif
 }

@@ -462,10 +462,20 @@ namespace Db_Models
         }
 
         /// <summary>
+        /// 道闸输出：the value the lane's camera output is driven with (1 opens the barrier, as
+        /// DallaViaervices.OpenCloseChannel sends it; 0 closes it).
+        /// </summary>
+        public enum DoorSign
+        {
+            Close = 0,
+            Open = 1
+        }
+
+        /// <summary>
         /// IsDbGenerated with AutoSync.OnInsert makes SubmitChanges copy the identity value back
         /// into Id after insert. Any Id set in code before insert is not sent.
         /// </summary>
-        [Column(DbType="int", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.OnInsert, Storage="id")]
+        [Column(DbType = "Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, AutoSync=AutoSync.OnInsert, Storage="id")]
         public int Id
         {
             get

@@ -6,14 +6,14 @@ namespace Db_Modelso.Lantalia
     /// <summary>
     /// This is a flat, all-string view of a vehicle for list display. It is not mapped to a table.
     /// </summary>
-    public class Lantalia_TransitVehicleInfo
+    public class Tcc_TransitVehicleInfo
     {
-        public Lantalia_TransitVehicleInfo() { }
+        public Tcc_TransitVehicleInfo() { }
         /// <summary>
         /// This constructor is for a registered vehicle that is not currently in the lot, so the
         /// in-time, channel and image fields are blank and the state reads No_In.
         /// </summary>
-        public Lantalia_TransitVehicleInfo(Lantalia_VehicleInfo vehicleInfo)
+        public Tcc_TransitVehicleInfo(Tcc_VehicleInfo vehicleInfo)
         {
             vehicleNo = vehicleInfo.VehicleNo;
             areaName = "";
@@ -23,7 +23,7 @@ namespace Db_Modelso.Lantalia
             deptName = vehicleInfo.DeptCode == null ? "" : vehicleInfo.DeptCode;
             inChannelName = "";
             inTime = "";
-            remark = Lantalia_TransitInfo.GetTransitStateName(TransitState.No_In);
+            remark = Tcc_TransitInfo.GetTransitStateName(TransitState.No_In);
             userNo = vehicleInfo.UserNo;
             userName = vehicleInfo.UserName;
             inImageFile = "";
@@ -33,7 +33,7 @@ namespace Db_Modelso.Lantalia
         /// <summary>
         /// This constructor is for a vehicle that is currently in the lot.
         /// </summary>
-        public Lantalia_TransitVehicleInfo(Report_VehicleInInfo vehicleInfo)
+        public Tcc_TransitVehicleInfo(Report_VehicleInInfo vehicleInfo)
         {
             vehicleNo = vehicleInfo.VehicleNo;
             areaName = vehicleInfo.AreaName;
@@ -44,7 +44,7 @@ namespace Db_Modelso.Lantalia
             inChannelName = vehicleInfo.InChannelName;
             // The in-time is formatted with a 24-hour clock, for example "2013-05-01 14:03:09".
             inTime = vehicleInfo.InTime.ToString("yyyy-MM-dd HH:mm:ss");
-            remark = Lantalia_TransitInfo.GetTransitStateName(TransitState.In);
+            remark = Tcc_TransitInfo.GetTransitStateName(TransitState.In);
             userNo = vehicleInfo.UserNo;
             userName = vehicleInfo.UserName;
             inOptName = vehicleInfo.InOptName;
