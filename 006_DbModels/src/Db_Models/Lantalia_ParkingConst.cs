@@ -370,7 +370,9 @@ namespace Db_Models
         In_QueueForm = 4,
         Out_QueueForm = 5,
         In_FunInActionForm = 6,
-        In_FunInAutoActionForm = 7
+        In_FunInAutoActionForm = 7,
+        // 出口放行确认窗体: the exit dialog for a state that may leave (other spellings: 006-NAMES.md)
+        OutOk = 8
     }
 
     /// <summary>

@@ -562,6 +562,156 @@ namespace Db_Models
                 case TransitState.Falsification:
                     strResult = "伪造车牌";
                     break;
+                case TransitState.AreaInNoChange:
+                    strResult = "区域入场不计车位";
+                    break;
+                case TransitState.ArmyOut:
+                    strResult = "军牌车出场";
+                    break;
+                case TransitState.BlackEmptyIn:
+                    strResult = "黑名单无牌车入场";
+                    break;
+                case TransitState.BlackIdentifyFail:
+                    strResult = "黑名单识别失败";
+                    break;
+                case TransitState.BlackLastPatClear:
+                    strResult = "黑名单车辆已清除";
+                    break;
+                case TransitState.CardWasteIn:
+                    strResult = "卡已作废";
+                    break;
+                case TransitState.ChggerToMonth:
+                    strResult = "转为月租车";
+                    break;
+                case TransitState.CzkInTimeOut:
+                    strResult = "储值车入场超时";
+                    break;
+                case TransitState.CzkNCarBusy:
+                    strResult = "储值车多车在场";
+                    break;
+                case TransitState.EmptyIn:
+                    strResult = "无牌车入场";
+                    break;
+                case TransitState.EmptyOut:
+                    strResult = "无牌车出场";
+                    break;
+                case TransitState.ExitGate:
+                    strResult = "出口放行";
+                    break;
+                case TransitState.GraceCardLost:
+                    strResult = "免费车已挂失";
+                    break;
+                case TransitState.GraceCardOut:
+                    strResult = "免费车出场";
+                    break;
+                case TransitState.InNotMatchCarList:
+                    strResult = "不在车辆名单内";
+                    break;
+                case TransitState.InNotPlatform:
+                    strResult = "平台未登记";
+                    break;
+                case TransitState.InvalidCard:
+                    strResult = "无效车辆";
+                    break;
+                case TransitState.LSKCardBusy:
+                    strResult = "临时车已在场";
+                    break;
+                case TransitState.LSKIn:
+                    strResult = "临时车超时自动入场";
+                    break;
+                case TransitState.LSKOut:
+                    strResult = "临时车超时自动出场";
+                    break;
+                case TransitState.LastEntranceGate:
+                    strResult = "上次入场未出";
+                    break;
+                case TransitState.LastIdentifyFail:
+                    strResult = "识别失败";
+                    break;
+                case TransitState.LastPatClear:
+                    strResult = "车辆已清除";
+                    break;
+                case TransitState.LocalAreaInSpecial:
+                    strResult = "特殊车牌入场待确认";
+                    break;
+                case TransitState.LocalAreaOutSpecial:
+                    strResult = "特殊车牌出场待确认";
+                    break;
+                case TransitState.MonthCardOut:
+                    strResult = "月租车出场";
+                    break;
+                case TransitState.MonthUserOut:
+                    strResult = "月租车走临时车出口";
+                    break;
+                case TransitState.NeedLeaveAutoExit:
+                    strResult = "需自动离场";
+                    break;
+                case TransitState.NoPayUserOut:
+                    strResult = "月租车报停走临时车出场";
+                    break;
+                case TransitState.NotMatchingTranType:
+                    strResult = "通行类型不符";
+                    break;
+                case TransitState.NotVehicleIn:
+                    strResult = "非法开闸入场";
+                    break;
+                case TransitState.NotVehicleOut:
+                    strResult = "非法开闸出场";
+                    break;
+                case TransitState.OpenChannel_T_0:
+                    strResult = "T+0出场";
+                    break;
+                case TransitState.OpenMoney:
+                    strResult = "入场收费";
+                    break;
+                case TransitState.OutCheckForbidden:
+                    strResult = "出场检查禁止通行";
+                    break;
+                case TransitState.OutNoIn:
+                    strResult = "无入场记录";
+                    break;
+                case TransitState.OutNoMatch:
+                    strResult = "出场匹配失败";
+                    break;
+                case TransitState.OutNotFinishHandIn:
+                    strResult = "未交费，请交费";
+                    break;
+                case TransitState.OutUserTypeError:
+                    strResult = "车类错误";
+                    break;
+                case TransitState.Overvoucher:
+                    strResult = "停车券已超额";
+                    break;
+                case TransitState.Prepaymentdisposal:
+                    strResult = "已预缴费，等待出场";
+                    break;
+                case TransitState.ShiftChangeCharge:
+                    strResult = "交班收费";
+                    break;
+                case TransitState.Temp2MonthTimeLimitResult:
+                    strResult = "月租车超时按临时车收费";
+                    break;
+                case TransitState.TempCardLost:
+                    strResult = "临时车已挂失";
+                    break;
+                case TransitState.VisitCardOut:
+                    strResult = "访客车出场";
+                    break;
+                case TransitState.VisitCardWasteIn:
+                    strResult = "访客车已作废";
+                    break;
+                case TransitState.WechatVisitCardIn:
+                    strResult = "微信访客车入场";
+                    break;
+                case TransitState.YKTTransitState:
+                    strResult = "一卡通通行";
+                    break;
+                case TransitState.专用车收费:
+                    strResult = "专用车收费";
+                    break;
+                case TransitState.管理员取消:
+                    strResult = "管理员取消";
+                    break;
             }
             return strResult;
 
