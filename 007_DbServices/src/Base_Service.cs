@@ -9,7 +9,7 @@ namespace Db_Services
     /// <summary>
     /// Base Service
     /// </summary>
-    public class Base_Service
+    public class Base_Service : IDisposable
     {
         /// <summary>
         /// Every Base_Service builds its own Db_Service in the constructor, so each service

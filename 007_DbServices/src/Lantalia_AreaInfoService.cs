@@ -8,24 +8,24 @@ using Db_Models;
 namespace Db_Services
 {
     /// <summary>
-    /// Lantalia_AreaInfo 的 摘要说明。
+    /// Tcc_AreaInfo 的 摘要说明。
     /// </summary>
-    public class Lantalia_AreaInfoService : Base_Service
+    public class Tcc_AreaInfoService : Base_Service
     {
         /// <summary>
         /// Typed handle to the area table; the constructor also assigns it to the base TableInfos
         /// so base operations and these queries work on the same table.
         /// </summary>
-        private Table<Lantalia_AreaInfo> dataTableInfos;
+        private Table<Tcc_AreaInfo> dataTableInfos;
 
         /// <summary>
         /// 返回区域信息
         /// </summary>
-        public static Lantalia_AreaInfo ReadAreaInfo(Guid areaID)
+        public static Tcc_AreaInfo ReadAreaInfo(Guid areaID)
         {
             // Each static helper builds its own service and disposes it in finally, so the service
             // is released even when the query throws.
-            Lantalia_AreaInfoService dbService = new Lantalia_AreaInfoService();
+            Tcc_AreaInfoService dbService = new Tcc_AreaInfoService();
 
             try
             {
@@ -40,9 +40,9 @@ namespace Db_Services
         /// <summary>
         /// Returns the first area flagged BigAreaL, or null when none is flagged.
         /// </summary>
-        public static Lantalia_AreaInfo ReadAreaInfo()
+        public static Tcc_AreaInfo ReadAreaInfo()
         {
-            Lantalia_AreaInfoService dbService = new Lantalia_AreaInfoService();
+            Tcc_AreaInfoService dbService = new Tcc_AreaInfoService();
 
             try
             {
@@ -57,9 +57,9 @@ namespace Db_Services
         /// <summary>
         /// 保存区域信息
         /// </summary>
-        public static void SaveAreaInfo(Lantalia_AreaInfo areaInfo)
+        public static void SaveAreaInfo(Tcc_AreaInfo areaInfo)
         {
-            Lantalia_AreaInfoService dbService = new Lantalia_AreaInfoService();
+            Tcc_AreaInfoService dbService = new Tcc_AreaInfoService();
 
             try
             {
@@ -78,7 +78,7 @@ namespace Db_Services
         /// </summary>
         public static string GetAreaName(Guid areaID)
         {
-            Lantalia_AreaInfoService dbService = new Lantalia_AreaInfoService();
+            Tcc_AreaInfoService dbService = new Tcc_AreaInfoService();
 
             try
             {
@@ -104,7 +104,7 @@ namespace Db_Services
             // The result stays empty, not null, when no area is flagged.
             List<Guid> bigAreaIDs = new List<Guid>();
 
-            Lantalia_AreaInfoService dbService = new Lantalia_AreaInfoService();
+            Tcc_AreaInfoService dbService = new Tcc_AreaInfoService();
             try
             {
                 var areaInfos = dbService.ReadAllInfoList();
@@ -123,9 +123,9 @@ namespace Db_Services
             }
         }
 
-        public static List<Lantalia_AreaInfo> ReadAllAreaInfo()
+        public static List<Tcc_AreaInfo> ReadAllAreaInfo()
         {
-            Lantalia_AreaInfoService dbService = new Lantalia_AreaInfoService();
+            Tcc_AreaInfoService dbService = new Tcc_AreaInfoService();
 
             try
             {
@@ -142,12 +142,12 @@ namespace Db_Services
         /// The base class needs all four members set (table, per-row reader delegate and table
         /// name) before any of its operations are used.
         /// </summary>
-        public Lantalia_AreaInfoService()
+        public Tcc_AreaInfoService()
         {
-            dataTableInfos = Db_Service.Lantalia_AreaInfoTable;
+            dataTableInfos = Db_Service.Tcc_AreaInfoTable;
             TableInfos = dataTableInfos;
             ReadOneInfoDel = readOneInfoDelegateProc;
-            TableName = "Lantalia_AreaInfo";
+            TableName = "Tcc_AreaInfo";
         }
 
         public void InitConst()
@@ -155,20 +155,20 @@ namespace Db_Services
         }
 
         /// <summary>
-        /// Throws NullReferenceException if the argument is not a Lantalia_AreaInfo, because the
+        /// Throws NullReferenceException if the argument is not a Tcc_AreaInfo, because the
         /// as-cast yields null.
         /// </summary>
-        Lantalia_AreaInfo readOneInfoDelegateProc(object dataInfo)
+        Tcc_AreaInfo readOneInfoDelegateProc(object dataInfo)
         {
-            return ReadOneInfo((dataInfo as Lantalia_AreaInfo).AreaID);
+            return ReadOneInfo((dataInfo as Tcc_AreaInfo).AreaID);
         }
 
         /// <summary>
         /// 根据区域ID读取区域信息
         /// </summary>
-        public Lantalia_AreaInfo ReadOneInfo(Guid areaID)
+        public Tcc_AreaInfo ReadOneInfo(Guid areaID)
         {
-            Lantalia_AreaInfo dataCurrentInfo = null;
+            Tcc_AreaInfo dataCurrentInfo = null;
 
             var dataInfos = from dataInfo in dataTableInfos
                             where dataInfo.AreaID.Equals(areaID)
@@ -184,9 +184,9 @@ namespace Db_Services
         /// <summary>
         /// 根据区域名称读取对应区域信息
         /// </summary>
-        public Lantalia_AreaInfo ReadOneInfo(string areaName)
+        public Tcc_AreaInfo ReadOneInfo(string areaName)
         {
-            Lantalia_AreaInfo dataCurrentInfo = null;
+            Tcc_AreaInfo dataCurrentInfo = null;
 
             var dataInfos = from dataInfo in dataTableInfos
                             where dataInfo.AreaName.Equals(areaName)
@@ -203,7 +203,7 @@ namespace Db_Services
         /// <summary>
         /// 读取区域列表
         /// </summary>
-        public List<Lantalia_AreaInfo> ReadAllInfoList()
+        public List<Tcc_AreaInfo> ReadAllInfoList()
         {
             return ReadAllInfoQueryable().ToList();
         }
@@ -211,7 +211,7 @@ namespace Db_Services
         /// Deferred query ordered by AreaName; nothing runs against the database until it is
         /// enumerated.
         /// </summary>
-        public IQueryable<Lantalia_AreaInfo> ReadAllInfoQueryable()
+        public IQueryable<Tcc_AreaInfo> ReadAllInfoQueryable()
         {
             var dataInfos = from dataInfo in dataTableInfos
                             orderby dataInfo.AreaName
@@ -223,7 +223,7 @@ namespace Db_Services
         /// <summary>
         /// 读取大区域
         /// </summary>
-        public Lantalia_AreaInfo ReadOneAreaInfo()
+        public Tcc_AreaInfo ReadOneAreaInfo()
         {
             // Loads every area and filters in memory, so with several flagged areas the one first
             // by AreaName wins.

@@ -8,22 +8,22 @@ using Db_Models;
 namespace Db_Services
 {
     /// <summary>
-    /// Lantalia_DeviceInfo 的 摘要说明。
+    /// Tcc_DeviceInfo 的 摘要说明。
     /// </summary>
-    public class Lantalia_DeviceInfoService : Base_Service
+    public class Tcc_DeviceInfoService : Base_Service
     {
         /// <summary>
         /// Typed handle to the device table, also exposed to the base class as TableInfos.
         /// </summary>
-        private Table<Lantalia_DeviceInfo> dataTableInfos;
+        private Table<Tcc_DeviceInfo> dataTableInfos;
 
         /// <summary>
         /// 读取检定设备
         /// </summary>
-        public static List<Lantalia_DeviceInfo> ReadAllDeviceInfo()
+        public static List<Tcc_DeviceInfo> ReadAllDeviceInfo()
         {
             // A fresh service per call, disposed in finally even if the read fails.
-            Lantalia_DeviceInfoService dbService = new Lantalia_DeviceInfoService();
+            Tcc_DeviceInfoService dbService = new Tcc_DeviceInfoService();
 
             try
             {
@@ -37,9 +37,9 @@ namespace Db_Services
         /// <summary>
         /// 读取检定设备信息
         /// </summary>
-        public static Lantalia_DeviceInfo ReadDeviceInfo(Guid deviceID)
+        public static Tcc_DeviceInfo ReadDeviceInfo(Guid deviceID)
         {
-            Lantalia_DeviceInfoService dbService = new Lantalia_DeviceInfoService();
+            Tcc_DeviceInfoService dbService = new Tcc_DeviceInfoService();
 
             try
             {
@@ -53,9 +53,9 @@ namespace Db_Services
         /// <summary>
         /// Returns null when no device has this IP.
         /// </summary>
-        public static Lantalia_DeviceInfo ReadInfoByIP(string deviceIP)
+        public static Tcc_DeviceInfo ReadInfoByIP(string deviceIP)
         {
-            Lantalia_DeviceInfoService dbService = new Lantalia_DeviceInfoService();
+            Tcc_DeviceInfoService dbService = new Tcc_DeviceInfoService();
 
             try
             {
@@ -71,9 +71,9 @@ namespace Db_Services
         /// Both the device type and the machine number must match; an empty list, never null, comes
         /// back when nothing matches.
         /// </summary>
-        public static List<Lantalia_DeviceInfo> ReadInfoByMachineNo(string deviceType, int MachineNo)
+        public static List<Tcc_DeviceInfo> ReadInfoByMachineNo(string deviceType, int MachineNo)
         {
-            Lantalia_DeviceInfoService dbService = new Lantalia_DeviceInfoService();
+            Tcc_DeviceInfoService dbService = new Tcc_DeviceInfoService();
 
             try
             {
@@ -91,7 +91,7 @@ namespace Db_Services
         /// </summary>
         public static string GetDeviceName(Guid deviceID)
         {
-            Lantalia_DeviceInfoService dbService = new Lantalia_DeviceInfoService();
+            Tcc_DeviceInfoService dbService = new Tcc_DeviceInfoService();
 
             try
             {
@@ -112,12 +112,12 @@ namespace Db_Services
         /// Sets the table, per-row reader delegate and name the base class needs before its
         /// operations can run.
         /// </summary>
-        public Lantalia_DeviceInfoService()
+        public Tcc_DeviceInfoService()
         {
-            dataTableInfos = Db_Service.Lantalia_DeviceInfoTable;
+            dataTableInfos = Db_Service.Tcc_DeviceInfoTable;
             TableInfos = dataTableInfos;
             ReadOneInfoDel = readOneInfoDelegateProc;
-            TableName = "Lantalia_DeviceInfo";
+            TableName = "Tcc_DeviceInfo";
         }
 
         public void InitConst()
@@ -127,17 +127,17 @@ namespace Db_Services
         /// <summary>
         /// The as-cast gives null for other types, which then throws on .DeviceID.
         /// </summary>
-        Lantalia_DeviceInfo readOneInfoDelegateProc(object dataInfo)
+        Tcc_DeviceInfo readOneInfoDelegateProc(object dataInfo)
         {
-            return ReadOneInfo((dataInfo as Lantalia_DeviceInfo).DeviceID);
+            return ReadOneInfo((dataInfo as Tcc_DeviceInfo).DeviceID);
         }
 
         /// <summary>
         /// 根据检定设备ID读取检定设备信息
         /// </summary>
-        public Lantalia_DeviceInfo ReadOneInfo(Guid deviceID)
+        public Tcc_DeviceInfo ReadOneInfo(Guid deviceID)
         {
-            Lantalia_DeviceInfo dataCurrentInfo = null;
+            Tcc_DeviceInfo dataCurrentInfo = null;
 
             var dataInfos = from dataInfo in dataTableInfos
                             where dataInfo.DeviceID == deviceID
@@ -153,9 +153,9 @@ namespace Db_Services
         /// <summary>
         /// 根据检定设备名称读取检定设备信息
         /// </summary>
-        public Lantalia_DeviceInfo ReadOneInfo(string deviceName)
+        public Tcc_DeviceInfo ReadOneInfo(string deviceName)
         {
-            Lantalia_DeviceInfo dataCurrentInfo = null;
+            Tcc_DeviceInfo dataCurrentInfo = null;
 
             // Device names are not forced unique here; the first matching row is returned.
             var dataInfos = from dataInfo in dataTableInfos
@@ -167,9 +167,9 @@ namespace Db_Services
             }
             return dataCurrentInfo;
         }
-        public Lantalia_DeviceInfo ReadOneInfoByIP(string deviceIP)
+        public Tcc_DeviceInfo ReadOneInfoByIP(string deviceIP)
         {
-            Lantalia_DeviceInfo dataCurrentInfo = null;
+            Tcc_DeviceInfo dataCurrentInfo = null;
 
             // Exact string comparison on DeviceIP; with duplicate IPs the first row found wins.
             var dataInfos = from dataInfo in dataTableInfos
@@ -185,7 +185,7 @@ namespace Db_Services
         /// <summary>
         /// 读取检定设备列表
         /// </summary>
-        public List<Lantalia_DeviceInfo> ReadAllInfoList()
+        public List<Tcc_DeviceInfo> ReadAllInfoList()
         {
             return ReadAllInfoQueryable().ToList();
         }
@@ -193,7 +193,7 @@ namespace Db_Services
         /// Sorted by DeviceName descending, unlike the type, model and machine filters below, which
         /// sort ascending.
         /// </summary>
-        public IQueryable<Lantalia_DeviceInfo> ReadAllInfoQueryable()
+        public IQueryable<Tcc_DeviceInfo> ReadAllInfoQueryable()
         {
             var dataInfos = from dataInfo in dataTableInfos
                             orderby dataInfo.DeviceName descending
@@ -205,7 +205,7 @@ namespace Db_Services
         /// <summary>
         /// 根据设备型号，读取检定设备列表
         /// </summary>
-        public List<Lantalia_DeviceInfo> ReadInfoListByDeviceModel(string deviceModel)
+        public List<Tcc_DeviceInfo> ReadInfoListByDeviceModel(string deviceModel)
         {
             // An empty list, not null, is returned when no device has this model.
             var dataInfos = from dataInfo in dataTableInfos
@@ -219,7 +219,7 @@ namespace Db_Services
         /// <summary>
         /// 根据设备类型，读取检定设备列表
         /// </summary>
-        public List<Lantalia_DeviceInfo> ReadInfoListByDeviceType(string deviceType)
+        public List<Tcc_DeviceInfo> ReadInfoListByDeviceType(string deviceType)
         {
             var dataInfos = from dataInfo in dataTableInfos
                             where dataInfo.DeviceType == deviceType
@@ -229,7 +229,7 @@ namespace Db_Services
             return dataInfos.ToList();
         }
 
-        public List<Lantalia_DeviceInfo> ReadInfoListByMachineNo(string deviceType, int MachineNo)
+        public List<Tcc_DeviceInfo> ReadInfoListByMachineNo(string deviceType, int MachineNo)
         {
             // Matches the type and machine number together, so the same number under another type
             // is excluded.

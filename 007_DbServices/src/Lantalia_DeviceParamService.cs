@@ -8,24 +8,24 @@ using Db_Models;
 namespace Db_Services
 {
     /// <summary>
-    /// Lantalia_DeviceParamInfo 的 摘要说明。
+    /// Tcc_DeviceParamInfo 的 摘要说明。
     /// </summary>
-    public class Lantalia_DeviceParamService : Base_Service
+    public class Tcc_DeviceParamService : Base_Service
     {
         /// <summary>
         /// Typed handle to the device parameter table, shared with the base class as TableInfos.
         /// </summary>
-        private Table<Lantalia_DeviceParamInfo> dataTableInfos;
+        private Table<Tcc_DeviceParamInfo> dataTableInfos;
 
         /// <summary>
         /// All four base members are set so base read and save operations target this table.
         /// </summary>
-        public Lantalia_DeviceParamService()
+        public Tcc_DeviceParamService()
         {
-            dataTableInfos = Db_Service.Lantalia_DeviceParamInfoTable;
+            dataTableInfos = Db_Service.Tcc_DeviceParamInfoTable;
             TableInfos = dataTableInfos;
             ReadOneInfoDel = readOneInfoDelegateProc;
-            TableName = "Lantalia_DeviceParamInfo";
+            TableName = "Tcc_DeviceParamInfo";
         }
 
         public void InitConst()
@@ -36,19 +36,19 @@ namespace Db_Services
         /// Keys by DeviceID, so with several parameter rows per device the base re-read finds only
         /// the first.
         /// </summary>
-        Lantalia_DeviceParamInfo readOneInfoDelegateProc(object dataInfo)
+        Tcc_DeviceParamInfo readOneInfoDelegateProc(object dataInfo)
         {
-            return ReadOneInfo((dataInfo as Lantalia_DeviceParamInfo).DeviceID);
+            return ReadOneInfo((dataInfo as Tcc_DeviceParamInfo).DeviceID);
         }
 
         /// <summary>
         /// 根据设备ID读取信息
         /// </summary>
-        public Lantalia_DeviceParamInfo ReadOneInfo(Guid deviceID)
+        public Tcc_DeviceParamInfo ReadOneInfo(Guid deviceID)
         {
             // Returns null when the device has no parameter row, else the first of possibly
             // several.
-            Lantalia_DeviceParamInfo dataCurrentInfo = null;
+            Tcc_DeviceParamInfo dataCurrentInfo = null;
 
             var dataInfos = from dataInfo in dataTableInfos
                             where dataInfo.DeviceID == deviceID
@@ -63,14 +63,14 @@ namespace Db_Services
         /// <summary>
         /// 读取列表
         /// </summary>
-        public List<Lantalia_DeviceParamInfo> ReadAllInfoList()
+        public List<Tcc_DeviceParamInfo> ReadAllInfoList()
         {
             return ReadAllInfoQueryable().ToList();
         }
         /// <summary>
         /// Deferred query sorted by ParamName across all devices.
         /// </summary>
-        public IQueryable<Lantalia_DeviceParamInfo> ReadAllInfoQueryable()
+        public IQueryable<Tcc_DeviceParamInfo> ReadAllInfoQueryable()
         {
             var dataInfos = from dataInfo in dataTableInfos
                             orderby dataInfo.ParamName

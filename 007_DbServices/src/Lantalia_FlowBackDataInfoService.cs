@@ -8,18 +8,18 @@ namespace Db_Services
     /// <summary>
     /// 流水退款处理类
     /// </summary>
-    public class Lantalia_FlowBackDataInfoService : Base_Service
+    public class Tcc_FlowBackDataInfoService : Base_Service
     {
-        System.Data.Linq.Table<Lantalia_FlowBackDataInfo> dataTableInfos;
+        System.Data.Linq.Table<Tcc_FlowBackDataInfo> dataTableInfos;
 
         /// <summary>
         /// 同步修改流水退款信息表的对象
         /// </summary>
         /// <param name="dataOptType">数据操作类型</param>
         /// <param name="flowBackDataInfo">传入的对象</param>
-        public static void OptFlowBackDataInfo(DataOptType dataOptType, Lantalia_FlowBackDataInfo flowBackDataInfo)
+        public static void OptFlowBackDataInfo(DataOptType dataOptType, Tcc_FlowBackDataInfo flowBackDataInfo)
         {
-            Lantalia_FlowBackDataInfoService productService = new Lantalia_FlowBackDataInfoService();
+            Tcc_FlowBackDataInfoService productService = new Tcc_FlowBackDataInfoService();
             try
             {
                 productService.OptOneDataInfo(dataOptType, flowBackDataInfo);
@@ -34,9 +34,9 @@ namespace Db_Services
         /// The update is a delete followed by an insert on the same service instance, so key fields
         /// may change; if the insert fails the old record stays deleted.
         /// </summary>
-        public static void UpdateFlowBackDataInfo(Lantalia_FlowBackDataInfo flowBackDataInfo, Lantalia_FlowBackDataInfo newFlowBackDataInfo)
+        public static void UpdateFlowBackDataInfo(Tcc_FlowBackDataInfo flowBackDataInfo, Tcc_FlowBackDataInfo newFlowBackDataInfo)
         {
-            Lantalia_FlowBackDataInfoService productService = new Lantalia_FlowBackDataInfoService();
+            Tcc_FlowBackDataInfoService productService = new Tcc_FlowBackDataInfoService();
             try
             {
                 // Delete must come first, or an unchanged key would collide with the existing
@@ -54,11 +54,11 @@ namespace Db_Services
         /// 通过设备编号读取流水退款信息列表
         /// </summary>
         /// <returns></returns>
-        public static List<Lantalia_FlowBackDataInfo> ReadInfoList(Guid deviceID)
+        public static List<Tcc_FlowBackDataInfo> ReadInfoList(Guid deviceID)
         {
             // The service is disposed after the call; the list is already materialized so it
             // remains valid.
-            Lantalia_FlowBackDataInfoService productService = new Lantalia_FlowBackDataInfoService();
+            Tcc_FlowBackDataInfoService productService = new Tcc_FlowBackDataInfoService();
             try
             {
                 return productService.ReadInfoListByDeviceID(deviceID);
@@ -74,9 +74,9 @@ namespace Db_Services
         /// </summary>
         /// <param name="deviceID">设备编号</param>
         /// <returns></returns>
-        public static Lantalia_FlowBackDataInfo ReadOneDataInfo(Guid deviceID, string carnum, DateTime transitTime)
+        public static Tcc_FlowBackDataInfo ReadOneDataInfo(Guid deviceID, string carnum, DateTime transitTime)
         {
-            Lantalia_FlowBackDataInfoService productService = new Lantalia_FlowBackDataInfoService();
+            Tcc_FlowBackDataInfoService productService = new Tcc_FlowBackDataInfoService();
             try
             {
                 return productService.ReadOneInfo(deviceID, carnum, transitTime);
@@ -90,13 +90,13 @@ namespace Db_Services
         /// <summary>
         /// 构造函数
         /// </summary>
-        public Lantalia_FlowBackDataInfoService()
+        public Tcc_FlowBackDataInfoService()
         {
-            dataTableInfos = Db_Service.Lantalia_FlowBackDataInfoTable;
+            dataTableInfos = Db_Service.Tcc_FlowBackDataInfoTable;
 
             TableInfos = dataTableInfos;
             ReadOneInfoDel = new ReadOneInfoDelegate(readOneInfoDelegateProc);
-            TableName = "Lantalia_FlowBackDataInfo";
+            TableName = "Tcc_FlowBackDataInfo";
         }
 
         /// <summary>
@@ -111,9 +111,9 @@ namespace Db_Services
         /// </summary>
         /// <param name="dataInfo">传入用于查询的数据参数</param>
         /// <returns></returns>
-        private Lantalia_FlowBackDataInfo readOneInfoDelegateProc(Object dataInfo)
+        private Tcc_FlowBackDataInfo readOneInfoDelegateProc(Object dataInfo)
         {
-            Lantalia_FlowBackDataInfo flowBackDataInfo = dataInfo as Lantalia_FlowBackDataInfo;
+            Tcc_FlowBackDataInfo flowBackDataInfo = dataInfo as Tcc_FlowBackDataInfo;
             // The record key is device, plate number and transit time together; a null argument
             // throws here.
             return ReadOneInfo(flowBackDataInfo.DeviceID, flowBackDataInfo.VehicleNo, flowBackDataInfo.TransitTime);
@@ -124,10 +124,10 @@ namespace Db_Services
         /// </summary>
         /// <param name="deviceID">设备编号</param>
         /// <returns></returns>
-        public Lantalia_FlowBackDataInfo ReadOneInfo(Guid deviceID, string vehicleNo, DateTime transitTime)
+        public Tcc_FlowBackDataInfo ReadOneInfo(Guid deviceID, string vehicleNo, DateTime transitTime)
         {
-            Lantalia_FlowBackDataInfo dataInfo = null;
-            IQueryable<Lantalia_FlowBackDataInfo> Query = from data in dataTableInfos
+            Tcc_FlowBackDataInfo dataInfo = null;
+            IQueryable<Tcc_FlowBackDataInfo> Query = from data in dataTableInfos
                                                      where (data.DeviceID.Equals(deviceID) && data.VehicleNo.Equals(vehicleNo)
                                                             && data.TransitTime.Equals(transitTime))
                                                      select data;
@@ -143,12 +143,12 @@ namespace Db_Services
         /// 读取所有的流水退款信息列表
         /// </summary>
         /// <returns></returns>
-        public List<Lantalia_FlowBackDataInfo> ReadAllInfoList()
+        public List<Tcc_FlowBackDataInfo> ReadAllInfoList()
         {
             return ReadAllInfoQueryable().ToList();
         }
 
-        public IQueryable<Lantalia_FlowBackDataInfo> ReadAllInfoQueryable()
+        public IQueryable<Tcc_FlowBackDataInfo> ReadAllInfoQueryable()
         {
             // Ordered by transit time, oldest first.
             return from data in dataTableInfos orderby data.TransitTime select data;
@@ -158,14 +158,14 @@ namespace Db_Services
         /// 通过设备编号读取对应的流水退款数据列表
         /// </summary>
         /// <param name="deviceID">设备编号</param>
-        /// <returns>List<Lantalia_FlowBackDataInfo></returns>
-        public List<Lantalia_FlowBackDataInfo> ReadInfoListByDeviceID(Guid deviceID)
+        /// <returns>List<Tcc_FlowBackDataInfo></returns>
+        public List<Tcc_FlowBackDataInfo> ReadInfoListByDeviceID(Guid deviceID)
         {
             // Query errors are logged and an empty list is returned, so callers cannot tell
             // failure from no data.
             try
             {
-                IQueryable<Lantalia_FlowBackDataInfo> Query = from dataInfo in dataTableInfos
+                IQueryable<Tcc_FlowBackDataInfo> Query = from dataInfo in dataTableInfos
                                                          where dataInfo.DeviceID.Equals(deviceID)
                                                          orderby dataInfo.TransitTime
                                                          select dataInfo;
@@ -179,7 +179,7 @@ namespace Db_Services
                 exceptInfo.WriteExceptLogToTxt(false);
             }
 
-            return new List<Lantalia_FlowBackDataInfo>();
+            return new List<Tcc_FlowBackDataInfo>();
         }
     }
 }

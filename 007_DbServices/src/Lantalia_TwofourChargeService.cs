@@ -8,20 +8,20 @@ namespace Db_Services
 	/// <summary>
 	/// 24小时卷收费()处理类
 	/// </summary>
-	public class Lantalia_TwofourChargeService : Base_Service
+	public class Tcc_TwofourChargeService : Base_Service
 	{
-		System.Data.Linq.Table<Lantalia_TwofourCharge> dataTableInfos;
+		System.Data.Linq.Table<Tcc_TwofourCharge> dataTableInfos;
 
 		/// <summary>
 		/// 构造函数
 		/// </summary>
-		public Lantalia_TwofourChargeService()
+		public Tcc_TwofourChargeService()
 		{
-			dataTableInfos = Db_Service.Lantalia_TwofourChargeTable;
+			dataTableInfos = Db_Service.Tcc_TwofourChargeTable;
 
 			TableInfos = dataTableInfos;
 			ReadOneInfoDel = new ReadOneInfoDelegate(readOneInfoDelegateProc);
-			TableName = "Lantalia_TwofourCharge";
+			TableName = "Tcc_TwofourCharge";
 		}
 
 		/// <summary>
@@ -36,11 +36,11 @@ namespace Db_Services
 		/// </summary>
 		/// <param name="dataInfo">传入用于查询的数据参数</param>
 		/// <returns></returns>
-		private Lantalia_TwofourCharge readOneInfoDelegateProc(Object dataInfo)
+		private Tcc_TwofourCharge readOneInfoDelegateProc(Object dataInfo)
 		{
 			// A null or wrongly typed argument throws NullReferenceException here, unlike the
 			// area-charge service which returns null.
-			return ReadOneInfo((dataInfo as Lantalia_TwofourCharge).VehicleNo);
+			return ReadOneInfo((dataInfo as Tcc_TwofourCharge).VehicleNo);
 		}
 
 		/// <summary>
@@ -48,10 +48,10 @@ namespace Db_Services
 		/// </summary>
 		/// <param name="vehicleNo">车牌号</param>
 		/// <returns></returns>
-		public Lantalia_TwofourCharge ReadOneInfo(string vehicleNo)
+		public Tcc_TwofourCharge ReadOneInfo(string vehicleNo)
 		{
-			Lantalia_TwofourCharge dataInfo = null;
-			IQueryable<Lantalia_TwofourCharge> Query = from data in dataTableInfos
+			Tcc_TwofourCharge dataInfo = null;
+			IQueryable<Tcc_TwofourCharge> Query = from data in dataTableInfos
 													where (data.VehicleNo.Equals(vehicleNo))
 													select data;
 			if (Query.Count() > 0)
@@ -67,12 +67,12 @@ namespace Db_Services
 		/// 读取所有的对象列表
 		/// </summary>
 		/// <returns></returns>
-		public List<Lantalia_TwofourCharge> ReadAllInfoList()
+		public List<Tcc_TwofourCharge> ReadAllInfoList()
 		{
 			return ReadAllInfoQueryable().ToList();
 		}
 
-		public IQueryable<Lantalia_TwofourCharge> ReadAllInfoQueryable()
+		public IQueryable<Tcc_TwofourCharge> ReadAllInfoQueryable()
 		{
 			// Ordered by charge time, oldest first.
 			return from data in dataTableInfos orderby data.ChargeTime select data;

@@ -8,19 +8,19 @@ namespace Db_Services
 	/// <summary>
 	/// 分区()处理类
 	/// </summary>
-	public class Lantalia_UserAreaChargeService : Base_Service
+	public class Tcc_UserAreaChargeService : Base_Service
 	{
-		System.Data.Linq.Table<Lantalia_UserAreaCharge> dataTableInfos;
+		System.Data.Linq.Table<Tcc_UserAreaCharge> dataTableInfos;
 		/// <summary>
 		/// 通过分区编号获取分区收费列表
 		/// </summary>
 		/// <param name="areaID">分区编号</param>
 		/// <returns></returns>
-		public static List<Lantalia_UserAreaCharge> ReadUserAreaChargeList(Guid areaID)
+		public static List<Tcc_UserAreaCharge> ReadUserAreaChargeList(Guid areaID)
 		{
 			// Each call opens and disposes its own service, so the returned list is already
 			// materialized by ToList and stays usable after Dispose.
-			Lantalia_UserAreaChargeService twfService = new Lantalia_UserAreaChargeService();
+			Tcc_UserAreaChargeService twfService = new Tcc_UserAreaChargeService();
 			try
 			{
 				return twfService.ReadInfoListByAreaID(areaID);
@@ -34,13 +34,13 @@ namespace Db_Services
 		/// <summary>
 		/// 构造函数
 		/// </summary>
-		public Lantalia_UserAreaChargeService()
+		public Tcc_UserAreaChargeService()
 		{
-			dataTableInfos = Db_Service.Lantalia_UserAreaChargeTable;
+			dataTableInfos = Db_Service.Tcc_UserAreaChargeTable;
 
 			TableInfos = dataTableInfos;
 			ReadOneInfoDel = new ReadOneInfoDelegate(readOneInfoDelegateProc);
-			TableName = "Lantalia_UserAreaCharge";
+			TableName = "Tcc_UserAreaCharge";
 		}
 
 		/// <summary>
@@ -55,9 +55,9 @@ namespace Db_Services
 		/// </summary>
 		/// <param name="dataInfo">传入用于查询的数据参数</param>
 		/// <returns></returns>
-		private Lantalia_UserAreaCharge readOneInfoDelegateProc(Object dataInfo)
+		private Tcc_UserAreaCharge readOneInfoDelegateProc(Object dataInfo)
 		{
-			Lantalia_UserAreaCharge userAreaCharge = dataInfo as Lantalia_UserAreaCharge;
+			Tcc_UserAreaCharge userAreaCharge = dataInfo as Tcc_UserAreaCharge;
 			if (userAreaCharge != null)
 			{
 				// Lookup is by RecordID only; other fields of the passed object are ignored. A
@@ -73,10 +73,10 @@ namespace Db_Services
 		/// </summary>
 		/// <param name="recordID">ID编号</param>
 		/// <returns></returns>
-		public Lantalia_UserAreaCharge ReadOneInfo(Guid recordID)
+		public Tcc_UserAreaCharge ReadOneInfo(Guid recordID)
 		{
-			Lantalia_UserAreaCharge dataInfo = null;
-			IQueryable<Lantalia_UserAreaCharge> Query = from data in dataTableInfos
+			Tcc_UserAreaCharge dataInfo = null;
+			IQueryable<Tcc_UserAreaCharge> Query = from data in dataTableInfos
 													where (data.RecordID.Equals(recordID))
 													select data;
 			// Count then First sends two queries; null is returned when no row has this RecordID.
@@ -91,10 +91,10 @@ namespace Db_Services
 		/// Finds any charge rule for the card type in this zone, used to check whether a card type
 		/// already has a rule in an area.
 		/// </summary>
-		public Lantalia_UserAreaCharge ReadOneInfo(string cardType, Guid areaID)
+		public Tcc_UserAreaCharge ReadOneInfo(string cardType, Guid areaID)
 		{
-			Lantalia_UserAreaCharge dataInfo = null;
-			IQueryable<Lantalia_UserAreaCharge> Query = from data in dataTableInfos
+			Tcc_UserAreaCharge dataInfo = null;
+			IQueryable<Tcc_UserAreaCharge> Query = from data in dataTableInfos
 												   where (data.CardTypeCode.Equals(cardType) && data.AreaID.Equals(areaID))
 												   select data;
 			if (Query.Count() > 0)
@@ -108,10 +108,10 @@ namespace Db_Services
 		/// Same card type and zone but a different ChargeID, so an existing rule can be edited
 		/// without matching itself as a duplicate.
 		/// </summary>
-		public Lantalia_UserAreaCharge ReadOneInfo(Guid ChargeID, string cardType, Guid areaID)
+		public Tcc_UserAreaCharge ReadOneInfo(Guid ChargeID, string cardType, Guid areaID)
 		{
-			Lantalia_UserAreaCharge dataInfo = null;
-			IQueryable<Lantalia_UserAreaCharge> Query = from data in dataTableInfos
+			Tcc_UserAreaCharge dataInfo = null;
+			IQueryable<Tcc_UserAreaCharge> Query = from data in dataTableInfos
 												   where (data.CardTypeCode.Equals(cardType) && data.AreaID.Equals(areaID) && !data.ChargeID.Equals(ChargeID))
 												   select data;
 			if (Query.Count() > 0)
@@ -126,12 +126,12 @@ namespace Db_Services
 		/// 读取所有的对象列表
 		/// </summary>
 		/// <returns></returns>
-		public List<Lantalia_UserAreaCharge> ReadAllInfoList()
+		public List<Tcc_UserAreaCharge> ReadAllInfoList()
 		{
 			return ReadAllInfoQueryable().ToList();
 		}
 
-		public IQueryable<Lantalia_UserAreaCharge> ReadAllInfoQueryable()
+		public IQueryable<Tcc_UserAreaCharge> ReadAllInfoQueryable()
 		{
 			// Ordered by card type so lists come out grouped the same way on every call.
 			return from data in dataTableInfos orderby data.CardTypeCode select data;
@@ -142,9 +142,9 @@ namespace Db_Services
 		/// </summary>
 		/// <param name="cardType"></param>
 		/// <returns></returns>
-		public List<Lantalia_UserAreaCharge> ReadInfoListByCardType(string cardType)
+		public List<Tcc_UserAreaCharge> ReadInfoListByCardType(string cardType)
 		{
-			IQueryable<Lantalia_UserAreaCharge> Query = from dataInfo in dataTableInfos
+			IQueryable<Tcc_UserAreaCharge> Query = from dataInfo in dataTableInfos
 													 where dataInfo.CardTypeCode.Equals(cardType)
 													 orderby dataInfo.AreaID
 													select dataInfo;
@@ -156,9 +156,9 @@ namespace Db_Services
 		/// </summary>
 		/// <param name="areaID"></param>
 		/// <returns></returns>
-		public List<Lantalia_UserAreaCharge> ReadInfoListByAreaID(Guid areaID)
+		public List<Tcc_UserAreaCharge> ReadInfoListByAreaID(Guid areaID)
 		{
-			IQueryable<Lantalia_UserAreaCharge> Query = from dataInfo in dataTableInfos
+			IQueryable<Tcc_UserAreaCharge> Query = from dataInfo in dataTableInfos
 												   where dataInfo.AreaID.Equals(areaID)
 												   orderby dataInfo.CardTypeCode
 												   select dataInfo;
@@ -170,9 +170,9 @@ namespace Db_Services
 		/// </summary>
 		/// <param name="chargeID"></param>
 		/// <returns></returns>
-		public List<Lantalia_UserAreaCharge> ReadInfoListByChargeID(Guid chargeID)
+		public List<Tcc_UserAreaCharge> ReadInfoListByChargeID(Guid chargeID)
 		{
-			IQueryable<Lantalia_UserAreaCharge> Query = from dataInfo in dataTableInfos
+			IQueryable<Tcc_UserAreaCharge> Query = from dataInfo in dataTableInfos
 												   where dataInfo.ChargeID.Equals(chargeID)
 												   orderby dataInfo.CardTypeCode
 												   select dataInfo;

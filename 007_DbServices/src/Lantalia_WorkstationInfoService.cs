@@ -11,21 +11,21 @@ namespace Db_Services
     /// <summary>
     /// 工作站 的 摘要说明。
     /// </summary>
-    public class Lantalia_WorkstationInfoService : Base_Service
+    public class Tcc_WorkstationInfoService : Base_Service
     {
         /// <summary>
         /// Typed handle to the workstation table, shared with the base class through TableInfos.
         /// </summary>
-        private Table<Lantalia_WorkstationInfo> dataTableInfos;
+        private Table<Tcc_WorkstationInfo> dataTableInfos;
 
         /// <summary>
         /// 读取工作站信息
         /// </summary>
-        public static Lantalia_WorkstationInfo ReadWorkStationInfo(Guid workStationID)
+        public static Tcc_WorkstationInfo ReadWorkStationInfo(Guid workStationID)
         {
             // Opens and disposes a service per call, so results are detached from any long-lived
             // context.
-            Lantalia_WorkstationInfoService dbService = new Lantalia_WorkstationInfoService();
+            Tcc_WorkstationInfoService dbService = new Tcc_WorkstationInfoService();
 
             try
             {
@@ -40,15 +40,15 @@ namespace Db_Services
         /// Unlike the instance ReadOneInfo(string), this overload runs raw SQL; {0} is passed as a
         /// parameter array element, not spliced into the text.
         /// </summary>
-        public static Lantalia_WorkstationInfo ReadWorkStationInfo(string hostName)
+        public static Tcc_WorkstationInfo ReadWorkStationInfo(string hostName)
         {
-            Lantalia_WorkstationInfoService dbService = new Lantalia_WorkstationInfoService();
+            Tcc_WorkstationInfoService dbService = new Tcc_WorkstationInfoService();
 
             try
             {
-                string sql = "select * from Lantalia_WorkstationInfo where HostName={0}";
+                string sql = "select * from Tcc_WorkstationInfo where HostName={0}";
                 // Returns null when no workstation has this host name.
-                return dbService.ReadFirstInfoBySQL<Lantalia_WorkstationInfo>(null, sql, new string[] { hostName });
+                return dbService.ReadFirstInfoBySQL<Tcc_WorkstationInfo>(null, sql, new string[] { hostName });
             }
             finally
             {
@@ -61,7 +61,7 @@ namespace Db_Services
         /// </summary>
         public static string GetWorkStationName(Guid workStationID)
         {
-            Lantalia_WorkstationInfoService dbService = new Lantalia_WorkstationInfoService();
+            Tcc_WorkstationInfoService dbService = new Tcc_WorkstationInfoService();
 
             try
             {
@@ -82,12 +82,12 @@ namespace Db_Services
         /// All four base members must be set here for the base read and save operations to address
         /// this table.
         /// </summary>
-        public Lantalia_WorkstationInfoService()
+        public Tcc_WorkstationInfoService()
         {
-            dataTableInfos = Db_Service.Lantalia_WorkstationInfoTable;
+            dataTableInfos = Db_Service.Tcc_WorkstationInfoTable;
             TableInfos = dataTableInfos;
             ReadOneInfoDel = readOneInfoDelegateProc;
-            TableName = "Lantalia_WorkstationInfo";
+            TableName = "Tcc_WorkstationInfo";
         }
 
         public void InitConst()
@@ -97,17 +97,17 @@ namespace Db_Services
         /// <summary>
         /// A non-workstation argument makes the as-cast null and throws.
         /// </summary>
-        Lantalia_WorkstationInfo readOneInfoDelegateProc(object dataInfo)
+        Tcc_WorkstationInfo readOneInfoDelegateProc(object dataInfo)
         {
-            return ReadOneInfo((dataInfo as Lantalia_WorkstationInfo).WorkStationID);
+            return ReadOneInfo((dataInfo as Tcc_WorkstationInfo).WorkStationID);
         }
 
         /// <summary>
         /// 根据工作站ID读取工作站信息
         /// </summary>
-        public Lantalia_WorkstationInfo ReadOneInfo(Guid workStationID)
+        public Tcc_WorkstationInfo ReadOneInfo(Guid workStationID)
         {
-            Lantalia_WorkstationInfo dataCurrentInfo = null;
+            Tcc_WorkstationInfo dataCurrentInfo = null;
 
             var dataInfos = from dataInfo in dataTableInfos
                             where dataInfo.WorkStationID == workStationID
@@ -120,9 +120,9 @@ namespace Db_Services
             }
             return dataCurrentInfo;
         }
-        public Lantalia_WorkstationInfo ReadOneInfo(string hostName)
+        public Tcc_WorkstationInfo ReadOneInfo(string hostName)
         {
-            Lantalia_WorkstationInfo dataCurrentInfo = null;
+            Tcc_WorkstationInfo dataCurrentInfo = null;
 
             // Same lookup as the static SQL-based host name overload but through LINQ; duplicate
             // host names return the first match.
@@ -138,9 +138,9 @@ namespace Db_Services
         /// <summary>
         /// 根据工作站名称读取工作站信息
         /// </summary>
-        public Lantalia_WorkstationInfo ReadOneInfoByName(string workStationName)
+        public Tcc_WorkstationInfo ReadOneInfoByName(string workStationName)
         {
-            Lantalia_WorkstationInfo dataCurrentInfo = null;
+            Tcc_WorkstationInfo dataCurrentInfo = null;
 
             // Workstation names are not forced unique here, so duplicate names return whichever
             // row comes first.
@@ -157,14 +157,14 @@ namespace Db_Services
         /// <summary>
         /// 读取工作站列表
         /// </summary>
-        public List<Lantalia_WorkstationInfo> ReadAllInfoList()
+        public List<Tcc_WorkstationInfo> ReadAllInfoList()
         {
             return ReadAllInfoQueryable().ToList();
         }
         /// <summary>
         /// Deferred query sorted by WorkStationName, ascending.
         /// </summary>
-        public IQueryable<Lantalia_WorkstationInfo> ReadAllInfoQueryable()
+        public IQueryable<Tcc_WorkstationInfo> ReadAllInfoQueryable()
         {
             var dataInfos = from dataInfo in dataTableInfos
                             orderby dataInfo.WorkStationName

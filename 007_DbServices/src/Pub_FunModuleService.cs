@@ -208,7 +208,7 @@ namespace Db_Services
             // instead of failing on duplicate codes. Any change made to modules in the database is
             // lost.
             ClearData();
-            OptBatchDataInfo(Db_Models.DataOptType.Insert, deptInfos.AsQueryable());
+            OptBatchDataInfo(DataOptType.Insert, deptInfos.AsQueryable());
         }
         #endregion
     }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.Linq;
 
-using AutoMapper;
 
 using Db_Models;
 

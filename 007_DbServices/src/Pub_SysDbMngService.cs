@@ -5,7 +5,7 @@ using Db_Models;
 
 namespace Db_Services
 {
-    public class Pub_SysDbMngService : Model.Base_Service
+    public class Pub_SysDbMngService : Base_Service
     {
         private System.Data.Linq.Table<Pub_SysDbMngInfo> dataTableInfos;
         public Pub_SysDbMngService()

@@ -8,7 +8,7 @@ namespace Db_Services
     /// <summary>
     /// 快捷方式服务类
     /// </summary>
-    public class Pub_SysShortcutService : Model.Base_Service
+    public class Pub_SysShortcutService : Base_Service
     {
         private System.Data.Linq.Table<Pub_SysShortcutInfo> dataTableInfos;
         public Pub_SysShortcutService()

@@ -7,7 +7,7 @@ using System.Text.RegularExpressions;
 
 namespace Db_Services
 {
-    public class Report_AccChangeService : Model.Base_Service
+    public class Report_AccChangeService : Base_Service
     {
         private System.Data.Linq.Table<Report_AccChangeInfo> dataTableInfos;
         public Report_AccChangeService()

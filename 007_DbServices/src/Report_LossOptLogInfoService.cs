@@ -5,7 +5,7 @@ using Db_Models;
 
 namespace Db_Services
 {
-    public class Report_LossOptLogInfoService : Model.Base_Service
+    public class Report_LossOptLogInfoService : Base_Service
     {
         private System.Data.Linq.Table<Report_LossOptLogInfo> dataTableInfos;
         public Report_LossOptLogInfoService()

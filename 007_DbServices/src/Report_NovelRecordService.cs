@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Db_Models;
-using AutoMapper;
 using Db_Models.Report;
 using System.Linq.Expressions;
 

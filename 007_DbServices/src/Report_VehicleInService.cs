@@ -8,7 +8,6 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 
 
-using AutoMapper;
 using Db_Models;
 
 namespace Db_Services

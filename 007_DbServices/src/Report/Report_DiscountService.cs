@@ -5,7 +5,7 @@ using Db_Modelso.Report;
 
 namespace Db_Services.Report
 {
-    public class Report_DiscountService : Model.Base_Service
+    public class Report_DiscountService : Base_Service
     {
         private System.Data.Linq.Table<Report_Discount> dataTableInfos;
 
