@@ -40,6 +40,8 @@ namespace PelriVel
         void SetIsSaveFullImage(int lprHandle, bool bSave, [MarshalAs(UnmanagedType.BStr)] string saveDir);
         [DispId(8)]
         bool VzLPRClientCaptureImg(short winIndex, [MarshalAs(UnmanagedType.BStr)] string strImgPath);
+        [DispId(9)]
+        short CurrentWin { [DispId(9)] get; [DispId(9)] set; }
         [DispId(10)]
         short VzLPRClientForceTrigger(short winIndex);
         [DispId(11)]
