@@ -9,6 +9,15 @@ namespace TCPIPLedDisplay {
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4304)))]
     [global::System.Runtime.InteropServices.GuidAttribute("91EC83F1-F705-4015-8742-FABB207A16EE")]
     public interface _NEtLedDisplay {
+        [global::System.Runtime.InteropServices.DispIdAttribute(1745027077)]
+        byte DevAddress { [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)][global::System.Runtime.InteropServices.DispIdAttribute(1745027077)]get; [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)][global::System.Runtime.InteropServices.DispIdAttribute(1745027077)][param: global::System.Runtime.InteropServices.InAttribute()]set; }
+
+        [global::System.Runtime.InteropServices.DispIdAttribute(1745027076)]
+        short TccDataDelay { [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)][global::System.Runtime.InteropServices.DispIdAttribute(1745027076)]get; [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)][global::System.Runtime.InteropServices.DispIdAttribute(1745027076)][param: global::System.Runtime.InteropServices.InAttribute()]set; }
+
+        [global::System.Runtime.InteropServices.DispIdAttribute(1745027075)]
+        string InitProtocolHead { [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)][global::System.Runtime.InteropServices.DispIdAttribute(1745027075)][return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]get; [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)][global::System.Runtime.InteropServices.DispIdAttribute(1745027075)][param: global::System.Runtime.InteropServices.InAttribute()][param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]set; }
+
         /// <summary>
         /// Methods marked InternalCall have no managed body; the runtime routes each call to the
         /// COM object. The DispId must match the type library so that late-bound callers reach the
@@ -26,6 +35,15 @@ namespace TCPIPLedDisplay {
         [global::System.Runtime.InteropServices.DispIdAttribute(1610809354)]
         void Disconnect();
         
+        [global::System.Runtime.InteropServices.DispIdAttribute(1745027074)]
+        string NetworkIP { [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)][global::System.Runtime.InteropServices.DispIdAttribute(1745027074)][return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]get; [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)][global::System.Runtime.InteropServices.DispIdAttribute(1745027074)][param: global::System.Runtime.InteropServices.InAttribute()][param: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]set; }
+
+        [global::System.Runtime.InteropServices.DispIdAttribute(1745027073)]
+        int NetworkPort { [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)][global::System.Runtime.InteropServices.DispIdAttribute(1745027073)]get; [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)][global::System.Runtime.InteropServices.DispIdAttribute(1745027073)][param: global::System.Runtime.InteropServices.InAttribute()]set; }
+
+        [global::System.Runtime.InteropServices.DispIdAttribute(1745027072)]
+        byte OnlineFlag { [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)][global::System.Runtime.InteropServices.DispIdAttribute(1745027072)]get; [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)][global::System.Runtime.InteropServices.DispIdAttribute(1745027072)][param: global::System.Runtime.InteropServices.InAttribute()]set; }
+
         /// <summary>
         /// The address is read back into DevAddr, so pass a variable whose current value you do not
         /// need. TryCount is in/out; C# cannot omit a ref argument, so callers always pass a
