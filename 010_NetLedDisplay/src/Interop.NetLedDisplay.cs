@@ -11,7 +11,7 @@ namespace NetLedDisplay {
    using System.Runtime.InteropServices.ComTypes;
    
    
-   public delegate void __LEDDisplay_SearchIPCallBackEventHandler(short cardIP, short cardMac, short cardType);
+   public delegate void __LEDDisplay_SearchIPCallBackEventHandler(string devIp, string mask, string gateStr, int port, string otherStr, string macStr);
    
    [ComVisibleAttribute(false)]
    public interface __LEDDisplay_Event {
@@ -123,7 +123,7 @@ namespace NetLedDisplay {
       }
       
       public void Dispose() {
-         this.Finalize();
+         typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
          System.GC.SuppressFinalize(this);
       }
    }
