@@ -285,6 +285,21 @@ namespace Net_Videos
 			return result;
 		}
 
+		/// <summary>
+		/// Net_Init() creates the control without a parent. The others that the control offers no
+		/// call for report failure (-1); plates arrive through the event Net_Init wires, and
+		/// Net_Cleanup closes the connection.
+		/// </summary>
+		public int Net_Init() { return Net_Init(null); }
+		public int Net_FindDevices(ref int deviceNum, ref string deviceIPList, int timeOut) { return -1; }
+		public int Net_SnapDataCallback() { return 0; }
+		public int Net_SetVirtualLoop(byte[] parameters) { return -1; }
+		public int Net_GetPlateResult(ref TH_PlateResultImage PlateResult) { return -1; }
+		public int Net_GetVideoVersion(ref byte[] version) { return -1; }
+		public int Net_AddOneWhiteList(BlackWhiteInfoList infoList) { return -1; }
+		public int Net_DeleteOneWhiteList(BlackWhiteInfoList infoList) { return -1; }
+		public int Net_Cleanup() { return Net_Logout(); }
+
 		delegate void ShowResultCrossThread();
     }
 }

@@ -1,4 +1,7 @@
 using Db_Models;
+using System;
+using System.Runtime.InteropServices;
+using System.Text;
 
 namespace Net_Videos
 {    
@@ -51,6 +54,22 @@ namespace Net_Videos
 		{
 			return -1;
 		}
+		public int Net_Init(System.Windows.Forms.Control parent) { return -1; }
+		public int Net_FindDevices(ref int deviceNum, ref string deviceIPList, int timeOut) { return -1; }
+		public int Net_Logout() { return -1; }
+		public int Net_StartRealPlay() { return -1; }
+		public int Net_StopRealPlay() { return -1; }
+		public int Net_SnapDataCallback() { return -1; }
+		public int Net_SetDateTime(DateTime newDateTime) { return -1; }
+		public int Net_CaptureImage(string pathFileName, int nQuality) { return -1; }
+		public int Net_SetVirtualLoop(byte[] parameters) { return -1; }
+		public int Net_GetPlateResult(ref TH_PlateResultImage PlateResult) { return -1; }
+		public int Net_GetVideoVersion(ref byte[] version) { return -1; }
+		public int Net_ForceTrigger() { return -1; }
+		public int Net_AddOneWhiteList(BlackWhiteInfoList infoList) { return -1; }
+		public int Net_DeleteOneWhiteList(BlackWhiteInfoList infoList) { return -1; }
+		public int Net_SetIoOutput(short chnID, short output, int dalay) { return -1; }
+		public int Net_Cleanup() { return -1; }
 	}
 
     /// <summary>

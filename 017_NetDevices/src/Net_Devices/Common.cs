@@ -44,6 +44,10 @@ namespace Net_Devices {
         /// 未知
         /// </summary>
         csUnknown = 0xFF,
+        /// <summary>
+        /// 设备离线（传输超时）: set by this program, above every status byte a device sends
+        /// </summary>
+        csTimeout = 0x100,
     }
     #endregion
 

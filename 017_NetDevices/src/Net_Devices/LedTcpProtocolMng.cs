@@ -143,7 +143,7 @@ namespace Net_Devices
             byte[] cmdData = this.makeCmdDataInfo(0xff, 2, 0);
             byte[] responseData = null;
             CmdResultState result = this.execCmd(cmdData, out responseData);
-            if (result == CmdResultState.Success && responseData != null && responseData.Length > 7 )
+            if (result == CmdResultState.csSuccess && responseData != null && responseData.Length > 7 )
             {
                 devAddstr = responseData[7].ToString("00");
             }
@@ -172,7 +172,7 @@ namespace Net_Devices
             int baudRateInt = 0;
             byte[] responseData = null;
             CmdResultState result = this.execCmd(cmdData, out responseData);
-            if (result == CmdResultState.Success && responseData != null && responseData.Length > 7)
+            if (result == CmdResultState.csSuccess && responseData != null && responseData.Length > 7)
             {
                 byte baudIndex = responseData[7];
                 switch (baudIndex)
