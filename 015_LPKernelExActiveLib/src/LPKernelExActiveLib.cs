@@ -19,7 +19,7 @@ namespace LPKernelExActiveLib
   /// on, and the trailing null characters end that list of names.
   /// </summary>
   [ComImport, TypeLibType((short) 34), ClassInterface((short) 0), Guid("32316DD4-93D8-4411-B957-573A1EAFA2CD"), ComSourceInterfaces("LPKernelExActiveLib._DLPKernelExActiveEvents\0\0")]
-  public class LPKernelExActiveClass : _DLPKernelExActive, LPKernelExActive, _DLPKernelExActiveEvents_Event
+  public partial class LPKernelExActiveClass : _DLPKernelExActive, LPKernelExActive, _DLPKernelExActiveEvents_Event
   {
     /// <summary>
     /// Every extern member here has no C# body, so the runtime sends the call to the COM object
