@@ -115,7 +115,7 @@ namespace Db_Services
         /// </summary>
         /// <param name="itemNames">指定类型,例如:TempUserType|VehicleType</param>
         /// <returns></returns>
-        public static List<Pub_ConstItemInfo> ReadInfoListByItemName(string[] itemNames)
+        public static List<Pub_ConstItemInfo> ReadInfoListByItemName(params string[] itemNames)
         {
             List<Pub_ConstItemInfo> retList = new List<Pub_ConstItemInfo>();
             try

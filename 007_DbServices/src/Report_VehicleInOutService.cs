@@ -210,10 +210,10 @@ namespace Db_Services
             {
                 return null;
             }
-            // Only OutPark records whose exit time is no earlier than minTransiTime count.
+            // Only Out_OK records whose exit time is no earlier than minTransiTime count.
             var info = dataTableInfos.Where(dataInfo => dataInfo.AreaID.Equals(areaID)
                 && dataInfo.VehicleNo.Equals(vehicleNo) && dataInfo.OutTime >= minTransiTime
-                    && dataInfo.RecordType.Equals(TransitState.OutPark.ToString()));
+                    && dataInfo.RecordType.Equals(TransitState.Out_OK.ToString()));
             if (info == null)
             {
                 return null;
@@ -232,7 +232,7 @@ namespace Db_Services
         public List<Report_VehicleInOutInfo> ReadInfoListBySQL(string sqlWhere)
         {
             string sql = "Select * From Report_VehicleInOutInfo " + sqlWhere;
-            sql += String.Format(" and (RecordType = '{0}') order by intime ", TransitState.OutPark.ToString());
+            sql += String.Format(" and (RecordType = '{0}') order by intime ", TransitState.Out_OK.ToString());
             return ReadInfoListBySQL<Report_VehicleInOutInfo>(sql);
         }
 

@@ -234,7 +234,7 @@ namespace Db_Services
         public List<Report_VehicleInInfo> ReadInfoListBySQL(string sqlWhere,bool AllFlag)
         {
             string sqlStr = "Select * From Report_VehicleInInfo " + sqlWhere;
-            sqlStr += string.Format(" and (RecordType = '{0}' or RecordType = '{1}') ", TransitState.In_OK.ToString(),TransitState.ParkStoped.ToString());
+            sqlStr += string.Format(" and (RecordType = '{0}' or RecordType = '{1}') ", TransitState.In_OK.ToString(),TransitState.In_Allow.ToString());
             sqlStr += " order by InTime ";
             return ReadInfoListBySQL<Report_VehicleInInfo>(sqlStr, null);
         }
@@ -259,7 +259,7 @@ namespace Db_Services
         public List<Report_VehicleInInfo> ReadInfoListBySQLAndRecordType(string sqlWhere)
         {
             string sqlStr = "Select * From Report_VehicleInInfo " + sqlWhere;
-            sqlStr += string.Format(" and (RecordType = '{0}' or RecordType= '{1}') ", TransitState.In_OK.ToString(), TransitState.ParkStoped.ToString());
+            sqlStr += string.Format(" and (RecordType = '{0}' or RecordType= '{1}') ", TransitState.In_OK.ToString(), TransitState.In_Allow.ToString());
             return ReadInfoListBySQL<Report_VehicleInInfo>(sqlStr, null);
 
         }
@@ -769,7 +769,7 @@ namespace Db_Services
             if (ShowRepeatRecord)
             {
                 sbSql.Append(" and (a.RecordType='").Append(TransitState.In_OK).Append("'");
-                sbSql.Append(" or a.RecordType='").Append(TransitState.ParkStoped).Append("')");
+                sbSql.Append(" or a.RecordType='").Append(TransitState.In_Allow).Append("')");
             }
             else
             {

@@ -1,0 +1,48 @@
+using System.Linq;
+using Db_Models;
+using Db_Services;
+using Xunit;
+
+namespace Tests.DbServices
+{
+    /// <summary>
+    /// First start of the program against the SQL Server stand-in (127.0.0.1:1433, database Park81):
+    /// Db_Manager creates the database and seeds it, then the seeded operator logs in.
+    /// </summary>
+    public class FirstStartLoginTests
+    {
+        static FirstStartLoginTests()
+        {
+            Assert.NotEqual(-1, Db_Manager.InitDb());
+            Db_Manager.InitConst();
+        }
+
+        [Fact]
+        public void SeededOperatorLogsInAndOut()
+        {
+            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty));
+            Pub_OptInfo cur = Pub_OptInfoService.CurOptInfo;
+            Assert.Equal(Pub_Admin.AdminID, cur.RoleID);
+
+            // The operator's role grants every menu module seeded on first start.
+            var purviews = Pub_OptInfoService.ReadOptPurviewInfoList().Select(p => p.FunModuleCode).ToList();
+            Assert.NotEmpty(purviews);
+            using (var modules = new Pub_FunModuleService())
+                Assert.Equal(modules.ReadAllInfoList().Select(m => m.FunModuleCode).OrderBy(c => c), purviews.OrderBy(c => c));
+            using (var roles = new Pub_RoleInfoService())
+                Assert.Equal(3, roles.ReadAllInfoList(roles.ReadOneInfo(cur.RoleID).RoleLevel).Count);
+
+            Assert.True(Pub_OptInfoService.OptLogout());
+            Assert.Null(Pub_OptInfoService.CurOptInfo);
+            Assert.Empty(Pub_OptInfoService.ReadOptPurviewInfoList());
+        }
+
+        [Fact]
+        public void WrongPasswordOrUnknownCodeIsRefused()
+        {
+            Assert.False(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, "wrong"));
+            Assert.False(Pub_OptInfoService.OptLogin("no-such-operator", string.Empty));
+            Assert.Null(Pub_OptInfoService.CurOptInfo);
+        }
+    }
+}

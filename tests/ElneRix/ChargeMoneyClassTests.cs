@@ -1,0 +1,87 @@
+using System;
+using Db_Models;
+using Db_Services;
+using ElneRix;
+using Xunit;
+
+namespace Tests.ElneRix
+{
+    /// <summary>
+    /// Fee calculation (ChargeMoneyClass) for the charge rules the program stores in Tcc_ChargeInfo.
+    /// Amounts are in the rule's units (yuan, or jiao when moneyDecimal is 1).
+    /// </summary>
+    public class ChargeMoneyClassTests
+    {
+        static readonly DateTime In = new DateTime(2026, 3, 2, 10, 0, 0);
+
+        static void Put(byte[] p, int at, int value)
+        {
+            p[at] = (byte)(value >> 8);
+            p[at + 1] = (byte)value;
+        }
+
+        /// <summary>Standard rule (type 0): free minutes, charge-all flag, price by started hour, daily cap.</summary>
+        static byte[] StandardRule(int freeMinutes, bool chargeAllWhenOver, int cap)
+        {
+            byte[] p = new byte[64];
+            p[0] = 0;
+            Put(p, 1, freeMinutes);
+            p[3] = (byte)(chargeAllWhenOver ? 1 : 0);
+            for (int hour = 0; hour < 24; hour++)
+                Put(p, 4 + hour * 2, 5 * (hour + 1));
+            Put(p, 52, cap);
+            return p;
+        }
+
+        [Fact]
+        public void StoredRuleGivesTheFeeForAStay()
+        {
+            Assert.NotEqual(-1, Db_Manager.InitDb());
+            Tcc_ChargeInfo rule = new Tcc_ChargeInfo { ChargeName = "标准收费", ChargeType = 0, ChargeParam = StandardRule(15, false, 50) };
+            using (Tcc_ChargeInfoService service = new Tcc_ChargeInfoService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, rule));
+
+            ChargeMoneyClass charge = new ChargeMoneyClass();
+            // 2 h 15 min minus 15 free minutes is the 2nd started hour: 10.
+            Assert.Equal(10, charge.GetCardMoneyByTime(rule.ChargeID, "粤A12345", In, In.AddMinutes(135)));
+            Assert.Equal(0, charge.GetCardMoneyByTime(Guid.NewGuid(), "粤A12345", In, In.AddMinutes(135)));
+        }
+
+        [Fact]
+        public void StandardRuleFreeTimeHoursAndDailyCap()
+        {
+            ChargeMoneyClass charge = new ChargeMoneyClass();
+            Func<byte[], int, decimal> fee = (rule, minutes) => charge.GetCardMoneyByTime(0, rule, "粤A12345", In, In.AddMinutes(minutes));
+            byte[] deductFree = StandardRule(15, false, 50);
+            byte[] chargeAll = StandardRule(15, true, 50);
+
+            Assert.Equal(0, fee(deductFree, 15));
+            Assert.Equal(5, fee(deductFree, 75));      // 60 charged minutes: 1st hour
+            Assert.Equal(10, fee(chargeAll, 75));      // all 75 minutes: 2nd hour
+            Assert.Equal(50, fee(chargeAll, 23 * 60)); // 23rd hour costs 115, held to the cap
+            Assert.Equal(65, fee(chargeAll, 1440 + 150)); // one day at the cap + 3rd hour
+            // moneyDecimal 1: the rule is in jiao, the fee comes back in yuan
+            Assert.Equal(6.5m, charge.GetCardMoneyByTime(1, chargeAll, "粤A12345", In, In.AddMinutes(1440 + 150)));
+        }
+
+        [Fact]
+        public void TimedRuleFirstPeriodUnitsOvernightSurchargeAndCap()
+        {
+            byte[] p = new byte[64];
+            p[0] = 3;
+            Put(p, 4, 30);   // unit: 30 minutes
+            Put(p, 6, 2);    // 2 a unit
+            Put(p, 8, 5);    // first period costs 5
+            Put(p, 10, 1);   // first period: 1 hour
+            Put(p, 14, 3);   // 3 more when the stay crosses midnight
+            Put(p, 52, 20);  // cap a day
+            ChargeMoneyClass charge = new ChargeMoneyClass();
+            Func<DateTime, int, decimal> fee = (from, minutes) => charge.GetCardMoneyByTime(0, p, "粤A12345", from, from.AddMinutes(minutes));
+
+            Assert.Equal(9, fee(In, 120));                          // 5 + 2 units
+            Assert.Equal(16, fee(In.Date.AddHours(22), 180));      // 5 + 4 units + 3 overnight
+            Assert.Equal(20, fee(In, 23 * 60));                     // capped
+            Assert.Equal(28, fee(In, 1440 + 120));                  // a day at the cap + 4 units
+        }
+    }
+}
