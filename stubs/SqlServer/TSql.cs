@@ -85,7 +85,10 @@ namespace SqlServerStandIn
                 else
                 {
                     string two = i + 1 < n ? s.Substring(i, 2) : "";
-                    i += two == "<>" || two == "!=" || two == ">=" || two == "<=" || two == "::" ? 2 : 1;
+                    int j = i + 1;
+                    while (j < n && (s[j] == ' ' || s[j] == '\t')) j++;
+                    if ((c == '<' || c == '>' || c == '!') && j > i + 1 && At(j) == '=') { text = c + "="; i = j + 1; }
+                    else i += two == "<>" || two == "!=" || two == ">=" || two == "<=" || two == "::" ? 2 : 1;
                     kind = K.Sym;
                 }
                 list.Add(new Tok { Kind = kind, Text = text ?? s.Substring(st, i - st) });
@@ -317,6 +320,7 @@ namespace SqlServerStandIn
                 string u = t.Up;
                 bool call = Is(next, "(");
                 if (u == "DBO" && Is(next, ".")) return next;
+                if (u == "WITH" && Is(next, "(") && NextSig(T, next) < T.Count && T[NextSig(T, next)].Up == "NOLOCK") return Match(T, next);
                 if (Ddl && TypeNames.Contains(t.Text) && PrevIsIdent(i)) { sb.Append(TypeAt(ref i)); return i; }
                 if (call)
                 {
@@ -382,7 +386,6 @@ namespace SqlServerStandIn
                             break;
                     }
                 }
-                if (u == "WITH" && Is(next, "(") && NextSig(T, next) < T.Count && T[NextSig(T, next)].Up == "NOLOCK") return Match(T, next);
                 if ((u == "DELETE" || u == "INSERT") && sb.ToString().Trim().Length == 0)
                 {
                     string want = u == "DELETE" ? "FROM" : "INTO";

@@ -102,3 +102,14 @@ update pg_cast set castcontext = 'a'
 
 -- Column names as the statements that created them wrote them, for result column names.
 create table if not exists standin_names (name text primary key);
+
+-- PATINDEX with a LIKE pattern ([...] classes included), as a regular expression.
+create or replace function patindex(text, text) returns integer language sql immutable as $$
+  select coalesce(regexp_instr($2,
+    (case when left($1, 1) = '%' then '' else '^' end)
+    || replace(replace(regexp_replace(trim(both '%' from $1), '([.*+?(){}|\\$])', '\\\1', 'g'), '%', '.*'), '_', '.')
+    || (case when right($1, 1) = '%' then '' else '$' end)), 0) $$;
+-- A varchar meets an int as SQL Server converts it: to int.
+do $$ begin
+  create cast (varchar as integer) with inout as implicit;
+exception when duplicate_object then null; end $$;
