@@ -15,10 +15,10 @@ namespace Tests.SqlServer
     /// </summary>
     public class DatabaseTests
     {
-        // The program's default connection string (no settings file), pointed at a database of the test's own.
+        // The program's connection string (Db_Manager; no settings file here), pointed at a database of the test's own.
         static string ConnectString(string database)
         {
-            var b = new SqlConnectionStringBuilder("Server=.; Database=Park81; User ID=Sa; Password=;Connect Timeout=30");
+            var b = new SqlConnectionStringBuilder(Db_Services.Db_Manager.SqlConnectString);
             b.InitialCatalog = database + "_" + Guid.NewGuid().ToString("N").Substring(0, 8);
             return b.ConnectionString;
         }
