@@ -18,6 +18,8 @@ create or replace function newid() returns uuid language sql volatile
   as 'select gen_random_uuid()';
 create or replace function scope_identity() returns bigint language plpgsql volatile
   as 'begin return lastval(); exception when others then return null; end';
+create or replace function replicate(text, integer) returns text language sql immutable
+  as 'select repeat($1, $2)';
 create or replace function year(timestamp) returns integer language sql immutable
   as 'select extract(year from $1)::integer';
 create or replace function month(timestamp) returns integer language sql immutable
