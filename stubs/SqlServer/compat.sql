@@ -1,8 +1,12 @@
 -- Part of the stand-in for SQL Server (stubs/SqlServer), not SQL Server: the T-SQL functions and operators
 -- that the stand-in's light rewrite leaves to PostgreSQL. Run in every database the stand-in serves.
 
-create or replace function getdate() returns timestamp language sql stable
-  as 'select statement_timestamp()::timestamp';
+-- GETDATE() in SQL Server's datetime steps (1/300 s, as the client reads them back in milliseconds), so that a
+-- value read back and sent again compares equal.
+create or replace function getdate() returns timestamp language sql stable as $$
+  select date_trunc('second', t)
+    + make_interval(secs => round(round((extract(microseconds from t)::numeric % 1000000) / 1000 * 0.3) * 10 / 3.0) / 1000.0)
+  from (select statement_timestamp()::timestamp as t) x $$;
 create or replace function sqlisnull(anycompatible, anycompatible) returns anycompatible language sql immutable
   as 'select coalesce($1, $2)';
 create or replace function sqlisnull(boolean, integer) returns boolean language sql immutable
