@@ -75,9 +75,10 @@ namespace Db_Services
         /// 设置当前操作员并记录本机登录状态
         /// </summary>
         /// <param name="optCode">操作员代码</param>
-        /// <param name="optPassword">密码，与操作员表保存的形式相同</param>
+        /// <param name="optPassword">输入的密码</param>
+        /// <param name="decryptPassword">把库中保存的密码还原为明文(操作员窗体加密保存)；为null时按原样比较</param>
         /// <returns>是否登录成功</returns>
-        public static bool OptLogin(string optCode, string optPassword)
+        public static bool OptLogin(string optCode, string optPassword, Func<string, string> decryptPassword = null)
         {
             if (string.IsNullOrEmpty(optCode))
                 return false;
@@ -88,7 +89,10 @@ namespace Db_Services
                 if (optInfo == null)
                     return false;
 
-                if (!(optInfo.OptPassword ?? string.Empty).Equals(optPassword ?? string.Empty))
+                string storedPassword = optInfo.OptPassword ?? string.Empty;
+                if (decryptPassword != null)
+                    storedPassword = decryptPassword(storedPassword) ?? string.Empty;
+                if (!storedPassword.Equals(optPassword ?? string.Empty))
                     return false;
 
                 CurOptInfo = optInfo;

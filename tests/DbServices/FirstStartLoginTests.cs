@@ -8,7 +8,9 @@ namespace Tests.DbServices
     /// <summary>
     /// First start of the program against the SQL Server stand-in (127.0.0.1:1433, database Park81):
     /// Db_Manager creates the database and seeds it, then the seeded operator logs in.
+    /// Tests that use Db_Manager's connection share the collection "Db_Manager", so none changes it under another.
     /// </summary>
+    [Collection("Db_Manager")]
     public class FirstStartLoginTests
     {
         static FirstStartLoginTests()
@@ -23,6 +25,8 @@ namespace Tests.DbServices
             Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty));
             Pub_OptInfo cur = Pub_OptInfoService.CurOptInfo;
             Assert.Equal(Pub_Admin.AdminID, cur.RoleID);
+            using (var shortcuts = new Pub_SysShortcutService())
+                Assert.NotEmpty(shortcuts.ReadInfoListByOptID(cur.OptID));
 
             // The operator's role grants every menu module seeded on first start.
             var purviews = Pub_OptInfoService.ReadOptPurviewInfoList().Select(p => p.FunModuleCode).ToList();

@@ -10,6 +10,7 @@ namespace Tests.ElneRix
     /// Fee calculation (ChargeMoneyClass) for the charge rules the program stores in Tcc_ChargeInfo.
     /// Amounts are in the rule's units (yuan, or jiao when moneyDecimal is 1).
     /// </summary>
+    [Collection("Db_Manager")]
     public class ChargeMoneyClassTests
     {
         static readonly DateTime In = new DateTime(2026, 3, 2, 10, 0, 0);
