@@ -84,5 +84,26 @@ namespace Tests.ElneRix
             Assert.Equal(20, fee(In, 23 * 60));                     // capped
             Assert.Equal(28, fee(In, 1440 + 120));                  // a day at the cap + 4 units
         }
+
+        [Fact]
+        public void OneTimeRuleChargesPerCalendarDayOrOnce()
+        {
+            Assert.NotEqual(-1, Db_Manager.InitDb());
+            byte[] p = new byte[64];
+            p[0] = 1;
+            Put(p, 1, 30);   // 30 free minutes
+            Put(p, 4, 8);    // 8 a time
+            ChargeMoneyClass charge = new ChargeMoneyClass();
+            DateTime morning = new DateTime(2026, 3, 2, 8, 0, 0);
+            Func<int, decimal> fee = minutes => charge.GetCardMoneyByTime(0, p, "粤B54321", morning, morning.AddMinutes(minutes));
+
+            // mode 0: once per calendar day touched, counted from the entry day's midnight
+            Assert.Equal(0, fee(30));
+            Assert.Equal(8, fee(60));
+            Assert.Equal(16, fee(26 * 60));   // 08:00 to 10:00 the next day
+            // mode 2: once, however long
+            Put(p, 6, 2);
+            Assert.Equal(8, fee(26 * 60));
+        }
     }
 }
