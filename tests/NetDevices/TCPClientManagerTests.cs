@@ -42,10 +42,16 @@ namespace Tests.NetDevices
             return e;
         }
 
+        private Socket accept()
+        {
+            Assert.True(this.server.Server.Poll(8000000, SelectMode.SelectRead), "no connection");
+            return this.server.AcceptSocket();
+        }
+
         private Socket connect()
         {
             this.manager.Connect("127.0.0.1", ((IPEndPoint)this.server.LocalEndpoint).Port);
-            Socket peer = this.server.AcceptSocket();
+            Socket peer = this.accept();
             Assert.Equal("connected LCD1", this.next());
             return peer;
         }
@@ -74,7 +80,7 @@ namespace Tests.NetDevices
             this.connect().Close();
             Assert.Equal("lost LCD1", this.next());
             Assert.Equal("disconnected LCD1", this.next());
-            using (Socket again = this.server.AcceptSocket())
+            using (Socket again = this.accept())
             {
                 Assert.Equal("connected LCD1", this.next());
             }

@@ -8,10 +8,10 @@ namespace NetWork.TCP
     /// Keeps one TCP link to a server, named by csID in every event. Connect starts a background
     /// thread that connects, raises TCPClientConnected, passes each block of received bytes to
     /// TCPMessageReceived, and after the link is lost connects again until CancelConnect or
-    /// DisConnect. The server's heartbeat is seen by the caller, who calls UpdateHeart; when Pulse
-    /// seconds pass without one, the link counts as lost. A link lost to the heartbeat or to the
-    /// network raises TCPClientDisConnected4Pulse and then TCPClientDisConnected; a link closed by
-    /// DisConnect raises only TCPClientDisConnected.
+    /// DisConnect. The server's heartbeat is seen by the caller, who calls UpdateHeart; once Pulse
+    /// is set, a link that goes Pulse seconds without one counts as lost. A link lost to the
+    /// heartbeat or to the network raises TCPClientDisConnected4Pulse and then
+    /// TCPClientDisConnected; a link closed by DisConnect raises only TCPClientDisConnected.
     /// </summary>
     public class TCPClientManager
     {
@@ -33,7 +33,6 @@ namespace NetWork.TCP
         public TCPClientManager(string csID)
         {
             this.csID = csID;
-            this.Pulse = 30;
         }
 
         public event TCPClientConnectedEventHandler TCPClientConnected;
@@ -42,7 +41,7 @@ namespace NetWork.TCP
         public event TCPClientDisConnected4PulseEventHandler TCPClientDisConnected4Pulse;
 
         /// <summary>
-        /// Seconds allowed between two heartbeats; 0 turns the check off.
+        /// Seconds allowed between two heartbeats; 0, the default, turns the check off.
         /// </summary>
         public int Pulse { get; set; }
 
