@@ -1,15 +1,18 @@
 /*
- * Stand-in for the two INI-file calls of the Windows kernel32 the program makes,
- * GetPrivateProfileString and WritePrivateProfileString (017 ProtocolHead, 022 FunIniInfo), which
- * Mono does not have. Strings come as UTF-16 (CharSet.Unicode); the INI file is read and written
- * as UTF-8 text with [section] and key=value lines, names compared without case as Windows does.
- * Only what the program calls: a value by section and key (else the default), and setting one.
+ * Stand-in for the Windows kernel32 calls the program's jobs make and Mono does not have: the two
+ * INI-file calls GetPrivateProfileString and WritePrivateProfileString (017 ProtocolHead, 022
+ * FunIniInfo), and GetTickCount (021 OutForm, telling a scanner's Enter from a typed one).
+ * Strings come as UTF-16 (CharSet.Unicode); the INI file is read and written as UTF-8 text with
+ * [section] and key=value lines, names compared without case as Windows does. Only what the
+ * program calls: a value by section and key (else the default), and setting one.
  */
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 #include <strings.h>
 #include <ctype.h>
+#include <stdint.h>
+#include <time.h>
 
 typedef unsigned short wchar;
 
@@ -178,4 +181,12 @@ int WritePrivateProfileString(const wchar *app, const wchar *key, const wchar *v
 done:
     free(section); free(name); free(text); free(path);
     return ok;
+}
+
+/* Milliseconds since the system started, wrapping at 32 bits like the Windows call. */
+uint64_t GetTickCount(void)
+{
+    struct timespec t;
+    clock_gettime(CLOCK_MONOTONIC, &t);
+    return (uint32_t)((uint64_t)t.tv_sec * 1000 + (uint64_t)t.tv_nsec / 1000000);
 }
