@@ -9,6 +9,7 @@
  */
 #include <stdio.h>
 #include <string.h>
+#include <pthread.h>
 
 #define OK 0
 #define NOT_INITIALISED 1
@@ -23,6 +24,7 @@ typedef struct { unsigned int uiCount; char aucLplPath[256]; } T_BlackWhiteListC
 static int initialised;
 static char cameras[MAX_CAMERAS][64];   /* IP of each added camera; empty = free slot */
 static void *imageCallback;
+static pthread_mutex_t table = PTHREAD_MUTEX_INITIALIZER;   /* lane panels add cameras from their own threads */
 
 static int camera(int h) { return initialised && h >= 0 && h < MAX_CAMERAS && cameras[h][0]; }
 /* A known camera that is not connected (none can be), or an unknown handle. */
@@ -32,7 +34,9 @@ int Net_Init(void) { initialised = 1; return OK; }
 
 int Net_UNinit(void)
 {
+    pthread_mutex_lock(&table);
     memset(cameras, 0, sizeof cameras);
+    pthread_mutex_unlock(&table);
     imageCallback = NULL;
     initialised = 0;
     return OK;
@@ -40,17 +44,22 @@ int Net_UNinit(void)
 
 int Net_AddCamera(const char *ip)
 {
+    int handle = -1;
     if (!initialised || ip == NULL || ip[0] == 0 || strlen(ip) >= sizeof cameras[0]) return -1;
-    for (int h = 0; h < MAX_CAMERAS; h++)
-        if (!cameras[h][0]) { strcpy(cameras[h], ip); return h; }
-    return -1;
+    pthread_mutex_lock(&table);
+    for (int h = 0; h < MAX_CAMERAS && handle < 0; h++)
+        if (!cameras[h][0]) { strcpy(cameras[h], ip); handle = h; }
+    pthread_mutex_unlock(&table);
+    return handle;
 }
 
 int Net_DelCamera(int h)
 {
-    if (!camera(h)) return BAD_HANDLE;
-    cameras[h][0] = 0;
-    return OK;
+    int result = BAD_HANDLE;
+    pthread_mutex_lock(&table);
+    if (camera(h)) { cameras[h][0] = 0; result = OK; }
+    pthread_mutex_unlock(&table);
+    return result;
 }
 
 int Net_ConnCamera(int h, unsigned short timeout, unsigned short mode) { return device_call(h); }

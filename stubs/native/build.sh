@@ -6,5 +6,5 @@ set -e
 cd "$(dirname "$0")"
 mkdir -p bin
 for src in *.c; do
-  gcc -O2 -Wall -Wno-unused-parameter -shared -fPIC -o "bin/lib${src%.c}.so" "$src"
+  gcc -O2 -Wall -Wno-unused-parameter -shared -fPIC -o "bin/lib${src%.c}.so" "$src" -lpthread
 done
