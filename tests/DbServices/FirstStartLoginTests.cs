@@ -22,7 +22,8 @@ namespace Tests.DbServices
         [Fact]
         public void SeededOperatorLogsInAndOut()
         {
-            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty));
+            // The login form hands in what was typed and the decoder of what Form_Pub_OptInfo stores.
+            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Decrypt));
             Pub_OptInfo cur = Pub_OptInfoService.CurOptInfo;
             Assert.Equal(Pub_Admin.AdminID, cur.RoleID);
             using (var shortcuts = new Pub_SysShortcutService())
@@ -44,9 +45,26 @@ namespace Tests.DbServices
         [Fact]
         public void WrongPasswordOrUnknownCodeIsRefused()
         {
-            Assert.False(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, "wrong"));
-            Assert.False(Pub_OptInfoService.OptLogin("no-such-operator", string.Empty));
+            // An operator saved as Form_Pub_OptInfo saves one: the password DES-encrypted.
+            Pub_OptInfo opt = new Pub_OptInfo(System.Guid.NewGuid(), "T" + System.DateTime.Now.Ticks % 100000000, "收费员",
+                Tcc_UserLibriary.CommFun.DES.EncryptDES("1234"), Pub_Admin.OptID);
+            using (var service = new Pub_OptInfoService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, opt));
+
+            Assert.False(Pub_OptInfoService.OptLogin(opt.OptCode, "4321", Decrypt));
+            Assert.False(Pub_OptInfoService.OptLogin(opt.OptCode, string.Empty, Decrypt));
+            Assert.False(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, "1234", Decrypt));
+            Assert.False(Pub_OptInfoService.OptLogin("no-such-operator", string.Empty, Decrypt));
             Assert.Null(Pub_OptInfoService.CurOptInfo);
+
+            Assert.True(Pub_OptInfoService.OptLogin(opt.OptCode, "1234", Decrypt));
+            Assert.Equal(opt.OptID, Pub_OptInfoService.CurOptInfo.OptID);
+            Assert.True(Pub_OptInfoService.OptLogout());
+        }
+
+        static string Decrypt(string stored)
+        {
+            return Tcc_UserLibriary.CommFun.DES.DecryptDES(stored);
         }
     }
 }
