@@ -1,0 +1,54 @@
+/*
+ * The management program's start: reads the settings files beside the executable, checks that the
+ * parking database answers (on a first start it does not exist yet, and the database settings dialog,
+ * which creates it through Db_Manager.InitDb/InitConst, opens instead), asks the operator to log in,
+ * then runs the main window.
+ */
+using System;
+using System.Windows.Forms;
+using Db_Models;
+using Db_Services;
+using ZendeVia.Sys;
+
+namespace ZendeVia
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            DB_ConnectMng.GetConfigStringFromXml();
+
+            bool dbExists = false;
+            try
+            {
+                using (Db_Service db = new Db_Service())
+                {
+                    dbExists = db.DatabaseExists();
+                }
+            }
+            catch (Exception ex)
+            {
+                SysExceptInfo exceptInfo = new SysExceptInfo(ex);
+                exceptInfo.WriteExceptLogToTxt();
+            }
+            if (!dbExists)
+            {
+                // Form_Sys_DBConfig creates the database and asks for a restart when it closes.
+                Application.Run(new Form_Sys_DBConfig());
+                return;
+            }
+
+            using (Form_Sys_OptSwapLogin loginForm = new Form_Sys_OptSwapLogin())
+            {
+                if (loginForm.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+            }
+            Application.Run(FormTccMainEasy.GetInstance());
+        }
+    }
+}
