@@ -30,9 +30,7 @@ namespace ZendeVia.Sys
                 return;
             }
             Pub_OptInfo lastOptInfo = Pub_OptInfoService.CurOptInfo;
-            // The first operator is seeded with an empty password, which is stored as it is.
-            if (!Pub_OptInfoService.OptLogin(optCode, DES.EncryptDES(password))
-                && !(password.Length == 0 && Pub_OptInfoService.OptLogin(optCode, string.Empty)))
+            if (!Pub_OptInfoService.OptLogin(optCode, password, DES.DecryptDES))
             {
                 SysMessageBox.ShowMessageBoxError(this, "操作员代码或密码错误");
                 this.textOptPassword.Clear();
