@@ -22,7 +22,9 @@ namespace Tests.NetDevices
         /// </summary>
         private static Task<byte[]> screen(TcpListener listener, Func<byte[], byte[]> reply)
         {
-            return Task.Run(() =>
+            // A thread of its own, so the screen answers at once even while other tests hold the
+            // thread pool.
+            Task<byte[]> task = new Task<byte[]>(() =>
             {
                 using (Socket s = listener.AcceptSocket())
                 {
@@ -34,7 +36,9 @@ namespace Tests.NetDevices
                     System.Threading.Thread.Sleep(200);
                     return request;
                 }
-            });
+            }, TaskCreationOptions.LongRunning);
+            task.Start();
+            return task;
         }
 
         private static byte[] answer(byte cmd, byte status, params byte[] data)

@@ -19,14 +19,15 @@ namespace Tests.NetDevices
             using (UdpClient device = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
                 int port = ((IPEndPoint)device.Client.LocalEndPoint).Port;
-                Task<byte[]> answer = Task.Run(() =>
+                Task<byte[]> answer = new Task<byte[]>(() =>
                 {
                     IPEndPoint from = null;
                     byte[] rq = device.Receive(ref from);
                     byte[] reply = new byte[] { 0x19, rq[1], 0, 0 }.Concat(BitConverter.GetBytes(serial)).Concat(new byte[] { result }).ToArray();
                     device.Send(reply, reply.Length, from);
                     return rq;
-                });
+                }, TaskCreationOptions.LongRunning);
+                answer.Start();
                 byte[] response;
                 CmdResultState state = new UdpCmdExecutor("127.0.0.1", port, serial.ToString()).ExecHWCommand(0xb2, new byte[] { 0x17, 0xb2, 0, 0, 5, 6 }, out response);
                 request = answer.Result;
