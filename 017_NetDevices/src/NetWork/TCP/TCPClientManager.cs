@@ -120,7 +120,7 @@ namespace NetWork.TCP
             }
             catch (SocketException ex)
             {
-                if (ex.SocketErrorCode == SocketError.TimedOut)
+                if (ex.SocketErrorCode == SocketError.TimedOut || ex.SocketErrorCode == SocketError.WouldBlock)
                 {
                     return SendTimeout;
                 }
