@@ -363,7 +363,7 @@ namespace ZendeVia.TccNew
             userareac.AreaID = (Guid)cbxArea_C.SelectedValue;
             userareac.CardTypeCode = (string)cbxCardType_C.SelectedValue;
             userareac.ChargeID = curItemInfoC.ChargeID;
-            dataUserAreaChargeCProvide.OptOneDataInfo(DataOptType.Add, userareac);
+            dataUserAreaChargeCProvide.OptOneDataInfo(DataOptType.Insert, userareac);
             SysMessageBox.ShowMessageBoxInfo(this, "计费规则保存成功！");
             ////过刷新列表
             chargeList_C = dataProvide.ReadAllInfoQueryable().Where(p => p.ChargeGroup == 1).ToList();

@@ -858,7 +858,7 @@ namespace ZendeVia.TccNew
 
             //如果大于最高费用，判断是否继续
             ChargeMoneyClass charge = new ChargeMoneyClass();
-            List<Tcc_General> generalList = Tcc_GeneralInfoService.GetTccGeneralList();
+            List<Tcc_GeneralInfo> generalList = Tcc_GeneralInfoService.GetTccGeneralList();
 
             // The one-day window normally starts at midnight today.
             DateTime dt = DateTime.Now;
@@ -932,7 +932,7 @@ namespace ZendeVia.TccNew
 
             this.Cursor = Cursors.Default;
             //保存基本信息
-            dataProvide.OptOneDataInfo(DataOptType.SaveOrUpdate, curItemInfo);
+            dataProvide.OptOneDataInfo(DataOptType.Update, curItemInfo);
             //保存区域和计费的关系
             List<Tcc_UserAreaCharge> list = dataUserAreaChargeProvide.ReadInfoListByChargeID(curItemInfo.ChargeID);
             //先删除原关系
@@ -940,14 +940,14 @@ namespace ZendeVia.TccNew
             {
                 // Old links are removed first, so after saving the rule has exactly one
                 // area/vehicle-type link.
-                dataUserAreaChargeProvide.OptBatchDataInfo(DataOptType.Del, list.AsQueryable());
+                dataUserAreaChargeProvide.OptBatchDataInfo(DataOptType.Delete, list.AsQueryable());
             }
             //保存关系
             Tcc_UserAreaCharge info = new Tcc_UserAreaCharge();
             info.AreaID = (Guid)cbxArea.SelectedValue;
             info.CardTypeCode = (string)cbxCardType.SelectedValue;
             info.ChargeID = curItemInfo.ChargeID;
-            dataUserAreaChargeProvide.OptOneDataInfo(DataOptType.Add, info);
+            dataUserAreaChargeProvide.OptOneDataInfo(DataOptType.Insert, info);
 
             SysMessageBox.ShowMessageBoxInfo(this, "计费规则保存成功！");
             // Only group 0 rules are reloaded into the list, so rules built by the curItemInfoC

@@ -260,13 +260,13 @@ namespace ZendeVia.TccNew
             useEffect = byte.Parse(cbxDatajx.SelectedValue.ToString());
             fontColor = byte.Parse(cbxColor.SelectedValue.ToString());
 
-            // The network option sends through TcpSmallProtocol and checks for CMD_STATE_OK. The
+            // The network option sends through TcpSmallProtocol and checks for csSuccess. The
             // other route goes through UseLedTCProtocol, whose long result is compared with
             // IPNC_SDK.S_OK.
             if (RBLEDNet.Checked == true)
             {
                 CmdResultState cmdResult = TcpSmallProtocol.SetMachineParam(width, height, ousetEffect, useEffect, fontColor);
-                if (cmdResult == CmdResultState.CMD_STATE_OK)
+                if (cmdResult == CmdResultState.csSuccess)
                 {
                     SysMessageBox.ShowMessageBoxInfo(this, "参数设置成功");
                 }
@@ -652,7 +652,7 @@ namespace ZendeVia.TccNew
             TcpSocketNetMng.StopFlag = false;
             // The device address is parsed from txtAddress as a byte.
             CmdResultState cmdrs = UdpMobileMng.TCC_WriteAddress(byte.Parse(txtAddress.Text), DevIPStr, 27001);
-            if (cmdrs == CmdResultState.CMD_STATE_OK)
+            if (cmdrs == CmdResultState.csSuccess)
             {
                 SysMessageBox.ShowMessageBoxInfo(this, "设置设备地址成功");
             }
@@ -722,7 +722,7 @@ namespace ZendeVia.TccNew
             // same bit btnDGRead_w_Click tests.
             if (CbDgmode_w.SelectedIndex == 1)
                 setbuff[2] = 0xFF;
-            if (UdpMobileMng.WriteSystemSet(setbuff, DevIPStr, 27001, byte.Parse(txtAddress.Text)) == CmdResultState.CMD_STATE_OK)
+            if (UdpMobileMng.WriteSystemSet(setbuff, DevIPStr, 27001, byte.Parse(txtAddress.Text)) == CmdResultState.csSuccess)
             {
                 SysMessageBox.ShowMessageBoxInfo(this, "设置地感模式成功");
             }

@@ -2,7 +2,7 @@
  * Drives an LED board maintenance screen: a found board is picked from the search list, up to four
  * text rows are laid out, and commands are then sent to the board. Each command handler checks
  * RBLEDNet and takes either the network path, which addresses the board by the number from
- * TcpSmallProtocol.ReadMachineNo and tests for CmdResultState.Success, or the serial path, which
+ * TcpSmallProtocol.ReadMachineNo and tests for CmdResultState.csSuccess, or the serial path, which
  * calls UseLedTCProtocol with 255 and tests for IPNC_SDK.S_OK. The row layout lives in
  * UseAreaInfo, indexed 0 to 3. Row checkboxes, preview text boxes and parameter combos all read
  * and write that array through NodeIndex, the row being edited. Changing the board type rebuilds
@@ -94,9 +94,9 @@ namespace ZendeVia.TccNew
                             break;
                     }
 
-                    // The network protocol reports through CmdResultState, and only Success counts
+                    // The network protocol reports through CmdResultState, and only csSuccess counts
                     // as loaded.
-                    if (res == CmdResultState.Success)
+                    if (res == CmdResultState.csSuccess)
                     {
                         SysMessageBox.ShowMessageBoxInfo(this, "加载临时信息成功");
                     }
@@ -280,7 +280,7 @@ namespace ZendeVia.TccNew
                     if (CbLedType.SelectedIndex == 2)
                     {
                         res = TcpSmallProtocol.ClearAdvertisement(btLedIndex);
-                        if (res == CmdResultState.Success)
+                        if (res == CmdResultState.csSuccess)
                         {
                             res = TcpSmallProtocol.ClearRemain_LEDInfo(btLedIndex);
                         }
@@ -290,7 +290,7 @@ namespace ZendeVia.TccNew
                         res = TcpSmallProtocol.ClearProgram(btLedIndex);
                     }
 
-                    if (res == CmdResultState.Success)
+                    if (res == CmdResultState.csSuccess)
                     {
                         SysMessageBox.ShowMessageBoxInfo(this, "清除广告信息成功");
                     }
@@ -338,7 +338,7 @@ namespace ZendeVia.TccNew
                 {
                     byte btLedIndex = byte.Parse(TcpSmallProtocol.ReadMachineNo());
                     CmdResultState res = TcpSmallProtocol.TestScreen(btLedIndex);
-                    if (res == CmdResultState.Success)
+                    if (res == CmdResultState.csSuccess)
                     {
                         SysMessageBox.ShowMessageBoxInfo(this, "测试显示屏成功");
                     }
@@ -403,7 +403,7 @@ namespace ZendeVia.TccNew
                 if (CbLedType.SelectedIndex == 2)
                 {
                     res = TcpSmallProtocol.LoadAdvertisement(textBox1.Text, btLedIndex);
-                    if (res == CmdResultState.Success)
+                    if (res == CmdResultState.csSuccess)
                     {
                         SysMessageBox.ShowMessageBoxInfo(this, "加载显示屏信息成功");
                     }
@@ -460,7 +460,7 @@ namespace ZendeVia.TccNew
                                 break;
                         }
 
-                        if (res == CmdResultState.Success)
+                        if (res == CmdResultState.csSuccess)
                         {
                             SysMessageBox.ShowMessageBoxInfo(this, "加载显示屏信息成功");
                         }
