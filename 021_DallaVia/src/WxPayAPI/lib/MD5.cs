@@ -16,7 +16,7 @@ namespace WxPayAPI.lib
         public static string GenerateKey()
         {
 
-            DESCryptoServiceProvider des = (DESCryptoServiceProvider)DES.Create();
+            DESCryptoServiceProvider des = (DESCryptoServiceProvider)System.Security.Cryptography.DES.Create();
             return System.Text.Encoding.ASCII.GetString(des.Key);
         }
         /// <summary>
