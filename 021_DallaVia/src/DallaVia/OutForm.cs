@@ -2198,7 +2198,7 @@ namespace DallaVia
         private bool GetDiscountInfo(string DaZheCode, string orderid, ref string errmsg)
         {
             // Posts a coupon code to Post_UrlStr as form data, with the URL-encoded plate and the
-            // order ID. It sends through a COM object created from its class ID, with a 3000
+            // order ID. It sends through the pldPostAndGet helper, with a 3000 ms
             // timeout. The response is lower-cased and parsed as a JSON hashtable: state "1" means
             // success, otherwise errmsg carries the server's message. Request failures and
             // exceptions give a fixed text instead. step records how far the method got, for the
@@ -2212,8 +2212,7 @@ namespace DallaVia
             step = 1;
             try
             {
-                pldPostAndGet.ClsPostAndGet postAndGet = (pldPostAndGet.ClsPostAndGet)Activator.CreateInstance(
-                    Type.GetTypeFromCLSID(new Guid("7A0C1282-87D3-4805-9DDE-8AF28386357C")));
+                pldPostAndGet.ClsPostAndGet postAndGet = new pldPostAndGet.ClsPostAndGet();
                 step = 2;
                 string response = "";
                 string header = "";
