@@ -1,0 +1,127 @@
+/*
+ * Fuzzy plate matching found several candidates (cars in the lot and registered cars); the
+ * operator picks the one that passed. CurItemInfo is the chosen candidate after OK; it is never
+ * null, and an empty plate means nothing was chosen.
+ */
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Db_Models;
+using Db_Modelso.Lantalia;
+
+namespace DallaVia.FormUI
+{
+    public class MatchVehicleForm : Form
+    {
+        private DataGridView dataGridView1;
+        private PictureBox pictureVehicleImage;
+        private PictureBox pictureInInfoImage;
+        private Button btOK;
+        private Button btCancel;
+        private List<Tcc_TransitVehicleInfo> transitList = new List<Tcc_TransitVehicleInfo>();
+
+        public MatchVehicleForm()
+        {
+            InitializeComponent();
+            this.Icon = Tcc_FlowConvers.MainIcon;
+        }
+
+        /// <summary>
+        /// transitList: the candidates; vehicleImageFile: the picture of the car at the lane.
+        /// </summary>
+        public void Init(List<Tcc_TransitVehicleInfo> transitList, string vehicleImageFile)
+        {
+            this.transitList = transitList ?? new List<Tcc_TransitVehicleInfo>();
+            this.pictureVehicleImage.Image = BigImageForm.LoadImage(vehicleImageFile);
+            this.dataGridView1.DataSource = this.transitList;
+            this.btOK.Enabled = this.transitList.Count > 0;
+        }
+
+        public Tcc_TransitVehicleInfo CurItemInfo
+        {
+            get
+            {
+                DataGridViewRow row = this.dataGridView1.CurrentRow;
+                if (row != null && row.Index >= 0 && row.Index < this.transitList.Count)
+                {
+                    return this.transitList[row.Index];
+                }
+                Tcc_TransitVehicleInfo none = new Tcc_TransitVehicleInfo();
+                none.VehicleNo = string.Empty;
+                return none;
+            }
+        }
+
+        private void dataGridView1_SelectionChanged(object sender, EventArgs e)
+        {
+            this.pictureInInfoImage.Image = BigImageForm.LoadImage(this.CurItemInfo.InImageFile);
+        }
+
+        private static void AddColumn(DataGridView grid, string property, string header, int width)
+        {
+            DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+            column.DataPropertyName = property;
+            column.HeaderText = header;
+            column.Width = width;
+            grid.Columns.Add(column);
+        }
+
+        private void InitializeComponent()
+        {
+            this.dataGridView1 = new DataGridView();
+            this.pictureVehicleImage = new PictureBox();
+            this.pictureInInfoImage = new PictureBox();
+            this.btOK = new Button();
+            this.btCancel = new Button();
+            this.SuspendLayout();
+            this.dataGridView1.AutoGenerateColumns = false;
+            this.dataGridView1.ReadOnly = true;
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.AllowUserToDeleteRows = false;
+            this.dataGridView1.MultiSelect = false;
+            this.dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridView1.RowHeadersVisible = false;
+            this.dataGridView1.Location = new Point(12, 12);
+            this.dataGridView1.Size = new Size(760, 200);
+            AddColumn(this.dataGridView1, "VehicleNo", "车牌号码", 100);
+            AddColumn(this.dataGridView1, "UserName", "人员姓名", 90);
+            AddColumn(this.dataGridView1, "DeptName", "部门名称", 100);
+            AddColumn(this.dataGridView1, "UserTypeName", "用户类型", 90);
+            AddColumn(this.dataGridView1, "InTime", "入场时间", 130);
+            AddColumn(this.dataGridView1, "InChannelName", "入场车道", 90);
+            AddColumn(this.dataGridView1, "Remark", "状态", 90);
+            this.dataGridView1.SelectionChanged += new EventHandler(this.dataGridView1_SelectionChanged);
+            this.dataGridView1.CellDoubleClick += delegate { if (this.btOK.Enabled) { this.DialogResult = DialogResult.OK; } };
+            this.pictureVehicleImage.Location = new Point(12, 220);
+            this.pictureVehicleImage.Size = new Size(370, 240);
+            this.pictureVehicleImage.SizeMode = PictureBoxSizeMode.Zoom;
+            this.pictureVehicleImage.BorderStyle = BorderStyle.FixedSingle;
+            this.pictureVehicleImage.DoubleClick += delegate(object s, EventArgs e) { BigImageForm.ShowBigImage(s); };
+            this.pictureInInfoImage.Location = new Point(402, 220);
+            this.pictureInInfoImage.Size = new Size(370, 240);
+            this.pictureInInfoImage.SizeMode = PictureBoxSizeMode.Zoom;
+            this.pictureInInfoImage.BorderStyle = BorderStyle.FixedSingle;
+            this.pictureInInfoImage.DoubleClick += delegate(object s, EventArgs e) { BigImageForm.ShowBigImage(s); };
+            this.btOK.Text = "选择";
+            this.btOK.Location = new Point(520, 470);
+            this.btOK.Size = new Size(120, 36);
+            this.btOK.DialogResult = DialogResult.OK;
+            this.btCancel.Text = "取消";
+            this.btCancel.Location = new Point(652, 470);
+            this.btCancel.Size = new Size(120, 36);
+            this.btCancel.DialogResult = DialogResult.Cancel;
+            this.AcceptButton = this.btOK;
+            this.CancelButton = this.btCancel;
+            this.ClientSize = new Size(784, 518);
+            this.Controls.AddRange(new Control[] { this.dataGridView1, this.pictureVehicleImage, this.pictureInInfoImage, this.btOK, this.btCancel });
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "车牌匹配";
+            this.TopMost = true;
+            this.ResumeLayout(false);
+        }
+    }
+}
