@@ -216,7 +216,7 @@ namespace DallaVia
                 var totalDataInfo = getTotalChangeClassInfo(dataInfo);
                 // getTotalChangeClassInfo returns the same object it received, filled in place, so
                 // this writes the original record with its new totals.
-                reportService.OptOneDataInfo(DataOptType.UpdateData, totalDataInfo);
+                reportService.OptOneDataInfo(DataOptType.Update, totalDataInfo);
             }
             catch(Exception ex)
             {
@@ -311,7 +311,7 @@ namespace DallaVia
                 string preSql = @"Select Count(*) as TotalCount From Report_VehicleInInfo Where InOptCode = {0} and InTime >= {1} ";
                 preSql = preSql + "and InTime <= {2} and (RecordType = {3} OR RecordType = {4}) and UserTypeName Like {5}";
                 return dataService.ReadFirstInfoBySQL<int>(0, preSql, dataInfo.OptCode, dataInfo.AcceptTime, DateTime.Now
-                    , TransitState.CarIn.ToString(), TransitState.CarInManual.ToString(), userTypeName + "%");
+                    , TransitState.In_OK.ToString(), TransitState.In_Manual.ToString(), userTypeName + "%");
             }
             catch(Exception ex)
             {
@@ -336,7 +336,7 @@ namespace DallaVia
                 preSql = preSql + " and (RecordType = {0} OR RecordType = {1}) and UserTypeName Like {2}";
                 // Only record type and user type prefix filter here, so the result grows with the
                 // whole entry history.
-                return dataService.ReadFirstInfoBySQL<int>(0, preSql, TransitState.CarIn.ToString(), TransitState.CarInManual.ToString(), userTypeName + "%");
+                return dataService.ReadFirstInfoBySQL<int>(0, preSql, TransitState.In_OK.ToString(), TransitState.In_Manual.ToString(), userTypeName + "%");
             }
             catch(Exception ex)
             {
@@ -361,7 +361,7 @@ namespace DallaVia
                 string preSql = @"Select Count(*) as TotalCount From Report_VehicleInOutInfo Where OutOptCode = {0} and OutTime >= {1} ";
                 preSql = preSql + "and OutTime <= {2} and (RecordType = {3} OR RecordType = {4}) and UserTypeName Like {5}";
                 return dataService.ReadFirstInfoBySQL<int>(0, preSql, dataInfo.OptCode, dataInfo.AcceptTime, DateTime.Now
-                    , TransitState.CarOut.ToString(), TransitState.CarOutManual.ToString(), userTypeName + "%");
+                    , TransitState.Out_OK.ToString(), TransitState.Out_Manual.ToString(), userTypeName + "%");
             }
             catch(Exception ex)
             {
@@ -568,7 +568,7 @@ namespace DallaVia
             preSql = preSql + "ChargeTime >= {1} and ChargeTime <= {2} and (RecordType = {3} OR RecordType = {4}) ";
             // No try here: a failure propagates to getTotalChangeClassInfo, which logs it and
             // skips the money totals.
-            return dataService.ReadFirstInfoBySQL<int>(0, preSql, dataInfo.OptCode, dataInfo.AcceptTime, DateTime.Now, TransitState.CarInManual.ToString(), TransitState.CarOutManual.ToString());
+            return dataService.ReadFirstInfoBySQL<int>(0, preSql, dataInfo.OptCode, dataInfo.AcceptTime, DateTime.Now, TransitState.In_Manual.ToString(), TransitState.Out_Manual.ToString());
         }
         #endregion
         #endregion

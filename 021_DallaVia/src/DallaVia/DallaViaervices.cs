@@ -515,24 +515,24 @@ namespace DallaVia
                     // UnShowDialogFlag would hold it for temporary cars.
                     transitInfo.ZeroAutoOpen = 1;
                     transitInfo.ArmAutoOpen = 1;
-                    if (inOutState == TransitState.LocalAreaInOk)
+                    if (inOutState == TransitState.In_OK)
                     {
                         Report_VehicleInInfo inInfo = null;
                         // GetInState yields only VehichleInRepeat or NoInRecord, so a car without
                         // an in-record always continues as LocalAreaInOk.
                         inOutState = GetInState(transitInfo, ref inInfo);
-                        if (inOutState == TransitState.VehichleInRepeat)
+                        if (inOutState == TransitState.In)
                         {
-                            inOutState = TransitState.RepeatInOk;
+                            inOutState = TransitState.In_Allow;
                             // Convert.ToString with base 16 gives lowercase hex without padding,
                             // for example byte 59 becomes "3b".
                             transitInfo.CardTypeCode = Convert.ToString(inInfo.CardTypeCode, 16);
                             SaveVehicleInInfo(transitInfo, inOutState);
                             return true;
                         }
-                        if (inOutState == TransitState.NoInRecord)
+                        if (inOutState == TransitState.No_In)
                         {
-                            inOutState = TransitState.LocalAreaInOk;
+                            inOutState = TransitState.In_OK;
                         }
 
                         SaveVehicleInInfo(transitInfo, inOutState);
@@ -566,7 +566,7 @@ namespace DallaVia
             bool ret = false;
             try
             {
-                TransitState transitState = TransitState.LocalAreaInOk;
+                TransitState transitState = TransitState.In_OK;
                 Tcc_SpecialVehicleInfo tccChar = Tcc_SpecialNoChars.GetTccSpecialChar(transitInfo);
                 if (tccChar != null)
                 {
@@ -578,10 +578,10 @@ namespace DallaVia
                     switch (tccChar.ActionType)
                     {
                         case "01":
-                            transitState = TransitState.LocalAreaInOk;
+                            transitState = TransitState.In_OK;
                             break;
                         case "02":
-                            transitState = TransitState.LocalAreaInFail;
+                            transitState = TransitState.In_Not;
                             break;
                         case "03":
                             transitState = TransitState.LocalAreaInSpecial;
@@ -593,31 +593,31 @@ namespace DallaVia
                         case TransitState.LocalAreaInSpecial:  // 需要特殊处理
                             // Passing isManual true forces the confirmation dialog whatever the
                             // channel's OpenMode; a refusal comes back as a fail state.
-                            transitState = ConfirmOpenChannel(transitInfo, TransitState.LocalAreaInOk, true);
+                            transitState = ConfirmOpenChannel(transitInfo, TransitState.In_OK, true);
                             break;
-                        case TransitState.LocalAreaInOk:     // 入场允许
+                        case TransitState.In_OK:     // 入场允许
                             break;
-                        case TransitState.LocalAreaInFull:
+                        case TransitState.Full:
                             break;
                     }
 
-                    if (transitState == TransitState.LocalAreaInOk)
+                    if (transitState == TransitState.In_OK)
                     {
                         Report_VehicleInInfo inInfo = null;
                         // An allowed car already in the lot is stored as RepeatInOk and keeps the
                         // card type of its earlier record.
                         transitState = GetInState(transitInfo, ref inInfo);
-                        if (transitState == TransitState.VehichleInRepeat)
+                        if (transitState == TransitState.In)
                         {
                             SysExceptInfo.WriteLogToTxt(transitInfo.DeviceInfo.DeviceIP, string.Format("{0}进入特殊车牌重复入场流程{1}", transitInfo.DeviceInfo.DeviceIP, transitInfo.PlateResult.VehicleNo));
-                            transitState = TransitState.RepeatInOk;
+                            transitState = TransitState.In_Allow;
                             transitInfo.CardTypeCode = Convert.ToString(inInfo.CardTypeCode, 16);
                             SaveVehicleInInfo(transitInfo, transitState);
                             return true;
                         }
-                        if (transitState == TransitState.NoInRecord)
+                        if (transitState == TransitState.No_In)
                         {
-                            transitState = TransitState.LocalAreaInOk;
+                            transitState = TransitState.In_OK;
                         }
                     }
                     // Refused cars are also saved, so SaveVehicleInInfo logs them, plays the
@@ -644,7 +644,7 @@ namespace DallaVia
             bool ret = false;
             try
             {
-                TransitState transitState = TransitState.LocalAreaOutOk;
+                TransitState transitState = TransitState.Out_OK;
                 Tcc_SpecialVehicleInfo tccChar = Tcc_SpecialNoChars.GetTccSpecialChar(transitInfo);
                 if (tccChar != null)
                 {
@@ -653,7 +653,7 @@ namespace DallaVia
                     switch (tccChar.ActionType)
                     {
                         case "01":
-                            transitState = TransitState.LocalAreaOutOk;
+                            transitState = TransitState.Out_OK;
                             // An allowed special plate gets both auto-open flags, so
                             // SaveVehicleInOutInfo opens the barrier even when UnShowDialogFlag is
                             // set.
@@ -661,7 +661,7 @@ namespace DallaVia
                             transitInfo.ArmAutoOpen = 1;
                             break;
                         case "02":
-                            transitState = TransitState.LocalAreaOutFail;
+                            transitState = TransitState.Out_Not;
                             break;
                         case "03":
                             transitState = TransitState.LocalAreaOutSpecial;
@@ -682,13 +682,13 @@ namespace DallaVia
                             inOutInfo.ChargeMoney = 0;
                             // The dialog can return the form's edited in-out record through ref,
                             // and that version is the one saved.
-                            transitState = ConfirmOpenChannel(transitInfo, TransitState.LocalAreaOutOk, true, ref inOutInfo);
+                            transitState = ConfirmOpenChannel(transitInfo, TransitState.Out_OK, true, ref inOutInfo);
                             SaveVehicleInOutInfo(transitInfo, transitState, inOutInfo);
                             break;
-                        case TransitState.LocalAreaOutOk:     // 出场放行
+                        case TransitState.Out_OK:     // 出场放行
                             SaveVehicleInOutInfo(transitInfo, transitState, inInfo);
                             break;
-                        case TransitState.LocalAreaOutFail:     // 出场禁行
+                        case TransitState.Out_Not:     // 出场禁行
                             SaveVehicleInOutInfo(transitInfo, transitState, inInfo);
                             break;
                     }
@@ -2229,11 +2229,11 @@ namespace DallaVia
             {
                 if (transitInfo.VehicleInfo.UseState == "02")     // 02:停用
                 {
-                    retState = TransitState.NoVehicleUser;
+                    retState = TransitState.Loss;
                 }
                 else if (transitInfo.VehicleInfo.UseState == "04")     // 04:黑名单
                 {
-                    retState = TransitState.NoVehicleBlack;
+                    retState = TransitState.Blacklist;
                 }
                 else
                 {
@@ -2243,7 +2243,7 @@ namespace DallaVia
 
                     if (vehiclePurview == null)
                     {
-                        retState = TransitState.NoVehicleNoPurview;
+                        retState = TransitState.No_Purview;
                     }
                     else if (transitInfo.FixUserTypeInfo != null &&
                         transitInfo.AreaInfo.BigAreaL)
@@ -2256,11 +2256,11 @@ namespace DallaVia
                         {
                             if (transitInfo.UserTypeCode == 3 && transitInfo.ChannelInfo.InOutSign == "02")
                             {
-                                retState = TransitState.LocalAreaOutOk;
+                                retState = TransitState.Out_OK;
                             }
                             else
                             {
-                                retState = TransitState.CardTimerOver;
+                                retState = TransitState.No_Term;
                             }
                         }
                     }
@@ -2274,16 +2274,16 @@ namespace DallaVia
 
                         if (tempUserPurview == null)
                         {
-                            retState = TransitState.NoVehicleNoPurview;
+                            retState = TransitState.No_Purview;
                         }
                     }
                 }
                 // This check runs after the others and overrides them, including the disabled and
                 // blacklist states. A car of UserTypeCode 1 with no money left may not enter a big
                 // area when LineNoMoneyNotIn is 1.
-                if (transitInfo.UserTypeCode == 1 && transitInfo.VehicleInfo.AccountMoney <= 0 && transitInfo.AreaInfo.BigAreaL && tranState == TransitState.LocalAreaInOk && Tcc_GeneralParams.LineNoMoneyNotIn == 1)
+                if (transitInfo.UserTypeCode == 1 && transitInfo.VehicleInfo.AccountMoney <= 0 && transitInfo.AreaInfo.BigAreaL && tranState == TransitState.In_OK && Tcc_GeneralParams.LineNoMoneyNotIn == 1)
                 {
-                    retState = TransitState.NoVehicleLineNoMoneyKind;
+                    retState = TransitState.No_Money;
                 }
             }
             else
@@ -2305,16 +2305,16 @@ namespace DallaVia
                             // entry, any other sign for exit.
                             if (transitInfo.ChannelInfo.InOutSign == "01")
                             {
-                                retState = TransitState.LocalAreaInOk;
+                                retState = TransitState.In_OK;
                             }
                             else
                             {
-                                retState = TransitState.LocalAreaOutOk;
+                                retState = TransitState.Out_OK;
                             }
                         }
                         else
                         {
-                            retState = TransitState.NoVehicleNoPurview;
+                            retState = TransitState.No_Purview;
                         }
                     }
                 }
@@ -2361,7 +2361,7 @@ namespace DallaVia
                 {
                     // Only records still in the LocalAreaInOk state are deleted; repeat or refused
                     // entries for the same plate stay.
-                    inService.ExecuteSQL(@"Delete From Report_VehicleInInfo Where AreaID = {0} and VehicleNo = {1} and RecordType = {2} ", transitInfo.ChannelInfo.AreaID, transitInfo.PlateResult.VehicleNo, TransitState.LocalAreaInOk.ToString());
+                    inService.ExecuteSQL(@"Delete From Report_VehicleInInfo Where AreaID = {0} and VehicleNo = {1} and RecordType = {2} ", transitInfo.ChannelInfo.AreaID, transitInfo.PlateResult.VehicleNo, TransitState.In_OK.ToString());
                 }
                 DeleteSmallVehicleInInfo(transitInfo);
                 if (transitInfo.InInfo != null)
@@ -2434,12 +2434,12 @@ namespace DallaVia
             foreach (Report_VehicleInInfo tempReportInfo in reportVehicleInfoList)
             {
                 inOutInfo = new Report_VehicleInOutInfo(transitInfo, tempReportInfo);
-                inOutService.OptOneDataInfo(DataOptType.Add, inOutInfo);
+                inOutService.OptOneDataInfo(DataOptType.Insert, inOutInfo);
                 try
                 {
                     if (inService != null)
                     {
-                        inService.ExecuteSQL(@"Delete From Report_VehicleInInfo Where AreaID = {0} and VehicleNo = {1} and RecordType = {2} ", tempReportInfo.AreaID, transitInfo.PlateResult.VehicleNo, TransitState.LocalAreaInOk.ToString());
+                        inService.ExecuteSQL(@"Delete From Report_VehicleInInfo Where AreaID = {0} and VehicleNo = {1} and RecordType = {2} ", tempReportInfo.AreaID, transitInfo.PlateResult.VehicleNo, TransitState.In_OK.ToString());
                     }
                 }
                 catch
@@ -2458,33 +2458,33 @@ namespace DallaVia
             // again. Without an earlier record the entry is an ordinary LocalAreaInOk.
             if (oldInInfo == null)
             {
-                return TransitState.LocalAreaInOk;
+                return TransitState.In_OK;
             }
             // A setting outside 0 to 3 leaves NoTempNoPurview, which refuses the entry.
-            TransitState inState = TransitState.NoTempNoPurview;
+            TransitState inState = TransitState.No_Purview;
 
             switch (Tcc_GeneralParams.RepeatInDealMethod)
             {
                 case 0: //不处理 
-                    inState = TransitState.RepeatInOk;
+                    inState = TransitState.In_Allow;
                     break;
                 case 1:     //添加
                     // Method 1 keeps the old record and adds a second one marked RepeatInOk.
-                    Report_VehicleInInfo newInInfo = GetVehicleInInfo(transitInfo, TransitState.RepeatInOk);
-                    SaveVehicleInInfo(DataOptType.Add, newInInfo);
-                    inState = TransitState.RepeatInOk;
+                    Report_VehicleInInfo newInInfo = GetVehicleInInfo(transitInfo, TransitState.In_Allow);
+                    SaveVehicleInInfo(DataOptType.Insert, newInInfo);
+                    inState = TransitState.In_Allow;
                     break;
                 case 2:     // 更新
                     // Method 2 re-marks the old record as RepeatInOk and lets the new entry be
                     // saved as a normal one.
-                    oldInInfo.RecordType = TransitState.RepeatInOk.ToString();
+                    oldInInfo.RecordType = TransitState.In_Allow.ToString();
                     oldInInfo.Remark = "记录被更新";
                     SaveVehicleInInfo(DataOptType.Update, oldInInfo);
-                    inState = TransitState.LocalAreaInOk;
+                    inState = TransitState.In_OK;
                     break;
                 case 3:     // 删除
                     SaveVehicleInInfo(DataOptType.Delete, oldInInfo);
-                    inState = TransitState.LocalAreaInOk;
+                    inState = TransitState.In_OK;
                     break;
             }
             return inState;
@@ -2503,7 +2503,7 @@ namespace DallaVia
             // "AB12345" searches for "2345". It returns LocalAreaOutOk with the chosen record, or
             // NoInRecord with null.
             inInfo = null;
-            TransitState inState = TransitState.NoInRecord;
+            TransitState inState = TransitState.No_In;
             try
             {
                 string key = transitInfo.ChannelInfo.ChannelID.ToString() + transitInfo.ChannelInfo.InOutSign;
@@ -2537,7 +2537,7 @@ namespace DallaVia
                 form.Init(likeStr, vehicleNo);
                 if (form.ShowDialog() == DialogResult.OK)
                 {
-                    inState = TransitState.LocalAreaOutOk;
+                    inState = TransitState.Out_OK;
                     inInfo = form.CurItemInfo;
                 }
             }
@@ -2630,11 +2630,11 @@ namespace DallaVia
                 {
                     if (Tcc_GeneralParams.ProessPMByArea)
                     {
-                        inInfoList = service.ReadInfoListBySQL(string.Format(" where AreaID='{0}' and UserNo='{1}' and RecordType='{2}'", areaId, EscapeSqlLiteral(userNo), TransitState.LocalAreaInOk.ToString()));
+                        inInfoList = service.ReadInfoListBySQL(string.Format(" where AreaID='{0}' and UserNo='{1}' and RecordType='{2}'", areaId, EscapeSqlLiteral(userNo), TransitState.In_OK.ToString()));
                     }
                     else
                     {
-                        inInfoList = service.ReadInfoListBySQL(string.Format(" where AreaID in (select AreaID from Tcc_AreaInfo where BigAreaL=1) and UserNo='{0}' and RecordType='{1}'", EscapeSqlLiteral(userNo), TransitState.LocalAreaInOk.ToString()));
+                        inInfoList = service.ReadInfoListBySQL(string.Format(" where AreaID in (select AreaID from Tcc_AreaInfo where BigAreaL=1) and UserNo='{0}' and RecordType='{1}'", EscapeSqlLiteral(userNo), TransitState.In_OK.ToString()));
                     }
 
                     byte[] tempCardTypeCodes = { 50, 59, 60, 61 };
@@ -2832,11 +2832,11 @@ namespace DallaVia
             // Reports VehichleInRepeat when an in-record already exists for this plate in the
             // channel's area, otherwise NoInRecord. The record found comes back through inInfo, or
             // null.
-            TransitState inState = TransitState.NoInRecord;
+            TransitState inState = TransitState.No_In;
             inInfo = ReadVehicleInInfo(transitInfo);
             if (inInfo != null)
             {
-                inState = TransitState.VehichleInRepeat;
+                inState = TransitState.In;
             }
             return inState;
 
@@ -2856,7 +2856,7 @@ namespace DallaVia
             // the user-type rules below can override it.
             if (Tcc_GeneralParams.AllowTempCarRepeatIn)
             {
-                inState = TransitState.LocalAreaInOk;
+                inState = TransitState.In_OK;
             }
 
             // For UserTypeCode 1 the area's one-in-one-out rule decides alone: a controlled card
@@ -2866,25 +2866,25 @@ namespace DallaVia
                 bool oneIn = ControlOneInOneOut(transitInfo, transitInfo.AreaInfo);
                 if (oneIn == false)
                 {
-                    inState = TransitState.LocalAreaInOk;
+                    inState = TransitState.In_OK;
                 }
                 else
                 {
-                    inState = TransitState.VehichleInRepeat;
+                    inState = TransitState.In;
                 }
             }
             else if (transitInfo.UserTypeCode == 0 && transitInfo.AreaInfo.BigAreaL && transitInfo.PlateResult.VehicleNo.Substring(0, 1).Equals(C_NoVehicleNo))
             {
-                inState = TransitState.VehichleInRepeat;
+                inState = TransitState.In;
             }
 
-            if (inState == TransitState.LocalAreaInOk)
+            if (inState == TransitState.In_OK)
             {
                 // An allowed repeat still goes through the operator confirmation; the earlier
                 // record is then handled by RepeatInDealMethod and the new one keeps its card
                 // type.
                 inState = ConfirmOpenChannel(transitInfo, inState);
-                if (inState == TransitState.LocalAreaInOk)
+                if (inState == TransitState.In_OK)
                 {
                     inState = DoHisVehicleInInfo(transitInfo, oldInInfo);
                     transitInfo.CardTypeCode = Convert.ToString(oldInInfo.CardTypeCode, 16);
@@ -2918,9 +2918,9 @@ namespace DallaVia
                 return;
             }
             //处理空车位重复进
-            inState = TransitState.RepeatInOk;
+            inState = TransitState.In_Allow;
             inState = ConfirmOpenChannel(transitInfo, inState);
-            if (inState == TransitState.RepeatInOk)
+            if (inState == TransitState.In_Allow)
             {
                 inState = DoHisVehicleInInfo(transitInfo, oldInInfo);
 
@@ -2958,7 +2958,7 @@ namespace DallaVia
 
             // A refusal from the confirmation dialog is saved so it gets logged, shown and
             // announced.
-            if (inState == TransitState.LocalAreaInFail)
+            if (inState == TransitState.In_Not)
             {
                 SaveVehicleInInfo(transitInfo, inState);
             }
@@ -3793,7 +3793,7 @@ namespace DallaVia
         {
             // Decides whether an area counts as full for this car. If it does, FullInMode may
             // still let the car in. A null area is never full.
-            TransitState retState = TransitState.LocalAreaInOk;
+            TransitState retState = TransitState.In_OK;
             if (areaInfo == null)
             {
                 return retState;
@@ -3806,7 +3806,7 @@ namespace DallaVia
                 vehicleCount = ReadAreaGroupSensorCount(areaInfo);
                 if (vehicleCount <= 0)
                 {
-                    retState = TransitState.LocalAreaInFull;
+                    retState = TransitState.Full;
                 }
             }
             else
@@ -3828,7 +3828,7 @@ namespace DallaVia
 
                 if (spareCount < 1)
                 {
-                    retState = TransitState.LocalAreaInFull;
+                    retState = TransitState.Full;
                 }
                 else
                 {
@@ -3859,12 +3859,12 @@ namespace DallaVia
                         spareCount = areaCount - vehicleCount;
                         if (spareCount < 1)
                         {
-                            retState = TransitState.LocalAreaInFull;
+                            retState = TransitState.Full;
                         }
                     }
                 }
             }
-            if (retState == TransitState.LocalAreaInFull)
+            if (retState == TransitState.Full)
             {
                 // FullInMode 02 lets every car in despite a full area, 03 only the listed card
                 // types, and 01 or an unknown mode refuses.
@@ -3873,7 +3873,7 @@ namespace DallaVia
                     case "01":  // 都不处理
                         break;
                     case "02":  // 临时车
-                        retState = TransitState.LocalAreaInOk;
+                        retState = TransitState.In_OK;
                         break;
                     case "03":  // 指定类
                         if (areaInfo.FullCardTypes != null)
@@ -3884,7 +3884,7 @@ namespace DallaVia
                             byte cardCode = Convert.ToByte(cardTypeCode, 16);
                             if (cardTypes.Contains(cardCode))
                             {
-                                retState = TransitState.LocalAreaInOk;
+                                retState = TransitState.In_OK;
                             }
                         }
                         break;
@@ -3962,7 +3962,7 @@ namespace DallaVia
             // replaced by the payment form's record.
             TransitState retState = tranState;
             bool isOpen = false;
-            if (retState == TransitState.LocalAreaInOk || retState == TransitState.RepeatInOk)
+            if (retState == TransitState.In_OK || retState == TransitState.In_Allow)
             {
                 // Plates whose colour text lacks "蓝" ask for confirmation only when
                 // UnBlueCarInShowDialog is set.
@@ -3988,7 +3988,7 @@ namespace DallaVia
                     {
                         try
                         {
-                            form.Init(transitInfo, tranState, FormType.InConfirm);
+                            form.Init(transitInfo, tranState, FormType.In_ConfirmForm);
                             form.BringToFront();
                             form.TopMost = true;
                             OpenFormCount++;
@@ -3999,12 +3999,12 @@ namespace DallaVia
                             // Any answer other than OK, and any exception, refuses the entry.
                             if (form.ShowDialog() != DialogResult.OK)
                             {
-                                retState = TransitState.LocalAreaInFail;
+                                retState = TransitState.In_Not;
                             }
                         }
                         catch (Exception)
                         {
-                            retState = TransitState.LocalAreaInFail;
+                            retState = TransitState.In_Not;
                         }
                         OpenFormList.Remove(form);
                         form.Dispose();
@@ -4015,7 +4015,7 @@ namespace DallaVia
 
             // The exit dialog also covers the no-money state of stored-value cars, even though
             // that state is not an exit-allowed state.
-            if (retState == TransitState.LocalAreaOutOk || tranState == TransitState.NoVehicleLineNoMoneyKind)
+            if (retState == TransitState.Out_OK || tranState == TransitState.No_Money)
             {
                 if (transitInfo.PlateResult.VehicleColor.IndexOf("蓝") < 0)
                 {
@@ -4030,23 +4030,23 @@ namespace DallaVia
                     {
                         try
                         {
-                            form.Init(transitInfo, tranState, FormType.OutNoMoney);
+                            form.Init(transitInfo, tranState, FormType.Out_UnBlueForm);
                             form.BringToFront();
                             OpenFormCount++;
                             OpenFormList.Add(form);
                             closeForm();
                             if (form.ShowDialog() == DialogResult.OK)
                             {
-                                retState = TransitState.LocalAreaOutOk;
+                                retState = TransitState.Out_OK;
                             }
                             else
                             {
-                                retState = TransitState.LocalAreaOutFail;
+                                retState = TransitState.Out_Not;
                             }
                         }
                         catch (Exception)
                         {
-                            retState = TransitState.LocalAreaInFail;
+                            retState = TransitState.In_Not;
                         }
                         OpenFormList.Remove(form);
                         form.Dispose();
@@ -4058,7 +4058,7 @@ namespace DallaVia
 
             // Temporary cars (UserTypeCode 0) that are allowed out, or that fall into the no-money
             // state, go to the payment step instead of the OpenMode dialog.
-            if ((tranState == TransitState.NoVehicleLineNoMoneyKind && transitInfo.UserTypeCode == 0) || (transitInfo.UserTypeCode == 0 && retState == TransitState.LocalAreaOutOk))
+            if ((tranState == TransitState.No_Money && transitInfo.UserTypeCode == 0) || (transitInfo.UserTypeCode == 0 && retState == TransitState.Out_OK))
             {
                 // With LineTempZero a zero fee skips the payment form. Only for an exit channel 02
                 // with BolinkPay 1 and a generated no-plate number with an in-record is the zero
@@ -4111,11 +4111,11 @@ namespace DallaVia
                             {
                                 inOutInfo = form.InOutInfo;
                                 transitInfo = form.TransitInfo;
-                                retState = TransitState.LocalAreaOutOk;
+                                retState = TransitState.Out_OK;
                             }
                             else if (!transitInfo.PlateResult.CardNo.Equals("关闭"))
                             {
-                                retState = TransitState.LocalAreaOutFail;
+                                retState = TransitState.Out_Not;
                             }
                             OpenFormList.Remove(form);
                         }
@@ -4203,8 +4203,8 @@ namespace DallaVia
                         {
                             // An allowed exit shows the OutOk form; every other state shows the
                             // confirm form.
-                            FormType formType = FormType.OutConfirm;
-                            if (retState == TransitState.LocalAreaOutOk)
+                            FormType formType = FormType.Out_ConfirmForm;
+                            if (retState == TransitState.Out_OK)
                             {
                                 formType = FormType.OutOk;
                             }
@@ -4217,19 +4217,19 @@ namespace DallaVia
                             // state into LocalAreaInFail.
                             if (form.ShowDialog() != DialogResult.OK)
                             {
-                                if (retState == TransitState.LocalAreaOutOk)
+                                if (retState == TransitState.Out_OK)
                                 {
-                                    retState = TransitState.LocalAreaOutFail;
+                                    retState = TransitState.Out_Not;
                                 }
                                 else
                                 {
-                                    retState = TransitState.LocalAreaInFail;
+                                    retState = TransitState.In_Not;
                                 }
                             }
                         }
                         catch (Exception)
                         {
-                            retState = TransitState.LocalAreaInFail;
+                            retState = TransitState.In_Not;
                         }
                         OpenFormList.Remove(form);
                         form.Dispose();
@@ -4265,7 +4265,7 @@ namespace DallaVia
         /// <param name="inInfo"></param>
         public static void SaveVehicleInInfo(Report_VehicleInInfo inInfo)
         {
-            SaveVehicleInInfo(DataOptType.Add, inInfo);
+            SaveVehicleInInfo(DataOptType.Insert, inInfo);
         }
 
         /// <summary>
@@ -4362,7 +4362,7 @@ namespace DallaVia
 
                     if (transitInfo.UserTypeCode == 3 || transitInfo.UserTypeCode == 2)
                     {
-                        if (vale == 1 && Tcc_UserLibriary.CommFun.DateFormat.GetDayEndDate(transitInfo.VehicleInfo.EndDate) >= transitInfo.PlateResult.TransitTime && outState == TransitState.LocalAreaOutOk)
+                        if (vale == 1 && Tcc_UserLibriary.CommFun.DateFormat.GetDayEndDate(transitInfo.VehicleInfo.EndDate) >= transitInfo.PlateResult.TransitTime && outState == TransitState.Out_OK)
                         {
                             return true;
                         }
@@ -4389,8 +4389,8 @@ namespace DallaVia
                 Report_VehicleInInfo inInfo = GetVehicleInInfo(transitInfo, inState);
                 // The barrier opens for allowed and repeat entries, and for an expired card when
                 // MoneyFixOverTime is set and UserTypeCode is not 3.
-                if (inState == TransitState.LocalAreaInOk || inState == TransitState.RepeatInOk
-                    || (inState == TransitState.CardTimerOver && Tcc_GeneralParams.MoneyFixOverTime && transitInfo.UserTypeCode != 3))
+                if (inState == TransitState.In_OK || inState == TransitState.In_Allow
+                    || (inState == TransitState.No_Term && Tcc_GeneralParams.MoneyFixOverTime && transitInfo.UserTypeCode != 3))
                 {
                     // The barrier stays shut for record type 0, for the CustomeOpen refusal, and
                     // when the online path opens it instead.
@@ -4401,7 +4401,7 @@ namespace DallaVia
                 }
 
                 bool isUpdateCount = false;
-                if (inState == TransitState.LocalAreaInOk)
+                if (inState == TransitState.In_OK)
                 {
                     isUpdateCount = true;
                     if (transitInfo.PlateResult.ManualVehicleNo)
@@ -4451,18 +4451,18 @@ namespace DallaVia
                 {
                     // The prompt is played unless the online path opened the barrier for an
                     // allowed or repeat entry; refusals always get a prompt.
-                    if (!CheckOnLineOpen(transitInfo) || inState != TransitState.LocalAreaInOk && inState != TransitState.RepeatInOk)
+                    if (!CheckOnLineOpen(transitInfo) || inState != TransitState.In_OK && inState != TransitState.In_Allow)
                     {
                         Db_Models.SysExceptInfo.WriteLogToTxt(transitInfo.DeviceInfo.DeviceIP, string.Format("{0}入场播报语音{1}", transitInfo.DeviceInfo.DeviceIP, transitInfo.PlateResult.VehicleNo));
                         // An expired fixed card is announced as CardTimerOver whatever the saved
                         // state, and a repeat entry uses the normal welcome prompt.
                         if (transitInfo.FixCardTimerOver == 1)
                         {
-                            inState = TransitState.CardTimerOver;
+                            inState = TransitState.No_Term;
                         }
-                        if (inState == TransitState.RepeatInOk)
+                        if (inState == TransitState.In_Allow)
                         {
-                            PlaySound(transitInfo, TransitState.LocalAreaInOk, null);
+                            PlaySound(transitInfo, TransitState.In_OK, null);
                         }
                         else
                         {
@@ -4705,7 +4705,7 @@ namespace DallaVia
         /// <param name="inOutInfo"></param>
         public static void SaveVehicleInOutInfo(Report_VehicleInOutInfo inOutInfo)
         {
-            SaveVehicleInOutInfo(DataOptType.Add, inOutInfo);
+            SaveVehicleInOutInfo(DataOptType.Insert, inOutInfo);
         }
 
         /// <summary>
@@ -4814,7 +4814,7 @@ namespace DallaVia
             // the remaining steps.
             try
             {
-                if (outTransitState == TransitState.LocalAreaOutOk)
+                if (outTransitState == TransitState.Out_OK)
                 {
                     string ms = "车辆出场：" + (outInfo.VehicleNo) + " , 车类：" + outInfo.CardTypeCode + " , 收费 ： " + (outInfo.ChargeMoney).ToString("0.00");
                     ms += ",入场时间: " + (outInfo.InTime).ToString("yyyy-MM-dd HH:mm:ss");
@@ -4838,13 +4838,13 @@ namespace DallaVia
                 // A MustMoney of -1 is saved as LocalAreaOutNoMoney with the amount set to 0.
                 if (reportInfo.MustMoney == -1)
                 {
-                    outState = TransitState.LocalAreaOutNoMoney;
+                    outState = TransitState.No_ChargeMoney;
                     reportInfo.MustMoney = 0;
                 }
 
                 reportInfo.RecordType = outState.ToString();
                 reportInfo.Remark = Tcc_TransitInfo.GetTransitStateName(outState);
-                if (outState == TransitState.LocalAreaOutOk)
+                if (outState == TransitState.Out_OK)
                 {
                     // A passage closed with CardNo "关闭" never opens the barrier here.
                     if (!transitInfo.PlateResult.CardNo.Equals("关闭"))
@@ -4881,7 +4881,7 @@ namespace DallaVia
                     }
                 }
 
-                if (outState == TransitState.LocalAreaOutOk)
+                if (outState == TransitState.Out_OK)
                 {
                     Db_Models.SysExceptInfo.WriteLogToTxt(transitInfo.DeviceInfo.DeviceIP, string.Format("{0}保存出场信息{1}", transitInfo.DeviceInfo.DeviceIP, transitInfo.PlateResult.VehicleNo));
                     if (transitInfo.PlateResult.ManualVehicleNo)
@@ -4938,14 +4938,14 @@ namespace DallaVia
                         }
                     }
                 }
-                else if (outState != TransitState.CardTimerOver)
+                else if (outState != TransitState.No_Term)
                 {
                     Report_NovelRecordService.SaveSysOptLog(transitInfo.PlateResult.VehicleNo, transitInfo.ChannelInfo.ChannelName, "02", reportInfo.Remark, reportInfo.OutImageFile);
                 }
                 DeleteTwoCameraFlow(transitInfo.PlateResult);
                 DeleteFlowBackDataInfo(transitInfo.PlateResult);
                 ShowTransitInfoOutInfo(transitInfo, reportInfo);
-                if (outState == TransitState.LocalAreaOutOk)
+                if (outState == TransitState.Out_OK)
                 {
                     Db_Models.SysExceptInfo.WriteLogToTxt(transitInfo.DeviceInfo.DeviceIP, string.Format("{0}删除入场信息{1}", transitInfo.DeviceInfo.DeviceIP, transitInfo.PlateResult.VehicleNo));
                     // 删除历史入场记录
@@ -4961,9 +4961,9 @@ namespace DallaVia
                 // Cars of UserTypeCode 1 leaving refresh counts and images and return early. They
                 // hear the prompt when InTime equals OutTime, or when the area is not big or
                 // ChargeMoney is negative.
-                if (transitInfo.UserTypeCode == 1 && outState == TransitState.LocalAreaOutOk)//固定车出场更新车位
+                if (transitInfo.UserTypeCode == 1 && outState == TransitState.Out_OK)//固定车出场更新车位
                 {
-                    if (outState == TransitState.LocalAreaOutOk)
+                    if (outState == TransitState.Out_OK)
                     {
                         if (Tcc_GeneralParams.ShowSmallAreaVehicleCount)
                         {
@@ -5001,7 +5001,7 @@ namespace DallaVia
                     {
                         // With LineTempZero a zero fee sets ZeroAutoOpen, which the prompt
                         // delegates receive on the transit.
-                        if (Tcc_GeneralParams.LineTempZero && reportInfo.MustMoney == 0 && outState == TransitState.LocalAreaOutOk)
+                        if (Tcc_GeneralParams.LineTempZero && reportInfo.MustMoney == 0 && outState == TransitState.Out_OK)
                             transitInfo.ZeroAutoOpen = 1;
 
                         Db_Models.SysExceptInfo.WriteLogToTxt(transitInfo.DeviceInfo.DeviceIP, string.Format("{0}播报语音开始{1}", transitInfo.DeviceInfo.DeviceIP, transitInfo.PlateResult.VehicleNo));
@@ -5013,13 +5013,13 @@ namespace DallaVia
                         PlaySound(transitInfo, outState, reportInfo);
                         Db_Models.SysExceptInfo.WriteLogToTxt(transitInfo.DeviceInfo.DeviceIP, string.Format("{0}播报语音结束{1}", transitInfo.DeviceInfo.DeviceIP, transitInfo.PlateResult.VehicleNo));
                     }
-                    else if (UnShowDialogFlag && outState != TransitState.LocalAreaOutOk)
+                    else if (UnShowDialogFlag && outState != TransitState.Out_OK)
                     {
                         PlaySound(transitInfo, outState, reportInfo);
                     }
                 }
 
-                if (outState == TransitState.LocalAreaOutOk)
+                if (outState == TransitState.Out_OK)
                 {
                     if (Tcc_GeneralParams.ShowSmallAreaVehicleCount)
                     {
@@ -5184,7 +5184,7 @@ namespace DallaVia
                 {
                     if (MsgToLcdFlag)
                     {
-                        playLcdSound(transitInfo, TransitState.LocalAreaOutFail, outInfo, 0);
+                        playLcdSound(transitInfo, TransitState.Out_Not, outInfo, 0);
                     }
                     return;
                 }
@@ -5294,11 +5294,11 @@ namespace DallaVia
         {
             // Refuses entry to an inner area when the car has no big-area record and
             // CanComeNoInBig is off; the card type of that record comes back through cardType.
-            TransitState inState = TransitState.LocalAreaInOk;
+            TransitState inState = TransitState.In_OK;
             bool isIn = Report_VehicleInService.BigArealIsVehicleInInfo(transitInfo.PlateResult.VehicleNo, out cardType);
             if (!CanComeNoInBig && !isIn)
             {
-                inState = TransitState.LocalAreaNoInBig;
+                inState = TransitState.No_InBigAreal;
             }
             return inState;
         }
@@ -5327,22 +5327,22 @@ namespace DallaVia
                     string stateStr = string.Empty;
                     switch (devCmdResultState)
                     {
-                        case Net_Devices.CmdResultState.CorrectResult:
+                        case Net_Devices.CmdResultState.csSuccess:
                             stateStr = "设备在线";
                             break;
-                        case Net_Devices.CmdResultState.TransTimeout:
+                        case Net_Devices.CmdResultState.csTimeout:
                             stateStr = "设备离线";
                             break;
-                        case Net_Devices.CmdResultState.DeviceBusy:
+                        case Net_Devices.CmdResultState.csBusying:
                             stateStr = "设备忙";
                             break;
-                        case Net_Devices.CmdResultState.Unauthorized:
+                        case Net_Devices.CmdResultState.csNoAccredit:
                             stateStr = "未授权";
                             break;
                         // DeviceNetFail leaves the state text empty.
-                        case Net_Devices.CmdResultState.DeviceNetFail:
+                        case Net_Devices.CmdResultState.csFailed:
                             break;
-                        case Net_Devices.CmdResultState.UnknownError:
+                        case Net_Devices.CmdResultState.csUnknown:
                             stateStr = "未知";
                             break;
                     }
@@ -5395,21 +5395,21 @@ namespace DallaVia
                     string stateStr = string.Empty;
                     switch (devCmdResultState)
                     {
-                        case Net_Devices.CmdResultState.CorrectResult:
+                        case Net_Devices.CmdResultState.csSuccess:
                             stateStr = "设备在线";
                             break;
-                        case Net_Devices.CmdResultState.TransTimeout:
+                        case Net_Devices.CmdResultState.csTimeout:
                             stateStr = "设备离线";
                             break;
-                        case Net_Devices.CmdResultState.DeviceBusy:
+                        case Net_Devices.CmdResultState.csBusying:
                             stateStr = "设备忙";
                             break;
-                        case Net_Devices.CmdResultState.Unauthorized:
+                        case Net_Devices.CmdResultState.csNoAccredit:
                             stateStr = "未授权";
                             break;
-                        case Net_Devices.CmdResultState.DeviceNetFail:
+                        case Net_Devices.CmdResultState.csFailed:
                             break;
-                        case Net_Devices.CmdResultState.UnknownError:
+                        case Net_Devices.CmdResultState.csUnknown:
                             stateStr = "未知";
                             break;
                     }

@@ -48,14 +48,14 @@ namespace DallaVia
         /// stopped, or for a model other than "01", "04" or "11". If the save throws, the exception
         /// is logged and the count is still returned, although nothing was saved.
         /// </summary>
-        public static int VideoClientExeCmd(Lantalia_DeviceInfo deviceInfo,  DeviceCmdLevel cmdLevel)
+        public static int VideoClientExeCmd(Tcc_DeviceInfo deviceInfo,  DeviceCmdLevel cmdLevel)
         {
             if(deviceInfo == null || stopFlag)
             {
                 return 0;
             }
 
-            List<Lantalia_CommandDataInfo> list_Update = new List<Lantalia_CommandDataInfo>();
+            List<Tcc_CommandDataInfo> list_Update = new List<Tcc_CommandDataInfo>();
             // Only these three model codes are handled; "01" and "04" go to the TF6800 path and
             // "11" goes to the PelbeLix path.
             if(deviceInfo.DeviceModel == "01" || deviceInfo.DeviceModel == "04"
@@ -63,15 +63,15 @@ namespace DallaVia
             {
                 try
                 {
-                    List<Lantalia_CommandDataInfo> listCmdInfo = Lantalia_CommandDataInfoService.ReadInfoList(deviceInfo.DeviceID, deviceInfo.DeviceModel, cmdLevel
+                    List<Tcc_CommandDataInfo> listCmdInfo = Tcc_CommandDataInfoService.ReadInfoList(deviceInfo.DeviceID, deviceInfo.DeviceModel, cmdLevel
                     );
                     // Unless the static LineDownLoadToCamera switch is on, commands whose state is
                     // "99" are dropped before processing.
-                    if(!Lantalia_CommandDataInfo.LineDownLoadToCamera)
+                    if(!Tcc_CommandDataInfo.LineDownLoadToCamera)
                     {
                         listCmdInfo = listCmdInfo.Where(p => p.CommandState != "99").ToList();
                     }
-                    foreach(Lantalia_CommandDataInfo cmdDataInfo in listCmdInfo)
+                    foreach(Tcc_CommandDataInfo cmdDataInfo in listCmdInfo)
                     {
                         // Checked per command, so setting StopFlag ends the run after the current
                         // command; the commands already finished are still saved below.
@@ -142,7 +142,7 @@ namespace DallaVia
                     {
                         // All results are written in one batch after the loop rather than one at a
                         // time.
-                        Lantalia_CommandDataInfoService.SaveLantaliaCommandDataInfo(list_Update);
+                        Tcc_CommandDataInfoService.SaveTccCommandDataInfo(list_Update);
                     }
                 }
                 catch(Exception exp)
@@ -156,8 +156,8 @@ namespace DallaVia
         }
 
         //TF6800 相机下载黑白名单 
-        private static bool videoClientExeCmdWBList_F(Lantalia_DeviceInfo deviceInfo,
-           Lantalia_CommandDataInfo cmdDataInfo)
+        private static bool videoClientExeCmdWBList_F(Tcc_DeviceInfo deviceInfo,
+           Tcc_CommandDataInfo cmdDataInfo)
         {
             // String literals are interned, so this locks the same object as the PelbeLix path and
             // serialises all list downloads in the process.
@@ -571,7 +571,7 @@ namespace DallaVia
         }
 
         //黑白名单到千易相机
-        private static bool videoClientExeCmdWBList_QY(Lantalia_DeviceInfo deviceInfo, Lantalia_CommandDataInfo cmdDataInfo)
+        private static bool videoClientExeCmdWBList_QY(Tcc_DeviceInfo deviceInfo, Tcc_CommandDataInfo cmdDataInfo)
         {
             // Same interned lock as the TF6800 path, which also serialises reuse of the shared
             // scratch file.

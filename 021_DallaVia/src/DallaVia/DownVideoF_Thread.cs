@@ -220,7 +220,7 @@ namespace DallaVia
                     int netErr = 0;
                     // Levels run from None up to FirstLevelHeighValue in enum order. A non-zero
                     // return ends the pass, so higher levels wait until the next pass.
-                    for (DeviceCmdLevel level = DeviceCmdLevel.None; level <= DeviceCmdLevel.FirstLevelHeighValue; level++)
+                    for (DeviceCmdLevel level = DeviceCmdLevel.Level_Min; level <= DeviceCmdLevel.Level_Max; level++)
                     {
                         // Checked between levels so that a stop request does not wait for the rest
                         // of the pass.

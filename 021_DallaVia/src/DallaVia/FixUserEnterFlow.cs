@@ -31,7 +31,7 @@ namespace DallaVia
         /// 执行流程
         /// </summary>
         /// <param name="transitInfo"></param>
-        public static new void doExecFlowOneTask(Lantalia_TransitInfo transitInfo)
+        public static new void doExecFlowOneTask(Tcc_TransitInfo transitInfo)
         {
             try
             {
@@ -47,19 +47,19 @@ namespace DallaVia
                 }
                 // 绑定车道 is the state this method treats as "may proceed"; every later decision
                 // compares against it and resets to it.
-                TransitState resultState = TransitState.绑定车道;
+                TransitState resultState = TransitState.In_OK;
                 // IsSoftOpen false means the gate was already opened by hardware, so the entry is
                 // only recorded as 硬件开闸入场 and none of the checks below run.
                 if (!transitInfo.PlateResult.IsSoftOpen)
                 {
                     SysExceptInfo.WriteLogToTxt(transitInfo.DeviceInfo.DeviceIP, string.Format("{0}硬件开闸，软件不处理", transitInfo.PlateResult.VehicleNo));
-                    resultState = TransitState.硬件开闸入场;
+                    resultState = TransitState.HardOpen;
                     DallaViaervices.SaveVehicleInInfo(transitInfo, resultState);
                     return;
                 }
                 // Army and special vehicles are tested before lane permission; a true result ends
                 // this flow with nothing saved here.
-                if (DallaViaervices.IsArmyVehicleNo(transitInfo, TransitState.绑定车道))//军车优先处理
+                if (DallaViaervices.IsArmyVehicleNo(transitInfo, TransitState.In_OK))//军车优先处理
                 {
                     return;
                 }
@@ -73,7 +73,7 @@ namespace DallaVia
                 // The no-permission case becomes a temporary entry only when all of these hold: a
                 // fixed user type exists, the lot is a big-area one, FixUserNoPriviewToTemp is on
                 // and UserTypeCode is 2. Otherwise 无车道权限 is refused below.
-                if (resultState == TransitState.无车道权限 && transitInfo.FixUserTypeInfo != null && transitInfo.AreaInfo.BigAreaL && Lantalia_GeneralParams.FixUserNoPriviewToTemp && transitInfo.UserTypeCode == 2)
+                if (resultState == TransitState.No_Purview && transitInfo.FixUserTypeInfo != null && transitInfo.AreaInfo.BigAreaL && Tcc_GeneralParams.FixUserNoPriviewToTemp && transitInfo.UserTypeCode == 2)
                 {
                     SysExceptInfo.WriteLogToTxt(transitInfo.DeviceInfo.DeviceIP, string.Format("{0}固定车无车道权限当临时车入场", transitInfo.PlateResult.VehicleNo));
                     SqlHelper.Addlog_Datable(Db_Manager.SqlConnectString, "固定车无车道权限当临时车入场:" + transitInfo.PlateResult.VehicleNo, Pub_OptInfoService.CurOptInfo.OptName);
@@ -82,10 +82,10 @@ namespace DallaVia
                     // temporary user type is configured for that code, one is built from the pair,
                     // so TempUserTypeInfo is never left null.
                     String tempCard = DallaViaervices.GetMonthToTempCardTypeCode(transitInfo.CardTypeCode, out tempCardName);
-                    Lantalia_TempUserTypeInfo userType = DallaViaervices.getTempUserType(tempCard);
+                    Tcc_TempUserTypeInfo userType = DallaViaervices.getTempUserType(tempCard);
                     if (userType == null)
                     {
-                        userType = new Lantalia_TempUserTypeInfo(tempCard, tempCardName);
+                        userType = new Tcc_TempUserTypeInfo(tempCard, tempCardName);
                     }
                     // Replace leaves the name unchanged when it does not contain "临时".
                     userType.CardTypeName = userType.CardTypeName.Replace("临时", "月临");
@@ -109,7 +109,7 @@ namespace DallaVia
                 // An expired vehicle in a big-area lot is refused when UserTypeCode is 3.
                 // Otherwise, with MoneyFixOverTime on, it goes on to enter and be charged. With
                 // the option off, the state stays 月租车已过期 and the refusal block handles it.
-                if (transitInfo.AreaInfo.BigAreaL && resultState == TransitState.月租车已过期)
+                if (transitInfo.AreaInfo.BigAreaL && resultState == TransitState.No_Term)
                 {
                     SysExceptInfo.WriteLogToTxt(transitInfo.DeviceInfo.DeviceIP, string.Format("{0}不在有效期内", transitInfo.PlateResult.VehicleNo));
                     if (transitInfo.UserTypeCode == 3)
@@ -121,19 +121,19 @@ namespace DallaVia
                         return;
                     }
                     //固定车过期费用
-                    if (Lantalia_GeneralParams.MoneyFixOverTime)
+                    if (Tcc_GeneralParams.MoneyFixOverTime)
                     {
                         // Flags the overdue-fee entry; OnePMVehicleInfo sets it back to 0 if the
                         // vehicle is then turned into a temporary user.
                         transitInfo.FixCardTimerOver = 1;
-                        resultState = TransitState.绑定车道;
+                        resultState = TransitState.In_OK;
                         resultState = DallaViaervices.GetInState(transitInfo, ref inInfo);
                         // Here a repeat entry goes to RepeatFixInProcess only when the existing
                         // record's card code, formatted as two uppercase hex digits (0x0A gives
                         // "0A"), is a month card. Otherwise it continues as a fresh entry.
-                        if (resultState == TransitState.重复入场)
+                        if (resultState == TransitState.In)
                         {
-                            if (Lantalia_UserLibriary.ConstItemDataMng.IsMonthCard(inInfo.CardTypeCode.ToString("X2")))
+                            if (Tcc_UserLibriary.ConstItemDataMng.IsMonthCard(inInfo.CardTypeCode.ToString("X2")))
                             {
                                 DallaViaervices.RepeatFixInProcess(transitInfo, inInfo, resultState);
                                 return;
@@ -141,7 +141,7 @@ namespace DallaVia
                         }
                         // Forced back to 绑定车道 so the vehicle skips the refusal block and goes on
                         // through the big-area repeat and capacity checks.
-                        resultState = TransitState.绑定车道;
+                        resultState = TransitState.In_OK;
                         // True means OnePMVehicleInfo has already saved a refusal or handed the
                         // vehicle to the temporary flow.
                         if (OnePMVehicleInfo(transitInfo))
@@ -154,23 +154,23 @@ namespace DallaVia
                 // Every state other than 绑定车道 gets a reason text, a text log, an abnormal record
                 // and a save with that state. States not named below leave errorStr empty but are
                 // still saved as refused.
-                if (resultState != TransitState.绑定车道)
+                if (resultState != TransitState.In_OK)
                 {
                     string errorStr = string.Empty;
-                    if (resultState == TransitState.黑名单)
+                    if (resultState == TransitState.Blacklist)
                     {
                         errorStr = "黑名单禁止入场";
                     }
                     // Only 报停 with MonthStopByTempIn on can be turned back to 绑定车道. That case
                     // still writes the log and abnormal record, with its own reason text, before
                     // continuing.
-                    if (resultState == TransitState.报停)
+                    if (resultState == TransitState.Loss)
                     {
                         //开启月租车报停当临时车入场配置文件
-                        if (Lantalia_GeneralParams.MonthStopByTempIn)
+                        if (Tcc_GeneralParams.MonthStopByTempIn)
                         {
                             //改为当临时车进出场
-                            resultState = TransitState.绑定车道;
+                            resultState = TransitState.In_OK;
                             errorStr = "月租车报停当临时车入场";
                         }
                         else
@@ -178,11 +178,11 @@ namespace DallaVia
                             errorStr = "车辆已报停禁止入场";
                         }
                     }
-                    if (resultState == TransitState.无车道权限)
+                    if (resultState == TransitState.No_Purview)
                     {
                         errorStr = "无车道权限禁止入场";
                     }
-                    if (resultState == TransitState.月租车已过期)
+                    if (resultState == TransitState.No_Term)
                     {
                         errorStr = "月租车过期禁止入场";
                     }
@@ -190,18 +190,18 @@ namespace DallaVia
                     //记录大车场非法车(黑名单，报停，无车道权限，过期)
                     Report_NovelRecordService.SaveSysOptLog(transitInfo.PlateResult.VehicleNo, transitInfo.ChannelInfo.ChannelName, "01", errorStr, transitInfo.PlateResult.VehicleImageFile);
                     //月租车报停当临时车入场
-                    if (resultState == TransitState.绑定车道)
+                    if (resultState == TransitState.In_OK)
                     {
                         // The suspended-but-admitted vehicle still gets a repeat-entry check.
                         // Unlike the overdue path, any repeat goes to RepeatFixInProcess whatever
                         // the old card type, and transitInfo is not rewritten as a temporary user.
                         resultState = DallaViaervices.GetInState(transitInfo, ref inInfo);
-                        if (resultState == TransitState.重复入场)
+                        if (resultState == TransitState.In)
                         {
                             DallaViaervices.RepeatFixInProcess(transitInfo, inInfo, resultState);
                             return;
                         }
-                        resultState = TransitState.绑定车道;
+                        resultState = TransitState.In_OK;
                     }
 
                     // A single save covers both a refused state and the suspended vehicle admitted
@@ -216,10 +216,10 @@ namespace DallaVia
                 {
                     Byte cardTypeCode = 0x00;
                     resultState = DallaViaervices.BigArealIsVehicleInInfo(transitInfo, out cardTypeCode);
-                    if (resultState == TransitState.绑定车道)
+                    if (resultState == TransitState.In_OK)
                     {
                         resultState = DallaViaervices.GetInState(transitInfo, ref inInfo);
-                        if (resultState == TransitState.重复入场)
+                        if (resultState == TransitState.In)
                         {
                             DallaViaervices.RepeatFixInProcess(transitInfo, inInfo, resultState);
                             return;
@@ -230,7 +230,7 @@ namespace DallaVia
                         if (cardTypeCode != 0x00)
                         {
                             String cardTypeStr = cardTypeCode.ToString("X2");
-                            if (Lantalia_UserLibriary.ConstItemDataMng.IsTempCard(cardTypeStr))
+                            if (Tcc_UserLibriary.ConstItemDataMng.IsTempCard(cardTypeStr))
                             {
                                 // The log reads VehicleInfo.EndDate, so this path needs
                                 // VehicleInfo to be set; unlike the lane-permission redirect it
@@ -239,10 +239,10 @@ namespace DallaVia
                                 SysExceptInfo.WriteLogToTxt(transitInfo.DeviceInfo.DeviceIP, string.Format("{0}月卡过期当临时车", transitInfo.PlateResult.VehicleNo));
                                 string tempCardName = String.Empty;
                                 String tempCard = DallaViaervices.GetMonthToTempCardTypeCode(cardTypeStr, out tempCardName);
-                                Lantalia_TempUserTypeInfo userType = DallaViaervices.getTempUserType(tempCard);
+                                Tcc_TempUserTypeInfo userType = DallaViaervices.getTempUserType(tempCard);
                                 if (userType == null)
                                 {
-                                    userType = new Lantalia_TempUserTypeInfo(tempCard, tempCardName);
+                                    userType = new Tcc_TempUserTypeInfo(tempCard, tempCardName);
                                 }
                                 userType.CardTypeName = userType.CardTypeName.Replace("临时", "月临");
                                 transitInfo.CardTypeCode = tempCard;
@@ -255,18 +255,18 @@ namespace DallaVia
                             }
                         }
                         // Reset so that the capacity check alone decides the outcome from here.
-                        resultState = TransitState.绑定车道;
+                        resultState = TransitState.In_OK;
                     }
                     // Small-area capacity is checked only when ShowSmallAreaVehicleCount is on;
                     // otherwise the vehicle is saved as 绑定车道 with no capacity check.
-                    if (resultState == TransitState.绑定车道 && Lantalia_GeneralParams.ShowSmallAreaVehicleCount)//显示小区月租车满位
+                    if (resultState == TransitState.In_OK && Tcc_GeneralParams.ShowSmallAreaVehicleCount)//显示小区月租车满位
                     {
                         // The full-lot result passes through ConfirmOpenChannel, and only 车场满位禁止入场
                         // coming out of it leads to the ForbidInAction handling.
                         resultState = DallaViaervices.GetFullInState(transitInfo.AreaInfo, transitInfo.CardTypeCode);
                         resultState = DallaViaervices.ConfirmOpenChannel(transitInfo, resultState);
                         //同小车场临时车
-                        if (resultState == TransitState.车场满位禁止入场)
+                        if (resultState == TransitState.Full)
                         {
                             String forbidAction = transitInfo.AreaInfo.ForbidInAction;
 
@@ -282,7 +282,7 @@ namespace DallaVia
                                     {
                                         try
                                         {
-                                            frmInfo.Init(transitInfo, resultState, FormType.相同自然车弹框);
+                                            frmInfo.Init(transitInfo, resultState, FormType.In_FunInAutoActionForm);
                                             frmInfo.BringToFront();
                                             frmInfo.TopMost = true;
                                             // OpenFormCount counts open dialogs. The catch
@@ -295,16 +295,16 @@ namespace DallaVia
                                             // here.
                                             if (frmInfo.ShowDialog() != DialogResult.OK)
                                             {
-                                                resultState = TransitState.未知出场;
+                                                resultState = TransitState.In_Not;
                                             }
                                             else
                                             {
-                                                resultState = TransitState.绑定车道;
+                                                resultState = TransitState.In_OK;
                                             }
                                         }
                                         catch (Exception ex)
                                         {
-                                            resultState = TransitState.未知出场;
+                                            resultState = TransitState.In_Not;
                                         }
                                         frmInfo.Dispose();
                                         DallaViaervices.OpenFormCount--;
@@ -316,22 +316,22 @@ namespace DallaVia
                                     {
                                         try
                                         {
-                                            frmInfo.Init(transitInfo, resultState, FormType.禁止入场强制确认弹框);
+                                            frmInfo.Init(transitInfo, resultState, FormType.In_FunInActionForm);
                                             frmInfo.BringToFront();
                                             frmInfo.TopMost = true;
                                             DallaViaervices.OpenFormCount++;
                                             if (frmInfo.ShowDialog() != DialogResult.OK)
                                             {
-                                                resultState = TransitState.未知出场;
+                                                resultState = TransitState.In_Not;
                                             }
                                             else
                                             {
-                                                resultState = TransitState.绑定车道;
+                                                resultState = TransitState.In_OK;
                                             }
                                         }
                                         catch (Exception ex)
                                         {
-                                            resultState = TransitState.未知出场;
+                                            resultState = TransitState.In_Not;
                                         }
                                         frmInfo.Dispose();
                                         DallaViaervices.OpenFormCount--;
@@ -352,27 +352,27 @@ namespace DallaVia
                 }
                 //大车场..
                 resultState = DallaViaervices.GetInState(transitInfo, ref inInfo);
-                if (resultState == TransitState.重复入场)
+                if (resultState == TransitState.In)
                 {
                     DallaViaervices.RepeatFixInProcess(transitInfo, inInfo, resultState);
                     return;
                 }
                 // Reset so that only the owner-space and capacity checks below decide the outcome.
-                resultState = TransitState.绑定车道;
+                resultState = TransitState.In_OK;
                 //家长免费车
-                if (resultState == TransitState.绑定车道 && transitInfo.UseBaseInfo != null && transitInfo.UseBaseInfo.SchoolAge != null && int.Parse(transitInfo.UseBaseInfo.SchoolAge) > 1
+                if (resultState == TransitState.In_OK && transitInfo.UseBaseInfo != null && transitInfo.UseBaseInfo.SchoolAge != null && int.Parse(transitInfo.UseBaseInfo.SchoolAge) > 1
                     && OnePMVehicleInfo(transitInfo))
                 {
                     return;
                 }
-                if (resultState == TransitState.绑定车道)
+                if (resultState == TransitState.In_OK)
                 {
                     // Same full-lot handling as the small-area branch, but here it always runs,
                     // with no configuration switch.
                     resultState = DallaViaervices.GetFullInState(transitInfo.AreaInfo, transitInfo.CardTypeCode);
                     resultState = DallaViaervices.ConfirmOpenChannel(transitInfo, resultState);
                     //同小车场临时车
-                    if (resultState == TransitState.车场满位禁止入场)
+                    if (resultState == TransitState.Full)
                     {
                         String forbidAction = transitInfo.AreaInfo.ForbidInAction;
 
@@ -384,22 +384,22 @@ namespace DallaVia
                                 {
                                     try
                                     {
-                                        frmInfo.Init(transitInfo, resultState, FormType.相同自然车弹框);
+                                        frmInfo.Init(transitInfo, resultState, FormType.In_FunInAutoActionForm);
                                         frmInfo.BringToFront();
                                         frmInfo.TopMost = true;
                                         DallaViaervices.OpenFormCount++;
                                         if (frmInfo.ShowDialog() != DialogResult.OK)
                                         {
-                                            resultState = TransitState.未知出场;
+                                            resultState = TransitState.In_Not;
                                         }
                                         else
                                         {
-                                            resultState = TransitState.绑定车道;
+                                            resultState = TransitState.In_OK;
                                         }
                                     }
                                     catch (Exception ex)
                                     {
-                                        resultState = TransitState.未知出场;
+                                        resultState = TransitState.In_Not;
                                     }
                                     frmInfo.Dispose();
                                     DallaViaervices.OpenFormCount--;
@@ -411,22 +411,22 @@ namespace DallaVia
                                 {
                                     try
                                     {
-                                        frmInfo.Init(transitInfo, resultState, FormType.禁止入场强制确认弹框);
+                                        frmInfo.Init(transitInfo, resultState, FormType.In_FunInActionForm);
                                         frmInfo.BringToFront();
                                         frmInfo.TopMost = true;
                                         DallaViaervices.OpenFormCount++;
                                         if (frmInfo.ShowDialog() != DialogResult.OK)
                                         {
-                                            resultState = TransitState.未知出场;
+                                            resultState = TransitState.In_Not;
                                         }
                                         else
                                         {
-                                            resultState = TransitState.绑定车道;
+                                            resultState = TransitState.In_OK;
                                         }
                                     }
                                     catch (Exception ex)
                                     {
-                                        resultState = TransitState.未知出场;
+                                        resultState = TransitState.In_Not;
                                     }
                                     frmInfo.Dispose();
                                     DallaViaervices.OpenFormCount--;
@@ -468,7 +468,7 @@ namespace DallaVia
         /// callers must stop. For example, count 2 against VehicleCount 2 is full, while count 1
         /// returns false. UseBaseInfo must not be null; the overdue-fee caller does not check it.
         /// </summary>
-        private static bool OnePMVehicleInfo(Lantalia_TransitInfo transitInfo)
+        private static bool OnePMVehicleInfo(Tcc_TransitInfo transitInfo)
         {
             Int32 count = DallaViaervices.ReadVehiclerCount(transitInfo);
             // The test is >=, so reaching exactly the owner's space count already counts as full.
@@ -478,7 +478,7 @@ namespace DallaVia
                 SysExceptInfo.WriteLogToTxt(transitInfo.DeviceInfo.DeviceIP, string.Format("{0}场内车数量大于车位数辆", transitInfo.PlateResult.VehicleNo));
 
                 //开启车主车位用完当临时车进出场
-                if (Lantalia_GeneralParams.LineFixFullToTemp)
+                if (Tcc_GeneralParams.LineFixFullToTemp)
                 {
                     // With LineFixFullToTemp on, this operator log is written for every full case,
                     // even when UserTypeCode is not 2 and no conversion follows.
@@ -491,10 +491,10 @@ namespace DallaVia
                         //当临时车入场
                         string tempCardName = String.Empty;
                         String tempCard = DallaViaervices.GetMonthToTempCardTypeCode(transitInfo.CardTypeCode, out tempCardName);
-                        Lantalia_TempUserTypeInfo userType = DallaViaervices.getTempUserType(tempCard);
+                        Tcc_TempUserTypeInfo userType = DallaViaervices.getTempUserType(tempCard);
                         if (userType == null)
                         {
-                            userType = new Lantalia_TempUserTypeInfo(tempCard, tempCardName);
+                            userType = new Tcc_TempUserTypeInfo(tempCard, tempCardName);
                         }
                         userType.CardTypeName = userType.CardTypeName.Replace("临时", "月临");
                         transitInfo.CardTypeCode = tempCard;
@@ -513,7 +513,7 @@ namespace DallaVia
                 {
                     // With LineFixFullToTemp off, a full owner is refused and saved with 自然车位已满.
                     SysExceptInfo.WriteLogToTxt(transitInfo.DeviceInfo.DeviceIP, string.Format("{0}当前车主车位已满,禁止入场", transitInfo.PlateResult.VehicleNo));
-                    TransitState fullState = TransitState.自然车位已满;
+                    TransitState fullState = TransitState.Owner_Full;
                     Report_NovelRecordService.SaveSysOptLog(transitInfo.PlateResult.VehicleNo, transitInfo.ChannelInfo.ChannelName, "01", "车主车位已满禁止入场", transitInfo.PlateResult.VehicleImageFile);
                     DallaViaervices.SaveVehicleInInfo(transitInfo, fullState);
                     return true;

@@ -439,7 +439,7 @@ namespace DallaVia
             try
             {
                 total = dataService.ReadFirstInfoBySQL<int>(0, strSQL, optCode, beginTime, endTime,
-                    TransitState.Charge.ToString(), TransitState.ShiftChangeCharge.ToString(), TransitState.OpenMoney.ToString());
+                    TransitState.Out_OK.ToString(), TransitState.ShiftChangeCharge.ToString(), TransitState.OpenMoney.ToString());
             }
             catch (Exception ex)
             {
@@ -480,7 +480,7 @@ namespace DallaVia
 
             try
             {
-                return dataService.ReadFirstInfoBySQL<int>(0, strSQL, optCode, cardTypeCode, beginTime, endTime, TransitState.Charge.ToString(),areaId);
+                return dataService.ReadFirstInfoBySQL<int>(0, strSQL, optCode, cardTypeCode, beginTime, endTime, TransitState.Out_OK.ToString(),areaId);
             }
             catch (Exception ex)
             {
@@ -499,7 +499,7 @@ namespace DallaVia
 
             try
             {
-                return dataService.ReadFirstInfoBySQL<int>(0, strSQL, optCode, beginTime, endTime, TransitState.Charge.ToString(),areaId);
+                return dataService.ReadFirstInfoBySQL<int>(0, strSQL, optCode, beginTime, endTime, TransitState.Out_OK.ToString(),areaId);
             }
             catch (Exception ex)
             {
@@ -597,7 +597,7 @@ namespace DallaVia
 
             try
             {
-                return dataService.ReadFirstInfoBySQL<int>(0, strSQL, optCode, beginTime, endTime, TransitState.Charge.ToString(),areaId);
+                return dataService.ReadFirstInfoBySQL<int>(0, strSQL, optCode, beginTime, endTime, TransitState.Out_OK.ToString(),areaId);
             }
             catch (Exception ex)
             {

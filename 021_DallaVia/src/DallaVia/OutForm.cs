@@ -187,7 +187,7 @@ namespace DallaVia
 		/// <summary>
 		/// Outcome passed to the second Init; it is only forwarded to the sound helpers.
 		/// </summary>
-		private TransitState outState = TransitState.None;
+		private TransitState outState = TransitState.UnKnow;
 		/// <summary>
 		/// Record that the dialog edits in place. The caller reads it back through InOutInfo once
 		/// the dialog ends.
@@ -753,7 +753,7 @@ namespace DallaVia
 			this.inOutInfo.ChargeMoney = this.inOutInfo.MustMoney * discount;
             if (this.inOutInfo.MustMoney == -1)
             {
-                this.textMustMoney.Text = Tcc_TransitInfo.GetTransitStateName(TransitState.InfoErr);
+                this.textMustMoney.Text = Tcc_TransitInfo.GetTransitStateName(TransitState.No_ChargeMoney);
                 this.btOK.Enabled = false;
             }
             else

@@ -227,7 +227,7 @@ namespace DallaVia
         {
             string LPN = vehicleInfo.VehicleNo;
             string endDateTime = string.Empty;
-            Tcc_C_CmdDataWListInfo cmdDataWListInfo_C = null;
+            Lantalia_C_CmdDataWListInfo cmdDataWListInfo_C = null;
 
             // The date part of EndDate is kept and the time is fixed at 23:59:59, so access lasts
             // to the end of that day.
@@ -239,19 +239,19 @@ namespace DallaVia
             switch (vehicleInfo.UseState)
             {
                 case "03":                    //拉入黑名单
-                    cmdDataWListInfo_C = new Tcc_C_CmdDataWListInfo(LPN, false,
+                    cmdDataWListInfo_C = new Lantalia_C_CmdDataWListInfo(LPN, false,
                         endDateTime, 1);
                     break;
                 case "01":                    //添加、正在使用
                 case "02":                    //暂停使用
                 case "04":                    //重置时，下发物品控制
-                    if (cmdLevel == DeviceCmdLevel.IMMEDIATELY_MEMERY)
+                    if (cmdLevel == DeviceCmdLevel.Level_2)
                     {
-                        cmdDataWListInfo_C = new Tcc_C_CmdDataWListInfo(LPN, 2);
+                        cmdDataWListInfo_C = new Lantalia_C_CmdDataWListInfo(LPN, 2);
                     }
                     else
                     {
-                        cmdDataWListInfo_C = new Tcc_C_CmdDataWListInfo(LPN, true,
+                        cmdDataWListInfo_C = new Lantalia_C_CmdDataWListInfo(LPN, true,
                          endDateTime, 1);
                     }
                     
@@ -260,7 +260,7 @@ namespace DallaVia
                     break;
             }
 
-            return DallaViaervices.JsonDataToBytes<Tcc_C_CmdDataWListInfo>(cmdDataWListInfo_C);
+            return DallaViaervices.JsonDataToBytes<Lantalia_C_CmdDataWListInfo>(cmdDataWListInfo_C);
         }
         private static byte[] getMListCommandDataFull_F(Tcc_VehicleInfo vehicleInfo, DeviceCmdLevel cmdLevel)
         {
@@ -268,8 +268,8 @@ namespace DallaVia
             string endDateTime = string.Empty;
             //操作类型，1.新增，2.删除(直接清空)
             int listAttribute = 0;
-            int vehicleColor = Tcc_F_CmdDataWListInfo.GetColorCode(vehicleInfo.VehicleColor);
-            int cardType = Tcc_F_CmdDataWListInfo.GetCardTypeNo(vehicleInfo.CardTypeCode);
+            int vehicleColor = Lantalia_F_CmdDataWListInfo.GetColorCode(vehicleInfo.VehicleColor);
+            int cardType = Lantalia_F_CmdDataWListInfo.GetCardTypeNo(vehicleInfo.CardTypeCode);
             string listDes = vehicleInfo.UserNo.Trim();
             // The cast keeps only the whole-number part of the balance; any fraction is dropped.
             int remainderBalance = (int)vehicleInfo.AccountMoney;
@@ -278,7 +278,7 @@ namespace DallaVia
             string beginDate = vehicleInfo.BeginDate.ToString("yyyyMMddHHmmss");
             endDateTime = vehicleInfo.EndDate.ToString("yyyyMMddHHmmss");
 
-            Tcc_F_CmdDataWListInfo cmdDataWListInfo_F = new Tcc_F_CmdDataWListInfo(LPN,
+            Lantalia_F_CmdDataWListInfo cmdDataWListInfo_F = new Lantalia_F_CmdDataWListInfo(LPN,
                 listAttribute, vehicleColor, cardType, listDes, remainderBalance, beginDate,
                 endDateTime, 1);
 
@@ -315,8 +315,8 @@ namespace DallaVia
             // IMMEDIATELY and Normal keep what the UseState switch set.
             switch (cmdLevel)
             {
-                case DeviceCmdLevel.MotorFull:     //电动车物品控制，1立即生效
-                case DeviceCmdLevel.IMMEDIATELY_MEMERY:       //权限启用或停用时，立即发送，并且记录，2
+                case DeviceCmdLevel.Level_1:     //电动车物品控制，1立即生效
+                case DeviceCmdLevel.Level_2:       //权限启用或停用时，立即发送，并且记录，2
                     cmdDataWListInfo_F.OperateTypeDel = 0;      //直接清空白名单
                     cmdDataWListInfo_F.OperateConditionDel = 0; //不判断，直接执行
                     if (cmdDataWListInfo_F.ListAttribute == 0)
@@ -328,36 +328,36 @@ namespace DallaVia
                         cmdDataWListInfo_F.OptTypeID = 5;       //物品档案操作
                     }
                     break;
-                case DeviceCmdLevel.WhiteListFull:       //白名单全下发,3
+                case DeviceCmdLevel.Level_3:       //白名单全下发,3
                     cmdDataWListInfo_F.OptTypeID = 1;
                     break;
-                case DeviceCmdLevel.BlackListFull:       //黑名单全下发，4
+                case DeviceCmdLevel.Level_4:       //黑名单全下发，4
                     cmdDataWListInfo_F.OptTypeID = 1;
                     break;
-                case DeviceCmdLevel.IMMEDIATELY:
-                case DeviceCmdLevel.Normal:       //普通，有机会存储时存储,5
+                case DeviceCmdLevel.Level_Min:
+                case DeviceCmdLevel.Level_Max:       //普通，有机会存储时存储,5
                     break;
                 default :
                     break;
             }
 
-            return DallaViaervices.JsonDataToBytes<Tcc_F_CmdDataWListInfo>(cmdDataWListInfo_F);            
+            return DallaViaervices.JsonDataToBytes<Lantalia_F_CmdDataWListInfo>(cmdDataWListInfo_F);            
         }
         /// <summary>
         /// Serializes an F-format info object that was already built, with no state or level
         /// mapping.
         /// </summary>
-        private static byte[] getMListCommandDataFull_F(Tcc_F_CmdDataWListInfo cmdDataWListInfo_F)
+        private static byte[] getMListCommandDataFull_F(Lantalia_F_CmdDataWListInfo cmdDataWListInfo_F)
         {
-            return DallaViaervices.JsonDataToBytes<Tcc_F_CmdDataWListInfo>(cmdDataWListInfo_F);
+            return DallaViaervices.JsonDataToBytes<Lantalia_F_CmdDataWListInfo>(cmdDataWListInfo_F);
         }
         /// <summary>
         /// Serializes a C-format info object that was already built, with no state or level
         /// mapping.
         /// </summary>
-        private static byte[] getMListCommandDataFull_C(Tcc_C_CmdDataWListInfo cmdDataWListInfo_C)
+        private static byte[] getMListCommandDataFull_C(Lantalia_C_CmdDataWListInfo cmdDataWListInfo_C)
         {
-            return DallaViaervices.JsonDataToBytes<Tcc_C_CmdDataWListInfo>(cmdDataWListInfo_C);
+            return DallaViaervices.JsonDataToBytes<Lantalia_C_CmdDataWListInfo>(cmdDataWListInfo_C);
         }
         #endregion
     }

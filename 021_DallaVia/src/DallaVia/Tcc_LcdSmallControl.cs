@@ -126,7 +126,7 @@ namespace DallaVia
                 {
                     DallaViaervices.ConnectState.Remove(channelInfo.ChannelID);
                     DallaViaervices.ConnectState.Add(channelInfo.ChannelID, true);
-                    DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceIp, CmdResultState.Success);
+                    DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceIp, CmdResultState.csSuccess);
                 }
             }
             /* 连接下发二维码 */
@@ -153,7 +153,7 @@ namespace DallaVia
                 {
                     DallaViaervices.ConnectState.Remove(channelInfo.ChannelID);
                     DallaViaervices.ConnectState.Add(channelInfo.ChannelID, false);
-                    DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceIp, CmdResultState.TCPDisConnection);
+                    DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceIp, CmdResultState.csTimeout);
                 }
             }
         }
@@ -360,7 +360,7 @@ namespace DallaVia
         /* 语音控制 */
         public CmdResultState playSound(string carnum,string cardtype,string data,int type)
         {
-            CmdResultState state = CmdResultState.Success;  
+            CmdResultState state = CmdResultState.csSuccess;  
             try
             {
                 Lcd lcdInfo = new Lcd();
@@ -427,7 +427,7 @@ namespace DallaVia
                 case TransitState.LastIdentifyFail:
                 case TransitState.BlackIdentifyFail:
                     break;
-                case TransitState.EntranceGate:
+                case TransitState.In_OK:
                     switch (transitInfo.UserTypeCode)
                     {
                         case 0:
@@ -472,9 +472,9 @@ namespace DallaVia
                 case TransitState.VisitCardWasteIn:
                 case TransitState.CardWasteIn:
                 case TransitState.OutCheckForbidden:
-                case TransitState.SingleTonIn:
+                case TransitState.No_InOut:
                 case TransitState.LastEntranceGate:
-                case TransitState.BlackEntranceGate:
+                case TransitState.Blacklist:
                 case TransitState.BlackLastPatClear:
                 case TransitState.GraceCardOut:
                     playSound(carnum, usertype, "", 7);
@@ -485,7 +485,7 @@ namespace DallaVia
                 case TransitState.TempCardLost:
                     playSound(carnum, usertype, "", 13);
                     break;
-                case TransitState.LastPaySuccess:
+                case TransitState.Out_OK:
                     switch (transitInfo.UserTypeCode)
                     {
                         case 0:
@@ -512,7 +512,7 @@ namespace DallaVia
                 case TransitState.VisitCardOut:
                     playSound(carnum, usertype, "", 4);
                     break;
-                case TransitState.LastIdentInvalid:
+                case TransitState.No_IGTime:
                 case TransitState.ChggerToMonth:
                     break;
                 default:

@@ -109,7 +109,7 @@ namespace DallaVia
         /// <summary>
         /// 命令结果状态
         /// </summary>
-        private CmdResultState cmdResultState = CmdResultState.NotConnectStation;
+        private CmdResultState cmdResultState = CmdResultState.csUnknown;
 
         /// <summary>
         /// 是否正忙
@@ -482,14 +482,14 @@ namespace DallaVia
                         // On success the failure count restarts. The device log entry is written
                         // only when the state changes to success, including the first success
                         // after the initial NotConnectStation state.
-                        if (netLedSmallSendHeart(true) == CmdResultState.ExcuteSuccss)
+                        if (netLedSmallSendHeart(true) == CmdResultState.csSuccess)
                         {
                             ledFailedCount = 0;
-                            if (cmdResultState != CmdResultState.ExcuteSuccss)
+                            if (cmdResultState != CmdResultState.csSuccess)
                             {
-                                DallaViaervices.SaveDeviceLogInfo(channelInfo, ledDeviceInfo, CmdResultState.ExcuteSuccss);
+                                DallaViaervices.SaveDeviceLogInfo(channelInfo, ledDeviceInfo, CmdResultState.csSuccess);
                             }
-                            cmdResultState = CmdResultState.ExcuteSuccss;
+                            cmdResultState = CmdResultState.csSuccess;
                         }
                         else
                         {
@@ -501,11 +501,11 @@ namespace DallaVia
                             // commands keep being sent.
                             if (ledFailedCount >= 3)
                             {
-                                if (cmdResultState != CmdResultState.OpenFailReadStateFailed)
+                                if (cmdResultState != CmdResultState.csTimeout)
                                 {
-                                    DallaViaervices.SaveDeviceLogInfo(channelInfo, ledDeviceInfo, CmdResultState.OpenFailReadStateFailed);
+                                    DallaViaervices.SaveDeviceLogInfo(channelInfo, ledDeviceInfo, CmdResultState.csTimeout);
                                 }
-                                cmdResultState = CmdResultState.OpenFailReadStateFailed;
+                                cmdResultState = CmdResultState.csTimeout;
                                 ledFailedCount = 0;
                             }
                         }
@@ -531,7 +531,7 @@ namespace DallaVia
         {
             // The default result is failure, which is what a missing protocol object or a thrown
             // exception produces.
-            CmdResultState cmdState = CmdResultState.OpenFailReadStateFailed;
+            CmdResultState cmdState = CmdResultState.csTimeout;
             if (ledTcpSmallProMng == null)
             {
                 return cmdState;
@@ -542,7 +542,7 @@ namespace DallaVia
                 // marks them ExcuteSuccss and the state-checked commands stay open for them.
                 if (ledDeviceInfo.DeviceModel == "30")
                 {
-                    cmdState = CmdResultState.ExcuteSuccss;
+                    cmdState = CmdResultState.csSuccess;
                 }
                 else
                 {
@@ -590,7 +590,7 @@ namespace DallaVia
             busying = true;
             // Nothing is sent until the heartbeat has reported success. An offline unit therefore
             // gets its settings on the first tick after it comes back.
-            if (cmdResultState == CmdResultState.ExcuteSuccss)
+            if (cmdResultState == CmdResultState.csSuccess)
             {
                 try
                 {
@@ -606,10 +606,10 @@ namespace DallaVia
                     CmdResultState cmd4 = ledTcpSmallProMng.PlayAndShowCarNo(otherPlayTime, otherPlayCarnum, deviceAddr);
                     // All four must return ExcuteSuccss. A single failure leaves isSendGeneralCmd
                     // false and repeats the whole batch on the next tick.
-                    isSendGeneralCmd = cmd1 == CmdResultState.ExcuteSuccss
-                        && cmd2 == CmdResultState.ExcuteSuccss
-                        && cmd3 == CmdResultState.ExcuteSuccss
-                        && cmd4 == CmdResultState.ExcuteSuccss;
+                    isSendGeneralCmd = cmd1 == CmdResultState.csSuccess
+                        && cmd2 == CmdResultState.csSuccess
+                        && cmd3 == CmdResultState.csSuccess
+                        && cmd4 == CmdResultState.csSuccess;
                 }
                 catch (Exception ex)
                 {
@@ -679,7 +679,7 @@ namespace DallaVia
             // command is sent.
             busying = true;
             waitHeartCmdFinish();
-            if (cmdResultState == CmdResultState.ExcuteSuccss)
+            if (cmdResultState == CmdResultState.csSuccess)
             {
                 SysExceptInfo.WriteLogToTxt(ledDeviceInfo.DeviceIP, String.Format("{0}一体机开闸", ledDeviceInfo.DeviceIP));
                 // The open request is sent only while the last known state is success. When the
@@ -711,7 +711,7 @@ namespace DallaVia
             }
             busying = true;
             waitHeartCmdFinish();
-            if (cmdResultState == CmdResultState.ExcuteSuccss)
+            if (cmdResultState == CmdResultState.csSuccess)
             {
                 // The short output value is cast to a byte, so only its low 8 bits reach the unit.
                 // The same CanOpen and connection checks as OpenEtcDelegateProc apply.
@@ -736,51 +736,51 @@ namespace DallaVia
             switch (otherSoundType)
             {
                 case 0:
-                    if (transitState == TransitState.InOk)
+                    if (transitState == TransitState.In_OK)
                     {
                         welcomeInfo = "欢迎光临";
                     }
-                    if (transitState == TransitState.OutOk)
+                    if (transitState == TransitState.Out_OK)
                     {
                         welcomeInfo = "一路顺风";
                     }
                     break;
                 case 1:
-                    if (transitState == TransitState.InOk)
+                    if (transitState == TransitState.In_OK)
                     {
                         welcomeInfo = "您好！  ";
                     }
-                    if (transitState == TransitState.OutOk)
+                    if (transitState == TransitState.Out_OK)
                     {
                         welcomeInfo = "一路平安";
                     }
                     break;
                 case 2:
-                    if (transitState == TransitState.InOk)
+                    if (transitState == TransitState.In_OK)
                     {
                         welcomeInfo = "欢迎光临";
                     }
-                    if (transitState == TransitState.OutOk)
+                    if (transitState == TransitState.Out_OK)
                     {
                         welcomeInfo = "一路平安";
                     }
                     break;
                 case 3:
-                    if (transitState == TransitState.InOk)
+                    if (transitState == TransitState.In_OK)
                     {
                         welcomeInfo = "您好！  ";
                     }
-                    if (transitState == TransitState.OutOk)
+                    if (transitState == TransitState.Out_OK)
                     {
                         welcomeInfo = "一路顺风";
                     }
                     break;
                 default:
-                    if (transitState == TransitState.InOk)
+                    if (transitState == TransitState.In_OK)
                     {
                         welcomeInfo = "您好！  ";
                     }
-                    if (transitState == TransitState.OutOk)
+                    if (transitState == TransitState.Out_OK)
                     {
                         welcomeInfo = "一路顺风";
                     }
@@ -809,7 +809,7 @@ namespace DallaVia
                 // playSound raise and clear busying themselves.
                 busying = true;
                 waitHeartCmdFinish();
-                if (cmdResultState == CmdResultState.ExcuteSuccss)
+                if (cmdResultState == CmdResultState.csSuccess)
                 {
                     // Prompts are dropped when the unit is marked failed, so a vehicle passing
                     // during an outage gets no voice or display.
@@ -839,7 +839,7 @@ namespace DallaVia
             {
                 busying = true;
                 waitHeartCmdFinish();
-                if (cmdResultState == CmdResultState.ExcuteSuccss)
+                if (cmdResultState == CmdResultState.csSuccess)
                 {
                     // InOutSign "01" picks the entry text and any other value the exit text. The
                     // QR bytes come from DallaViaervices.HtQrcode under the channel ID as a
@@ -894,10 +894,10 @@ namespace DallaVia
                 case TransitState.LSKOut:
                     ledTcpSmallProMng.PlaySoundLskOut((byte)transitInfo.DeviceInfo.MachineNo, 0);
                     break;
-                case TransitState.InOk:
+                case TransitState.In_OK:
                     playSoundIn_OK(transitInfo);
                     break;
-                case TransitState.OutOk:
+                case TransitState.Out_OK:
                     playSoundOut_OK(transitInfo, outInfo);
                     break;
                 // All of these rejections share one voice prompt and differ only in the state name
@@ -905,19 +905,19 @@ namespace DallaVia
                 case TransitState.InvalidCard:
                 case TransitState.OutNoMatch:
                 case TransitState.OutUserTypeError:
-                case TransitState.InTimeInterval:
-                case TransitState.InDeviceForbid:
+                case TransitState.No_IGTime:
+                case TransitState.No_Purview:
                 case TransitState.InNotPlatform:
                 case TransitState.InNotMatchCarList:
                 case TransitState.NeedLeaveAutoExit:
                     ledTcpSmallProMng.PlaySoundInvalidCard(deviceAddr);
                     loadAutoInfo(transitInfo.UserTypeCode, vehicleNoStr, Tcc_TransitInfo.GetTransitStateName(transitState), ledDeviceInfo.DeviceModel);
                     break;
-                case TransitState.InFull:
+                case TransitState.In_Not:
                     ledTcpSmallProMng.PlaySoundNoIn(deviceAddr);
                     loadAutoInfo(transitInfo.UserTypeCode, vehicleNoStr, Tcc_TransitInfo.GetTransitStateName(transitState), ledDeviceInfo.DeviceModel);
                     break;
-                case TransitState.InFullSet:
+                case TransitState.Full:
                     ledTcpSmallProMng.PlaySoundFullSet(deviceAddr);
                     string msgStr = Tcc_TransitInfo.GetTransitStateName(transitState);
                     // When the area's ForbidInAction is "02", text asking to wait for the barrier
@@ -928,23 +928,23 @@ namespace DallaVia
                     }
                     loadAutoInfo(transitInfo.UserTypeCode, vehicleNoStr, msgStr, ledDeviceInfo.DeviceModel);
                     break;
-                case TransitState.OutNotIn:
+                case TransitState.No_Pay:
                     ledTcpSmallProMng.PlaySoundNoOut(deviceAddr);
                     loadAutoInfo(transitInfo.UserTypeCode, vehicleNoStr, Tcc_TransitInfo.GetTransitStateName(transitState), ledDeviceInfo.DeviceModel);
                     break;
-                case TransitState.OutNoCharge:
+                case TransitState.OutNotFinishHandIn:
                     ledTcpSmallProMng.PlaySoundNoHandInFee(deviceAddr);
                     loadAutoInfo(transitInfo.UserTypeCode, vehicleNoStr, Tcc_TransitInfo.GetTransitStateName(transitState), ledDeviceInfo.DeviceModel);
                     break;
-                case TransitState.OutTimeout:
+                case TransitState.Out_OverTime:
                     ledTcpSmallProMng.PlaySoundTimeOut(deviceAddr);
                     loadAutoInfo(transitInfo.UserTypeCode, vehicleNoStr, Tcc_TransitInfo.GetTransitStateName(transitState), ledDeviceInfo.DeviceModel);
                     break;
-                case TransitState.InYKNoDay:
+                case TransitState.No_Term:
                     ledTcpSmallProMng.PlaySoundYKNoDay(deviceAddr);
                     loadAutoInfo(transitInfo.UserTypeCode, vehicleNoStr, Tcc_TransitInfo.GetTransitStateName(transitState), ledDeviceInfo.DeviceModel);
                     break;
-                case TransitState.OutCZKNotEnough:
+                case TransitState.No_Money:
                     ledTcpSmallProMng.PlaySoundCzkNoMoney(deviceAddr);
                     // A temporary vehicle (user type 0) also gets the normal paid-exit prompt, 500
                     // ms after the low-balance display, so the fee is still announced. Other user
@@ -960,7 +960,7 @@ namespace DallaVia
                         loadAutoInfo(transitInfo.UserTypeCode, vehicleNoStr, "余额不足", ledDeviceInfo.DeviceModel);
                     }
                     break;
-                case TransitState.InMultiCarFull:
+                case TransitState.Owner_Full:
                     ledTcpSmallProMng.PlaySoundFullSet(deviceAddr);
                     // The vehicles already inside are appended only when ReadVehiclerList returns
                     // a non-empty string.
@@ -988,7 +988,7 @@ namespace DallaVia
                 // The entry greeting depends on otherSoundType. The text passed as showSpareCount
                 // is a fixed slogan, not a space count, and is used only as the fourth row on
                 // model "32" units.
-                String welcomeInfo = getWelcomeInfo(TransitState.InOk, otherSoundType);
+                String welcomeInfo = getWelcomeInfo(TransitState.In_OK, otherSoundType);
                 String vehicleNo = transitInfo.PlateResult.VehicleNo;
                 String showSpareCount = "安全驾驶";
 
@@ -1421,7 +1421,7 @@ namespace DallaVia
             {
                 return;
             }
-            String thanksInfo = getWelcomeInfo(TransitState.OutOk, otherSoundType);
+            String thanksInfo = getWelcomeInfo(TransitState.Out_OK, otherSoundType);
             String vehicleNo = transitInfo.PlateResult.VehicleNo;
             // Unlike the entry path, user type codes outside 0 to 3 have no default case and get
             // no exit prompt.
@@ -2006,7 +2006,7 @@ namespace DallaVia
             busying = true;
             waitHeartCmdFinish();
             // When the unit is not marked online the layout is dropped, not queued.
-            if (cmdResultState == CmdResultState.ExcuteSuccss)
+            if (cmdResultState == CmdResultState.csSuccess)
             {
                 ledTcpSmallProMng.LoadAutoInfo(deviceAddr, info, wellcomeInfo2);
                 ledLastDateTime = DateTime.Now;
@@ -2057,7 +2057,7 @@ namespace DallaVia
             // only while online.
             busying = true;
             waitHeartCmdFinish();
-            if (cmdResultState == CmdResultState.ExcuteSuccss)
+            if (cmdResultState == CmdResultState.csSuccess)
             {
                 ledTcpSmallProMng.LoadAutoInfo(deviceAddr, info, colorTwoInfo, bt);
                 ledLastDateTime = DateTime.Now;
@@ -2190,7 +2190,7 @@ namespace DallaVia
             // All four rows go in one LoadAutoInfo call, and only when the unit is online.
             busying = true;
             waitHeartCmdFinish();
-            if (cmdResultState == CmdResultState.ExcuteSuccss)
+            if (cmdResultState == CmdResultState.csSuccess)
             {
                 ledTcpSmallProMng.LoadAutoInfo(deviceAddr, info, colorTwoInfo, colorThreeInfo, colorFourInfo);
                 ledLastDateTime = DateTime.Now;
@@ -2219,10 +2219,10 @@ namespace DallaVia
                 return;
             }
             int strLen;
-            TransitState transitState = TransitState.OutOk;
+            TransitState transitState = TransitState.Out_OK;
             if (Flag == 0)
             {
-                transitState = TransitState.InOk;
+                transitState = TransitState.In_OK;
             }
             Tcc_DeviceInfo deviceInfo = null;
             // The model is read from the device registered under the channel's DeviceStandard, not
@@ -2336,7 +2336,7 @@ namespace DallaVia
                             ledLastDateTime = DateTime.Now;
                             spareCount = 0;
                         }
-                        else if (cmdResultState == CmdResultState.ExcuteSuccss)
+                        else if (cmdResultState == CmdResultState.csSuccess)
                         {
                             ledTcpSmallProMng.LoadPlateRemain(deviceAddr, vehicleCntInfo);
                             ledLastDateTime = DateTime.Now;
@@ -2368,7 +2368,7 @@ namespace DallaVia
                             ledLastDateTime = DateTime.Now;
                             spareCount = 0;
                         }
-                        else if (cmdResultState == CmdResultState.ExcuteSuccss)
+                        else if (cmdResultState == CmdResultState.csSuccess)
                         {
                             ledTcpSmallProMng.LoadPlateRemain(deviceAddr, vehicleCntInfo, wellcomeInfo);
                             ledLastDateTime = DateTime.Now;

@@ -588,51 +588,51 @@ namespace DallaVia
             switch (otherSoundType)
             {
                 case 0:
-                    if (transitState == TransitState.EntryOK)
+                    if (transitState == TransitState.In_OK)
                     {
                         result = "欢迎光临";
                     }
-                    if (transitState == TransitState.OutOK)
+                    if (transitState == TransitState.Out_OK)
                     {
                         result = "一路顺风";
                     }
                     break;
                 case 1:
-                    if (transitState == TransitState.EntryOK)
+                    if (transitState == TransitState.In_OK)
                     {
                         result = "您好！  ";
                     }
-                    if (transitState == TransitState.OutOK)
+                    if (transitState == TransitState.Out_OK)
                     {
                         result = "一路平安";
                     }
                     break;
                 case 2:
-                    if (transitState == TransitState.EntryOK)
+                    if (transitState == TransitState.In_OK)
                     {
                         result = "欢迎光临";
                     }
-                    if (transitState == TransitState.OutOK)
+                    if (transitState == TransitState.Out_OK)
                     {
                         result = "一路平安";
                     }
                     break;
                 case 3:
-                    if (transitState == TransitState.EntryOK)
+                    if (transitState == TransitState.In_OK)
                     {
                         result = "您好！  ";
                     }
-                    if (transitState == TransitState.OutOK)
+                    if (transitState == TransitState.Out_OK)
                     {
                         result = "一路顺风";
                     }
                     break;
                 default:
-                    if (transitState == TransitState.EntryOK)
+                    if (transitState == TransitState.In_OK)
                     {
                         result = "您好！  ";
                     }
-                    if (transitState == TransitState.OutOK)
+                    if (transitState == TransitState.Out_OK)
                     {
                         result = "一路顺风";
                     }
@@ -690,49 +690,49 @@ namespace DallaVia
             {
                 // These two branches address the unit with the transit's MachineNo cast to a byte,
                 // while every other branch uses deviceAddr.
-                case TransitState.LSKCarEntryOK:
+                case TransitState.LSKIn:
                     //临时车超时自动入场
                     ledTcpSmallProMng.PlaySoundLskIn((byte)transitInfo.DeviceInfo.MachineNo);
                     break;
-                case TransitState.LSKCarOutOK:
+                case TransitState.LSKOut:
                     //临时车超时自动出场
                     ledTcpSmallProMng.PlaySoundLskOut((byte)transitInfo.DeviceInfo.MachineNo, 0);
                     break;
-                case TransitState.EntryOK:
+                case TransitState.In_OK:
                     //'入场成功
                     playSoundIn_OK(transitInfo);
                     break;
-                case TransitState.OutOK:
+                case TransitState.Out_OK:
                     //'出场成功
                     playSoundOut_OK(transitInfo, outInfo);
                     break;
 
                 // All these refusal states share the invalid-card prompt; only the displayed text,
                 // the state name, differs.
-                case TransitState.YKNoTran:
+                case TransitState.No_Purview:
                 case TransitState.LSKCardBusy:
                 case TransitState.CzkInTimeOut:
                 case TransitState.CzkNCarBusy:
-                case TransitState.AlreadyHave:
+                case TransitState.In:
                 case TransitState.Blacklist:
-                case TransitState.AlreadyOut:
+                case TransitState.No_In:
                 case TransitState.OutNoIn:
                 case TransitState.NotMatchingTranType:
                     ledTcpSmallProMng.PlaySoundInvalidCard(deviceAddr);
                     loadAutoInfo(transitInfo.UserTypeCode, vehicleNo, Tcc_TransitInfo.GetTransitStateName(transitState), ledDeviceInfo.DeviceModel);
                     break;
 
-                case TransitState.EntryNotOut:
+                case TransitState.In_Not:
                     ledTcpSmallProMng.PlaySoundNoIn(deviceAddr);
                     loadAutoInfo(transitInfo.UserTypeCode, vehicleNo, Tcc_TransitInfo.GetTransitStateName(transitState), ledDeviceInfo.DeviceModel);
                     break;
 
-                case TransitState.TemporaryIsFull:
+                case TransitState.Full:
                     ledTcpSmallProMng.PlaySoundFullSet(deviceAddr);
                     loadAutoInfo(transitInfo.UserTypeCode, vehicleNo, Tcc_TransitInfo.GetTransitStateName(transitState), ledDeviceInfo.DeviceModel);
                     break;
 
-                case TransitState.OutNotFinishPay:
+                case TransitState.No_Pay:
                     ledTcpSmallProMng.PlaySoundNoOut(deviceAddr);
                     loadAutoInfo(transitInfo.UserTypeCode, vehicleNo, Tcc_TransitInfo.GetTransitStateName(transitState), ledDeviceInfo.DeviceModel);
                     break;
@@ -742,17 +742,17 @@ namespace DallaVia
                     loadAutoInfo(transitInfo.UserTypeCode, vehicleNo, Tcc_TransitInfo.GetTransitStateName(transitState), ledDeviceInfo.DeviceModel);
                     break;
 
-                case TransitState.OutTimeOut:
+                case TransitState.Out_OverTime:
                     ledTcpSmallProMng.PlaySoundTimeOut(deviceAddr);
                     loadAutoInfo(transitInfo.UserTypeCode, vehicleNo, Tcc_TransitInfo.GetTransitStateName(transitState), ledDeviceInfo.DeviceModel);
                     break;
 
-                case TransitState.YKCardOutTime:
+                case TransitState.No_Term:
                     ledTcpSmallProMng.PlaySoundYKNoDay(deviceAddr);
                     loadAutoInfo(transitInfo.UserTypeCode, vehicleNo, Tcc_TransitInfo.GetTransitStateName(transitState), ledDeviceInfo.DeviceModel);
                     break;
 
-                case TransitState.CzkMoneyInsufficient:
+                case TransitState.No_Money:
                     ledTcpSmallProMng.PlaySoundCzkNoMoney(deviceAddr);
                     // For a temporary vehicle (code 0) the low-balance notice is followed, 500 ms
                     // later, by the normal exit announcement, so the fee is still played and
@@ -769,7 +769,7 @@ namespace DallaVia
                     }
                     break;
 
-                case TransitState.LibraryIsFull:
+                case TransitState.Owner_Full:
                     ledTcpSmallProMng.PlaySoundFullSet(deviceAddr);
                     // When the vehicle list is not empty it is appended to the state name, so the
                     // display also shows which vehicles are already inside.
@@ -792,7 +792,7 @@ namespace DallaVia
         {
             try
             {
-                String welcomeInfo = getWelcomeInfo(TransitState.EntryOK, otherSoundType);
+                String welcomeInfo = getWelcomeInfo(TransitState.In_OK, otherSoundType);
                 String vehicleNo = transitInfo.PlateResult.VehicleNo;
                 String showSpareCount = "安全驾驶";
 
@@ -1180,7 +1180,7 @@ namespace DallaVia
                 return;
             }
 
-            String welcomeInfo = getWelcomeInfo(TransitState.OutOK, otherSoundType);
+            String welcomeInfo = getWelcomeInfo(TransitState.Out_OK, otherSoundType);
             String vehicleNo = transitInfo.PlateResult.VehicleNo;
             switch (transitInfo.UserTypeCode)
             {
@@ -1941,10 +1941,10 @@ namespace DallaVia
 
             int iChannelType = channelInfo.DeviceStandard;
 
-            TransitState ledDirect = TransitState.OutOK;
+            TransitState ledDirect = TransitState.Out_OK;
             if (Flag == 0)
             {
-                ledDirect = TransitState.EntryOK;
+                ledDirect = TransitState.In_OK;
             }
 
             Tcc_DeviceInfo putDeviceInfo = null;

@@ -39,7 +39,7 @@ namespace DallaVia
 
                 // Each check below either keeps this state or replaces it. The value left at the
                 // end is what gets saved.
-                TransitState transitState = TransitState.传输正常;
+                TransitState transitState = TransitState.In_OK;
 
                 //军牌车处理
                 if (DallaViaervices.IsArmyVehicleNo(transitInfo, transitState))
@@ -63,19 +63,19 @@ namespace DallaVia
 
                 //有无车道权限
                 transitState = DallaViaervices.HasTransitPurview(transitInfo, transitState);
-                if (transitState != TransitState.传输正常)
+                if (transitState != TransitState.In_OK)
                 {
                     string strState = string.Empty;
                     // Only these four states produce a message, and only they stop the flow,
                     // saving the entry with the refusing state. Any other non-normal state falls
                     // through and is overwritten by the repeat-entry check below.
-                    if (transitState == TransitState.黑名单车辆)
+                    if (transitState == TransitState.Blacklist)
                         strState = "黑名单禁止入场";
-                    if (transitState == TransitState.车辆已报停)
+                    if (transitState == TransitState.Loss)
                         strState = "车辆已报停禁止入场";
-                    if (transitState == TransitState.车道没有权限)
+                    if (transitState == TransitState.No_Purview)
                         strState = "无车道权限禁止入场";
-                    if (transitState == TransitState.余额不足)
+                    if (transitState == TransitState.No_Money)
                         strState = "储值车余额不足";
                     if (!strState.Equals(string.Empty))
                     {
@@ -95,13 +95,13 @@ namespace DallaVia
                     // both the area's own repeat check and the fullness check, and becomes the
                     // saved state.
                     transitState = DallaViaervices.BigArealIsVehicleInInfo(transitInfo, out bigAreaID);
-                    if (transitState == TransitState.传输正常) //没有重车入场才做处理
+                    if (transitState == TransitState.In_OK) //没有重车入场才做处理
                     {
                         Report_VehicleInInfo vInInfo = null;
                         // vInInfo is passed by ref. On 重复入场 it goes to RepeatInProcess, and the
                         // flow returns without calling SaveVehicleInInfo.
                         transitState = DallaViaervices.GetInState(transitInfo, ref vInInfo);
-                        if (transitState == TransitState.重复入场)
+                        if (transitState == TransitState.In)
                         {
                             SysExceptInfo.WriteLogToTxt(transitInfo.DeviceInfo.DeviceIP, string.Format("{0} 小车场重复入场{1}", transitInfo.DeviceInfo.DeviceIP, transitInfo.PlateResult.VehicleNo));
                             DallaViaervices.RepeatInProcess(transitInfo, vInInfo, transitState);
@@ -109,10 +109,10 @@ namespace DallaVia
                         }
                         // Any other state from GetInState is discarded, so only a repeat entry can
                         // stop the flow at this step.
-                        transitState = TransitState.传输正常;
+                        transitState = TransitState.In_OK;
                     }                        
                     //满位                    
-                    if (transitState == TransitState.传输正常 && Tcc_GeneralParams.ShowSmallAreaVehicleCount)
+                    if (transitState == TransitState.In_OK && Tcc_GeneralParams.ShowSmallAreaVehicleCount)
                     {
                         // With ShowSmallAreaVehicleCount off, no capacity check runs here and the
                         // entry is saved as 传输正常. When on, ConfirmOpenChannel receives the
@@ -122,7 +122,7 @@ namespace DallaVia
                         transitState = DallaViaervices.ConfirmOpenChannel(transitInfo, transitState);
                         // Only a 车场已满位 state left after ConfirmOpenChannel reaches ForbidInAction.
                         // A ForbidInAction outside "01" to "03" leaves 车场已满位 to be saved.
-                        if (transitState == TransitState.车场已满位)
+                        if (transitState == TransitState.Full)
                         {
                             string forbidInAction = transitInfo.AreaInfo.ForbidInAction;
                             switch (forbidInAction)
@@ -135,7 +135,7 @@ namespace DallaVia
                                     {
                                         try
                                         {
-                                            enterAllowForm.Init(transitInfo, transitState, FormType.满位自动控制);
+                                            enterAllowForm.Init(transitInfo, transitState, FormType.In_FunInAutoActionForm);
                                             enterAllowForm.BringToFront();
                                             enterAllowForm.TopMost = true;
                                             DallaViaervices.OpenFormCount++;
@@ -146,20 +146,20 @@ namespace DallaVia
                                             // set up or shown.
                                             if (enterAllowForm.ShowDialog() != DialogResult.OK)
                                             {
-                                                transitState = TransitState.不允许入场;
+                                                transitState = TransitState.In_Not;
                                             }
                                             else
                                             {
-                                                transitState = TransitState.传输正常;
+                                                transitState = TransitState.In_OK;
                                             }
                                         }
-                                        catch (Exception) { transitState = TransitState.不允许入场; }
+                                        catch (Exception) { transitState = TransitState.In_Not; }
                                         enterAllowForm.Dispose();
                                         DallaViaervices.OpenFormCount--;
                                     }
                                     break;
                                 case "02":
-                                    if (transitState == TransitState.车场已满位)
+                                    if (transitState == TransitState.Full)
                                     {
                                         // Same dialog handling as "03", but the form is opened as
                                         // 满位且允许入场 instead of 满位自动控制.
@@ -168,21 +168,21 @@ namespace DallaVia
                                         {
                                             try
                                             {
-                                                enterForm.Init(transitInfo, transitState, FormType.满位且允许入场);
+                                                enterForm.Init(transitInfo, transitState, FormType.In_FunInActionForm);
                                                 enterForm.BringToFront();
                                                 enterForm.TopMost = true;
                                                 DallaViaervices.OpenFormCount++;
 
                                                 if (enterForm.ShowDialog() != DialogResult.OK)
                                                 {
-                                                    transitState = TransitState.不允许入场;
+                                                    transitState = TransitState.In_Not;
                                                 }
                                                 else
                                                 {
-                                                    transitState = TransitState.传输正常;
+                                                    transitState = TransitState.In_OK;
                                                 }
                                             }
-                                            catch (Exception) { transitState = TransitState.不允许入场; }
+                                            catch (Exception) { transitState = TransitState.In_Not; }
                                             enterForm.Dispose();
                                             DallaViaervices.OpenFormCount--;
                                         }
@@ -214,14 +214,14 @@ namespace DallaVia
                     // Unlike the other branch, there is no BigArealIsVehicleInInfo check first.
                     // Only the area's own repeat entry is examined.
                     transitState = DallaViaervices.GetInState(transitInfo, ref vInInfo);
-                    if (transitState == TransitState.重复入场)
+                    if (transitState == TransitState.In)
                     {
                         SysExceptInfo.WriteLogToTxt(transitInfo.DeviceInfo.DeviceIP, string.Format("{0} 大车场重复入场{1}", transitInfo.DeviceInfo.DeviceIP, transitInfo.PlateResult.VehicleNo));
                         DallaViaervices.RepeatInProcess(transitInfo, vInInfo, transitState);
                         return;
                     }
                     // Clears any non-repeat state from GetInState before the fullness check.
-                    transitState = TransitState.传输正常;
+                    transitState = TransitState.In_OK;
 
                     //满位
                     if (!DallaViaervices.IsVisitor(transitInfo.Visitor))
@@ -232,7 +232,7 @@ namespace DallaVia
                         SysExceptInfo.WriteLogToTxt(transitInfo.DeviceInfo.DeviceIP, string.Format("{0}  车场满位{1}", transitInfo.DeviceInfo.DeviceIP, transitInfo.PlateResult.VehicleNo));
                         transitState = DallaViaervices.GetFullInState(transitInfo.AreaInfo, transitInfo.CardTypeCode); //判断是否满位(大车场)
                     }
-                    if (transitState == TransitState.传输正常)
+                    if (transitState == TransitState.In_OK)
                     {
                         SysExceptInfo.WriteLogToTxt(transitInfo.DeviceInfo.DeviceIP, string.Format("{0}进入确认开闸流程{1}", transitInfo.DeviceInfo.DeviceIP, transitInfo.PlateResult.VehicleNo));
                         // Here ConfirmOpenChannel is called only when the area is not full,
@@ -253,48 +253,48 @@ namespace DallaVia
                                 {
                                     try
                                     {
-                                        enterAllowForm.Init(transitInfo, transitState, FormType.满位自动控制);
+                                        enterAllowForm.Init(transitInfo, transitState, FormType.In_FunInAutoActionForm);
                                         enterAllowForm.BringToFront();
                                         enterAllowForm.TopMost = true;
                                         DallaViaervices.OpenFormCount++;
 
                                         if (enterAllowForm.ShowDialog() != DialogResult.OK)
                                         {
-                                            transitState = TransitState.不允许入场;
+                                            transitState = TransitState.In_Not;
                                         }
                                         else
                                         {
-                                            transitState = TransitState.传输正常;
+                                            transitState = TransitState.In_OK;
                                         }
                                     }
-                                    catch (Exception) { transitState = TransitState.不允许入场; }
+                                    catch (Exception) { transitState = TransitState.In_Not; }
                                     enterAllowForm.Dispose();
                                     DallaViaervices.OpenFormCount--;
                                 }
                                 break;
                             case "02":
-                                if (transitState == TransitState.车场已满位)
+                                if (transitState == TransitState.Full)
                                 {
                                     SysExceptInfo.WriteLogToTxt(transitInfo.DeviceInfo.DeviceIP, string.Format("{0}入口车场满位 人工控制{1}", transitInfo.DeviceInfo.DeviceIP, transitInfo.PlateResult.VehicleNo));
                                     using (EnterForm enterForm = new EnterForm())
                                     {
                                         try
                                         {
-                                            enterForm.Init(transitInfo, transitState, FormType.满位且允许入场);
+                                            enterForm.Init(transitInfo, transitState, FormType.In_FunInActionForm);
                                             enterForm.BringToFront();
                                             enterForm.TopMost = true;
                                             DallaViaervices.OpenFormCount++;
 
                                             if (enterForm.ShowDialog() != DialogResult.OK)
                                             {
-                                                transitState = TransitState.不允许入场;
+                                                transitState = TransitState.In_Not;
                                             }
                                             else
                                             {
-                                                transitState = TransitState.传输正常;
+                                                transitState = TransitState.In_OK;
                                             }
                                         }
-                                        catch (Exception) { transitState = TransitState.不允许入场; }
+                                        catch (Exception) { transitState = TransitState.In_Not; }
                                         enterForm.Dispose();
                                         DallaViaervices.OpenFormCount--;
                                     }

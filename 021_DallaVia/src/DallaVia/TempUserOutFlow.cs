@@ -44,7 +44,7 @@ namespace DallaVia
                 Tcc_TransitInfo transitInfo = outTransitInfo;
                 // outState starts as TempUserOut, and each later check compares against it to
                 // decide whether the normal temporary-vehicle path still applies.
-                TransitState outState = TransitState.TempUserOut;
+                TransitState outState = TransitState.Out_OK;
                 // The entry record is filled by the out parameter of GetInState or by
                 // ReadVehicleInInfo, depending on the branch.
                 Report_VehicleInInfo vehicleInInfo = null;
@@ -66,7 +66,7 @@ namespace DallaVia
                 // HasTransitPurview can replace the state. Any result other than TempUserOut means
                 // the vehicle has another user type or no exit right here.
                 outState = DallaViaervices.HasTransitPurview(transitInfo, outState);
-                if (outState != TransitState.TempUserOut)
+                if (outState != TransitState.Out_OK)
                 {
                     // A month user without exit rights is handled as temporary only when
                     // FixUserNoPriviewToTemp is set and vehicle info exists. If that month user's
@@ -89,7 +89,7 @@ namespace DallaVia
                         // and ends the flow.
                         if ((outState == TransitState.NoPayUserOut) && Tcc_GeneralParams.MonthStopByTempIn)
                         {
-                            outState = TransitState.TempUserOut;
+                            outState = TransitState.Out_OK;
                         }
                         else
                         {
@@ -113,7 +113,7 @@ namespace DallaVia
                     SysExceptInfo.WriteLogToTxt(outTransitInfo.DeviceInfo.DeviceIP, string.Format("{0}通过小车场出口", outTransitInfo.PlateResult.VehicleNo));
                     if ((outState == TransitState.ArmyOut) || (outState == TransitState.Temp2MonthTimeLimitResult))
                     {
-                        outState = TransitState.TempUserOut;
+                        outState = TransitState.Out_OK;
                     }
                     DallaViaervices.SaveVehicleInOutInfo(transitInfo, outState, vehicleInInfo);
                     return;
@@ -123,7 +123,7 @@ namespace DallaVia
                 // and goes straight on to fee calculation as a temporary exit.
                 if (outState == TransitState.ArmyOut)
                 {
-                    outState = TransitState.TempUserOut;
+                    outState = TransitState.Out_OK;
                 }
                 else
                 {
@@ -133,7 +133,7 @@ namespace DallaVia
                     // calculation happens.
                     if (Tcc_GeneralParams.MonthNoInPay && transitInfo.MonthToTemp)
                     {
-                        outState = TransitState.TempUserOut;
+                        outState = TransitState.Out_OK;
                         vehicleInOutInfo = DallaViaervices.GetInOutInfo(transitInfo, vehicleInInfo, outState);
                         vehicleInOutInfo.MustMoney = Convert.ToDecimal(Tcc_GeneralParams.MonthNoInPayMoney);
                         vehicleInOutInfo.ChargeMoney = Convert.ToDecimal(Tcc_GeneralParams.MonthNoInPayMoney);
@@ -142,14 +142,14 @@ namespace DallaVia
                         // automatic opening.
                         if (DallaViaervices.UnShowDialogFlag)
                         {
-                            if (Tcc_GeneralParams.LineTempZero && vehicleInOutInfo.ChargeMoney == 0 && outState == TransitState.TempUserOut)
+                            if (Tcc_GeneralParams.LineTempZero && vehicleInOutInfo.ChargeMoney == 0 && outState == TransitState.Out_OK)
                             {
                                 transitInfo.ZeroAutoOpen = 1;
                             }
                             DallaViaervices.PlaySound(transitInfo, outState, vehicleInOutInfo);
                             if (outState == TransitState.Overvoucher)
                             {
-                                outState = TransitState.TempUserOut;
+                                outState = TransitState.Out_OK;
                             }
                         }
                         else
@@ -169,20 +169,20 @@ namespace DallaVia
                     // fall to the block below.
                     if (Tcc_GeneralParams.TempNoInPay && !transitInfo.MonthToTemp && transitInfo.UserTypeCode != 1)
                     {
-                        outState = TransitState.TempUserOut;
+                        outState = TransitState.Out_OK;
                         vehicleInOutInfo = DallaViaervices.GetInOutInfo(transitInfo, vehicleInInfo, outState);
                         vehicleInOutInfo.MustMoney = Convert.ToDecimal(Tcc_GeneralParams.TempNoInPayMoney);
                         vehicleInOutInfo.ChargeMoney = Convert.ToDecimal(Tcc_GeneralParams.TempNoInPayMoney);
                         if (DallaViaervices.UnShowDialogFlag)
                         {
-                            if (Tcc_GeneralParams.LineTempZero && vehicleInOutInfo.ChargeMoney == 0 && outState == TransitState.TempUserOut)
+                            if (Tcc_GeneralParams.LineTempZero && vehicleInOutInfo.ChargeMoney == 0 && outState == TransitState.Out_OK)
                             {
                                 transitInfo.ZeroAutoOpen = 1;
                             }
                             DallaViaervices.PlaySound(transitInfo, outState, vehicleInOutInfo);
                             if (outState == TransitState.Overvoucher)
                             {
-                                outState = TransitState.TempUserOut;
+                                outState = TransitState.Out_OK;
                             }
                         }
                         else
@@ -210,7 +210,7 @@ namespace DallaVia
                         }
                         else
                         {
-                            outState = TransitState.TempUserOut;
+                            outState = TransitState.Out_OK;
                         }
                         // The entry record is read again here rather than reusing the one returned
                         // by GetInState.
@@ -222,7 +222,7 @@ namespace DallaVia
 
                     // Any other entry state from GetInState is saved as it is, with the entry
                     // record, and ends the flow.
-                    if (outState != TransitState.TempUserOut)
+                    if (outState != TransitState.Out_OK)
                     {
                         DallaViaervices.SaveVehicleInOutInfo(transitInfo, outState, vehicleInInfo);
                         return;
@@ -263,7 +263,7 @@ namespace DallaVia
                             //有超时费用
                             if (transitInfo.ChannelInfo.InOutSign == "03")
                             {
-                                outState = TransitState.PrepayTimeoutDispose;
+                                outState = TransitState.Out_OverTime;
                             }
                             else
                             {
@@ -275,7 +275,7 @@ namespace DallaVia
                         {
                             SysExceptInfo.WriteLogToTxt(outTransitInfo.DeviceInfo.DeviceIP, string.Format("{0}未超时直接出场", outTransitInfo.PlateResult.VehicleNo));
                             //无超时
-                            outState = TransitState.TempUserOut;
+                            outState = TransitState.Out_OK;
                             // The sound is played here for prepaid exits when no dialog is shown,
                             // or for stored-value vehicles.
                             if (DallaViaervices.UnShowDialogFlag || transitInfo.UserTypeCode == 1)
@@ -303,7 +303,7 @@ namespace DallaVia
                 #endregion
                 // This catches PrepayTimeoutDispose from above, or any other state that is not a
                 // temporary exit.
-                if (outState != TransitState.TempUserOut)
+                if (outState != TransitState.Out_OK)
                 {
                     DallaViaervices.SaveVehicleInOutInfo(transitInfo, outState, vehicleInOutInfo);
                     return;
@@ -346,7 +346,7 @@ namespace DallaVia
                         if (vehicleInOutInfo.MustMoney == -1)
                         {
                             SysExceptInfo.WriteLogToTxt(outTransitInfo.DeviceInfo.DeviceIP, string.Format("{0}未设置收费标准", outTransitInfo.PlateResult.VehicleNo));
-                            outState = TransitState.AreaNotExist;
+                            outState = TransitState.No_ChargeMoney;
                             DallaViaervices.SaveVehicleInOutInfo(transitInfo, outState, vehicleInOutInfo);
                             return;
                         }
@@ -391,7 +391,7 @@ namespace DallaVia
                                 // set, only if confirmation keeps the state TempUserOut. Otherwise
                                 // the deduction exists only on the in-memory vehicle info.
                                 outState = DallaViaervices.ConfirmOpenChannel(transitInfo, outState, ref vehicleInOutInfo);
-                                if (outState == TransitState.TempUserOut)
+                                if (outState == TransitState.Out_OK)
                                 {
                                     Tcc_VehicleInfoService.SaveVehicleInfo(vhInfo);
                                     vehicleInOutInfo.CardMoney = vhInfo.AccountMoney;
@@ -468,14 +468,14 @@ namespace DallaVia
                 }
                 // Normal exits and stored-value exits turned into cash payments both go through
                 // the same confirm-or-auto step before saving.
-                if (outState == TransitState.TempUserOut || outState == TransitState.Overvoucher)
+                if (outState == TransitState.Out_OK || outState == TransitState.Overvoucher)
                 {//发送收费信息
                     //临时0元直接出
                     if (DallaViaervices.UnShowDialogFlag)
                     {
                         // Automatic barrier opening applies only to a zero fee on a plain
                         // temporary exit, never to Overvoucher.
-                        if (Tcc_GeneralParams.LineTempZero && vehicleInOutInfo.ChargeMoney == 0 && outState == TransitState.TempUserOut)
+                        if (Tcc_GeneralParams.LineTempZero && vehicleInOutInfo.ChargeMoney == 0 && outState == TransitState.Out_OK)
                         {
                             transitInfo.ZeroAutoOpen = 1;
                         }
@@ -484,7 +484,7 @@ namespace DallaVia
                         // has been played.
                         if (outState == TransitState.Overvoucher)
                         {
-                            outState = TransitState.TempUserOut;
+                            outState = TransitState.Out_OK;
                         }
                     }
                     else

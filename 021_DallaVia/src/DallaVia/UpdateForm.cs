@@ -51,7 +51,7 @@ namespace DallaVia
         public UpdateForm()
         {
             InitializeComponent();
-            this.Icon = Lantalia_FlowConvers.MainIcon;
+            this.Icon = Tcc_FlowConvers.MainIcon;
             dataGridPager1.OnRowChange += new EventRowChange(dataGridRowChange);
         }
 
@@ -63,7 +63,7 @@ namespace DallaVia
         {
             try
             {
-                this.Icon = Lantalia_FlowConvers.MainIcon;
+                this.Icon = Tcc_FlowConvers.MainIcon;
                 this.vehicleNoLast = vehicleNoLast;
                 // The last plate is searched first; only if it returns no rows is the first plate
                 // searched.
@@ -340,7 +340,7 @@ namespace DallaVia
 
                 // The second picture comes from the registered vehicle looked up by plate. When no
                 // vehicle is found, the picture is cleared.
-                Lantalia_VehicleInfo vehicleInfo = DallaViaervices.ReadVehicleInfo(vehicleInInfo.VehicleNo);
+                Tcc_VehicleInfo vehicleInfo = DallaViaervices.ReadVehicleInfo(vehicleInInfo.VehicleNo);
                 if (vehicleInfo != null)
                 {
                     this.showImageView(vehicleInfo.Photos);
@@ -473,7 +473,7 @@ namespace DallaVia
             this.splitter1 = new System.Windows.Forms.Splitter();
             this.panelData = new System.Windows.Forms.Panel();
             this.panelDataGrid = new System.Windows.Forms.Panel();
-            this.dataGridPager1 = new Lantalia_UserLibriary.DataGridPager();
+            this.dataGridPager1 = new Tcc_UserLibriary.DataGridPager();
             this.groupBoxQuery = new System.Windows.Forms.GroupBox();
             this.btCancel = new System.Windows.Forms.Button();
             this.btOK = new System.Windows.Forms.Button();
@@ -481,7 +481,7 @@ namespace DallaVia
             this.dtpBegTime = new System.Windows.Forms.DateTimePicker();
             this.label1 = new System.Windows.Forms.Label();
             this.dtpEndTime = new System.Windows.Forms.DateTimePicker();
-            this.textQueryNo = new Lantalia_UserLibriary.CustomerTextBox.CustomerTextBox(this.components);
+            this.textQueryNo = new Tcc_UserLibriary.CustomerTextBox.CustomerTextBox(this.components);
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.panelDataList.SuspendLayout();
@@ -936,12 +936,12 @@ namespace DallaVia
         private System.Windows.Forms.DateTimePicker dtpBegTime;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.DateTimePicker dtpEndTime;
-        private Lantalia_UserLibriary.CustomerTextBox.CustomerTextBox textQueryNo;
+        private Tcc_UserLibriary.CustomerTextBox.CustomerTextBox textQueryNo;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button btnQuery;
         private System.Windows.Forms.Panel panelDataGrid;
-        private Lantalia_UserLibriary.DataGridPager dataGridPager1;
+        private Tcc_UserLibriary.DataGridPager dataGridPager1;
         private System.Windows.Forms.Button btCancel;
         /// <summary>
         /// Returns DialogResult.OK to the caller. It is enabled only by showDataGridInfo when the

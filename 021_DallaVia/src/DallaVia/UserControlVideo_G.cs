@@ -788,7 +788,7 @@ namespace DallaVia
                                             {
                                                 vehicleType = "17";
                                             }
-                                            string color = Tcc_F_CmdDataWListInfo.GetVehicleColor(UserControlVideo_G.snapResult.lprResult.Color, UserControlVideo_G.snapResult.lprResult.Type.ToString());
+                                            string color = Lantalia_F_CmdDataWListInfo.GetVehicleColor(UserControlVideo_G.snapResult.lprResult.Color, UserControlVideo_G.snapResult.lprResult.Type.ToString());
                                             // A result without an image path is logged and dropped
                                             // before any record is made.
                                             if (wszImg == null || wszImg.Equals(""))
@@ -1029,20 +1029,20 @@ namespace DallaVia
                                         int i = DownVideoF.GetByteArrayStrLen(deviceStatusInfo.deviceIp, deviceStatusInfo.deviceIp.GetLength(0));
                                         string deviceIp = System.Text.Encoding.Default.GetString(deviceStatusInfo.deviceIp, 0, i);
 
-                                        CmdResultState resultState = CmdResultState.UnDifine;
+                                        CmdResultState resultState = CmdResultState.csUnknown;
                                         // A deviceStatus of 1 is logged as online, and any other
                                         // value as offline. Setting logHandle here updates the
                                         // buttons through its setter whenever the value changes.
                                         if (deviceStatusInfo.deviceStatus == 1)
                                         {
                                             logHandle = 1;
-                                            resultState = CmdResultState.OK;
+                                            resultState = CmdResultState.csSuccess;
                                             SysExceptInfo.WriteLogToTxt(deviceInfo.DeviceIP, string.Format("{0}获取到设备状态在线", deviceInfo.DeviceIP));
                                         }
                                         else
                                         {
                                             logHandle = 0;
-                                            resultState = CmdResultState.Error;
+                                            resultState = CmdResultState.csFailed;
                                             SysExceptInfo.WriteLogToTxt(deviceInfo.DeviceIP, string.Format("{0}获取到设备状态离线", deviceInfo.DeviceIP));
                                         }
                                         // A state of OK ends the wait loop in
@@ -1232,7 +1232,7 @@ namespace DallaVia
         /// <summary>
         /// Holds the last camera state reported by a status message.
         /// </summary>
-        private CmdResultState curCarmeraState = CmdResultState.UnDifine;
+        private CmdResultState curCarmeraState = CmdResultState.csUnknown;
         private bool FirstState = true;
         /// <summary>
         /// Both throttle stamps start six seconds in the past, so the first click after start-up
@@ -2009,7 +2009,7 @@ namespace DallaVia
             while (!this.stopFlag)
             {
                 Thread.Sleep(10);
-                if (this.curCarmeraState == CmdResultState.OK)
+                if (this.curCarmeraState == CmdResultState.csSuccess)
                 {
                     break;
                 }
@@ -2291,7 +2291,7 @@ namespace DallaVia
                         captureHandler = axLPKernelExActive1.Vz_Login(this.captureDeviceInfo.DeviceIP, dvrport, filename, pwd, true, filename, pwd, true, 0);
                         if (captureHandler > 0)
                         {
-                            DallaViaervices.SaveDeviceLogInfo(channelInfo, captureDeviceInfo, CmdResultState.OK);
+                            DallaViaervices.SaveDeviceLogInfo(channelInfo, captureDeviceInfo, CmdResultState.csSuccess);
                             this.axLPKernelExActive1.Visible = true;
                             axLPKernelExActive1.Vz_StartRealplay(captureHandler, 0, 0);
 

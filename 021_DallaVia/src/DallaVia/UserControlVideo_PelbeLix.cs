@@ -857,7 +857,7 @@ namespace DallaVia
                     {
                         if (code != (int)eCode)
                         {
-                            DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceInfo, CmdResultState.IpNotUse);
+                            DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceInfo, CmdResultState.csTimeout);
                             eCode = (PelbeLix_SDK.E_ReturnCode)code;
                         }
              
@@ -868,7 +868,7 @@ namespace DallaVia
                     {
                         if (code != (int)eCode)
                         {
-                            DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceInfo, CmdResultState.Success);
+                            DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceInfo, CmdResultState.csSuccess);
                             eCode = (PelbeLix_SDK.E_ReturnCode)code;
                         }
                         DeviceConnected = true;
@@ -897,7 +897,7 @@ namespace DallaVia
                         }
                         else
                         {
-                            DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceInfo, CmdResultState.IpNotUse);
+                            DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceInfo, CmdResultState.csTimeout);
                         }
                         if (_logHandle != -1)
                         {
@@ -910,7 +910,7 @@ namespace DallaVia
                                 PelbeLix_SDK.Net_DelCamera(_logHandle);
                                 if (result != (int)eCode)
                                 {
-                                    DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceInfo, CmdResultState.IpNotUse);
+                                    DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceInfo, CmdResultState.csTimeout);
                                     eCode = (PelbeLix_SDK.E_ReturnCode)result;
                                 }
                                 DeviceConnected = false;
@@ -939,13 +939,13 @@ namespace DallaVia
                                 {
                                     PelbeLix_SDK.Net_DisConnCamera(_logHandle);
                                     PelbeLix_SDK.Net_DelCamera(_logHandle);
-                                    DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceInfo, CmdResultState.IpNotUse);
+                                    DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceInfo, CmdResultState.csTimeout);
                                     DeviceConnected = false;
                                     logHandle = -1;
                                 }
                                 else
                                 {
-                                    DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceInfo, CmdResultState.Success);
+                                    DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceInfo, CmdResultState.csSuccess);
                                     DeviceConnected = true;
                                     setButtonEnable(true);
                                     //设置时间
@@ -1574,7 +1574,7 @@ namespace DallaVia
                     captureHandler = axLPKernelExActive1.Vz_Login(captureDeviceInfo.DeviceIP, port, userName, pwd, true, userName, pwd, true, 0);
                     if (captureHandler > 0)
                     {
-                        DallaViaervices.SaveDeviceLogInfo(channelInfo, captureDeviceInfo, CmdResultState.Success);
+                        DallaViaervices.SaveDeviceLogInfo(channelInfo, captureDeviceInfo, CmdResultState.csSuccess);
                         axLPKernelExActive1.Visible = true;
                         axLPKernelExActive1.Vz_StartRealplay(captureHandler, 0, 0);
                         DallaViaervices.HtCaptureData[this.deviceInfo.DeviceIP] = new SnapIDCardDelegate(SnapCaptureIDCard);

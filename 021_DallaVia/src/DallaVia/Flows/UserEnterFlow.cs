@@ -16,14 +16,14 @@ namespace DallaVia.Flows
     public class UserEnterFlow
     {
       
-        private List<Lantalia_PlateResult> plateResultList = new List<Lantalia_PlateResult>();
+        private List<Tcc_PlateResult> plateResultList = new List<Tcc_PlateResult>();
         private Object userInLock = new Object();
         private Thread lantaliaFlowThread;
         private bool taskIsFinish = true;
 
         private static Hashtable htUserEnterFlow = new Hashtable();
 
-        public static void ExecFlow(Lantalia_PlateResult dataPlateResult)
+        public static void ExecFlow(Tcc_PlateResult dataPlateResult)
         {
             if (dataPlateResult.ChannelInfo == null)
             {
@@ -66,7 +66,7 @@ namespace DallaVia.Flows
         {
         }
         private bool showConfirmDialog;
-        public void AddPlateResult(Lantalia_PlateResult dataPlateResult)
+        public void AddPlateResult(Tcc_PlateResult dataPlateResult)
         {
             plateResultList.Add(dataPlateResult);
         }
@@ -90,15 +90,15 @@ namespace DallaVia.Flows
                 {
                     if (plateResultList.Count() > 0)
                     {
-                        Lantalia_PlateResult plateResult = plateResultList[0];
-                        TransitState doResult = TransitState.YunYing;
+                        Tcc_PlateResult plateResult = plateResultList[0];
+                        TransitState doResult = TransitState.In_OK;
                         if (showConfirmDialog && DallaViaervices.InOrderMode)
                         {
                             SysExceptInfo.WriteLogToTxt(plateResult.DeviceInfo.DeviceIP, string.Format("队列弹框确认{0}", plateResult.VehicleNo));
                             VehicleNoConfirmForm form = new VehicleNoConfirmForm();
                             try
                             {
-                                form.Init(plateResult, FormType.入口混合模式识别结果窗体band);
+                                form.Init(plateResult, FormType.In_QueueForm);
                                 DallaViaervices.OpenFormCount++;
                                 if (form.ShowDialog() != DialogResult.OK)
                                 {
@@ -119,13 +119,13 @@ namespace DallaVia.Flows
 
                         try
                         {
-                            if (doResult == TransitState.YunYing)
+                            if (doResult == TransitState.In_OK)
                             {
-                                Lantalia_TransitInfo transitInfo = Lantalia_FlowConvers.GetTransitInfo(plateResult);
+                                Tcc_TransitInfo transitInfo = Tcc_FlowConvers.GetTransitInfo(plateResult);
                                 if (transitInfo == null)
                                 {
                                     SysExceptInfo.WriteLogToTxt(plateResult.DeviceInfo.DeviceIP, string.Format("获取车辆信息失败 {0}", plateResult.VehicleNo));
-                                    Lantalia_MoveJpegFile.DeleteTempFile(plateResult.VehicleImageFile);
+                                    Tcc_UserLibriary.Tcc_MoveJpegFile.DeleteTempFile(plateResult.VehicleImageFile);
                                     DallaViaervices.DeleteFlowBackDataInfo(plateResult);
                                     SqlHelper.Addlog_Datable(Db_Manager.SqlConnectString, "获取车辆信息失败:" + plateResult.VehicleNo, Pub_OptInfoService.CurOptInfo.OptName);
 
@@ -155,7 +155,7 @@ namespace DallaVia.Flows
                                             }
                                             else
                                             {
-                                                Lantalia_MoveJpegFile.DeleteTempFile(plateResult.VehicleImageFile);
+                                                Tcc_UserLibriary.Tcc_MoveJpegFile.DeleteTempFile(plateResult.VehicleImageFile);
                                                 DallaViaervices.DeleteFlowBackDataInfo(plateResult);
                                             }
                                         }
@@ -179,7 +179,7 @@ namespace DallaVia.Flows
                             }
                             else
                             {
-                                Lantalia_MoveJpegFile.DeleteTempFile(plateResult.VehicleImageFile);
+                                Tcc_UserLibriary.Tcc_MoveJpegFile.DeleteTempFile(plateResult.VehicleImageFile);
                                 DallaViaervices.DeleteFlowBackDataInfo(plateResult);
                             }
                         }

@@ -17,14 +17,14 @@ namespace DallaVia.Flows
     public class UserOutFlow
     {
         private Object userOutLock = new Object();
-        private List<Lantalia_PlateResult> plateResultList = new List<Lantalia_PlateResult>();
+        private List<Tcc_PlateResult> plateResultList = new List<Tcc_PlateResult>();
         private Thread lantaliaFlowThread;
         private bool taskIsFinish = true;
         private bool showConfirmDialog;
 
         private static Hashtable htUserOutFlow = new Hashtable();
 
-        public static void ExecFlow(Lantalia_PlateResult plateResult)
+        public static void ExecFlow(Tcc_PlateResult plateResult)
         {
             if (plateResult.ChannelInfo == null)
             {
@@ -65,7 +65,7 @@ namespace DallaVia.Flows
         public UserOutFlow()
         {
         }
-        public void AddPlateResult(Lantalia_PlateResult plateResult)
+        public void AddPlateResult(Tcc_PlateResult plateResult)
         {
             plateResultList.Add(plateResult);
         }
@@ -90,10 +90,10 @@ namespace DallaVia.Flows
                 {
                     if (plateResultList.Count() > 0)
                     {
-                        Lantalia_PlateResult plateResult = plateResultList[0];
+                        Tcc_PlateResult plateResult = plateResultList[0];
                         try
                         {
-                            TransitState state = TransitState.离场;
+                            TransitState state = TransitState.Out_OK;
                             if (showConfirmDialog && DallaViaervices.OutOrderMode)
                             {
                                 SysExceptInfo.WriteLogToTxt(plateResult.DeviceInfo.DeviceIP, string.Format("队列模式弹确认框{0}", plateResult.VehicleNo));
@@ -101,7 +101,7 @@ namespace DallaVia.Flows
                                 try
                                 {
                                     form.BringToFront();
-                                    form.Init(plateResult, FormType.出口混合模式识别结果窗体band);
+                                    form.Init(plateResult, FormType.Out_QueueForm);
                                     DallaViaervices.OpenFormCount++;
                                     if (form.ShowDialog() != DialogResult.OK)
                                     {
@@ -119,14 +119,14 @@ namespace DallaVia.Flows
                                     }
                                 }
                             }
-                            if (state == TransitState.离场)
+                            if (state == TransitState.Out_OK)
                             {
                                 #region OUT
                                 List<Guid> ids = new List<Guid>();
-                                Lantalia_TransitInfo transitInfo = Lantalia_FlowConvers.GetTransitInfo(plateResult);
+                                Tcc_TransitInfo transitInfo = Tcc_FlowConvers.GetTransitInfo(plateResult);
                                 if (transitInfo == null)
                                 {
-                                    Lantalia_MoveJpegFile.DeleteTempFile(plateResult.VehicleImageFile);
+                                    Tcc_UserLibriary.Tcc_MoveJpegFile.DeleteTempFile(plateResult.VehicleImageFile);
                                     DallaViaervices.DeleteFlowBackDataInfo(plateResult);
                                 }
                                 else
@@ -153,7 +153,7 @@ namespace DallaVia.Flows
                                             else
                                             {
                                                 SysExceptInfo.WriteLogToTxt("TwoCameraLog", string.Format("该车牌不需要处理{0}", plateResult.VehicleNo));
-                                                Lantalia_MoveJpegFile.DeleteTempFile(plateResult.VehicleImageFile);
+                                                Tcc_UserLibriary.Tcc_MoveJpegFile.DeleteTempFile(plateResult.VehicleImageFile);
                                                 DallaViaervices.DeleteFlowBackDataInfo(plateResult);
                                             }
                                         }
@@ -179,7 +179,7 @@ namespace DallaVia.Flows
                             }
                             else
                             {
-                                Lantalia_MoveJpegFile.DeleteTempFile(plateResult.VehicleImageFile);
+                                Tcc_UserLibriary.Tcc_MoveJpegFile.DeleteTempFile(plateResult.VehicleImageFile);
                                 DallaViaervices.DeleteFlowBackDataInfo(plateResult);
 
                             }
