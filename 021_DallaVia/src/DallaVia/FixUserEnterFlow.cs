@@ -13,7 +13,7 @@ using System.Data.SqlClient;
 using Db_Models;
 using Db_Services;
 using Newtonsoft.Json;
-using Lantalia_UserLibriary;
+using Tcc_UserLibriary;
 using ElneRix;
 using Net_Devices;
 using Helpers;

@@ -17,7 +17,7 @@ using System.Drawing.Imaging;
 using System.Drawing;
 using ThoughtWorks.QRCode.Codec;
 using Db_Services;
-using Lantalia_UserLibriary;
+using Tcc_UserLibriary;
 using ElneRix;
 using Db_Models;
 namespace DallaVia

@@ -10,7 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Lantalia_UserLibriary;
+using Tcc_UserLibriary;
 using System.Windows.Forms;
 using Db_Models;
 using System.Drawing;

@@ -18,10 +18,10 @@ using System.Windows.Forms;
 using Helpers;
 using Db_Models;
 using Db_Services;
-using Lantalia_UserLibriary;
-using Lantalia_UserLibriary.CommFun;
-using Lantalia_UserLibriary.DataOptButton;
-using Lantalia_UserLibriary.Interface;
+using Tcc_UserLibriary;
+using Tcc_UserLibriary.CommFun;
+using Tcc_UserLibriary;
+using Tcc_UserLibriary.Interface;
 
 namespace ZendeVia.Report
 {

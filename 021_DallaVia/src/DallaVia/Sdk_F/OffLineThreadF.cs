@@ -9,7 +9,7 @@ using ElneRix;
 using DateProcessing;
 using BuildQrCode;
 using System.Drawing.Imaging;
-using Lantalia_UserLibriary;
+using Tcc_UserLibriary;
 using EncodedQrCode;
 
 namespace DallaVia.Sdk_F

@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Db_Models;
+using Tcc_UserLibriary;
+using Xunit;
+
+namespace Tests.UserLibriary
+{
+    public class DataGridPagerTests
+    {
+        public class Row
+        {
+            public Row(string name, decimal amount) { Name = name; Amount = amount; }
+            public string Name { get; set; }
+            public decimal Amount { get; set; }
+        }
+
+        /// <summary>
+        /// A form wired as the base-data forms wire the pager: page change re-queries, row change
+        /// reads the current row.
+        /// </summary>
+        private class PagerForm : Form
+        {
+            public readonly DataGridPager Pager = new DataGridPager();
+            public readonly IQueryable<Row> Query;
+            public List<Row> CurPageInfos;
+            public Row CurItem;
+            public int CurRowIndex = -1;
+
+            public PagerForm(IQueryable<Row> query)
+            {
+                Query = query;
+                Pager.Dock = DockStyle.Fill;
+                Pager.PageRowNum = 2;
+                Pager.OnPageChange += e => Pager.DataGridPageQuery(Query, ref CurPageInfos);
+                Pager.OnRowChange += () => CurItem = Pager.CurRowDataInfo(ref CurRowIndex) as Row;
+                Controls.Add(Pager);
+            }
+        }
+
+        private static IQueryable<Row> rows()
+        {
+            return new List<Row> {
+                new Row("a", 1), new Row("b", 2), new Row("c", 3), new Row("d", 4), new Row("e", 5)
+            }.AsQueryable();
+        }
+
+        private static List<Pub_DataColumnInfo> columns()
+        {
+            return new List<Pub_DataColumnInfo> {
+                new Pub_DataColumnInfo("Row", "Name", "名称", true, 100),
+                new Pub_DataColumnInfo("Row", "Amount", "金额", false, 80)
+            };
+        }
+
+        [Fact]
+        public void InitShowsFirstPageAndPageChangeShowsTheOthers()
+        {
+            using (PagerForm form = new PagerForm(rows()))
+            {
+                form.Show();
+                form.Pager.Init(form.Query.Count(), columns());
+
+                Assert.Equal(1, form.Pager.CurPageCount);
+                Assert.Equal(new[] { "a", "b" }, form.CurPageInfos.Select(r => r.Name));
+                Assert.Equal(2, form.Pager.CurDataGridView.Rows.Count);
+                Assert.Equal("a", form.CurItem.Name);
+                Assert.Equal(0, form.CurRowIndex);
+                Assert.False(form.Pager.CurDataGridView.Columns["Amount"].Visible);
+
+                form.Pager.CurPageCount = 2;
+                Assert.Equal(new[] { "c", "d" }, form.CurPageInfos.Select(r => r.Name));
+                Assert.Equal("c", form.CurItem.Name);
+
+                form.Pager.MoveToLastPage();
+                Assert.Equal(3, form.Pager.CurPageCount);
+                Assert.Equal(new[] { "e" }, form.CurPageInfos.Select(r => r.Name));
+
+                // A page number outside the query keeps the page shown.
+                form.Pager.CurPageCount = 4;
+                Assert.Equal(3, form.Pager.CurPageCount);
+                Assert.Equal(new[] { "e" }, form.CurPageInfos.Select(r => r.Name));
+            }
+        }
+
+        [Fact]
+        public void CurrentRowFollowsTheSelectedRow()
+        {
+            using (PagerForm form = new PagerForm(rows()))
+            {
+                form.Show();
+                form.Pager.Init(form.Query.Count());
+                form.Pager.CurrentRowSelected(1);
+
+                Assert.Equal("b", form.CurItem.Name);
+                Assert.Equal(1, form.CurRowIndex);
+                Assert.Equal(new[] { "b" }, form.Pager.GetSelectRowsDataInfo<Row>(true).Select(r => r.Name));
+            }
+        }
+
+        [Fact]
+        public void CheckColumnGivesTheTickedRows()
+        {
+            using (PagerForm form = new PagerForm(rows()))
+            {
+                form.Show();
+                form.Pager.SelectColumn = true;
+                form.Pager.Init(form.Query.Count(), columns());
+                DataGridView grid = form.Pager.CurDataGridView;
+                Assert.Equal(0, grid.Columns["colSelectCheck"].Index);
+                grid.Rows[1].Cells[0].Value = true;
+
+                Assert.Equal(new[] { "b" }, form.Pager.GetCheckDataBoundItem<Row>().Select(r => r.Name));
+            }
+        }
+    }
+}
