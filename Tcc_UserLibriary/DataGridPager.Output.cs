@@ -21,7 +21,7 @@ namespace Tcc_UserLibriary
         private int printRowIndex;
 
         /// <summary>Writes every row of the query to a CSV file chosen by the user.</summary>
-        public void ExportData(IQueryable iQueryable)
+        public void ExportData<T>(IQueryable<T> iQueryable)
         {
             if (iQueryable == null)
             {

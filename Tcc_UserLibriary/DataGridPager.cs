@@ -264,7 +264,10 @@ namespace Tcc_UserLibriary
             CurrentRowSelected(curRowIndex);
         }
 
-        /// <summary>Makes row rowIndex current and selected (OnRowChange follows).</summary>
+        /// <summary>
+        /// Makes row rowIndex current and selected, shows its values again, and raises
+        /// OnRowChange.
+        /// </summary>
         public void CurrentRowSelected(int rowIndex)
         {
             if (rowIndex >= 0 && rowIndex < dataGridView.Rows.Count)
@@ -284,6 +287,8 @@ namespace Tcc_UserLibriary
                     }
                 }
                 dataGridView.Rows[rowIndex].Selected = true;
+                // The form may have changed the row's object in place; show its values again.
+                dataGridView.InvalidateRow(rowIndex);
             }
             raiseRowChange();
         }
