@@ -423,7 +423,7 @@ namespace DallaVia
         /// <param name="jsonBytes">字节数组</param>
         /// <param name="defaultValue">转换失败后的默认值</param>
         /// <returns>转换后数据值</returns>
-        public static T BytesToJsonData<T>(byte[] jsonBytes, T defaultValue)
+        public static T BytesToJsonData<T>(byte[] jsonBytes, T defaultValue = default(T))
         {
             // A null array or a failed read returns defaultValue unchanged, so callers always get
             // a usable value.

@@ -26,7 +26,7 @@ namespace DallaVia
     /// Static, so it has no instances: all state below is process-wide and shared by every thread
     /// and form that touches it.
     /// </summary>
-    public  static  class IPNC_SDK
+    public  static partial class IPNC_SDK
     {
         /// <summary>
         /// Every DllImport in the class loads this one path. It must be a const because attribute

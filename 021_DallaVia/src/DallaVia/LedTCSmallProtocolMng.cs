@@ -116,7 +116,7 @@ namespace DallaVia
         /// unknown or no PelbeLix handle is set. Only the PelbeLix branch uses rtValue; the "01"/"04"
         /// branch returns the IPNC result, widened from int.
         /// </summary>
-        public long execCommand(byte[] content)
+        public virtual long execCommand(byte[] content)
         {
             long rtValue = -1L;
             switch (this.deviceModel)

@@ -1962,7 +1962,7 @@ namespace DallaVia
                     catch(Exception ex)
                     {
                         SysExceptInfo sysExceptInfo = new SysExceptInfo(ex);
-                        sysExceptInfo.WriteExceptLogToTxt("请求平台打折");
+                        SysExceptInfo.WriteLogToTxt(SysExceptInfo.ExceptLogName, "请求平台打折" + ": " + ex);
                     }
                 }
                 else//付款码
@@ -1992,7 +1992,7 @@ namespace DallaVia
                     catch (Exception ex)
                     {
                         SysExceptInfo sysExceptInfo = new SysExceptInfo(ex);
-                        sysExceptInfo.WriteExceptLogToTxt("发起刷卡支付");
+                        SysExceptInfo.WriteLogToTxt(SysExceptInfo.ExceptLogName, "发起刷卡支付" + ": " + ex);
                     }
                 }
             }
@@ -2246,7 +2246,7 @@ namespace DallaVia
                 errmsg = "请求异常";
                 SysExceptInfo.WriteLogToTxt("请求平台打折", "打折异常" + ex.ToString());
                 SysExceptInfo sysExceptInfo = new SysExceptInfo(ex);
-                sysExceptInfo.WriteExceptLogToTxt("请求平台打折 " + step);
+                SysExceptInfo.WriteLogToTxt(SysExceptInfo.ExceptLogName, "请求平台打折 " + step + ": " + ex);
             }
             return success;
         }

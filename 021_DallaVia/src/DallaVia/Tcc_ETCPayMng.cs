@@ -17,8 +17,6 @@ using NetWork.TCP;
 using NetWork;
 using ThoughtWorks.QRCode.Codec;
 using Db_Services;
-using Setting;
-using Tcc_NetDevices;
 using Newtonsoft.Json;
 using System.Drawing.Imaging;
 using Db_Models;

@@ -15,12 +15,12 @@ using System.Linq;
 using DallaVia.Threads;
 using Tcc_UserLibriary;
 using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
 using Db_Models;
-using Db_Models.Tcc;
 using Db_Services;
 using System.Windows.Forms;
 using Db_Models.Report;
+using Db_Modelso.Lantalia;
+using Db_Modelso.Report;
 
 namespace DallaVia
 {

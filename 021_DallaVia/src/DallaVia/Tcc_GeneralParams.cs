@@ -12,9 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Db_Models;
 using Db_Services;
-using Util;
 using Tcc_UserLibriary;
-using Config;
 namespace DallaVia
 {
     public class Tcc_GeneralParams

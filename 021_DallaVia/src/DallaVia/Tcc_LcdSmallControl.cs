@@ -7,7 +7,6 @@ using System.Net.Sockets;
 using Db_Models;
 using System.Windows.Forms;
 using System.Threading;
-using Tcc_SocketService;
 using Tcc_UserLibriary;
 using NetWork;
 using DallaVia.Bolink;
@@ -203,7 +202,7 @@ namespace DallaVia
                         string data = System.Text.Encoding.UTF8.GetString(length);
                         SysExceptInfo.WriteLogToTxt("autuPay-->" + data);
                         AuthPay robotCashPay = JsonConvert.DeserializeObject<AuthPay>(data);
-                        string sing = MD5.getMD5STR(robotCashPay.transtime + robotCashPay.pay_code
+                        string sing = WxPayAPI.lib.MD5.getMD5STR(robotCashPay.transtime + robotCashPay.pay_code
                                     + robotCashPay.carnum + robotCashPay.orderid + robotCashPay.sfmoney);
                         SysExceptInfo.WriteLogToTxt("sign-->" + sing + "<<<<>>>>>" + robotCashPay.sign);
                         if (sing.ToUpper().Equals(robotCashPay.sign.ToUpper()))

@@ -1939,7 +1939,7 @@ namespace DallaVia
                 return;
             }
 
-            int iChannelType = channelInfo.DeviceStandard;
+            Guid iChannelType = channelInfo.DeviceStandard;
 
             TransitState ledDirect = TransitState.Out_OK;
             if (Flag == 0)

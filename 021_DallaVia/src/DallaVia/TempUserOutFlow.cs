@@ -100,7 +100,13 @@ namespace DallaVia
                     }
                 }
                 //特殊车辆进入状态判断
-                outState = DallaViaervices.GetInState(transitInfo, out vehicleInInfo);
+                outState = DallaViaervices.GetInState(transitInfo, ref vehicleInInfo);
+                // GetInState reports a found entry record as In (its repeat-entry answer at an
+                // entrance); at an exit that is the ordinary temporary exit.
+                if (outState == TransitState.In)
+                {
+                    outState = TransitState.Out_OK;
+                }
 
                 // The entry record is stored on the shared transit info for the later helper
                 // calls.
@@ -240,7 +246,7 @@ namespace DallaVia
                 Report_CenterChargeInfo centerChargeInfo = null;
                 // The central pay station lookup is keyed by plate, entry time and area of the
                 // entry record, so vehicleInInfo must be set here.
-                bool isCenterCharge = DallaViaervices.IsCenterCharge(vehicleInInfo.VehicleNo, vehicleInInfo.InTime, vehicleInInfo.AreaID, out centerChargeInfo);
+                bool isCenterCharge = DallaViaervices.IsCenterCharge(vehicleInInfo.VehicleNo, vehicleInInfo.InTime, vehicleInInfo.AreaID, ref centerChargeInfo);
                 if (isCenterCharge)
                 {
                     SysExceptInfo.WriteLogToTxt(outTransitInfo.DeviceInfo.DeviceIP, string.Format("{0}已经中央收费", outTransitInfo.PlateResult.VehicleNo));

@@ -16,11 +16,8 @@ using Tcc_UserLibriary.Language;
 using Tcc_UserLibriary.LedSmall;
 using Tcc_UserLibriary;
 using Tcc_UserLibriary.CommFun;
-using ElneRix.BackData;
 using Tcc_UserLibriary.Flow;
-using ElneRix.Vehicle;
 using Tcc_UserLibriary.CarRes;
-using ElneRix.CarRes;
 
 using System.IO;
 using Tcc_UserLibriary.VoiceSvr;

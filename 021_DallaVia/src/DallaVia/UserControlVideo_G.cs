@@ -843,11 +843,11 @@ namespace DallaVia
                                                 // stored parameter.
                                                 inoutcount = inoutcount + 1;
 
-                                                destFileName = Tcc_MoveJpegFile.moveJpegImageFile(wszImg, imgresultDate, channelInfo.ChannelName, wszRec, color);
+                                                destFileName = Tcc_UserLibriary.Tcc_MoveJpegFile.moveJpegImageFile(wszImg, imgresultDate, channelInfo.ChannelName, wszRec, color);
                                             }
                                             else
                                             {
-                                                destFileName = Tcc_MoveJpegFile.moveJpegImageFile(wszImg, channelInfo.ChannelName, wszRec);
+                                                destFileName = Tcc_UserLibriary.Tcc_MoveJpegFile.moveJpegImageFile(wszImg, channelInfo.ChannelName, wszRec);
                                             }
                                             // When the camera path contains the device IP, the
                                             // stored name becomes a relative path under that IP;
@@ -1335,7 +1335,7 @@ namespace DallaVia
                             {
                                 // Cancel deletes the temporary image file that was passed in as
                                 // sourceImageFile.
-                                Tcc_MoveJpegFile.DeleteTempFile(sourceImageFile);
+                                Tcc_UserLibriary.Tcc_MoveJpegFile.DeleteTempFile(sourceImageFile);
                             }
                             DallaViaervices.OpenFormCount--;
                         }
@@ -1466,7 +1466,7 @@ namespace DallaVia
                                 }
                                 else
                                 {
-                                    Tcc_MoveJpegFile.DeleteTempFile(sourceImageFile);
+                                    Tcc_UserLibriary.Tcc_MoveJpegFile.DeleteTempFile(sourceImageFile);
                                 }
                             }
                             catch { }
@@ -1498,7 +1498,7 @@ namespace DallaVia
                                 }
                                 else
                                 {
-                                    Tcc_MoveJpegFile.DeleteTempFile(sourceImageFile);
+                                    Tcc_UserLibriary.Tcc_MoveJpegFile.DeleteTempFile(sourceImageFile);
                                 }
                                 manualOut.Dispose();
                                 DallaViaervices.OpenFormCount--;
@@ -2241,7 +2241,7 @@ namespace DallaVia
             // Saves the record first, then moves the image, then reads the area info. The display
             // delegate runs last, and only when ShowTransitInfoDel has been registered.
             DallaViaervices.SaveVehicleInOutInfo(outInfo);//保存记录
-            Tcc_MoveJpegFile.saveImageFile(plateResult);//移动临时文件
+            Tcc_UserLibriary.Tcc_MoveJpegFile.saveImageFile(plateResult);//移动临时文件
             transitInfo.AreaInfo = Tcc_AreaInfoService.ReadAreaInfo(channelInfo.AreaID);//读取区域信息
             transitInfo.IsTempUser = true;
             transitInfo.TempUserTypeInfo = new Tcc_TempUserTypeInfo("0", "非法开闸");

@@ -6,7 +6,7 @@
  * keeps two threads from overwriting the same block between the copy and the read. FreeHGlobal
  * releases the blocks and zeroes their pointers, so it has to come after the last conversion.
  */
-using IPNC_SDK;
+using static DallaVia.IPNC_SDK;
 using System;
 using System.Runtime.InteropServices;
 

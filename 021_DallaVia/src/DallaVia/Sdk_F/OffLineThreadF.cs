@@ -6,11 +6,8 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using Db_Services;
 using ElneRix;
-using DateProcessing;
-using BuildQrCode;
 using System.Drawing.Imaging;
 using Tcc_UserLibriary;
-using EncodedQrCode;
 
 namespace DallaVia.Sdk_F
 {

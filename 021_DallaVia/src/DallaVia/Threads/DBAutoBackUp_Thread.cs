@@ -13,7 +13,6 @@ using System.Threading;
 using Tcc_UserLibriary.CommFun;
 using Db_Models;
 using Db_Services;
-using Net_Devices.White_List_Device;
 using System.Linq;
 using System.Windows.Forms;
 using System.Management;

@@ -43,7 +43,7 @@ namespace DallaVia.Threads
         {
             while (!stopFlag)
             {
-                Tcc_PlateResult plateResult = null;
+                Tcc_PlateResult plateResult = new Tcc_PlateResult();
                 bool hasResult = false;
                 lock (flow_lock)
                 {

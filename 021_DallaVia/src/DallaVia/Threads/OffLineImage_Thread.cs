@@ -10,13 +10,11 @@ using Tcc_UserLibriary.CommFun;
 using System.Threading;
 using System.Windows.Forms;
 
-using Tcc_ThreadPool;
 using ElneRix;
 
 using Db_Models;
 using Db_Services;
 
-using Net_Devices.White_List_Device;
 using System.Linq;
 
 namespace DallaVia.Threads
