@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Tests.UserLibriary
 {
+    [Collection("WinForms")]
     public class CustomerTextBoxTests
     {
         /// <summary>A money box as the vehicle forms set it up, validated the way focus leaving does.</summary>

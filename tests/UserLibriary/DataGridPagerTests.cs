@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Tests.UserLibriary
 {
+    [Collection("WinForms")]
     public class DataGridPagerTests
     {
         public class Row

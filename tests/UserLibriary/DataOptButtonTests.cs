@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using Tcc_UserLibriary;
+using Xunit;
+
+namespace Tests.UserLibriary
+{
+    [Collection("WinForms")]
+    public class DataOptButtonTests
+    {
+        [Fact]
+        public void ButtonsRaiseTheirKindsAndModeKindsCastToTheFormMode()
+        {
+            using (DataOptButton bar = new DataOptButton())
+            {
+                List<EventOptType> raised = new List<EventOptType>();
+                bar.OnEventOptTypeDel += raised.Add;
+                bar.btQuery.PerformClick();
+                bar.btInsert.PerformClick();
+                bar.btUpdate.PerformClick();
+                bar.btDelete.PerformClick();
+                bar.btSave.PerformClick();
+                bar.btCancel.PerformClick();
+
+                Assert.Equal(new List<EventOptType> { EventOptType.Query, EventOptType.Insert, EventOptType.Update, EventOptType.Delete,
+                                     EventOptType.Save, EventOptType.Cancel }, raised);
+                // FormBaseInfo casts kinds below 10 to its mode (Db_Services.DataOptType: Browse 0,
+                // Insert 1, Update 2, Delete 3): they must land on the same mode.
+                Assert.Equal(new[] { 0, 1, 2, 3 }, new[] { (int)EventOptType.Query, (int)EventOptType.Insert,
+                                                          (int)EventOptType.Update, (int)EventOptType.Delete });
+                // A save keeps the mode (insert or update) it saves in.
+                Assert.True((int)EventOptType.Save >= 10);
+            }
+        }
+    }
+}
