@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Db_Services;
 using Tcc_UserLibriary;
 using Xunit;
 
@@ -23,10 +24,11 @@ namespace Tests.UserLibriary
 
                 Assert.Equal(new List<EventOptType> { EventOptType.Query, EventOptType.Insert, EventOptType.Update, EventOptType.Delete,
                                      EventOptType.Save, EventOptType.Cancel }, raised);
-                // FormBaseInfo casts kinds below 10 to its mode (Db_Services.DataOptType: Browse 0,
-                // Insert 1, Update 2, Delete 3): they must land on the same mode.
-                Assert.Equal(new[] { 0, 1, 2, 3 }, new[] { (int)EventOptType.Query, (int)EventOptType.Insert,
-                                                          (int)EventOptType.Update, (int)EventOptType.Delete });
+                // FormBaseInfo casts kinds below 10 to its mode: they must land on the same mode.
+                Assert.Equal(DataOptType.Browse, (DataOptType)(int)EventOptType.Query);
+                Assert.Equal(DataOptType.Insert, (DataOptType)(int)EventOptType.Insert);
+                Assert.Equal(DataOptType.Update, (DataOptType)(int)EventOptType.Update);
+                Assert.Equal(DataOptType.Delete, (DataOptType)(int)EventOptType.Delete);
                 // A save keeps the mode (insert or update) it saves in.
                 Assert.True((int)EventOptType.Save >= 10);
             }
