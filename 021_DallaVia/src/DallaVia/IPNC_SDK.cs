@@ -17,7 +17,7 @@ using System.Drawing.Imaging;
 using System.Drawing;
 using ThoughtWorks.QRCode.Codec;
 using Db_Services;
-using Lantalia_UserLibriary;
+using Tcc_UserLibriary;
 using ElneRix;
 using Db_Models;
 namespace DallaVia
@@ -26,7 +26,7 @@ namespace DallaVia
     /// Static, so it has no instances: all state below is process-wide and shared by every thread
     /// and form that touches it.
     /// </summary>
-    public  static  class IPNC_SDK
+    public  static partial class IPNC_SDK
     {
         /// <summary>
         /// Every DllImport in the class loads this one path. It must be a const because attribute
