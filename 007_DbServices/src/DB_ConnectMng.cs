@@ -16,27 +16,34 @@ namespace Db_Services
         {
         }
 
+        /// <summary>
+        /// The executable's folder as it is, and its file name uppercased: the settings files sit beside
+        /// ZendeVia.exe under upper-case names, which a case-sensitive file system tells apart.
+        /// </summary>
+        static String exePathUpper
+        {
+            get { return Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), Path.GetFileName(System.Windows.Forms.Application.ExecutablePath).ToUpper()); }
+        }
         static String xmlFileName
         {
-            // The whole path is uppercased and every "EXE" is replaced, so a folder name
-            // containing EXE is also rewritten.
-            get { return System.Windows.Forms.Application.ExecutablePath.ToUpper().Replace("EXE", "XML"); }
+            // Every "EXE" in the file name is replaced.
+            get { return exePathUpper.Replace("EXE", "XML"); }
         }
         static String debugFileName
         {
             // Only works when the executable is named ZendeVia.exe (any case); otherwise
             // the path is unchanged and the debug file name equals the executable path.
-            get { return System.Windows.Forms.Application.ExecutablePath.ToUpper().Replace("ZENDEVIA.EXE", "DEBUG.XML"); }
+            get { return exePathUpper.Replace("ZENDEVIA.EXE", "DEBUG.XML"); }
         }
         static String configFileName
         {
-            get { return System.Windows.Forms.Application.ExecutablePath.ToUpper().Replace("ZENDEVIA.EXE", "TCCCONFIG.XML"); }
+            get { return exePathUpper.Replace("ZENDEVIA.EXE", "TCCCONFIG.XML"); }
         }
         static String AdvertisingFileName
         {
             // The replacement keeps mixed case "Advertising.XML", unlike the other uppercased
             // names; on Windows file names are case-insensitive so the lookup still matches.
-            get { return System.Windows.Forms.Application.ExecutablePath.ToUpper().Replace("ZENDEVIA.EXE", "Advertising.XML"); }
+            get { return exePathUpper.Replace("ZENDEVIA.EXE", "Advertising.XML"); }
         }
         public static string[] GetDbConnectStringFromXml()
         {
