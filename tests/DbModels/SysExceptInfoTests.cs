@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Db_Models;
 using Xunit;
 
@@ -42,14 +43,12 @@ namespace Tests.DbModels
             new SysExceptInfo(caught).WriteExceptLogToTxt();
             new SysExceptInfo(caught).WriteExceptLogToTxt(false);
 
+            // other tests log to the same file meanwhile: look only at the lines of this exception
             string[] lines = File.ReadAllLines(LogOf(SysExceptInfo.ExceptLogName));
-            int full = Array.FindIndex(lines, l => l.EndsWith("System.InvalidOperationException: boom " + marker));
-            Assert.True(full >= 0);
-            // the full write carries the stack (the throwing method) ...
-            Assert.Contains(nameof(ExceptionsGoToTheExceptionLogWithOrWithoutTheirStack), string.Join("\n", lines, full, lines.Length - full));
-            // ... the short one, written last, is the message alone
-            Assert.EndsWith("System.InvalidOperationException: boom " + marker, lines[lines.Length - 1]);
-            Assert.NotEqual(full, lines.Length - 1);
+            // the full write gives the message, then the exception text with its stack (the
+            // throwing method); the short write gives the message alone
+            Assert.Equal(3, lines.Count(l => l.EndsWith("System.InvalidOperationException: boom " + marker)));
+            Assert.Contains(lines, l => l.Contains(nameof(ExceptionsGoToTheExceptionLogWithOrWithoutTheirStack)));
 
             // logging from a catch block never throws, whatever it is given
             new SysExceptInfo(null).WriteExceptLogToTxt();
