@@ -1,8 +1,12 @@
 -- Part of the stand-in for SQL Server (stubs/SqlServer), not SQL Server: the T-SQL functions and operators
 -- that the stand-in's light rewrite leaves to PostgreSQL. Run in every database the stand-in serves.
 
-create or replace function getdate() returns timestamp language sql stable
-  as 'select statement_timestamp()::timestamp';
+-- GETDATE() in SQL Server's datetime steps (1/300 s, as the client reads them back in milliseconds), so that a
+-- value read back and sent again compares equal.
+create or replace function getdate() returns timestamp language sql stable as $$
+  select date_trunc('second', t)
+    + make_interval(secs => round(round((extract(microseconds from t)::numeric % 1000000) / 1000 * 0.3) * 10 / 3.0) / 1000.0)
+  from (select statement_timestamp()::timestamp as t) x $$;
 create or replace function sqlisnull(anycompatible, anycompatible) returns anycompatible language sql immutable
   as 'select coalesce($1, $2)';
 create or replace function sqlisnull(boolean, integer) returns boolean language sql immutable
@@ -18,6 +22,8 @@ create or replace function newid() returns uuid language sql volatile
   as 'select gen_random_uuid()';
 create or replace function scope_identity() returns bigint language plpgsql volatile
   as 'begin return lastval(); exception when others then return null; end';
+create or replace function replicate(text, integer) returns text language sql immutable
+  as 'select repeat($1, $2)';
 create or replace function year(timestamp) returns integer language sql immutable
   as 'select extract(year from $1)::integer';
 create or replace function month(timestamp) returns integer language sql immutable
@@ -102,3 +108,14 @@ update pg_cast set castcontext = 'a'
 
 -- Column names as the statements that created them wrote them, for result column names.
 create table if not exists standin_names (name text primary key);
+
+-- PATINDEX with a LIKE pattern ([...] classes included), as a regular expression.
+create or replace function patindex(text, text) returns integer language sql immutable as $$
+  select coalesce(regexp_instr($2,
+    (case when left($1, 1) = '%' then '' else '^' end)
+    || replace(replace(regexp_replace(trim(both '%' from $1), '([.*+?(){}|\\$])', '\\\1', 'g'), '%', '.*'), '_', '.')
+    || (case when right($1, 1) = '%' then '' else '$' end)), 0) $$;
+-- A varchar meets an int as SQL Server converts it: to int.
+do $$ begin
+  create cast (varchar as integer) with inout as implicit;
+exception when duplicate_object then null; end $$;
