@@ -95,5 +95,32 @@ namespace Tests.DbModels
 
             Assert.Equal(Guid.Empty, new Tcc_FlowBackDataInfo(Plate("")).RecordID);
         }
+
+        [Fact]
+        public void ExitRecordOfAVisitCarriesTheEntryAndTheStayLength()
+        {
+            var plate = Plate("粤B12345");
+            plate.TransitTime = new DateTime(2026, 1, 2, 12, 16, 1);
+            var exit = new Tcc_TransitInfo(plate, null, null, null, null, new Tcc_ChannelInfo { ChannelName = "出口1" }, null,
+                new Tcc_TempUserTypeInfo("36", "临时车A"), null, null, null, null);
+            var entry = new Report_VehicleInInfo { VehicleNo = "粤B12345", InTime = new DateTime(2026, 1, 2, 10, 0, 59), InChannelName = "入口1" };
+
+            var visit = new Report_VehicleInOutInfo(exit, ref entry);
+
+            Assert.Equal(exit.RecordID, visit.RecordID);
+            Assert.Equal("入口1", visit.InChannelName);
+            Assert.Equal("出口1", visit.OutChannelName);
+            Assert.Equal(136, visit.TimeLength);
+            Assert.Equal("2小时16分钟", visit.TimeLengthShow);
+            Assert.Equal(entry.InTime, visit.PayBegTime);
+            Assert.Equal(plate.TransitTime, visit.PayEndTime);
+
+            // without an entry record one is made from the exit passage: a stay of no time
+            Report_VehicleInInfo none = null;
+            var unknown = new Report_VehicleInOutInfo(exit, ref none);
+            Assert.NotNull(none);
+            Assert.Equal(0, unknown.TimeLength);
+            Assert.Equal("0分钟", unknown.TimeLengthShow);
+        }
     }
 }
