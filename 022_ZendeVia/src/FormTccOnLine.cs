@@ -277,7 +277,7 @@ namespace ZendeVia
             }
 
             //加载图像缓存
-            CommFun.ImageHelper.CUR_IMAGEHEAD = Tcc_GeneralParams.GetTccGeneralParam("ImageSavePath");
+            Tcc_UserLibriary.CommFun.ImageHelper.CUR_IMAGEHEAD = Tcc_GeneralParams.GetTccGeneralParam("ImageSavePath");
             // The area list and the device, user-type and lane lists below go into shared
             // DallaViaervices state that the later handlers read. The area list is read again on
             // every free-space tick.
@@ -500,7 +500,7 @@ namespace ZendeVia
             catch (Exception ex)
             {
                 SysExceptInfo exceptInfo = new SysExceptInfo(ex);
-                exceptInfo.WriteExceptLogToTxt("showTransitInfoDelegateProc");
+                exceptInfo.WriteExceptLogToTxt();
             }
         }
 

@@ -374,7 +374,7 @@ namespace ZendeVia.Tcc
                                                         break;
                                                     default:
                                                         {
-                                                            plateInfo.CardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, ref tempTypeName);
+                                                            plateInfo.CardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, out tempTypeName);
                                                         }
                                                         break;
                                                 }
@@ -957,7 +957,7 @@ namespace ZendeVia.Tcc
             {
                 outInfo.OutImageFile = outImageFile;
             }
-            DallaViaervices.SaveVehicleInOutInfo(DataOptType.Edit, outInfo);
+            DallaViaervices.SaveVehicleInOutInfo(DataOptType.Update, outInfo);
             ProcessFlag = true;
         }
 
@@ -973,7 +973,7 @@ namespace ZendeVia.Tcc
                 if (inInfo != null)
                 {
                     inInfo.InImageFile = inImageFile;
-                    DallaViaervices.SaveVehicleInInfo(DataOptType.Edit, inInfo);
+                    DallaViaervices.SaveVehicleInInfo(DataOptType.Update, inInfo);
                 }
             }
             catch (Exception e)
@@ -1561,7 +1561,7 @@ namespace ZendeVia.Tcc
                                                     break;
                                                 default:
                                                     {
-                                                        plateInfo.CardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, ref tempTypeName);
+                                                        plateInfo.CardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, out tempTypeName);
                                                     }
                                                     break;
                                             }
@@ -1789,7 +1789,7 @@ namespace ZendeVia.Tcc
                                     break;
                                 default:
                                     {
-                                        strBillType = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, ref tempTypeName);
+                                        strBillType = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, out tempTypeName);
                                     }
                                     break;
                             }
@@ -1831,7 +1831,7 @@ namespace ZendeVia.Tcc
                 string tempTypeName = string.Empty;
                 // The numeric type is formatted as two hex digits for the lookup, so 49 becomes
                 // "31", and the returned code is parsed back from hex into the byte field.
-                string tempTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(info.CardTypeCode.ToString("X2"), ref tempTypeName);
+                string tempTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(info.CardTypeCode.ToString("X2"), out tempTypeName);
                 info.CardTypeCode = Convert.ToByte(tempTypeCode, 16);
                 // The mapped name has "临时" replaced by "月临", the same relabelling saveChargeRecord
                 // applies to registered vehicles.

@@ -397,7 +397,7 @@ namespace ZendeVia.Tcc
                                                         plateResult.CardTypeCode = vehicleInfo.CardTypeCode;
                                                         break;
                                                     default:
-                                                        plateResult.CardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, ref userTypeName);
+                                                        plateResult.CardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, out userTypeName);
                                                         break;
                                                 }
                                             }
@@ -992,7 +992,7 @@ namespace ZendeVia.Tcc
             Report_VehicleInOutInfo outInfo = DallaViaervices.ReadVehicleInOutInfo(exitPlateNo, exitTime);
             if (outInfo != null)
                 outInfo.OutImageFile = outImageFile;
-            DallaViaervices.SaveVehicleInOutInfo(DataOptType.modify, outInfo);
+            DallaViaervices.SaveVehicleInOutInfo(DataOptType.Update, outInfo);
         }
         /// <summary>
         /// 
@@ -1012,7 +1012,7 @@ namespace ZendeVia.Tcc
                 if (inInfo != null)
                 {
                     inInfo.InImageFile = inImageFile;
-                    DallaViaervices.SaveVehicleInInfo(DataOptType.modify, inInfo);
+                    DallaViaervices.SaveVehicleInInfo(DataOptType.Update, inInfo);
                 }
             }
             catch (Exception ex)
@@ -1450,7 +1450,7 @@ namespace ZendeVia.Tcc
                 string cardTypeName = string.Empty;
                 // The byte code is turned into a 2-digit hex string, mapped, and parsed back from
                 // hex, so 0x36 goes in as "36". The returned name has 临时 replaced by 月临.
-                string cardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(info.CardTypeCode.ToString("X2"), ref cardTypeName);
+                string cardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(info.CardTypeCode.ToString("X2"), out cardTypeName);
                 info.CardTypeCode = Convert.ToByte(cardTypeCode, 16);
                 info.UserTypeName = cardTypeName.Replace("临时", "月临");
             }
@@ -1684,7 +1684,7 @@ namespace ZendeVia.Tcc
                                                     plateResult.CardTypeCode = vehicleInfo.CardTypeCode;
                                                     break;
                                                 default:
-                                                    plateResult.CardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, ref userTypeName);
+                                                    plateResult.CardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, out userTypeName);
                                                     break;
                                             }
                                         }
@@ -1896,7 +1896,7 @@ namespace ZendeVia.Tcc
                                     strCardType = vehicleInfo.CardTypeCode;
                                     break;
                                 default:
-                                    strCardType = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, ref exitIp);
+                                    strCardType = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, out exitIp);
                                     break;
                             }
                         }

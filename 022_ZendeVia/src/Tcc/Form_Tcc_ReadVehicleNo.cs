@@ -511,7 +511,7 @@ namespace ZendeVia.Tcc
             vehicleInfo.AccountMoney = decimal.Parse(money);
             vehicleInfo.BeginDate = DateFormat.GetFormatDate(beginDate);
             vehicleInfo.EndDate = DateFormat.GetFormatDate(endDate);
-            vehicleInfo.CardTypeCode = Tcc_F_CmdDataWListInfo.GetCardTypeCode(info.plateType);
+            vehicleInfo.CardTypeCode = Lantalia_F_CmdDataWListInfo.GetCardTypeCode(info.plateType);
             vehicleInfo.VehicleColor = plateColor;
             vehicleInfo.VehicleNo = plateNo;
             vehicleInfo.UserNo = cardNo;
@@ -794,17 +794,17 @@ namespace ZendeVia.Tcc
                     case 0:
                         vehicleInfo.UseState = "02";
                         Tcc_CommandDataMng.CreateSaveWListCommandInfo(vehicleInfo, vehiclePurviewList, this.selectChannelList,
-                           DeviceCmdLevel.NormalCmd, "删除白名单", 1);
+                           DeviceCmdLevel.Level_Max, "删除白名单", 1);
                         break;
                     case 1:
                         vehicleInfo.UseState = "04";
                         Tcc_CommandDataMng.CreateSaveWListCommandInfo(vehicleInfo, vehiclePurviewList, this.selectChannelList,
-                           DeviceCmdLevel.HightCmd, "添加黑名单", 1);
+                           DeviceCmdLevel.Level_Min, "添加黑名单", 1);
                         break;
                     case 2:
                         vehicleInfo.UseState = "01";
                         Tcc_CommandDataMng.CreateSaveWListCommandInfo(vehicleInfo, vehiclePurviewList, this.selectChannelList,
-                           DeviceCmdLevel.HightCmd, "增加白名单", 1);
+                           DeviceCmdLevel.Level_Min, "增加白名单", 1);
                         break;
                 }
             }
@@ -1113,7 +1113,7 @@ namespace ZendeVia.Tcc
             // UseState "01" becomes list attribute 0 and any other state 1, matching the mapping
             // AddWhiteListInfoToList applies when reading; both times are formatted as
             // yyyyMMddHHmmss.
-            GetWhiteListInfo_ForDelRecord(ref whiteListInfo, vehicleInfo.VehicleNo, vehicleInfo.UserNo, vehicleInfo.VehicleColor, vehicleInfo.BeginDate.ToString("yyyyMMddHHmmss"), vehicleInfo.EndDate.ToString("yyyyMMddHHmmss"), vehicleInfo.UseState == "01" ? 0 : 1, DallaVia.Tcc_F_CmdDataWListInfo.GetCardTypeNo(vehicleInfo.CardTypeCode), Convert.ToInt32(vehicleInfo.AccountMoney), 0);
+            GetWhiteListInfo_ForDelRecord(ref whiteListInfo, vehicleInfo.VehicleNo, vehicleInfo.UserNo, vehicleInfo.VehicleColor, vehicleInfo.BeginDate.ToString("yyyyMMddHHmmss"), vehicleInfo.EndDate.ToString("yyyyMMddHHmmss"), vehicleInfo.UseState == "01" ? 0 : 1, DallaVia.Lantalia_F_CmdDataWListInfo.GetCardTypeNo(vehicleInfo.CardTypeCode), Convert.ToInt32(vehicleInfo.AccountMoney), 0);
 
             int nRet = White_List_SDK.WHITE_LIST_API_DeleteWhiteList(deviceIp, whiteListInfo.conditionType, ref whiteListInfo);
             if (nRet == IPNC_SDK.S_OK)
@@ -1184,7 +1184,7 @@ namespace ZendeVia.Tcc
             id = 0;
             // Convert.ToInt32 on a decimal rounds to the nearest integer with halves going to the
             // even value, so 12.5 becomes 12 and 13.5 becomes 14.
-            GetWhiteListInfo_ForBatAdd(ref whiteListInfo, plateNo, userNo, plateColor, beginTime, endTime, listAttribute, Tcc_F_CmdDataWListInfo.GetCardTypeNo(strPlateType), Convert.ToInt32(remainMoney), id);
+            GetWhiteListInfo_ForBatAdd(ref whiteListInfo, plateNo, userNo, plateColor, beginTime, endTime, listAttribute, Lantalia_F_CmdDataWListInfo.GetCardTypeNo(strPlateType), Convert.ToInt32(remainMoney), id);
         }
 
         /// <summary>
@@ -1573,7 +1573,7 @@ namespace ZendeVia.Tcc
                     vehicle.VehicleID = vInfo.VehicleID;
                     vInfo.EndDate = vehicle.EndDate;
                     vInfo.BeginDate = vehicle.BeginDate;
-                    this.VehicleInfoService.OptOneDataInfo(DataOptType.Edit, vInfo);
+                    this.VehicleInfoService.OptOneDataInfo(DataOptType.Update, vInfo);
                 }
                 else
                 {
@@ -1586,10 +1586,10 @@ namespace ZendeVia.Tcc
                         userInfo.UserName = vehicle.UserName;
                         userInfo.VehicleCount = 1;
                         userInfo.BirthDate = DateTime.Now;
-                        Pub_UseBaseInfoService.OptOneRecord(DataOptType.Add, userInfo);
+                        Pub_UseBaseInfoService.OptOneRecord(DataOptType.Insert, userInfo);
                     }
                     vehicle.UserID = userInfo.UserID;
-                    this.VehicleInfoService.OptOneDataInfo(DataOptType.Add, vehicle);
+                    this.VehicleInfoService.OptOneDataInfo(DataOptType.Insert, vehicle);
                 }
                 if (auth)
                 {
