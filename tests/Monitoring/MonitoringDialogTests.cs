@@ -1,0 +1,212 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using DallaVia;
+using Db_Models;
+using Db_Services;
+using Net_Devices;
+using Xunit;
+using ZendeVia;
+using ZendeVia.Tcc;
+
+namespace Tests.ZendeVia.Monitoring
+{
+    /// <summary>
+    /// Lanes of this workstation whose cameras (models 01, 04 and 11) are configured on 127.0.0.1,
+    /// where no camera answers.
+    /// </summary>
+    public class Lanes
+    {
+        public readonly Tcc_AreaInfo Area;
+        public readonly Tcc_ChannelInfo[] Channels;
+        public readonly Tcc_DeviceInfo[] Cameras;
+
+        public Lanes(params string[] models)
+        {
+            string hostName;
+            Tcc_DevicesThread.GetLocalIP(out hostName);
+            string tag = (DateTime.Now.Ticks % 1000000).ToString();
+            Tcc_WorkstationInfo station = new Tcc_WorkstationInfo { WorkStationID = Guid.NewGuid(), WorkStationName = "岗亭" + tag, HostName = hostName };
+            Area = new Tcc_AreaInfo { AreaID = Guid.NewGuid(), AreaName = "区域" + tag, VehicleCount = 50, TempCount = 50, SpareCount = 50, GroudSensorCount = 50, ShowCountMode = "01", FullInMode = "01", ForbidInAction = "01" };
+            Insert(new Tcc_WorkstationInfoService(), station);
+            Insert(new Tcc_AreaInfoService(), Area);
+            Cameras = models.Select((model, i) => new Tcc_DeviceInfo { DeviceID = Guid.NewGuid(), DeviceName = "相机" + model + "_" + tag, DeviceModel = model, DeviceType = "01", ConnectMode = "01", DeviceIP = "127.0.0.1", MachineNo = i + 1 }).ToArray();
+            Channels = Cameras.Select((camera, i) => new Tcc_ChannelInfo(Guid.NewGuid()) { ChannelName = "车道" + camera.DeviceModel + "_" + tag, InOutSign = "01", OpenMode = "03", TempCardTypeCode = "", UseState = "01", DeviceMain = camera.DeviceID, AreaID = Area.AreaID, WorkStationID = station.WorkStationID, Remark = (i + 1).ToString() }).ToArray();
+            foreach (Tcc_DeviceInfo camera in Cameras)
+                Insert(new Tcc_DeviceInfoService(), camera);
+            foreach (Tcc_ChannelInfo channel in Channels)
+            {
+                Insert(new Tcc_ChannelInfoService(), channel);
+                Insert(new Tcc_TempUserPurviewService(), new Tcc_TempUserPurviewInfo("36", channel.ChannelID, ""));
+            }
+        }
+
+        static void Insert(Base_Service service, object row)
+        {
+            using (service)
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, row), row.GetType().Name);
+        }
+
+        /// <summary>Runs act while closing each message box it opens; returns how many were closed.</summary>
+        public static int DismissMessageBoxes(Action act)
+        {
+            int closed = 0;
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        box.Close();
+                        closed++;
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return closed;
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+    }
+
+    [Collection("Db_Manager")]
+    public class MonitoringDialogTests
+    {
+        static MonitoringDialogTests()
+        {
+            Assert.NotEqual(-1, Db_Manager.InitDb());
+            Db_Manager.InitConst();
+        }
+
+        [Fact]
+        public void ExitPasswordRefusesAWrongOne()
+        {
+            // A password of its own (mode 1), kept encrypted as the parameter screen saves it.
+            using (Form_Exit_OnLineConfirm form = new Form_Exit_OnLineConfirm())
+            {
+                form.initPassword(1, Tcc_UserLibriary.CommFun.DES.EncryptDES("8888"));
+                form.Show();
+                TextBox box = Lanes.Find<TextBox>(form, "textPassword");
+                Button ok = Lanes.Find<Button>(form, "btnOK");
+                box.Text = "1234";
+                Assert.Equal(1, Lanes.DismissMessageBoxes(ok.PerformClick));
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                Assert.Equal(string.Empty, box.Text);
+                box.Text = "8888";
+                ok.PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            // Mode 0: the password of the operator on duty.
+            Pub_OptInfo opt = new Pub_OptInfo(Guid.NewGuid(), "M" + DateTime.Now.Ticks % 100000000, "值班员", Tcc_UserLibriary.CommFun.DES.EncryptDES("4321"), Pub_Admin.OptID);
+            using (Pub_OptInfoService service = new Pub_OptInfoService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, opt));
+            Assert.True(Pub_OptInfoService.OptLogin(opt.OptCode, "4321", Tcc_UserLibriary.CommFun.DES.DecryptDES));
+            try
+            {
+                using (Form_Exit_OnLineConfirm form = new Form_Exit_OnLineConfirm())
+                {
+                    form.initPassword(0, string.Empty);
+                    form.Show();
+                    TextBox box = Lanes.Find<TextBox>(form, "textPassword");
+                    Button ok = Lanes.Find<Button>(form, "btnOK");
+                    box.Text = "8888";
+                    Assert.Equal(1, Lanes.DismissMessageBoxes(ok.PerformClick));
+                    Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                    box.Text = "4321";
+                    ok.PerformClick();
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+            }
+            finally
+            {
+                Pub_OptInfoService.OptLogout();
+            }
+        }
+
+        [Fact]
+        public void PlaceNumberCorrectsTheAreasFreeSpaces()
+        {
+            Lanes lanes = new Lanes("04");
+            using (Form_Change_PlaceNum form = new Form_Change_PlaceNum())
+            {
+                form.Show();
+                ComboBox areas = Lanes.Find<ComboBox>(form, "cbxArea");
+                areas.SelectedItem = lanes.Area.AreaName;
+                NumericUpDown count = Lanes.Find<NumericUpDown>(form, "numSpareCount");
+                Assert.Equal(50m, count.Maximum);
+                count.Value = 7;
+                Lanes.Find<Button>(form, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            // Counted by ground sensors, the free count follows the sensor count on the next refresh.
+            Tcc_AreaInfo saved = Tcc_AreaInfoService.ReadAreaInfo(lanes.Area.AreaID);
+            Assert.Equal(7, saved.GroudSensorCount);
+            Assert.Equal(7, saved.SpareCount);
+        }
+
+        [Fact]
+        public void OffLineRecordsReportThatNoCameraAnswers()
+        {
+            Lanes lanes = new Lanes("01", "04", "11");
+            using (Form_GetOffLineRecord form = new Form_GetOffLineRecord())
+            {
+                form.Show();
+                ListView channels = Lanes.Find<ListView>(form, "lvChannel");
+                foreach (ListViewItem item in channels.Items)
+                    item.Checked = lanes.Channels.Any(c => c.ChannelID == ((Tcc_ChannelInfo)item.Tag).ChannelID);
+                Assert.Equal(3, channels.CheckedItems.Count);
+
+                // The progress dialog runs the extraction lane by lane and closes when it is done.
+                Lanes.Find<Button>(form, "btnOffLine").PerformClick();
+                Form_Progress progress = (Form_Progress)typeof(Form_GetOffLineRecord)
+                    .GetField("progess", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                Assert.False(progress.Visible);
+                // Lane by lane in the list's order: the last one checked is the last that failed to connect.
+                string last = ((Tcc_ChannelInfo)channels.CheckedItems[2].Tag).ChannelName;
+                Assert.Equal(string.Format("连接【{0} - 127.0.0.1】失败", last), progress.LabelStr);
+                Assert.Empty(Lanes.Find<ListView>(form, "lvRecord").Items);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void HandHeldTerminalListenerKeepsWhatATerminalSends()
+        {
+            UdpMobileMng.getInstance().InintUdpoInfo(27008);
+            try
+            {
+                using (UdpClient terminal = new UdpClient())
+                {
+                    byte[] data = Encoding.Default.GetBytes("粤B12345");
+                    MobileData got = null;
+                    for (int i = 0; i < 50 && got == null; i++)
+                    {
+                        terminal.Send(data, data.Length, new IPEndPoint(IPAddress.Loopback, 27008));
+                        Thread.Sleep(100);
+                        lock (MobileManager.TelLock)
+                            got = (MobileData)MobileManager.MobileList["127.0.0.1"];
+                    }
+                    Assert.NotNull(got);
+                    Assert.Equal("粤B12345", got.ReceiveData);
+                }
+            }
+            finally
+            {
+                UdpMobileMng.StopFlag = true;
+            }
+            // Stopped, the port is let go.
+            Thread.Sleep(1000);
+            using (UdpClient again = new UdpClient(new IPEndPoint(IPAddress.Any, 27008)))
+                Assert.NotNull(again);
+        }
+    }
+}
