@@ -66,6 +66,10 @@ namespace ZendeVia.Tcc
         /// </summary>
         private White_List_SDK.GetSaveJpegDataCallback m_pGetSaveJpegCallBack;
         /// <summary>
+        /// 脱机记录消息内存：按指针保存并释放(64位进程中指针放不进int)
+        /// </summary>
+        private IntPtr offlineRecordMsgMemory = IntPtr.Zero;
+        /// <summary>
         /// Progress dialog created by doOffLine. Extraction code writes LabelStr and then calls
         /// Worker.ReportProgress to show it. Direct changes to progressBar.Maximum are posted with
         /// BeginInvoke because the bar belongs to the dialog's UI thread.
@@ -234,7 +238,8 @@ namespace ZendeVia.Tcc
             // window handle during Load if it does not exist yet.
             long result = White_List_SDK.WHITE_LIST_API_RegisterGetSaveJpegCallBack(m_pGetSaveJpegCallBack, 1, Handle);
             //注册点击提取脱机和视频记录广播消息的编号   脱机录像20150810
-            White_List_SDK.m_hOfflineRecordMsgMemoryHandle = (int)Marshal.AllocHGlobal(1024);
+            offlineRecordMsgMemory = Marshal.AllocHGlobal(1024);
+            White_List_SDK.m_hOfflineRecordMsgMemoryHandle = unchecked((int)offlineRecordMsgMemory.ToInt64());
             // Hands the SDK the 1024-byte unmanaged block allocated on the line above. The pointer
             // is stored as an int in White_List_SDK and freed in UnregisterCallBackFunction.
             result = White_List_SDK.WHITE_LIST_API_SetOfflineRecordMsgMemoryHandle(White_List_SDK.m_hOfflineRecordMsgMemoryHandle);
@@ -245,9 +250,10 @@ namespace ZendeVia.Tcc
         {
             // Frees the block only while the stored value is positive, then zeroes it, so a second
             // call does not free the same block twice.
-            if (White_List_SDK.m_hOfflineRecordMsgMemoryHandle > 0)
+            if (offlineRecordMsgMemory != IntPtr.Zero)
             {
-                Marshal.FreeHGlobal((IntPtr)White_List_SDK.m_hOfflineRecordMsgMemoryHandle);
+                Marshal.FreeHGlobal(offlineRecordMsgMemory);
+                offlineRecordMsgMemory = IntPtr.Zero;
                 White_List_SDK.m_hOfflineRecordMsgMemoryHandle = 0;
             }
             // Unregisters the same delegate instance that was registered. doGetOffLine calls this

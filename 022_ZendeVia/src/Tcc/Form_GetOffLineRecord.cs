@@ -148,6 +148,10 @@ namespace ZendeVia.Tcc
         /// pointer from registration until UnregisterCallBackFunction.
         /// </summary>
         private White_List_SDK.GetSaveJpegDataCallback m_pGetSaveJpegCallBack;
+        /// <summary>
+        /// 脱机记录消息内存：按指针保存并释放(64位进程中指针放不进int)
+        /// </summary>
+        private IntPtr offlineRecordMsgMemory = IntPtr.Zero;
         #endregion   
         #region===构造函数===
         /// <summary>
@@ -257,7 +261,8 @@ namespace ZendeVia.Tcc
             // Allocates 1024 bytes of unmanaged memory, stores the address as an int in
             // White_List_SDK and hands it to the SDK. The block stays allocated until
             // UnregisterCallBackFunction frees it.
-            White_List_SDK.m_hOfflineRecordMsgMemoryHandle = (int)Marshal.AllocHGlobal(1024);
+            offlineRecordMsgMemory = Marshal.AllocHGlobal(1024);
+            White_List_SDK.m_hOfflineRecordMsgMemoryHandle = unchecked((int)offlineRecordMsgMemory.ToInt64());
             status = White_List_SDK.WHITE_LIST_API_SetOfflineRecordMsgMemoryHandle(White_List_SDK.m_hOfflineRecordMsgMemoryHandle);
         }
         /// <summary>
@@ -268,9 +273,10 @@ namespace ZendeVia.Tcc
         {
             // The block is freed only when the stored address is non-zero, and the address is then
             // reset to 0, so a second unregister does not free the same block again.
-            if (White_List_SDK.m_hOfflineRecordMsgMemoryHandle > 0)
+            if (offlineRecordMsgMemory != IntPtr.Zero)
             {
-                Marshal.FreeHGlobal((IntPtr)White_List_SDK.m_hOfflineRecordMsgMemoryHandle);
+                Marshal.FreeHGlobal(offlineRecordMsgMemory);
+                offlineRecordMsgMemory = IntPtr.Zero;
                 White_List_SDK.m_hOfflineRecordMsgMemoryHandle = 0;
             }
             // Runs after the memory is released; FormClosing is the only caller.
