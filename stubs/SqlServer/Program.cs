@@ -182,7 +182,7 @@ namespace SqlServerStandIn
                 {
                     byte[] msg = ReadMessage(out int type, out int status);
                     if (msg == null) break;
-                    if ((status & 0x08) != 0 || (status & 0x10) != 0) ResetConnection();
+                    if ((status & 0x18) != 0) ResetConnection();
                     var w = new TdsWriter();
                     switch (type)
                     {
@@ -210,7 +210,7 @@ namespace SqlServerStandIn
             do
             {
                 if (!ReadFull(h, 8)) return null;
-                type = h[0]; status = h[1];
+                type = h[0]; status = h[1] | (status & 0x18);
                 int len = (h[2] << 8) | h[3];
                 var body = new byte[len - 8];
                 if (!ReadFull(body, body.Length)) return null;

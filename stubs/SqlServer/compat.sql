@@ -13,6 +13,10 @@ create or replace function sqlisnull(boolean, integer) returns boolean language 
   as 'select coalesce($1, $2 <> 0)';
 create or replace function len(text) returns integer language sql immutable
   as 'select length(rtrim($1))';
+create or replace function datalength(text) returns integer language sql immutable
+  as 'select length($1) * 2';
+create or replace function datalength(bytea) returns integer language sql immutable
+  as 'select octet_length($1)';
 create or replace function charindex(text, text) returns integer language sql immutable
   as 'select position($1 in $2)';
 create or replace function charindex(text, text, integer) returns integer language sql immutable
