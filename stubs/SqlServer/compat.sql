@@ -123,3 +123,30 @@ create or replace function patindex(text, text) returns integer language sql imm
 do $$ begin
   create cast (varchar as integer) with inout as implicit;
 exception when duplicate_object then null; end $$;
+
+-- AVG keeps its argument's type, as in SQL Server (the average of ints is an int, truncated).
+create or replace function sqlavg_acc_s(bigint[], smallint) returns bigint[] language sql immutable
+  as 'select case when $2 is null then $1 else array[$1[1] + 1, $1[2] + $2] end';
+create or replace function sqlavg_acc_i(bigint[], integer) returns bigint[] language sql immutable
+  as 'select case when $2 is null then $1 else array[$1[1] + 1, $1[2] + $2] end';
+create or replace function sqlavg_acc_b(bigint[], bigint) returns bigint[] language sql immutable
+  as 'select case when $2 is null then $1 else array[$1[1] + 1, $1[2] + $2] end';
+create or replace function sqlavg_acc_n(numeric[], numeric) returns numeric[] language sql immutable
+  as 'select case when $2 is null then $1 else array[$1[1] + 1, $1[2] + $2] end';
+create or replace function sqlavg_acc_f(float8[], float8) returns float8[] language sql immutable
+  as 'select case when $2 is null then $1 else array[$1[1] + 1, $1[2] + $2] end';
+create or replace function sqlavg_int(bigint[]) returns integer language sql immutable
+  as 'select case when $1[1] = 0 then null else ($1[2] / $1[1])::integer end';
+create or replace function sqlavg_big(bigint[]) returns bigint language sql immutable
+  as 'select case when $1[1] = 0 then null else $1[2] / $1[1] end';
+create or replace function sqlavg_num(numeric[]) returns numeric language sql immutable
+  as 'select case when $1[1] = 0 then null else round($1[2] / $1[1], 6) end';
+create or replace function sqlavg_flt(float8[]) returns float8 language sql immutable
+  as 'select case when $1[1] = 0 then null else $1[2] / $1[1] end';
+do $$ begin
+  create aggregate sqlavg(smallint) (sfunc = sqlavg_acc_s, stype = bigint[], finalfunc = sqlavg_int, initcond = '{0,0}');
+  create aggregate sqlavg(integer) (sfunc = sqlavg_acc_i, stype = bigint[], finalfunc = sqlavg_int, initcond = '{0,0}');
+  create aggregate sqlavg(bigint) (sfunc = sqlavg_acc_b, stype = bigint[], finalfunc = sqlavg_big, initcond = '{0,0}');
+  create aggregate sqlavg(numeric) (sfunc = sqlavg_acc_n, stype = numeric[], finalfunc = sqlavg_num, initcond = '{0,0}');
+  create aggregate sqlavg(float8) (sfunc = sqlavg_acc_f, stype = float8[], finalfunc = sqlavg_flt, initcond = '{0,0}');
+exception when duplicate_function then null; end $$;
