@@ -33,7 +33,7 @@ namespace SqlServerStandIn
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
             int port = int.Parse(Environment.GetEnvironmentVariable("STANDIN_PORT") ?? "1433");
             PgBase = Environment.GetEnvironmentVariable("STANDIN_PG")
-                ?? "Host=/var/run/postgresql;Username=" + Environment.UserName + ";Timeout=30;Command Timeout=0";
+                ?? "Host=/var/run/postgresql;Username=" + Environment.UserName + ";Timeout=30;Command Timeout=0;Include Error Detail=true";
             if (!DatabaseExists("master")) CreateDatabase("master");
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
@@ -385,7 +385,7 @@ namespace SqlServerStandIn
                 msg = pe.MessageText + (pe.Detail != null ? " (" + pe.Detail + ")" : "");
                 switch (pe.SqlState)
                 {
-                    case "23505": number = 2627; msg = "Violation of PRIMARY KEY or UNIQUE KEY constraint '" + pe.ConstraintName + "'. " + msg; break;
+                    case "23505": number = 2627; msg = "Violation of PRIMARY KEY or UNIQUE KEY constraint '" + Program.NameCase(pe.ConstraintName ?? "", new Dictionary<string, string>()) + "'. " + msg; break;
                     case "23503": number = 547; break;
                     case "23502": number = 515; break;
                     case "22001": number = 8152; break;
