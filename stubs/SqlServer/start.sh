@@ -15,7 +15,7 @@ ver=$(ls /usr/lib/postgresql | sort -n | tail -1)
 pg_lsclusters -h | grep -q "^$ver main" || pg_createcluster "$ver" main >/dev/null
 pg_lsclusters -h | grep -q "^$ver main .* online" || pg_ctlcluster "$ver" main start
 me=$(id -un)
-until runuser -u postgres -- psql -qtAc "select 1" >/dev/null 2>&1; do sleep 0.5; done
+for i in $(seq 1 60); do runuser -u postgres -- psql -qtAc "select 1" >/dev/null 2>&1 && break; sleep 0.5; done
 runuser -u postgres -- psql -qtAc "select 1 from pg_roles where rolname = '$me'" | grep -q 1 \
   || runuser -u postgres -- createuser -s "$me"
 dotnet build -c Release -o bin/standin SqlServerStandIn.csproj -nologo -v q
