@@ -521,7 +521,7 @@ namespace SqlServerStandIn
                             cmd.Parameters.Add(np);
                         }
                         using (var r = cmd.ExecuteReader())
-                            SendResults(r, st, w, doneToken);
+                            SendResults(r, st, sql, w, doneToken);
                     }
                     if (savepoint) Exec("RELEASE SAVEPOINT standin_stmt");
                     if (st.Word(0) == "CREATE" || st.Word(0) == "ALTER") Program.RememberNames(pg, st.Identifiers());
@@ -541,7 +541,7 @@ namespace SqlServerStandIn
             }
         }
 
-        void SendResults(NpgsqlDataReader r, TSql.Statement st, TdsWriter w, int doneToken)
+        void SendResults(NpgsqlDataReader r, TSql.Statement st, string sql, TdsWriter w, int doneToken)
         {
             do
             {
@@ -555,6 +555,7 @@ namespace SqlServerStandIn
                 var rows = new List<object[]>();
                 while (r.Read()) { var v = new object[r.FieldCount]; r.GetValues(v); rows.Add(v); }
                 var local = st.Identifiers().GroupBy(s => s.ToLowerInvariant()).ToDictionary(g => g.Key, g => g.First());
+                var unnamed = TSql.UnnamedColumns(sql);
                 System.Collections.ObjectModel.ReadOnlyCollection<Npgsql.Schema.NpgsqlDbColumn> schema = null;
                 var cols = new ColumnWriter[r.FieldCount];
                 w.B(0x81); w.U16(cols.Length);
@@ -571,7 +572,7 @@ namespace SqlServerStandIn
                     cols[i] = new ColumnWriter(t, typeName, rows.Select(x => x[i]));
                     w.I32(0); w.U16(0x0009);
                     cols[i].TypeInfo(w);
-                    w.BVarChar(Program.NameCase(r.GetName(i), local));
+                    w.BVarChar(unnamed.Contains(r.GetName(i)) ? "" : Program.NameCase(r.GetName(i), local));
                 }
                 foreach (var row in rows)
                 {

@@ -154,6 +154,29 @@ namespace SqlServerStandIn
             return sql;
         }
 
+        // The names PostgreSQL gives to result columns that SQL Server leaves unnamed: a function or type name
+        // that the statement uses only as a call, CASE, or none at all.
+        public static HashSet<string> UnnamedColumns(string sql)
+        {
+            var t = Lex(sql);
+            var calls = new HashSet<string>();
+            var named = new HashSet<string>();
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!t[i].IsIdent) continue;
+                string n = t[i].Kind == K.Word ? t[i].Text.ToLowerInvariant() : t[i].Text;
+                int next = NextSig(t, i);
+                if (t[i].Kind == K.Word && next < t.Count && t[next].Text == "(") calls.Add(n); else named.Add(n);
+            }
+            calls.ExceptWith(named);
+            calls.Add("?column?");
+            calls.Add("case");
+            if (calls.Contains("cast") || sql.Contains("::") || calls.Contains("now"))
+                foreach (string pgType in new[] { "int2", "int4", "int8", "numeric", "float8", "float4", "bool", "text", "varchar", "bpchar", "timestamp", "date", "uuid", "bytea", "timezone" })
+                    if (!named.Contains(pgType)) calls.Add(pgType);
+            return calls;
+        }
+
         static int NextSig(List<Tok> t, int i) { i++; while (i < t.Count && !t[i].Sig) i++; return i; }
 
         static int Match(List<Tok> t, int open)
