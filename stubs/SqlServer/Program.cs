@@ -397,7 +397,7 @@ namespace SqlServerStandIn
                     case "22P02": case "22007": case "22008": number = 245; break;
                 }
             }
-            Program.Log("error " + number + ": " + msg);
+            Program.Log("[" + spid + "] error " + number + ": " + msg);
             w.Message(true, number, cls, msg);
         }
 
