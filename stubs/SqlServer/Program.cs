@@ -533,6 +533,13 @@ namespace SqlServerStandIn
                     // Server converts), then text, then every value as an untyped string.
                     if (savepoint) Exec("ROLLBACK TO SAVEPOINT standin_stmt");
                 }
+                catch (PostgresException e) when (e.SqlState == "42804" && e.MessageText.StartsWith("UNION types") && sql != TSql.QuoteSelectedNumbers(sql))
+                {
+                    // A number meets a string column in a UNION: SQL Server converts, here the number goes as a string.
+                    if (savepoint) Exec("ROLLBACK TO SAVEPOINT standin_stmt");
+                    sql = TSql.QuoteSelectedNumbers(sql);
+                    attempt--;
+                }
                 catch
                 {
                     if (savepoint) Exec("ROLLBACK TO SAVEPOINT standin_stmt");

@@ -177,6 +177,23 @@ namespace SqlServerStandIn
             return calls;
         }
 
+        // Numbers standing alone as select-list items ("select 0 as Code, ..."), as string literals.
+        public static string QuoteSelectedNumbers(string sql)
+        {
+            var t = Lex(sql);
+            var sb = new StringBuilder();
+            for (int i = 0; i < t.Count; i++)
+            {
+                int p = i - 1;
+                while (p >= 0 && !t[p].Sig) p--;
+                int n = NextSig(t, i);
+                bool alone = t[i].Kind == K.Number && p >= 0 && (t[p].Up == "SELECT" || t[p].Text == ",")
+                    && (n >= t.Count || t[n].Up == "AS" || t[n].Text == "," || t[n].Up == "FROM" || t[n].Up == "UNION");
+                sb.Append(alone ? "'" + t[i].Text + "'" : t[i].Kind == K.Bracket ? "[" + t[i].Text + "]" : t[i].Kind == K.Quoted ? "\"" + t[i].Text.Replace("\"", "\"\"") + "\"" : t[i].Text);
+            }
+            return sb.ToString();
+        }
+
         static int NextSig(List<Tok> t, int i) { i++; while (i < t.Count && !t[i].Sig) i++; return i; }
 
         static int Match(List<Tok> t, int open)
