@@ -33,7 +33,7 @@ namespace SqlServerStandIn
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
             int port = int.Parse(Environment.GetEnvironmentVariable("STANDIN_PORT") ?? "1433");
             PgBase = Environment.GetEnvironmentVariable("STANDIN_PG")
-                ?? "Host=/var/run/postgresql;Username=" + Environment.UserName + ";Timeout=30;Command Timeout=0";
+                ?? "Host=/var/run/postgresql;Username=" + Environment.UserName + ";Timeout=30;Command Timeout=0;Include Error Detail=true";
             if (!DatabaseExists("master")) CreateDatabase("master");
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
@@ -182,7 +182,7 @@ namespace SqlServerStandIn
                 {
                     byte[] msg = ReadMessage(out int type, out int status);
                     if (msg == null) break;
-                    if ((status & 0x08) != 0 || (status & 0x10) != 0) ResetConnection();
+                    if ((status & 0x18) != 0) ResetConnection();
                     var w = new TdsWriter();
                     switch (type)
                     {
@@ -210,7 +210,7 @@ namespace SqlServerStandIn
             do
             {
                 if (!ReadFull(h, 8)) return null;
-                type = h[0]; status = h[1];
+                type = h[0]; status = h[1] | (status & 0x18);
                 int len = (h[2] << 8) | h[3];
                 var body = new byte[len - 8];
                 if (!ReadFull(body, body.Length)) return null;
@@ -385,7 +385,7 @@ namespace SqlServerStandIn
                 msg = pe.MessageText + (pe.Detail != null ? " (" + pe.Detail + ")" : "");
                 switch (pe.SqlState)
                 {
-                    case "23505": number = 2627; msg = "Violation of PRIMARY KEY or UNIQUE KEY constraint '" + pe.ConstraintName + "'. " + msg; break;
+                    case "23505": number = 2627; msg = "Violation of PRIMARY KEY or UNIQUE KEY constraint '" + Program.NameCase(pe.ConstraintName ?? "", new Dictionary<string, string>()) + "'. " + msg; break;
                     case "23503": number = 547; break;
                     case "23502": number = 515; break;
                     case "22001": number = 8152; break;
@@ -397,7 +397,7 @@ namespace SqlServerStandIn
                     case "22P02": case "22007": case "22008": number = 245; break;
                 }
             }
-            Program.Log("error " + number + ": " + msg);
+            Program.Log("[" + spid + "] error " + number + ": " + msg);
             w.Message(true, number, cls, msg);
         }
 
@@ -521,7 +521,7 @@ namespace SqlServerStandIn
                             cmd.Parameters.Add(np);
                         }
                         using (var r = cmd.ExecuteReader())
-                            SendResults(r, st, w, doneToken);
+                            SendResults(r, st, sql, w, doneToken);
                     }
                     if (savepoint) Exec("RELEASE SAVEPOINT standin_stmt");
                     if (st.Word(0) == "CREATE" || st.Word(0) == "ALTER") Program.RememberNames(pg, st.Identifiers());
@@ -533,6 +533,13 @@ namespace SqlServerStandIn
                     // Server converts), then text, then every value as an untyped string.
                     if (savepoint) Exec("ROLLBACK TO SAVEPOINT standin_stmt");
                 }
+                catch (PostgresException e) when (e.SqlState == "42804" && e.MessageText.StartsWith("UNION types") && sql != TSql.QuoteSelectedNumbers(sql))
+                {
+                    // A number meets a string column in a UNION: SQL Server converts, here the number goes as a string.
+                    if (savepoint) Exec("ROLLBACK TO SAVEPOINT standin_stmt");
+                    sql = TSql.QuoteSelectedNumbers(sql);
+                    attempt--;
+                }
                 catch
                 {
                     if (savepoint) Exec("ROLLBACK TO SAVEPOINT standin_stmt");
@@ -541,7 +548,7 @@ namespace SqlServerStandIn
             }
         }
 
-        void SendResults(NpgsqlDataReader r, TSql.Statement st, TdsWriter w, int doneToken)
+        void SendResults(NpgsqlDataReader r, TSql.Statement st, string sql, TdsWriter w, int doneToken)
         {
             do
             {
@@ -555,6 +562,7 @@ namespace SqlServerStandIn
                 var rows = new List<object[]>();
                 while (r.Read()) { var v = new object[r.FieldCount]; r.GetValues(v); rows.Add(v); }
                 var local = st.Identifiers().GroupBy(s => s.ToLowerInvariant()).ToDictionary(g => g.Key, g => g.First());
+                var unnamed = TSql.UnnamedColumns(sql);
                 System.Collections.ObjectModel.ReadOnlyCollection<Npgsql.Schema.NpgsqlDbColumn> schema = null;
                 var cols = new ColumnWriter[r.FieldCount];
                 w.B(0x81); w.U16(cols.Length);
@@ -571,7 +579,7 @@ namespace SqlServerStandIn
                     cols[i] = new ColumnWriter(t, typeName, rows.Select(x => x[i]));
                     w.I32(0); w.U16(0x0009);
                     cols[i].TypeInfo(w);
-                    w.BVarChar(Program.NameCase(r.GetName(i), local));
+                    w.BVarChar(unnamed.Contains(r.GetName(i)) ? "" : Program.NameCase(r.GetName(i), local));
                 }
                 foreach (var row in rows)
                 {
