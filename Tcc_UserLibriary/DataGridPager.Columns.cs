@@ -12,6 +12,8 @@ namespace Tcc_UserLibriary
         /// </summary>
         public void Init(int totalCount, List<Pub_DataColumnInfo> dataColumnInfos)
         {
+            // Rows bound before the columns are laid out (the monitoring lists bind first) stay.
+            object dataSource = dataGridView.DataSource;
             dataGridView.DataSource = null;
             dataGridView.AutoGenerateColumns = false;
             dataGridView.Columns.Clear();
@@ -26,6 +28,18 @@ namespace Tcc_UserLibriary
                     column.Width = info.ColumnWidth;
                     column.Visible = info.ColumnVisible;
                     dataGridView.Columns.Add(column);
+                }
+            }
+            if (dataSource != null)
+            {
+                binding = true;
+                try
+                {
+                    dataGridView.DataSource = dataSource;
+                }
+                finally
+                {
+                    binding = false;
                 }
             }
             setCheckColumn();

@@ -116,5 +116,24 @@ namespace Tests.UserLibriary
                 Assert.Equal(new[] { "b" }, form.Pager.GetCheckDataBoundItem<Row>().Select(r => r.Name));
             }
         }
+
+        [Fact]
+        public void RowsBoundBeforeTheColumnsAreLaidOutStay()
+        {
+            // The monitoring window binds its lists first and lays out the columns after.
+            using (Form form = new Form())
+            {
+                DataGridPager pager = new DataGridPager();
+                form.Controls.Add(pager);
+                form.Show();
+                List<Row> list = rows().ToList();
+                pager.NewDataBinding(list, 0);
+                pager.Init(list.Count, columns());
+
+                Assert.Equal(list.Count, pager.CurDataGridView.Rows.Count);
+                Assert.Equal("c", pager.CurDataGridView.Rows[2].Cells["Name"].Value);
+                Assert.False(pager.CurDataGridView.Columns["Amount"].Visible);
+            }
+        }
     }
 }
