@@ -500,7 +500,7 @@ namespace Db_Models
         /// <summary>
         /// 车辆图片
         /// </summary>
-        [Column(Storage="photos", DbType="image")]
+        [Column(Storage="photos", UpdateCheck=UpdateCheck.Never, DbType="image")]
         public byte[] Photos
         {
             get { return this.photos; }
@@ -870,7 +870,7 @@ namespace Db_Models
         /// <summary>
         /// 计费参数
         /// </summary>
-        [Column(Storage="chargeParam", DbType="image")]
+        [Column(Storage="chargeParam", UpdateCheck=UpdateCheck.Never, DbType="image")]
         public byte[] ChargeParam
         {
             get { return this.chargeParam; }
