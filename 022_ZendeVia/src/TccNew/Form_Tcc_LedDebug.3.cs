@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using Net_Devices;
 using Tcc_UserLibriary;
 using System.Threading;
-using ZendeVia.ZendeViaGC;
 using Db_Services;
 using Db_Models;
 using System.Net.Sockets;

@@ -1222,6 +1222,7 @@ namespace ZendeVia.TccNew
             this.TxtLcd1Note.Name = "TxtLcd1Note";
             this.TxtLcd1Note.Size = new System.Drawing.Size(520, 21);
             this.TxtLcd1Note.TabIndex = 86;
+            this.TxtLcd1Note.Enabled = false;
             // 
             // Lcd2checkBox
             // 
@@ -1239,6 +1240,7 @@ namespace ZendeVia.TccNew
             this.TxtLcd2Note.Name = "TxtLcd2Note";
             this.TxtLcd2Note.Size = new System.Drawing.Size(520, 21);
             this.TxtLcd2Note.TabIndex = 88;
+            this.TxtLcd2Note.Enabled = false;
             // 
             // Lcd3checkBox
             // 
@@ -1256,6 +1258,7 @@ namespace ZendeVia.TccNew
             this.TxtLcd3Note.Name = "TxtLcd3Note";
             this.TxtLcd3Note.Size = new System.Drawing.Size(520, 21);
             this.TxtLcd3Note.TabIndex = 90;
+            this.TxtLcd3Note.Enabled = false;
             // 
             // Lcd4checkBox
             // 
@@ -1273,6 +1276,7 @@ namespace ZendeVia.TccNew
             this.TxtLcd4Note.Name = "TxtLcd4Note";
             this.TxtLcd4Note.Size = new System.Drawing.Size(520, 21);
             this.TxtLcd4Note.TabIndex = 92;
+            this.TxtLcd4Note.Enabled = false;
             // 
             // Lcd5checkBox
             // 
@@ -1299,6 +1303,7 @@ namespace ZendeVia.TccNew
             this.BtnLcdbrowse.TabIndex = 95;
             this.BtnLcdbrowse.Text = "浏览";
             this.BtnLcdbrowse.UseVisualStyleBackColor = true;
+            this.BtnLcdbrowse.Enabled = false;
             this.BtnLcdbrowse.Click += new System.EventHandler(this.BtnLcdbrowse_Click);
             // 
             // BtnADLoad
