@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using Net_Devices;
 using Tcc_UserLibriary;
 using System.Threading;
+using DallaVia;
 using Db_Services;
 using Db_Models;
 using System.Net.Sockets;
