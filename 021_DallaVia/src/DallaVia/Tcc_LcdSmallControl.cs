@@ -7,7 +7,6 @@ using System.Net.Sockets;
 using Db_Models;
 using System.Windows.Forms;
 using System.Threading;
-using Tcc_SocketService;
 using Tcc_UserLibriary;
 using NetWork;
 using DallaVia.Bolink;
@@ -126,7 +125,7 @@ namespace DallaVia
                 {
                     DallaViaervices.ConnectState.Remove(channelInfo.ChannelID);
                     DallaViaervices.ConnectState.Add(channelInfo.ChannelID, true);
-                    DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceIp, CmdResultState.Success);
+                    DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceIp, CmdResultState.csSuccess);
                 }
             }
             /* 连接下发二维码 */
@@ -153,7 +152,7 @@ namespace DallaVia
                 {
                     DallaViaervices.ConnectState.Remove(channelInfo.ChannelID);
                     DallaViaervices.ConnectState.Add(channelInfo.ChannelID, false);
-                    DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceIp, CmdResultState.TCPDisConnection);
+                    DallaViaervices.SaveDeviceLogInfo(channelInfo, deviceIp, CmdResultState.csTimeout);
                 }
             }
         }
@@ -203,7 +202,7 @@ namespace DallaVia
                         string data = System.Text.Encoding.UTF8.GetString(length);
                         SysExceptInfo.WriteLogToTxt("autuPay-->" + data);
                         AuthPay robotCashPay = JsonConvert.DeserializeObject<AuthPay>(data);
-                        string sing = MD5.getMD5STR(robotCashPay.transtime + robotCashPay.pay_code
+                        string sing = WxPayAPI.lib.MD5.getMD5STR(robotCashPay.transtime + robotCashPay.pay_code
                                     + robotCashPay.carnum + robotCashPay.orderid + robotCashPay.sfmoney);
                         SysExceptInfo.WriteLogToTxt("sign-->" + sing + "<<<<>>>>>" + robotCashPay.sign);
                         if (sing.ToUpper().Equals(robotCashPay.sign.ToUpper()))
@@ -360,7 +359,7 @@ namespace DallaVia
         /* 语音控制 */
         public CmdResultState playSound(string carnum,string cardtype,string data,int type)
         {
-            CmdResultState state = CmdResultState.Success;  
+            CmdResultState state = CmdResultState.csSuccess;  
             try
             {
                 Lcd lcdInfo = new Lcd();
@@ -427,7 +426,7 @@ namespace DallaVia
                 case TransitState.LastIdentifyFail:
                 case TransitState.BlackIdentifyFail:
                     break;
-                case TransitState.EntranceGate:
+                case TransitState.In_OK:
                     switch (transitInfo.UserTypeCode)
                     {
                         case 0:
@@ -472,9 +471,9 @@ namespace DallaVia
                 case TransitState.VisitCardWasteIn:
                 case TransitState.CardWasteIn:
                 case TransitState.OutCheckForbidden:
-                case TransitState.SingleTonIn:
+                case TransitState.No_InOut:
                 case TransitState.LastEntranceGate:
-                case TransitState.BlackEntranceGate:
+                case TransitState.Blacklist:
                 case TransitState.BlackLastPatClear:
                 case TransitState.GraceCardOut:
                     playSound(carnum, usertype, "", 7);
@@ -485,7 +484,7 @@ namespace DallaVia
                 case TransitState.TempCardLost:
                     playSound(carnum, usertype, "", 13);
                     break;
-                case TransitState.LastPaySuccess:
+                case TransitState.Out_OK:
                     switch (transitInfo.UserTypeCode)
                     {
                         case 0:
@@ -512,7 +511,7 @@ namespace DallaVia
                 case TransitState.VisitCardOut:
                     playSound(carnum, usertype, "", 4);
                     break;
-                case TransitState.LastIdentInvalid:
+                case TransitState.No_IGTime:
                 case TransitState.ChggerToMonth:
                     break;
                 default:
