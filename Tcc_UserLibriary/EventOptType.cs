@@ -4,7 +4,9 @@
  * FormBaseInfo casts a kind below 10 straight to Db_Services.DataOptType, so Query, Insert, Update
  * and Delete keep that enum's numbering (Browse/Query 0, Insert 1, Update 2, Delete 3); every other
  * kind starts at 10, so raising it leaves the form's mode as it was (a Save still knows whether it
- * inserts or updates). ULIB-NAMES.md lists the other spellings callers use for each kind.
+ * inserts or updates). When the base form asks its form to read the data again (after a refresh
+ * or a cancel) it raises Query, which also puts the form back in query mode.
+ * ULIB-NAMES.md lists the other spellings callers use for each kind.
  */
 using System;
 using System.Windows.Forms;
@@ -28,11 +30,7 @@ namespace Tcc_UserLibriary
         Column,                     //选择显示列
         Close,                      //关闭
         /// <summary>An edit field lost focus or took Enter: its value goes into the current grid row.</summary>
-        MngFormDataLeave,
-        /// <summary>The base form dropped its cached services: reload the data.</summary>
-        MngFormDataRefurbish,
-        /// <summary>A cancel: read the current page again.</summary>
-        UpdateCurrentPageData
+        MngFormDataLeave
     }
 
     public delegate void EventOptTypeDelegate(EventOptType eventOptType);
