@@ -187,7 +187,7 @@ namespace DallaVia
 		/// <summary>
 		/// Outcome passed to the second Init; it is only forwarded to the sound helpers.
 		/// </summary>
-		private TransitState outState = TransitState.None;
+		private TransitState outState = TransitState.UnKnow;
 		/// <summary>
 		/// Record that the dialog edits in place. The caller reads it back through InOutInfo once
 		/// the dialog ends.
@@ -753,7 +753,7 @@ namespace DallaVia
 			this.inOutInfo.ChargeMoney = this.inOutInfo.MustMoney * discount;
             if (this.inOutInfo.MustMoney == -1)
             {
-                this.textMustMoney.Text = Tcc_TransitInfo.GetTransitStateName(TransitState.InfoErr);
+                this.textMustMoney.Text = Tcc_TransitInfo.GetTransitStateName(TransitState.No_ChargeMoney);
                 this.btOK.Enabled = false;
             }
             else
@@ -1962,7 +1962,7 @@ namespace DallaVia
                     catch(Exception ex)
                     {
                         SysExceptInfo sysExceptInfo = new SysExceptInfo(ex);
-                        sysExceptInfo.WriteExceptLogToTxt("请求平台打折");
+                        SysExceptInfo.WriteLogToTxt(SysExceptInfo.ExceptLogName, "请求平台打折" + ": " + ex);
                     }
                 }
                 else//付款码
@@ -1992,7 +1992,7 @@ namespace DallaVia
                     catch (Exception ex)
                     {
                         SysExceptInfo sysExceptInfo = new SysExceptInfo(ex);
-                        sysExceptInfo.WriteExceptLogToTxt("发起刷卡支付");
+                        SysExceptInfo.WriteLogToTxt(SysExceptInfo.ExceptLogName, "发起刷卡支付" + ": " + ex);
                     }
                 }
             }
@@ -2198,7 +2198,7 @@ namespace DallaVia
         private bool GetDiscountInfo(string DaZheCode, string orderid, ref string errmsg)
         {
             // Posts a coupon code to Post_UrlStr as form data, with the URL-encoded plate and the
-            // order ID. It sends through a COM object created from its class ID, with a 3000
+            // order ID. It sends through the pldPostAndGet helper, with a 3000 ms
             // timeout. The response is lower-cased and parsed as a JSON hashtable: state "1" means
             // success, otherwise errmsg carries the server's message. Request failures and
             // exceptions give a fixed text instead. step records how far the method got, for the
@@ -2212,8 +2212,7 @@ namespace DallaVia
             step = 1;
             try
             {
-                pldPostAndGet.ClsPostAndGet postAndGet = (pldPostAndGet.ClsPostAndGet)Activator.CreateInstance(
-                    Type.GetTypeFromCLSID(new Guid("7A0C1282-87D3-4805-9DDE-8AF28386357C")));
+                pldPostAndGet.ClsPostAndGet postAndGet = new pldPostAndGet.ClsPostAndGet();
                 step = 2;
                 string response = "";
                 string header = "";
@@ -2247,7 +2246,7 @@ namespace DallaVia
                 errmsg = "请求异常";
                 SysExceptInfo.WriteLogToTxt("请求平台打折", "打折异常" + ex.ToString());
                 SysExceptInfo sysExceptInfo = new SysExceptInfo(ex);
-                sysExceptInfo.WriteExceptLogToTxt("请求平台打折 " + step);
+                SysExceptInfo.WriteLogToTxt(SysExceptInfo.ExceptLogName, "请求平台打折 " + step + ": " + ex);
             }
             return success;
         }
