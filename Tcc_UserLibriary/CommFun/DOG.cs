@@ -9,7 +9,7 @@ namespace Tcc_UserLibriary.CommFun
     public sealed class DOG
     {
         /// <summary>What a check reports when it finds no dongle.</summary>
-        public const string NoDogMessage = "未检测到加密锁，请插入正确的加密锁后再试！";
+        private const string NoDogMessage = "未检测到加密锁，请插入正确的加密锁后再试！";
 
         private static readonly DOG instance = new DOG();
 
