@@ -70,7 +70,7 @@ namespace ZendeVia
         {
             initEvent(groupBoxEdit);
 
-            DataOperateType = DataOptType.Query;
+            DataOperateType = DataOptType.Browse;
             dataOptButton1.btUpdate.Visible = false;
             setButtonVisible();
             Icon = DallaVia.Tcc_FlowConvers.MainIcon;
@@ -177,20 +177,20 @@ namespace ZendeVia
                 item.Enabled = true;
             }
 
-            bool blEnable = (dataOptType == DataOptType.Query && dataOptType != DataOptType.Insert);
+            bool blEnable = (dataOptType == DataOptType.Browse && dataOptType != DataOptType.Insert);
             
             dataOptButton1.btQuery.Enabled = blEnable;
             dataOptButton1.btInsert.Enabled = blEnable;
             dataOptButton1.btUpdate.Enabled = blEnable && curIsExistData;
             dataOptButton1.btDelete.Enabled = blEnable && curIsExistData;
-            dataOptButton1.btSave.Enabled = (dataOptType == DataOptType.Insert || dataOptType == DataOptType.Query);
+            dataOptButton1.btSave.Enabled = (dataOptType == DataOptType.Insert || dataOptType == DataOptType.Browse);
             dataOptButton1.btCancel.Enabled = (dataOptType == DataOptType.Insert);
             dataOptButton1.btRefurbish.Enabled = blEnable;
 
             SetButtonEnable(groupBoxEdit.Controls, blEnable);
 
-            ((Control)dataGridPager1).Enabled = (dataOptType == DataOptType.Query);
-            SetTreeViewEnable(dataOptType == DataOptType.Query);
+            ((Control)dataGridPager1).Enabled = (dataOptType == DataOptType.Browse);
+            SetTreeViewEnable(dataOptType == DataOptType.Browse);
         }
 
         protected void SetButtonEnable(Control.ControlCollection controls, bool readOnly)
@@ -203,8 +203,8 @@ namespace ZendeVia
         /// </summary>
         private void setButtonEnable(DataOptType dataOptType, bool curIsExistData)
         {
-            dataOptButton1.btUpdate.Enabled = dataOptType != DataOptType.Query ? false : curIsExistData;
-            dataOptButton1.btDelete.Enabled = dataOptType != DataOptType.Query ? false : curIsExistData;
+            dataOptButton1.btUpdate.Enabled = dataOptType != DataOptType.Browse ? false : curIsExistData;
+            dataOptButton1.btDelete.Enabled = dataOptType != DataOptType.Browse ? false : curIsExistData;
         }
 
         protected void SetTreeViewEnable(bool treeViewEnable)
@@ -278,7 +278,7 @@ namespace ZendeVia
             if (dataGridPager1.CurDataGridView.SelectedRows.Count > 1)
             {
                 SysMessageBox.ShowMessageBoxStop(this, "修改数据不能同时选择多笔记录，请选择单笔记录操作！");
-                DataOperateType = DataOptType.Query;
+                DataOperateType = DataOptType.Browse;
             }
         }
 
@@ -352,7 +352,7 @@ namespace ZendeVia
         {
             deleteDataInfo<T>(curPageInfos, deleteItems, dataProvide, ref curRowIndex, ref curItemInfo);
 
-            DataOperateType = DataOptType.Query;
+            DataOperateType = DataOptType.Browse;
             CurIsExistData = dataGridPager1.CurDataGridView.RowCount > 0;
             dataOptButton1.btSave.Enabled = dataGridPager1.CurDataGridView.RowCount > 0;
         }
@@ -439,7 +439,7 @@ namespace ZendeVia
             {
                 dataProvide.OptOneDataInfo(DataOperateType, dataInfo);
             }
-            DataOperateType = DataOptType.Query;
+            DataOperateType = DataOptType.Browse;
         }
 
         /// <summary>
@@ -451,7 +451,7 @@ namespace ZendeVia
         {
             if (iQueryableDataInfo == null)
             {
-                DataOperateType = DataOptType.Query;
+                DataOperateType = DataOptType.Browse;
                 return;
             }
 
@@ -461,12 +461,12 @@ namespace ZendeVia
 
             dataGridPager1.CurPageCount = curPageCount;
 
-            if (memberRowIndex > 0 && DataOperateType == DataOptType.Query && curPageInfos.Count > memberRowIndex)
+            if (memberRowIndex > 0 && DataOperateType == DataOptType.Browse && curPageInfos.Count > memberRowIndex)
             {
                 dataGridPager1.CurrentRowSelected(memberRowIndex);
                 curRowIndex = memberRowIndex;
             }
-            DataOperateType = DataOptType.Query;
+            DataOperateType = DataOptType.Browse;
             dataOptButton1.btSave.Enabled = dataGridPager1.CurDataGridView.RowCount > 0;
         }
 
@@ -480,7 +480,7 @@ namespace ZendeVia
 
             // Replaces the cached item and reselects its row only in Query mode with the index
             // inside the page.
-            if (DataOperateType == DataOptType.Query && curRowIndex < curPageInfos.Count)
+            if (DataOperateType == DataOptType.Browse && curRowIndex < curPageInfos.Count)
             {
                 curPageInfos[curRowIndex] = curItemInfo;
                 dataGridPager1.CurrentRowSelected(curRowIndex);
