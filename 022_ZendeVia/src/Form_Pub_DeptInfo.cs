@@ -340,14 +340,14 @@ namespace ZendeVia
             base.EventOptTypeDelProc(eventOptType);
             switch (eventOptType)
             {
-                case EventOptType.Insertion://插入
+                case EventOptType.Insert://插入
                     this.textDeptCode.ReadOnly = false;
                     this.insertDataInfo();
                     break;
-                case EventOptType.Deletion://删除
+                case EventOptType.Delete://删除
                     this.deleteDataInfo();
                     break;
-                case EventOptType.Modify://修改
+                case EventOptType.Update://修改
                     // The code is locked while editing an existing department and unlocked only
                     // for inserts, so a saved record's code is not changed in the fields.
                     this.textDeptCode.ReadOnly = true;
@@ -370,7 +370,7 @@ namespace ZendeVia
                 case EventOptType.Export://导出
                     this.exportDataInfo();
                     break;
-                case EventOptType.OptionChanged:
+                case EventOptType.MngFormDataLeave:
                     // Pushes the current edit field values into the selected grid row.
                     this.updateGridViewRowData();
                     break;
@@ -379,7 +379,7 @@ namespace ZendeVia
                 case EventOptType.Preview://预览打印
 
                     break;
-                case EventOptType.PrintUISet://预览打印界面设置
+                case EventOptType.PrintSet://预览打印界面设置
                     break;
                 default:
                     return;
@@ -410,7 +410,7 @@ namespace ZendeVia
             // When nothing may be deleted, the mode goes back to Modify and no rows are touched.
             if (this.deleteDeptInfoConfirm(deptList, out deleteList) == false)
             {
-                this.DataOperateType = DataOptType.Modify;
+                this.DataOperateType = DataOptType.Update;
                 return;
             }
 
@@ -556,7 +556,7 @@ namespace ZendeVia
                 // to another code. Renaming department 03 to its own current name is therefore
                 // allowed.
                 if (this.DataOperateType == DataOptType.Insert ||
-                    (this.DataOperateType == DataOptType.Modify && isExistDeptInfo.DeptCode != this.curItemInfo.DeptCode)
+                    (this.DataOperateType == DataOptType.Update && isExistDeptInfo.DeptCode != this.curItemInfo.DeptCode)
                     )
                 {
                     SysMessageBox.ShowMessageBoxStop(this, "对不起，您输入的部门名称已存在系统中，请重新输入！");

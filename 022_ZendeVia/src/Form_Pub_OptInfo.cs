@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Tcc_UserLibriary;
 using Tcc_UserLibriary.CommDialog;
 using Tcc_UserLibriary.CommFun;
-using Tcc_UserLibriary.DataGridPager;
 using Tcc_UserLibriary.CustomerTextBox;
 using Db_Services;
 using Db_Models;
@@ -88,7 +87,7 @@ namespace ZendeVia
             if (this.iQueryableInfo.Count() <= 0)
             {
                 this.insertDataInfo();
-                this.DataOperateType = Db_Services.DataOptType.add;
+                this.DataOperateType = Db_Services.DataOptType.Insert;
             }
         }
         private void setControlsParent()
@@ -321,7 +320,7 @@ namespace ZendeVia
                     }
                     else
                     {
-                        e.Value = DES.DecryptDES(e.Value.ToString());
+                        e.Value = Tcc_UserLibriary.CommFun.DES.DecryptDES(e.Value.ToString());
                     }
 
                 }
@@ -372,7 +371,7 @@ namespace ZendeVia
                 case EventOptType.Delete:
                     this.deleteDataInfo();
                     break;
-                case EventOptType.Edit:
+                case EventOptType.Update:
                     this.textOptCode.ReadOnly = true;
                     if (this._curItemInfo != null)
                     {
@@ -399,7 +398,7 @@ namespace ZendeVia
                 case EventOptType.Export:
                     this.exportDataInfo();
                     break;
-                case EventOptType.Temp:
+                case EventOptType.MngFormDataLeave:
                     this.updateGridViewRowData();
                     break;
             }
@@ -420,7 +419,7 @@ namespace ZendeVia
             if (SelectItemInfo[0].OptID.Equals(Pub_Admin.AdminID))
             {
                 SysMessageBox.ShowMessageBoxWarning(this, "超级管理员不能删除");
-                this.DataOperateType = Db_Services.DataOptType.edit;
+                this.DataOperateType = Db_Services.DataOptType.Update;
                 return;
             }
             Pub_OptInfo tValue = null;
@@ -454,8 +453,8 @@ namespace ZendeVia
             Pub_OptInfo existInfo = this.dataProvide.ReadOneInfo(this.textOptCode.Text);
             if (existInfo != null)
             {
-                bool isError = this.DataOperateType == Db_Services.DataOptType.add ||
-                               this.DataOperateType == Db_Services.DataOptType.edit &&
+                bool isError = this.DataOperateType == Db_Services.DataOptType.Insert ||
+                               this.DataOperateType == Db_Services.DataOptType.Update &&
                                existInfo.OptID != this.curItemInfo.OptID;
                 if (isError)
                 {
@@ -466,8 +465,8 @@ namespace ZendeVia
             existInfo = this.dataProvide.ReadOneInfoByOptName(this.textOptName.Text);
             if (existInfo != null)
             {
-                bool isError = this.DataOperateType == Db_Services.DataOptType.add ||
-                               this.DataOperateType == Db_Services.DataOptType.edit &&
+                bool isError = this.DataOperateType == Db_Services.DataOptType.Insert ||
+                               this.DataOperateType == Db_Services.DataOptType.Update &&
                                existInfo.OptID != this.curItemInfo.OptID;
                 if (isError)
                 {

@@ -151,7 +151,7 @@ namespace ZendeVia
             if (iQueryableInfo.Count() <= 0)
             {
                 insertDataInfo();
-                DataOperateType = DataOptType.INSERT;
+                DataOperateType = DataOptType.Insert;
             }
             // The tree receives the form's mode here and again after every toolbar action.
             moduleTreeView1.CurDataOptType = DataOperateType;
@@ -329,31 +329,31 @@ namespace ZendeVia
             base.EventOptTypeDelProc(eventOptType);
             switch (eventOptType)
             {
-                case EventOptType.EventCreate:
+                case EventOptType.Insert:
                     insertDataInfo();
                     break;
-                case EventOptType.EventDelete:
+                case EventOptType.Delete:
                     deleteDataInfo();
                     break;
-                case EventOptType.EventQuery:
+                case EventOptType.Query:
                     queryDataInfo();
                     break;
-                case EventOptType.EventSave:
+                case EventOptType.Save:
                     saveDataInfo();
                     break;
-                case EventOptType.EventCancel:
+                case EventOptType.Cancel:
                     cancelDataInfo();
                     break;
-                case EventOptType.EventRefurbish:
+                case EventOptType.Refurbish:
                     refurbishDataInfo();
                     break;
-                case EventOptType.EventImport:
+                case EventOptType.Import:
                     importDataInfo();
                     break;
-                case EventOptType.EventExport:
+                case EventOptType.Export:
                     exportDataInfo();
                     break;
-                case EventOptType.EventGridViewRowData:
+                case EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
                     break;
             }
@@ -415,7 +415,7 @@ namespace ZendeVia
             if (isPass)
             {
                 SysMessageBox.ShowMessageBoxStop(this, "不能删除当前权限组信息，当前权限组还关联操作员信息，如确定要删除请先取消关联或删除操作员！");
-                DataOperateType = DataOptType.EDIT;
+                DataOperateType = DataOptType.Update;
                 return;
             }
             Pub_RoleInfo showRowDataInfo = null;
@@ -468,8 +468,8 @@ namespace ZendeVia
                 // A name match blocks every insert, but in edit mode it blocks only when the match
                 // belongs to another group. Example: editing group A and keeping its name finds A
                 // itself, the RoleIDs match, and the save goes on.
-                bool isPass = DataOperateType == DataOptType.INSERT ||
-                    (DataOperateType == DataOptType.EDIT && role.RoleID != curItemInfo.RoleID);
+                bool isPass = DataOperateType == DataOptType.Insert ||
+                    (DataOperateType == DataOptType.Update && role.RoleID != curItemInfo.RoleID);
                 if (isPass)
                 {
                     SysMessageBox.ShowMessageBoxStop(this, "对不起，您输入的权限组名称已存在系统中，请重新输入！");

@@ -356,7 +356,7 @@ namespace ZendeVia
             if (iQueryableInfo.Count()<=0)
             {
                 insertDataInfo();
-                DataOperateType = DataOptType.Add;
+                DataOperateType = DataOptType.Insert;
             }
         }
         #endregion
@@ -615,7 +615,7 @@ namespace ZendeVia
             base.EventOptTypeDelProc(eventOptType);
             switch (eventOptType)
             {
-                case EventOptType.Add:
+                case EventOptType.Insert:
                     insertDataInfo();
                     // The department box is set read-only, so its text is not typed in; a new
                     // department is set through btSelect_Click.
@@ -624,7 +624,7 @@ namespace ZendeVia
                 case EventOptType.Delete:
                     deleteDataInfo();
                     break;
-                case EventOptType.Edit:
+                case EventOptType.Update:
                     textDeptCode.ReadOnly = true;
                     break;
                 case EventOptType.Query:
@@ -645,7 +645,7 @@ namespace ZendeVia
                 case EventOptType.Export:   //导出数据信息处理函数
                     exportDataInfo();
                     break;
-                case EventOptType.UpdateGridViewRowData: //自定更改显示信息处理函数
+                case EventOptType.MngFormDataLeave: //自定更改显示信息处理函数
                     updateGridViewRowData();
                     break;
                 default:
@@ -654,7 +654,7 @@ namespace ZendeVia
             // After each operation, the vehicle-operation buttons follow whether DataOperateType
             // is Edit. After Add they stay disabled until a later operation or tree query enables
             // them.
-            setOptBtnEnabled(DataOperateType==DataOptType.Edit);
+            setOptBtnEnabled(DataOperateType==DataOptType.Update);
         }
 
         /// <summary>
@@ -717,7 +717,7 @@ namespace ZendeVia
             {
                 // When nothing may be deleted, the operation type is set back to Edit and nothing
                 // changes.
-                DataOperateType = DataOptType.Edit;         //还原成编辑状态
+                DataOperateType = DataOptType.Update;         //还原成编辑状态
                 return;
             }
             Pub_UseBaseInfo pub_UseBaseInfo = null;
@@ -829,8 +829,8 @@ namespace ZendeVia
                     // A stored record with the same number is a clash when adding, or when editing
                     // a different person. Editing UserID 5 to a number held by UserID 9 is
                     // refused, while re-saving UserID 5 under its own number passes.
-                    bool isExists = (DataOperateType == DataOptType.Add)
-                        || (DataOperateType == DataOptType.Edit && pub_UseBaseInfo.UserID != curItemInfo.UserID);
+                    bool isExists = (DataOperateType == DataOptType.Insert)
+                        || (DataOperateType == DataOptType.Update && pub_UseBaseInfo.UserID != curItemInfo.UserID);
 
                     if (isExists)
                     {
@@ -1170,7 +1170,7 @@ namespace ZendeVia
                 // entry only when OptBatchDataInfo returns true.
                 if (userInfores.Count > 0)
                 {
-                    b = dataProvide.OptBatchDataInfo(DataOptType.Add, userInfores.AsQueryable());
+                    b = dataProvide.OptBatchDataInfo(DataOptType.Insert, userInfores.AsQueryable());
                 }
                 if (b)
                     Report_SysLogService.SaveSysOptLog(string.Format("进行人事信息导入操作，共导入人事信息{0}条", userInfores.Count()));
@@ -1285,7 +1285,7 @@ namespace ZendeVia
             {
                 if (!deleteDataInfoConfirm(dr,false))
                 {
-                    dataProvide.OptOneDataInfo(DataOptType.Deleted,dr);
+                    dataProvide.OptOneDataInfo(DataOptType.Delete,dr);
                 }
                 else
                 {

@@ -359,14 +359,14 @@ namespace ZendeVia
         {//翻页
             // Reloads the current page's records into curPageInfos, which insert, cancel and row
             // updates index with curRowIndex.
-            this.DataGridPageChange<Tcc_AreaInfo>(iQueryableInfo, out curPageInfos);
+            this.DataGridPageChange<Tcc_AreaInfo>(iQueryableInfo, ref curPageInfos);
         }
         private void dataGridRowChange()
         {//行定位
             // The pager reports the selected index through curRowIndex, and the setter loads the
             // record into the controls. A row that is not a Tcc_AreaInfo becomes null and clears
             // the editor.
-            curItemInfo = dataGridPager1.CurRowDataInfo(out curRowIndex) as Tcc_AreaInfo;
+            curItemInfo = dataGridPager1.CurRowDataInfo(ref curRowIndex) as Tcc_AreaInfo;
         }
         /// <summary>
         /// These static caches map stored codes to display names for the life of the process and
@@ -450,7 +450,7 @@ namespace ZendeVia
                     exportDataInfo();
                     break;
                 // EditStart writes the editor's current values into the selected grid row.
-                case Tcc_UserLibriary.EventOptType.EditStart:
+                case Tcc_UserLibriary.EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
                     break;
                 default:
@@ -552,7 +552,7 @@ namespace ZendeVia
             //定位分页的最后一页
             dataGridPager1.MoveToLastPage();
             Tcc_AreaInfo item = new Tcc_AreaInfo();
-            this.InsertDataInfo<Tcc_AreaInfo>(curPageInfos, item, out curRowIndex);
+            this.InsertDataInfo<Tcc_AreaInfo>(curPageInfos, item, ref curRowIndex);
             curItemInfo = item;
         }
         private void deleteDataInfo()
@@ -568,7 +568,7 @@ namespace ZendeVia
             Tcc_AreaInfo tmpItem = null;
             // The helper removes the row through dataProvide and returns the record to show next,
             // which is loaded into the editor.
-            this.DeleteDataInfo<Tcc_AreaInfo>(curPageInfos, null, dataProvide, out curRowIndex, out tmpItem);
+            this.DeleteDataInfo<Tcc_AreaInfo>(curPageInfos, null, dataProvide, ref curRowIndex, ref tmpItem);
             curItemInfo = tmpItem;
         }
         private void queryDataInfo()
@@ -670,7 +670,7 @@ namespace ZendeVia
         {
             // The helper restores the row and reports its index; the record at that index is
             // reloaded into the editor when it lies within the current page.
-            this.CancelDataInfo<Tcc_AreaInfo>(curPageInfos, out curRowIndex);
+            this.CancelDataInfo<Tcc_AreaInfo>(curPageInfos, ref curRowIndex);
             if (curRowIndex < curPageInfos.Count)
             {
                 curItemInfo = curPageInfos[curRowIndex];

@@ -613,7 +613,7 @@ namespace ZendeVia
             this.btOK.Enabled = (this.centerChargeInfo.MustMoney != -1);
             if (this.centerChargeInfo.MustMoney == -1)
             {
-                this.textMustMoney.Text = Tcc_TransitInfo.GetTransitStateName(TransitState.CanNotChargeNodefine);
+                this.textMustMoney.Text = Tcc_TransitInfo.GetTransitStateName(TransitState.No_ChargeMoney);
             }
             else
             {
@@ -729,7 +729,7 @@ namespace ZendeVia
             {
                 if (service != null)
                 {
-                    service.OptOneDataInfo(DataOptType.Add, this.centerChargeInfo);
+                    service.OptOneDataInfo(DataOptType.Insert, this.centerChargeInfo);
                 }
             }
             //重新查询

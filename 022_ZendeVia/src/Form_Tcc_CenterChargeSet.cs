@@ -258,9 +258,9 @@ namespace ZendeVia
             {
                 foreach (Control co in this.panel1.Controls)
                 {
-                    if (co.GetType() == typeof(CustomerTextBox.CustomerTextBox))
+                    if (co.GetType() == typeof(Tcc_UserLibriary.CustomerTextBox.CustomerTextBox))
                     {
-                        CustomerTextBox.CustomerTextBox txt = co as CustomerTextBox.CustomerTextBox;
+                        Tcc_UserLibriary.CustomerTextBox.CustomerTextBox txt = co as Tcc_UserLibriary.CustomerTextBox.CustomerTextBox;
                         txt.Text = txt.Text;
                     }
                 }
@@ -278,17 +278,17 @@ namespace ZendeVia
             {
                 foreach (Control co in this.gbxDay.Controls)
                 {
-                    if (co.GetType() == typeof(CustomerTextBox.CustomerTextBox))
+                    if (co.GetType() == typeof(Tcc_UserLibriary.CustomerTextBox.CustomerTextBox))
                     {
-                        CustomerTextBox.CustomerTextBox txt = co as CustomerTextBox.CustomerTextBox;
+                        Tcc_UserLibriary.CustomerTextBox.CustomerTextBox txt = co as Tcc_UserLibriary.CustomerTextBox.CustomerTextBox;
                         txt.Clear();
                     }
                 }
                 foreach (Control co in this.gbxNight.Controls)
                 {
-                    if (co.GetType() == typeof(CustomerTextBox.CustomerTextBox))
+                    if (co.GetType() == typeof(Tcc_UserLibriary.CustomerTextBox.CustomerTextBox))
                     {
-                        CustomerTextBox.CustomerTextBox txt = co as CustomerTextBox.CustomerTextBox;
+                        Tcc_UserLibriary.CustomerTextBox.CustomerTextBox txt = co as Tcc_UserLibriary.CustomerTextBox.CustomerTextBox;
                         txt.Clear();
                     }
                 }
@@ -422,7 +422,7 @@ namespace ZendeVia
             // An empty table starts a new rule at once, so the user has something to edit.
             if (this.iQueryableInfo.Count() <= 0)
             {
-                this.DataOperateType = DataOptType.Add;
+                this.DataOperateType = DataOptType.Insert;
                 this.insertDataInfo();
             }
         }
@@ -437,7 +437,7 @@ namespace ZendeVia
             {
                 if (!control.Name.Equals("txtChargeName"))
                 {
-                    if (control.GetType() == typeof(CustomerTextBox.CustomerTextBox))
+                    if (control.GetType() == typeof(Tcc_UserLibriary.CustomerTextBox.CustomerTextBox))
                     {
                         control.KeyPress += new KeyPressEventHandler(txtMaxMoney_KeyPress);
                     }
@@ -458,7 +458,7 @@ namespace ZendeVia
             base.EventOptTypeDelProc(eventOptType); btnChargeTypeSet.Enabled = true;
             switch (eventOptType)
             {
-                case EventOptType.Add:
+                case EventOptType.Insert:
                     btnChargeTest.Enabled = false;
                     insertDataInfo();
                     break;
@@ -481,13 +481,13 @@ namespace ZendeVia
                 case EventOptType.Refurbish:
                     refurbishDataInfo();
                     break;
-                case EventOptType.Imports:
+                case EventOptType.Import:
                     importDataInfo();
                     break;
-                case EventOptType.Exports:
+                case EventOptType.Export:
                     exportDataInfo();
                     break;
-                case EventOptType.ShowFieldDataCollectSet:
+                case EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
                     break;
                 default:
@@ -549,7 +549,7 @@ namespace ZendeVia
             Report_SysLogService.SaveSysOptLog(String.Format("删除计费规则信息:{0}", curItemInfo.ChargeName));
             // The base helper deletes the row through dataProvide, updates curRowIndex and returns
             // the row to show next, which can be null.
-            this.DeleteDataInfo<Tcc_ChargeInfo>(curPageInfos, null,dataProvide, ref this.curRowIndex, out new_CurItemInfo);
+            this.DeleteDataInfo<Tcc_ChargeInfo>(curPageInfos, null,dataProvide, ref this.curRowIndex, ref new_CurItemInfo);
 
             this.curItemInfo = new_CurItemInfo;
             btnChargeTest.Enabled = dataGridPager1.CurDataGridView.Rows.Count > 0;
@@ -604,7 +604,7 @@ namespace ZendeVia
             // The test stay runs from now to 23 h 59 min later, that is, one full day less a
             // minute.
             DateTime timeE = timeB.AddDays(1).AddMinutes(-1);
-            Decimal money = chargeMoneyClass.GetCardMoneyByTime(DallaVia.Tcc_GeneralParams.MoneyDecimal, curItemInfo.ChargeParam, CommFun.DateFormat.getNowFormatTime(), timeB, timeE);
+            Decimal money = chargeMoneyClass.GetCardMoneyByTime(DallaVia.Tcc_GeneralParams.MoneyDecimal, curItemInfo.ChargeParam, Tcc_UserLibriary.CommFun.DateFormat.getNowFormatTime(), timeB, timeE);
             String maxMoney = this.txtMaxMoney.Text;
             // With an empty maximum box this stays -1, so the prompt below appears only for a
             // negative fee.
@@ -642,13 +642,13 @@ namespace ZendeVia
                 }
                 // Only a new rule is checked for an existing link on the same area and card type;
                 // an update may move a rule onto an area and card type that are already linked.
-                if (this.DataOperateType == DataOptType.Add &&
+                if (this.DataOperateType == DataOptType.Insert &&
                     dataUserAreaChargeProvide.ReadOneInfo((String)cbxCardType.SelectedValue, (Guid)cbxArea.SelectedValue) != null)
                 {
                     SysMessageBox.ShowMessageBoxWarning(this, "相同车类不能在同一区域存在多个收费标准");
                     return;
                 }
-                if (DataOperateType == DataOptType.Add)
+                if (DataOperateType == DataOptType.Insert)
                 {
                     Report_SysLogService.SaveSysOptLog(String.Format("添加计费规则:{0}", curItemInfo.ChargeName));
                 }
@@ -674,7 +674,7 @@ namespace ZendeVia
                 uac.AreaID = (Guid)cbxArea.SelectedValue;
                 uac.CardTypeCode = (String)cbxCardType.SelectedValue;
                 uac.ChargeID = curItemInfo.ChargeID;
-                dataUserAreaChargeProvide.OptOneDataInfo(DataOptType.Add, uac);
+                dataUserAreaChargeProvide.OptOneDataInfo(DataOptType.Insert, uac);
                 SysMessageBox.ShowMessageBoxInfo(this, "计费规则保存成功！");
             }
             else
@@ -743,7 +743,7 @@ namespace ZendeVia
         {
             curItemInfo = this.dataGridPager1.CurRowDataInfo(ref this.curRowIndex) as Tcc_ChargeInfo;
             // A row that was added but not yet saved cannot be tested.
-            btnChargeTest.Enabled = curItemInfo != null && DataOperateType != DataOptType.Add;
+            btnChargeTest.Enabled = curItemInfo != null && DataOperateType != DataOptType.Insert;
         }
 
         /// <summary>
@@ -828,9 +828,9 @@ namespace ZendeVia
             // without a numeric Tag or with non-numeric text makes int.Parse throw.
             foreach (Control co in this.panel1.Controls)
             {
-                if (co.GetType() == typeof(CustomerTextBox.CustomerTextBox))
+                if (co.GetType() == typeof(Tcc_UserLibriary.CustomerTextBox.CustomerTextBox))
                 {
-                    CustomerTextBox.CustomerTextBox txt = co as CustomerTextBox.CustomerTextBox;
+                    Tcc_UserLibriary.CustomerTextBox.CustomerTextBox txt = co as Tcc_UserLibriary.CustomerTextBox.CustomerTextBox;
                     tabIdx = int.Parse(txt.Tag.ToString());
 
                     if (txt.Text.Equals(""))
@@ -965,9 +965,9 @@ namespace ZendeVia
             int tag = 0;
             foreach (Control co in this.gbxDay.Controls)
             {
-                if (co.GetType() == typeof(CustomerTextBox.CustomerTextBox))
+                if (co.GetType() == typeof(Tcc_UserLibriary.CustomerTextBox.CustomerTextBox))
                 {
-                    CustomerTextBox.CustomerTextBox txt = co as CustomerTextBox.CustomerTextBox;
+                    Tcc_UserLibriary.CustomerTextBox.CustomerTextBox txt = co as Tcc_UserLibriary.CustomerTextBox.CustomerTextBox;
                     // The offset is the TabIndex, not the Tag; the Tag only selects between
                     // one-byte and two-byte values.
                     tabIdx = txt.TabIndex;
@@ -998,9 +998,9 @@ namespace ZendeVia
 
             foreach (Control co in this.gbxNight.Controls)
             {
-                if (co.GetType() == typeof(CustomerTextBox.CustomerTextBox))
+                if (co.GetType() == typeof(Tcc_UserLibriary.CustomerTextBox.CustomerTextBox))
                 {
-                    CustomerTextBox.CustomerTextBox txt = co as CustomerTextBox.CustomerTextBox;
+                    Tcc_UserLibriary.CustomerTextBox.CustomerTextBox txt = co as Tcc_UserLibriary.CustomerTextBox.CustomerTextBox;
                     tabIdx = txt.TabIndex;
                     tag = int.Parse(txt.Tag.ToString());
                     if (txt.Text.Equals(""))
@@ -1079,9 +1079,9 @@ namespace ZendeVia
 
             foreach (Control co in this.gbxByTime.Controls)
             {
-                if (co.GetType() == typeof(CustomerTextBox.CustomerTextBox))
+                if (co.GetType() == typeof(Tcc_UserLibriary.CustomerTextBox.CustomerTextBox))
                 {
-                    CustomerTextBox.CustomerTextBox txt = co as CustomerTextBox.CustomerTextBox;
+                    Tcc_UserLibriary.CustomerTextBox.CustomerTextBox txt = co as Tcc_UserLibriary.CustomerTextBox.CustomerTextBox;
                     TabIndex= txt.TabIndex;
                     int tag = int.Parse(txt.Tag.ToString());
                     if (txt.Text.Equals(""))
@@ -1174,10 +1174,10 @@ namespace ZendeVia
 
                 foreach (Control co in this.panel1.Controls)
                 {
-                    if (co.GetType() == typeof(CustomerTextBox.CustomerTextBox))
+                    if (co.GetType() == typeof(Tcc_UserLibriary.CustomerTextBox.CustomerTextBox))
                     {
 
-                        CustomerTextBox.CustomerTextBox txt = co as CustomerTextBox.CustomerTextBox;
+                        Tcc_UserLibriary.CustomerTextBox.CustomerTextBox txt = co as Tcc_UserLibriary.CustomerTextBox.CustomerTextBox;
                         // A Tag above 62 would index past the 64-byte block; the designer Tags run
                         // from 4 to 50.
                         tabIdx = int.Parse(txt.Tag.ToString());
@@ -1208,9 +1208,9 @@ namespace ZendeVia
 
                 foreach (Control co in this.gbxDay.Controls)
                 {
-                    if (co.GetType() == typeof(CustomerTextBox.CustomerTextBox))
+                    if (co.GetType() == typeof(Tcc_UserLibriary.CustomerTextBox.CustomerTextBox))
                     {
-                        CustomerTextBox.CustomerTextBox txt = co as CustomerTextBox.CustomerTextBox;
+                        Tcc_UserLibriary.CustomerTextBox.CustomerTextBox txt = co as Tcc_UserLibriary.CustomerTextBox.CustomerTextBox;
                         tabIdx = txt.TabIndex;
                         temp = chargeParam[tabIdx] * 256 + chargeParam[tabIdx + 1];
                         txt.Text = temp.ToString();
@@ -1218,9 +1218,9 @@ namespace ZendeVia
                 }
                 foreach (Control co in this.gbxNight.Controls)
                 {
-                    if (co.GetType() == typeof(CustomerTextBox.CustomerTextBox))
+                    if (co.GetType() == typeof(Tcc_UserLibriary.CustomerTextBox.CustomerTextBox))
                     {
-                        CustomerTextBox.CustomerTextBox txt = co as CustomerTextBox.CustomerTextBox;
+                        Tcc_UserLibriary.CustomerTextBox.CustomerTextBox txt = co as Tcc_UserLibriary.CustomerTextBox.CustomerTextBox;
                         tabIdx = txt.TabIndex;
                         temp = chargeParam[tabIdx] * 256 + chargeParam[tabIdx + 1];
                         txt.Text = temp.ToString();
@@ -1258,9 +1258,9 @@ namespace ZendeVia
 
                 foreach (Control co in this.gbxByTime.Controls)
                 {
-                    if (co.GetType() == typeof(CustomerTextBox.CustomerTextBox))
+                    if (co.GetType() == typeof(Tcc_UserLibriary.CustomerTextBox.CustomerTextBox))
                     {
-                        CustomerTextBox.CustomerTextBox txt = co as CustomerTextBox.CustomerTextBox;
+                        Tcc_UserLibriary.CustomerTextBox.CustomerTextBox txt = co as Tcc_UserLibriary.CustomerTextBox.CustomerTextBox;
                         tabIdx = txt.TabIndex;
                         temp = chargeParam[tabIdx] * 256 + chargeParam[tabIdx + 1];
                         txt.Text = temp.ToString();
@@ -1293,7 +1293,7 @@ namespace ZendeVia
 
                 this.gbx_standrd.Visible = true;
                 chargeType = int.Parse(rdoStandrd.Tag.ToString());
-                if (DataOperateType == DataOptType.Add)
+                if (DataOperateType == DataOptType.Insert)
                 {
                     String temp = this.cbxCardType.Text;
                     this.txtChargeName.Text = temp + "-" + rdoStandrd.Text;
@@ -1318,7 +1318,7 @@ namespace ZendeVia
                 // onto the standard group's position when it is shown.
                 this.gbxByCount.Location = gbx_standrd.Location;
                 chargeType = int.Parse(rdoByCount.Tag.ToString());
-                if (DataOperateType == DataOptType.Add)
+                if (DataOperateType == DataOptType.Insert)
                 {
                     String temp = this.cbxCardType.Text;
                     clearForm();//上次操作过的数据在换类型计费时会影响到新添加的类型
@@ -1348,7 +1348,7 @@ namespace ZendeVia
                 this.gbxByDayAndNight.Visible = true;
                 this.gbxByDayAndNight.Location = gbx_standrd.Location;
                 chargeType = int.Parse(rdoByDayAndNight.Tag.ToString());
-                if (DataOperateType == DataOptType.Add)
+                if (DataOperateType == DataOptType.Insert)
                 {
                     String temp = this.cbxCardType.Text;
                     clearForm();
@@ -1376,7 +1376,7 @@ namespace ZendeVia
                 this.gbxByTime.Visible = true;
                 this.gbxByTime.Location = gbx_standrd.Location;
                 chargeType = int.Parse(rdoByTime.Tag.ToString());
-                if (DataOperateType == DataOptType.Add)
+                if (DataOperateType == DataOptType.Insert)
                 {
                     String temp = this.cbxCardType.Text;
                     clearForm();

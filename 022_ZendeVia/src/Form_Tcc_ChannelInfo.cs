@@ -501,13 +501,13 @@ namespace ZendeVia
         {
             // The base class pages the query and returns the rows now shown, which later insert,
             // delete and cancel operations index into.
-            this.DataGridPageChange(iQueryableInfo, out curPageInfos);
+            this.DataGridPageChange(iQueryableInfo, ref curPageInfos);
         }
         private void dataGridRowChange()
         {
             // The pager returns the selected row and its index. Assigning the row loads it into
             // the edit controls.
-            curItemInfo = dataGridPager1.CurRowDataInfo(out curRowIndex) as Tcc_ChannelInfo;
+            curItemInfo = dataGridPager1.CurRowDataInfo(ref curRowIndex) as Tcc_ChannelInfo;
         }
         private void dataGridCellFormatting(DataGridViewCellFormattingEventArgs e, DataGridViewColumnCollection columns)
         {
@@ -608,7 +608,7 @@ namespace ZendeVia
             base.EventOptTypeDelProc(eventOptType);
             switch (eventOptType)
             {
-                case EventOptType.DataInsert: //添加车道
+                case EventOptType.Insert: //添加车道
                     insertDataInfo();
                     // A newly added lane starts with auto authorize and auto download ticked and
                     // editable, so saving it runs both bulk steps unless the user unticks them.
@@ -617,10 +617,10 @@ namespace ZendeVia
                     chkAutoAuth.Enabled = true;
                     chkAutoDownload.Enabled = true;
                     break;
-                case EventOptType.DataDelete: //删除车道
+                case EventOptType.Delete: //删除车道
                     deleteDataInfo();
                     break;
-                case EventOptType.DataCopy: //复制车道                                       
+                case EventOptType.Update: //复制车道                                       
                     // A copied lane has both boxes unticked and locked, so saving it never starts
                     // bulk authorization or list download.
                     chkAutoAuth.Checked = false;
@@ -628,25 +628,25 @@ namespace ZendeVia
                     chkAutoAuth.Enabled = false;
                     chkAutoDownload.Enabled = false;
                     break;
-                case EventOptType.DataQuery: //查询车道
+                case EventOptType.Query: //查询车道
                     queryDataInfo();
                     break;
-                case EventOptType.DataSave: //保存车道
+                case EventOptType.Save: //保存车道
                     saveDataInfo();
                     break;
-                case EventOptType.DataCancel: //取消车道
+                case EventOptType.Cancel: //取消车道
                     cancelDataInfo();
                     break;
-                case EventOptType.DataRefurbish: //刷新车道
+                case EventOptType.Refurbish: //刷新车道
                     refurbishDataInfo();
                     break;
-                case EventOptType.DataImport: //导入车道
+                case EventOptType.Import: //导入车道
                     importDataInfo();
                     break;
-                case EventOptType.DataDerive: //导出车道
+                case EventOptType.Export: //导出车道
                     exportDataInfo();
                     break;
-                case EventOptType.ControlBind://刷新网格数据
+                case EventOptType.MngFormDataLeave://刷新网格数据
                     updateGridViewRowData();
                     break;
             }
@@ -680,7 +680,7 @@ namespace ZendeVia
             Tcc_ChannelInfo itemInfo = new Tcc_ChannelInfo();
             itemInfo.ChannelName = getChannelName();
          
-            this.InsertDataInfo(curPageInfos, itemInfo, out curRowIndex);
+            this.InsertDataInfo(curPageInfos, itemInfo, ref curRowIndex);
             // Only the default name is set; the device, area and workstation boxes keep their
             // current selections. Area and workstation are then forced back to their first
             // entries.
@@ -700,7 +700,7 @@ namespace ZendeVia
             // The lane is captured before DeleteDataInfo moves the selection, so the video thread
             // is told which lane was removed.
             Tcc_ChannelInfo itemInfo = curItemInfo;
-            this.DeleteDataInfo(curPageInfos, null, dataProvide, out curRowIndex, out itemInfoNext);
+            this.DeleteDataInfo(curPageInfos, null, dataProvide, ref curRowIndex, ref itemInfoNext);
             DownVideoF_Thread.DeleteChannelThread(itemInfo);
             // When no row follows, itemInfoNext is null and the edit controls are cleared.
             curItemInfo = itemInfoNext;
@@ -739,8 +739,8 @@ namespace ZendeVia
                 // a conflict only if its ChannelID differs from the edited lane. For example,
                 // saving an unchanged name on an existing lane finds that same lane and is
                 // allowed.
-                Boolean isExistName = (DataOperateType == DataOptType.Append ||
-                                      (DataOperateType == DataOptType.Modify &&
+                Boolean isExistName = (DataOperateType == DataOptType.Insert ||
+                                      (DataOperateType == DataOptType.Update &&
                                       info.ChannelID != curItemInfo.ChannelID));
                 if (isExistName)
                 {
@@ -772,7 +772,7 @@ namespace ZendeVia
                 SysMessageBox.ShowMessageBoxStop(this, "请选择车道所属工作站！");
                 return;
             }
-            if (DataOperateType == DataOptType.Append)
+            if (DataOperateType == DataOptType.Insert)
             {
                 // Temp card rights for the new lane are written before the lane itself is saved,
                 // using whatever ChannelID the lane object holds at this point.
@@ -816,7 +816,7 @@ namespace ZendeVia
             infoList.Add(new Tcc_TempUserPurviewInfo("44", channel.ChannelID, ""));
             infoList.Add(new Tcc_TempUserPurviewInfo("45", channel.ChannelID, ""));
             infoList.Add(new Tcc_TempUserPurviewInfo("46", channel.ChannelID, ""));
-            TempUserPurviewService.OptBatchDataInfo(DataOptType.Append, infoList.AsQueryable());
+            TempUserPurviewService.OptBatchDataInfo(DataOptType.Insert, infoList.AsQueryable());
         }
         private bool validateDeviceIsUse()
         {
@@ -866,7 +866,7 @@ namespace ZendeVia
         }
         private void cancelDataInfo()
         {
-            this.CancelDataInfo(curPageInfos, out curRowIndex);
+            this.CancelDataInfo(curPageInfos, ref curRowIndex);
             // The check keeps the index inside the page; if the index is past the last row, the
             // edit controls keep what they show.
             if (curRowIndex < curPageInfos.Count)
@@ -1029,7 +1029,7 @@ namespace ZendeVia
                     progess.Worker.ReportProgress(curVehicleNum);
                     if (tempVehiclePurviewInfo.Count > 0)
                     {
-                        authResult = VehiclePurviewService.OptBatchDataInfo(DataOptType.Append, tempVehiclePurviewInfo.AsQueryable());
+                        authResult = VehiclePurviewService.OptBatchDataInfo(DataOptType.Insert, tempVehiclePurviewInfo.AsQueryable());
                     }
                     if (authResult)
                     {
@@ -1107,11 +1107,11 @@ namespace ZendeVia
                 {
                     // White entries are queued at Normal level; the other branch uses the same
                     // command builder at Emergency level with a different description.
-                    Tcc_CommandDataMng.CreateSaveWListCommandInfo(vehicleInfo, purviewList, authChannelInfoList, DeviceCmdLevel.Normal, "增加白名单", 0);
+                    Tcc_CommandDataMng.CreateSaveWListCommandInfo(vehicleInfo, purviewList, authChannelInfoList, DeviceCmdLevel.Level_Max, "增加白名单", 0);
                 }
                 else
                 {
-                    Tcc_CommandDataMng.CreateSaveWListCommandInfo(vehicleInfo, purviewList, authChannelInfoList, DeviceCmdLevel.Emergency, "删除白名单", 0);
+                    Tcc_CommandDataMng.CreateSaveWListCommandInfo(vehicleInfo, purviewList, authChannelInfoList, DeviceCmdLevel.Level_Min, "删除白名单", 0);
                 }
             }
 

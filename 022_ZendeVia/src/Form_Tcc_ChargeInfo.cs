@@ -259,7 +259,7 @@ namespace ZendeVia
             // standard rule.
             if (iQueryableInfo.Count() <= 0)
             {
-                DataOperateType = DataOptType.AddNew;
+                DataOperateType = DataOptType.Insert;
                 insertDataInfo();
             }
         }
@@ -575,7 +575,7 @@ namespace ZendeVia
             ClickFlag = true;
             curItemInfo = dataGridPager1.CurRowDataInfo(ref curRowIndex) as Tcc_ChargeInfo;
             // The test button stays off while the form is in add mode.
-            btnChargeTest.Enabled = curItemInfo != null && DataOperateType != DataOptType.AddNew;
+            btnChargeTest.Enabled = curItemInfo != null && DataOperateType != DataOptType.Insert;
         }
 
         /// <summary>
@@ -626,10 +626,10 @@ namespace ZendeVia
             btnChargeTypeSet.Enabled = true;
             switch (eventOptType)
             {
-                case EventOptType.New: btnChargeTest.Enabled = false;
+                case EventOptType.Insert: btnChargeTest.Enabled = false;
                     insertDataInfo(); break;                                   // 执行新增操作
                 case EventOptType.Delete: deleteDataInfo(); break;             // 执行删除操作
-                case EventOptType.Change: btnChargeTest.Enabled = false;
+                case EventOptType.Update: btnChargeTest.Enabled = false;
                     updateDataInfo(); break;                                   // 执行修改操作
                 case EventOptType.Query: queryDataInfo(); break;               // 执行查询操作
                 case EventOptType.Save: saveDataInfo(); break;                 // 执行保存操作
@@ -639,7 +639,7 @@ namespace ZendeVia
                 case EventOptType.Export: exportDataInfo(); break;             // 执行导出操作
                 // SelectedIndexChanged copies the form's current values into the selected grid
                 // row.
-                case EventOptType.SelectedIndexChanged: updateGridViewRowData(); break;     //切换选择后更新需要进行更新
+                case EventOptType.MngFormDataLeave: updateGridViewRowData(); break;     //切换选择后更新需要进行更新
 
             };
         }
@@ -683,7 +683,7 @@ namespace ZendeVia
             {
                 if (!SysMessageBox.MessageBoxQuestion(this, "当前收费规则正在使用中，确定要删除吗?"))
                 {
-                    this.DataOperateType = Db_Services.DataOptType.Change;
+                    this.DataOperateType = Db_Services.DataOptType.Update;
                     return;
                 }
                 dataChargeAreaProvide.OptBatchDataInfo(DataOptType.Delete, list.AsQueryable());
@@ -793,7 +793,7 @@ namespace ZendeVia
                 }
 
                 //相同车类在一个区域里面只能有一个
-                if (DataOperateType == DataOptType.AddNew)
+                if (DataOperateType == DataOptType.Insert)
                 {
                     // The vehicle-class-and-area uniqueness check runs only in AddNew mode.
                     if (dataUserAreaChargeProvide.ReadOneInfo((string)cbxCardType.SelectedValue, (Guid)cbxArea.SelectedValue) != null)
@@ -803,12 +803,12 @@ namespace ZendeVia
                     }
                 }
 
-                if (DataOperateType == DataOptType.AddNew)
+                if (DataOperateType == DataOptType.Insert)
                 {
                     Report_SysLogService.SaveSysOptLog(string.Format("添加计费规则:{0}", curItemInfo.ChargeName));
                 }
 
-                if (DataOperateType == DataOptType.Change)
+                if (DataOperateType == DataOptType.Update)
                 {
                     Report_SysLogService.SaveSysOptLog(string.Format("修改计费规则信息:{0}", curItemInfo.ChargeName));
                 }
@@ -839,7 +839,7 @@ namespace ZendeVia
                 // Takes the ChargeID that curItemInfo holds after SaveDataInfo has stored the
                 // rule.
                 userAreaCharge.ChargeID = curItemInfo.ChargeID;
-                dataUserAreaChargeProvide.OptOneDataInfo(DataOptType.AddNew, userAreaCharge);
+                dataUserAreaChargeProvide.OptOneDataInfo(DataOptType.Insert, userAreaCharge);
                 SysMessageBox.ShowMessageBoxInfo(this, "计费规则保存成功！");
             }
             else

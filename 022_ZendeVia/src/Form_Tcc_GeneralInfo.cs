@@ -607,7 +607,7 @@ namespace ZendeVia
 
             // Every collected row is sent as an update. The runtime values below change only if
             // the whole call reports true.
-            bool result = dataProvide.OptBatchDataInfo(DataOptType.UpdateData, genList.AsQueryable());
+            bool result = dataProvide.OptBatchDataInfo(DataOptType.Update, genList.AsQueryable());
 
             if (result)
             {

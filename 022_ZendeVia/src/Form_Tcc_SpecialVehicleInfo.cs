@@ -346,12 +346,13 @@ namespace ZendeVia
                     insertDataInfo();
                     checkBoxArmyNoFree.Enabled = true;
                     break;
-                case EventOptType.Del:
+                case EventOptType.Delete:
                     deleteDataInfo();
                     checkBoxArmyNoFree.Enabled = true;
                     break;
                 case EventOptType.Cancel:
                     checkBoxArmyNoFree.Enabled = true;
+                    cancelDataInfo();
                     break;
                 case EventOptType.Query:
                     queryDataInfo();
@@ -359,21 +360,18 @@ namespace ZendeVia
                 case EventOptType.Save:
                     saveDataInfo();
                     break;
-                case EventOptType.CancelEdit:
-                    cancelDataInfo();
-                    break;
                 case EventOptType.Refurbish:
                     refurbishDataInfo();
                     break;
-                case EventOptType.ImportData:
+                case EventOptType.Import:
                     importDataInfo();
                     break;
-                case EventOptType.ExportData:
+                case EventOptType.Export:
                     exportDataInfo();
                     break;
-                case EventOptType.CloseForm:
+                case EventOptType.Close:
                     break;
-                case EventOptType.Modify:
+                case EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
                     break;
                 default:
@@ -442,7 +440,7 @@ namespace ZendeVia
             // record 8 is refused.
             if (itemInfo != null)
             {
-                bool isMatch = DataOperateType == DataOptType.Modify
+                bool isMatch = DataOperateType == DataOptType.Update
                     && itemInfo.RecordID != curItemInfo.RecordID;
                 if (DataOperateType == DataOptType.Insert || isMatch)
                 {

@@ -20,7 +20,6 @@ using System.Linq;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using DallaVia;
-using Net_Devices.devices;
 using Tcc_UserLibriary.RulesAttribute;
 using ElneRix;
 using Tcc_UserLibriary.CustomerTextBox;
@@ -475,7 +474,7 @@ namespace ZendeVia
                         exportDataInfo();
                         break;
                     }
-                case EventOptType.UpdataGridView:
+                case EventOptType.MngFormDataLeave:
                     {
                         updateGridViewRowData();
                         break;

@@ -335,7 +335,7 @@ namespace ZendeVia
                 {
                     btnAdd.Visible = true;
                     insertDataInfo();
-                    DataOperateType = DataOptType.Add;
+                    DataOperateType = DataOptType.Insert;
                 }
                 else
                 {
@@ -879,7 +879,7 @@ namespace ZendeVia
                     // In add mode the owner fields are kept, because `initUserInfo` and
                     // `treeNodeChangeProc` fill them before binding the empty record; otherwise
                     // they are cleared and a new user number is proposed.
-                    if (DataOperateType != DataOptType.Add)
+                    if (DataOperateType != DataOptType.Insert)
                     {
                         txtUserName.Clear();
                         txtTelephone.Clear();
@@ -1124,7 +1124,7 @@ namespace ZendeVia
             // with that user's owner details already filled in.
             iQueryableInfo = dataProvide.ReadInfoListByUserID(userInfo.UserID).AsQueryable();
             insertDataInfo();
-            DataOperateType = DataOptType.Add;
+            DataOperateType = DataOptType.Insert;
             txtUserName.Text = userInfo.UserName;
             txtUserNo.Text = userInfo.UserNo;
             txtTelephone.Text = userInfo.Tels;
@@ -1180,7 +1180,7 @@ namespace ZendeVia
                     // and dates; a user who already has vehicles keeps them locked.
                     if (iQueryableInfo.Count() <= 0)
                     {
-                        DataOperateType = DataOptType.Add;
+                        DataOperateType = DataOptType.Insert;
                         cbxCardTypeCode.Enabled = true;
                         dtpBeginDate.Enabled = true;
                         dtpEndDate.Enabled = true;
@@ -1205,7 +1205,7 @@ namespace ZendeVia
                 // In add mode a blank record is appended to the current page and bound, which
                 // keeps the owner fields just filled in because the setter skips clearing them in
                 // add mode.
-                if (DataOperateType == DataOptType.Add)
+                if (DataOperateType == DataOptType.Insert)
                 {
                     Tcc_VehicleInfo vehicleInfo = new Tcc_VehicleInfo();
                     base.InsertDataInfo<Tcc_VehicleInfo>(curPageInfos, vehicleInfo, ref curRowIndex);
@@ -1213,7 +1213,7 @@ namespace ZendeVia
                     curItemInfo = vehicleInfo;
                 }
             }
-            else if (DataOperateType == DataOptType.Upd)
+            else if (DataOperateType == DataOptType.Update)
             {
                 iQueryableInfo = dataProvide.ReadInfoListByDeptCode(treeNode.Name).AsQueryable();
             }
@@ -1279,7 +1279,7 @@ namespace ZendeVia
             // After the base handler has run, the current DataOperateType decides which controls
             // are enabled.
             base.EventOptTypeDelProc(eventOptType);
-            if (DataOperateType == DataOptType.Upd)
+            if (DataOperateType == DataOptType.Update)
             {
                 cbxCardTypeCode.Enabled = false;
                 dtpBeginDate.Enabled = false;
@@ -1288,12 +1288,12 @@ namespace ZendeVia
             }
             // The deposit can only be entered when adding; `needToAddToReport` likewise arms the
             // account-change entry only for saves that start in add mode.
-            txtForegifts.Enabled = (DataOperateType == DataOptType.Add);
+            txtForegifts.Enabled = (DataOperateType == DataOptType.Insert);
             txtAccountMoney.Enabled = false;
-            needToAddToReport = DataOperateType == DataOptType.Add;
+            needToAddToReport = DataOperateType == DataOptType.Insert;
             switch (eventOptType)
             {
-                case EventOptType.Add:
+                case EventOptType.Insert:
                     btnAdd.Visible = true;
                     insertDataInfo();
                     break;
@@ -1318,12 +1318,12 @@ namespace ZendeVia
                 case EventOptType.Export:
                     exportDataInfo();
                     break;
-                case EventOptType.UpdateCurRow:
+                case EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
                     break;
                 // Remembers the plate before editing, so `updateCarNum` can detect a plate change
                 // at save time.
-                case EventOptType.Upd:
+                case EventOptType.Update:
                     preCarNum = curItemInfo.VehicleNo;
                     break;
             }
@@ -1425,7 +1425,7 @@ namespace ZendeVia
                 SysMessageBox.ShowMessageBoxInfo(this, "车辆使用有效止日不能超过10年");
                 return false;
             }
-            if (this.DataOperateType == DataOptType.Add)
+            if (this.DataOperateType == DataOptType.Insert)
             {
                 // In add mode any stored vehicle with the same plate blocks the save; in edit mode
                 // the check uses the overload that takes the whole record.
@@ -1435,7 +1435,7 @@ namespace ZendeVia
                     return false;
                 }
             }
-            if (this.DataOperateType == DataOptType.Upd)
+            if (this.DataOperateType == DataOptType.Update)
             {
                 if (this.dataProvide.ReadOneInfoByCarNum(curItemInfo) != null)
                 {
@@ -1494,17 +1494,17 @@ namespace ZendeVia
                 {
                     tempVehicleList.Remove(CarNumHelper.CheckCarNum(txtVehicleNo.Text));
                 }
-                if (DataOperateType == DataOptType.Add)
+                if (DataOperateType == DataOptType.Insert)
                 {
                     curItemInfo.PublishTime = DateTime.Now;
                     Report_SysLogService.SaveSysOptLog("发行车辆" + curItemInfo.VehicleNo);
                 }
-                if (DataOperateType == DataOptType.Upd)
+                if (DataOperateType == DataOptType.Update)
                 {
                     Report_SysLogService.SaveSysOptLog("修改车辆" + curItemInfo.VehicleNo);
                 }
 
-                DataOptType userOp = DataOptType.Upd;
+                DataOptType userOp = DataOptType.Update;
                 // Looks the owner up by user number; a missing owner is created with a new GUID,
                 // and the user write later uses Add instead of Upd.
                 Pub_UseBaseInfo user = userDataService.ReadOneInfo(txtUserNo.Text);
@@ -1513,7 +1513,7 @@ namespace ZendeVia
                     user = new Pub_UseBaseInfo();
                     user.UserID = Guid.NewGuid();
                     user.UserNo = txtUserNo.Text;
-                    userOp = DataOptType.Add;
+                    userOp = DataOptType.Insert;
                 }
                 // `UserId` must be set before the next `curItemInfo` read, since the getter copies
                 // it into the vehicle's UserID.
@@ -1559,7 +1559,7 @@ namespace ZendeVia
                 // Edit saves first move entry records to the new plate, then delete extra plates
                 // the user removed, and then write the report with code "06"; add saves write code
                 // "01".
-                if (DataOperateType == DataOptType.Upd)
+                if (DataOperateType == DataOptType.Update)
                 {
                     updateCarNum(curItemInfo);
                     if (tempDeleteList.Count > 0)
@@ -1577,7 +1577,7 @@ namespace ZendeVia
                             dataProvide.ExecuteSQL(string.Format("delete from Tcc_VehicleInfo where VehicleNo = '{0}' ", item.Replace("'", "''")));
                             tempPurviewInfoList = VehiclePurviewService.ReadInfoListByVehicleID(tempInfo.VehicleID);
                             ReportDataMng.saveLossOptReport(tempInfo, "10");
-                            Tcc_CommandDataMng.CreateSaveWListCommandInfo(tempInfo, tempPurviewInfoList, channelList.ToList(), DeviceCmdLevel.Low, "删除白名单");
+                            Tcc_CommandDataMng.CreateSaveWListCommandInfo(tempInfo, tempPurviewInfoList, channelList.ToList(), DeviceCmdLevel.Level_Max, "删除白名单", 0);
                         }
                         tempDeleteList.Clear();
                     }
@@ -1598,7 +1598,7 @@ namespace ZendeVia
                     {
                         tempInfo = new Tcc_VehicleInfo();
                         getSameNewVehicle(item, ref tempInfo);
-                        dataProvide.OptOneDataInfo(DataOptType.Add, tempInfo);
+                        dataProvide.OptOneDataInfo(DataOptType.Insert, tempInfo);
                         ReportDataMng.saveLossOptReport(tempInfo, "01");
                         tempPurviewInfoList = new List<Tcc_VehiclePurviewInfo>();
                         //重新构建车场权限
@@ -1611,8 +1611,8 @@ namespace ZendeVia
                                 tempPurviewInfoList.Add(new Tcc_VehiclePurviewInfo(tempInfo.VehicleID, channelInfo.ChannelID, ""));
                             }
                         }
-                        VehiclePurviewService.OptBatchDataInfo(DataOptType.Upd, tempPurviewInfoList.AsQueryable());
-                        Tcc_CommandDataMng.CreateSaveWListCommandInfo(tempInfo, tempPurviewInfoList, channelList.ToList(), DeviceCmdLevel.UD, "增加白名单");
+                        VehiclePurviewService.OptBatchDataInfo(DataOptType.Update, tempPurviewInfoList.AsQueryable());
+                        Tcc_CommandDataMng.CreateSaveWListCommandInfo(tempInfo, tempPurviewInfoList, channelList.ToList(), DeviceCmdLevel.Level_Max, "增加白名单", 0);
                     }
                 }
                 // Saves the main vehicle, then locks card type and dates again as for an existing
@@ -1624,8 +1624,8 @@ namespace ZendeVia
                 btnAdd.Visible = false;
                 // Unchecked lane rights are deleted before the checked ones are written, so a lane
                 // never stays in both states.
-                VehiclePurviewService.OptBatchDataInfo(DataOptType.Del, deleteVehiclePurviewInfoList.AsQueryable(),true);
-                VehiclePurviewService.OptBatchDataInfo(DataOptType.Upd, vehiclePurviewInfoList.AsQueryable());
+                VehiclePurviewService.OptBatchDataInfo(DataOptType.Delete, deleteVehiclePurviewInfoList.AsQueryable(),true);
+                VehiclePurviewService.OptBatchDataInfo(DataOptType.Update, vehiclePurviewInfoList.AsQueryable());
                 // Only the first save after entering add mode records the deposit, and only when
                 // it is above zero; the flag is then cleared so saving again does not book it
                 // twice.
@@ -1647,9 +1647,9 @@ namespace ZendeVia
                 switch (curItemInfo.UseState)
                 {
                     case "01":
-                        Tcc_CommandDataMng.CreateSaveWListCommandInfo(curItemInfo, vehiclePurviewInfoList, channelList.ToList(), DeviceCmdLevel.UD, "增加白名单");
+                        Tcc_CommandDataMng.CreateSaveWListCommandInfo(curItemInfo, vehiclePurviewInfoList, channelList.ToList(), DeviceCmdLevel.Level_Max, "增加白名单", 0);
                         var sList = getNeedDeletePurviewInfoList();
-                        Tcc_CommandDataMng.CreateSaveWListCommandInfo(curItemInfo, sList, channelList.ToList(), DeviceCmdLevel.Low, "删除白名单");
+                        Tcc_CommandDataMng.CreateSaveWListCommandInfo(curItemInfo, sList, channelList.ToList(), DeviceCmdLevel.Level_Max, "删除白名单", 0);
                         break;
                     case "02":
                         // `tempInfo` is the same cached object `_curItemInfo`, so setting UseState
@@ -1657,7 +1657,7 @@ namespace ZendeVia
                         // state combo back in.
                         Tcc_VehicleInfo tempInfo = curItemInfo;
                         tempInfo.UseState = "04";
-                        Tcc_CommandDataMng.CreateSaveWListCommandInfo(tempInfo, DeviceCmdLevel.UD, "添加黑名单");
+                        Tcc_CommandDataMng.CreateSaveWListCommandInfo(tempInfo, DeviceCmdLevel.Level_Max, "添加黑名单", 0);
                         break;
                 }
                 SysMessageBox.ShowMessageBoxInfo(this, "车辆信息保存成功");
@@ -1736,7 +1736,7 @@ namespace ZendeVia
                         }
                     }
                 }
-                InInfoService.OptBatchDataInfo(DataOptType.Upd, inInfos.AsQueryable());
+                InInfoService.OptBatchDataInfo(DataOptType.Update, inInfos.AsQueryable());
             }
         }
 
@@ -1960,7 +1960,7 @@ namespace ZendeVia
             // Builds the account-change entry from the vehicle, amount and charge type, then adds
             // it through the lazily created service.
             Report_AccChangeInfo accChangeInfo = ReportDataMng.GetAccChangeReport(vehicle, chargeMoney, chargeType);
-            AccChangeService.OptOneDataInfo(DataOptType.Add, accChangeInfo);
+            AccChangeService.OptOneDataInfo(DataOptType.Insert, accChangeInfo);
         }
 
         private void txtMoney_KeyPress(object sender, KeyPressEventArgs e)
@@ -2147,7 +2147,7 @@ namespace ZendeVia
                         inInfo.CardTypeCode = Convert.ToByte(GetMonthToTempCardTypeCode(currentVehicle.CardTypeCode, out oldTypeName), 16);
                         inInfo.UserTypeName = oldTypeName;
                     }
-                    InInfoService.OptBatchDataInfo(DataOptType.Upd, inInfos.AsQueryable());
+                    InInfoService.OptBatchDataInfo(DataOptType.Update, inInfos.AsQueryable());
                 }
                 if (newInInfos.Count() > 0)
                 {
@@ -2185,7 +2185,7 @@ namespace ZendeVia
                     {
                         Tcc_OnePMVehicleInfoService.DeleteOnePMVehicleInfo(this.preCarNum);
                     }
-                    InInfoService.OptBatchDataInfo(DataOptType.Upd, newInInfos.AsQueryable());
+                    InInfoService.OptBatchDataInfo(DataOptType.Update, newInInfos.AsQueryable());
                     Report_SysLogService.SaveSysOptLog(string.Format("车牌{0}更改为{1}", preCarNum, currentVehicle.VehicleNo));
                 }
             }

@@ -21,6 +21,7 @@ using System.Text;
 using Db_Services;
 using Db_Models;
 using System.Collections;
+using Tcc_UserLibriary;
 using Tcc_UserLibriary.CommFun;
 using ZendeVia.Tcc;
 using DallaVia;
@@ -467,7 +468,7 @@ namespace ZendeVia
                 case Tcc_UserLibriary.EventOptType.Export:
                     exportDataInfo();
                     break;
-                case Tcc_UserLibriary.EventOptType.UpdateRow:
+                case Tcc_UserLibriary.EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
                     break;
                 default:
@@ -909,7 +910,7 @@ namespace ZendeVia
                     }
                     // The whitelist removal command is queued for every ticked vehicle, including
                     // one whose delete affected no row.
-                    Tcc_CommandDataMng.CreateSaveWListCommandInfo(vehicleInfo, DeviceCmdLevel.Level2, "注销白名单", 0);
+                    Tcc_CommandDataMng.CreateSaveWListCommandInfo(vehicleInfo, DeviceCmdLevel.Level_2, "注销白名单", 0);
                     // Purview rows are removed by VehicleID through a parameterised delete after
                     // the command is created.
                     Helpers.SqlHelper.ExecuteNonQuery(Db_Services.Db_Manager.SqlConnectString,

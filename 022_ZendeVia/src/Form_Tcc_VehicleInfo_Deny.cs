@@ -38,7 +38,7 @@ namespace ZendeVia
     /// <summary>
     /// 车辆延期
     /// </summary>
-    public class Form_Tcc_VehicleInfo_Deny : Tcc_UserLibriary.FormBaseInfo
+    public class Form_Tcc_VehicleInfo_Deny : ZendeVia.FormBaseInfo
     {
         /// <summary>
         /// Index of the selected grid row, or -1 when no row is selected. The pager helpers receive
@@ -649,24 +649,24 @@ namespace ZendeVia
 
             switch (eventOptType)
             {
-                case EventOptType.INSERT_DATA: this.insertDataInfo(); break;
-                case EventOptType.DELETE_DATA: this.deleteDataInfo(); break;
+                case EventOptType.Insert: this.insertDataInfo(); break;
+                case EventOptType.Delete: this.deleteDataInfo(); break;
 
-                case EventOptType.QUERY_DATA: this.queryDataInfo(); break;
+                case EventOptType.Query: this.queryDataInfo(); break;
 
-                case EventOptType.SAVE_DATA: this.saveDataInfo(); break;
+                case EventOptType.Save: this.saveDataInfo(); break;
 
-                case EventOptType.CANCEL_DATA: this.cancelDataInfo(); break;
+                case EventOptType.Cancel: this.cancelDataInfo(); break;
 
-                case EventOptType.REFURBISH_DATA: this.refurbishDataInfo(); break;
+                case EventOptType.Refurbish: this.refurbishDataInfo(); break;
 
-                case EventOptType.IMPORT_DATA: this.importDataInfo(); break;
+                case EventOptType.Import: this.importDataInfo(); break;
 
-                case EventOptType.EXPORT_DATA: this.exportDataInfo(); break;
+                case EventOptType.Export: this.exportDataInfo(); break;
 
-                case EventOptType.UPDATE_DATA: this.updateDataInfo(); break;
+                case EventOptType.Update: this.updateDataInfo(); break;
 
-                case EventOptType.UPDATE_GRID_INFO: this.updateGridViewRowData(); break;
+                case EventOptType.MngFormDataLeave: this.updateGridViewRowData(); break;
 
                 default: break;
             }
@@ -949,7 +949,7 @@ namespace ZendeVia
                                 VInfo.DeptName = Pub_DeptInfoService.ReadDeptName(userInfo.DeptCode);
                         }
                     }
-                    InInfoService.OptBatchDataInfo(DataOptType.UPDATE, VInfos.AsQueryable<Report_VehicleInInfo>());
+                    InInfoService.OptBatchDataInfo(DataOptType.Update, VInfos.AsQueryable<Report_VehicleInInfo>());
                 }
             }
         }
@@ -1007,7 +1007,7 @@ namespace ZendeVia
                     // the same amount.
                     ReportDataMng.saveLossOptReport(vehicle, "04", accLossMoney);
 
-                    Tcc_CommandDataMng.CreateSaveWListCommandInfo(vehicle, DeviceCmdLevel.LOW_LEVER, "延期白名单", 0);
+                    Tcc_CommandDataMng.CreateSaveWListCommandInfo(vehicle, DeviceCmdLevel.Level_Max, "延期白名单", 0);
                     // Single quotes in the plate are doubled so the plate stays inside the quoted
                     // literal of the filter below.
                     string vehicleNo = (vehicle.VehicleNo ?? "").Replace("'", "''");
@@ -1018,7 +1018,7 @@ namespace ZendeVia
                     {
                         foreach (Tcc_VehicleInfo otherVehicle in otherVehicles)
                         {
-                            Tcc_CommandDataMng.CreateSaveWListCommandInfo(otherVehicle, DeviceCmdLevel.LOW_LEVER, "延期白名单", 0);
+                            Tcc_CommandDataMng.CreateSaveWListCommandInfo(otherVehicle, DeviceCmdLevel.Level_Max, "延期白名单", 0);
                         }
                     }
                 }
@@ -1152,7 +1152,7 @@ namespace ZendeVia
         private void saveAccChangeReport(Tcc_VehicleInfo vehicle, decimal chargeMoney)
         {
             Report_AccChangeInfo accInfo = ReportDataMng.GetAccChangeReport(vehicle, chargeMoney, "02");
-            AccChangeService.OptOneDataInfo(DataOptType.INSERT, accInfo);
+            AccChangeService.OptOneDataInfo(DataOptType.Insert, accInfo);
         }
 
         /// <summary>
@@ -1281,7 +1281,7 @@ namespace ZendeVia
             if (VehicleInInfo != null)
             {
                 Report_CenterChargeInfo cenChargeInfo = null;
-                bool isCenterCharge = DallaVia.DallaViaervices.IsCenterCharge(VehicleInInfo.VehicleNo, VehicleInInfo.InTime, VehicleInInfo.AreaID, out cenChargeInfo);
+                bool isCenterCharge = DallaVia.DallaViaervices.IsCenterCharge(VehicleInInfo.VehicleNo, VehicleInInfo.InTime, VehicleInInfo.AreaID, ref cenChargeInfo);
 
                 // When a centre charge already covers this stay, only the time since that payment
                 // is charged, and only once it exceeds the allowed minutes.

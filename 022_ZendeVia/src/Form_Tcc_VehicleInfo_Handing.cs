@@ -18,7 +18,6 @@ using System.Text;
 using System.Windows.Forms;
 using Db_Models;
 using Db_Services;
-using Db_Services.Resources;
 using Tcc_UserLibriary.CommFun;
 using ZendeVia.Tcc;
 using DallaVia;
@@ -581,7 +580,7 @@ namespace ZendeVia
         {
             // Loads the rows of the newly selected page from iQueryableInfo into curPageInfos,
             // which delete, cancel and row update index into.
-            this.DataGridPageChange<Tcc_VehicleInfo>(iQueryableInfo, out curPageInfos);
+            this.DataGridPageChange<Tcc_VehicleInfo>(iQueryableInfo, ref curPageInfos);
         }
 
         /// <summary>
@@ -591,7 +590,7 @@ namespace ZendeVia
         {
             // Keeps curRowIndex and curItemInfo pointing at the focused row for the toolbar
             // handlers below.
-            curItemInfo = dataGridPager1.CurRowDataInfo(out curRowIndex) as Tcc_VehicleInfo;
+            curItemInfo = dataGridPager1.CurRowDataInfo(ref curRowIndex) as Tcc_VehicleInfo;
         } 
         #endregion 
 
@@ -607,34 +606,34 @@ namespace ZendeVia
             base.EventOptTypeDelProc(eventOptType);
             switch (eventOptType)
             {
-                case Tcc_UserLibriary.EventOptType.eCancel:               //取消
+                case Tcc_UserLibriary.EventOptType.Cancel:               //取消
                     cancelDataInfo();
                     break;
-                case Tcc_UserLibriary.EventOptType.eDelete:              //删除
+                case Tcc_UserLibriary.EventOptType.Delete:              //删除
                     deleteDataInfo();
                     break;
-                case Tcc_UserLibriary.EventOptType.eExport:              //导出
+                case Tcc_UserLibriary.EventOptType.Export:              //导出
                     exportDataInfo();
                     break;
-                case Tcc_UserLibriary.EventOptType.eImport:             //导入
+                case Tcc_UserLibriary.EventOptType.Import:             //导入
                     importDataInfo();
                     break;
-                case Tcc_UserLibriary.EventOptType.eInsert:            //插入
+                case Tcc_UserLibriary.EventOptType.Insert:            //插入
                     insertDataInfo();
                     break;
-                case Tcc_UserLibriary.EventOptType.eQuery:            //查询
+                case Tcc_UserLibriary.EventOptType.Query:            //查询
                     queryDataInfo();
                     break;
-                case Tcc_UserLibriary.EventOptType.eRefresh:          //刷新
+                case Tcc_UserLibriary.EventOptType.Refurbish:          //刷新
                     refurbishDataInfo();
                     break;
-                case Tcc_UserLibriary.EventOptType.eSave:             //保存
+                case Tcc_UserLibriary.EventOptType.Save:             //保存
                     saveDataInfo();
                     break;
-                case Tcc_UserLibriary.EventOptType.eUpdate:           //更新
+                case Tcc_UserLibriary.EventOptType.Update:           //更新
                     updateDataInfo();
                     break;
-                case Tcc_UserLibriary.EventOptType.eUpdateGridViewRow:
+                case Tcc_UserLibriary.EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
                     break;
             }
@@ -664,7 +663,7 @@ namespace ZendeVia
             Tcc_VehicleInfo vehicle = null;
             // The base helper deletes through dataProvide and returns the row that now has focus,
             // which curItemInfo then follows.
-            this.DeleteDataInfo<Tcc_VehicleInfo>(curPageInfos, null, dataProvide, out curRowIndex, out vehicle);
+            this.DeleteDataInfo<Tcc_VehicleInfo>(curPageInfos, null, dataProvide, ref curRowIndex, ref vehicle);
             curItemInfo = vehicle;
 
         }
@@ -697,7 +696,7 @@ namespace ZendeVia
         /// </summary>
         private void cancelDataInfo()
         {
-            this.CancelDataInfo<Tcc_VehicleInfo>(curPageInfos, out curRowIndex);
+            this.CancelDataInfo<Tcc_VehicleInfo>(curPageInfos, ref curRowIndex);
             // The bounds test keeps an index at or past the end of the page, such as 0 on an empty
             // page, from being used; curItemInfo then keeps its previous value.
             if (curRowIndex < curPageInfos.Count)
@@ -916,7 +915,7 @@ namespace ZendeVia
                 // database.
                 item.UseState = "02";
                 //将该车辆信息插入采集协议白名单
-                Tcc_CommandDataMng.CreateSaveWListCommandInfo(item, DeviceCmdLevel.eDLLingPrivilege, "报停白名单", 0);
+                Tcc_CommandDataMng.CreateSaveWListCommandInfo(item, DeviceCmdLevel.Level_2, "报停白名单", 0);
                 //---------------------------------------------
                 progess.LabelStr = string.Format("{0}/{1}", ++number, vehicleInfoList.Count);
                 // The label set just above reads done/total, such as "3/10", and the same count

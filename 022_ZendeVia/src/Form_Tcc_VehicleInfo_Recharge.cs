@@ -8,7 +8,6 @@ using Db_Models;
 using Db_Services;
 using System.Text;
 using Net_Devices;
-using DallaVia.Tcc_Parking;
 using Tcc_UserLibriary.CommFun;
 using System.Drawing;
 using Tcc_UserLibriary;
@@ -316,50 +315,50 @@ namespace ZendeVia
 
             switch (eventOptType)
             {
-                case EventOptType.insert:
+                case EventOptType.Insert:
                     insertDataInfo();
                     break;
 
-                case EventOptType.update:
+                case EventOptType.Update:
                     updateDataInfo();
                     break;
 
-                case EventOptType.delete:
+                case EventOptType.Delete:
                     deleteDataInfo();
                     break;
 
-                case EventOptType.query:
+                case EventOptType.Query:
                     queryDataInfo();
                     break;
 
-                case EventOptType.save:
+                case EventOptType.Save:
                     saveDataInfo();
                     break;
 
-                case EventOptType.cancel:
+                case EventOptType.Cancel:
                     cancelDataInfo();
                     break;
 
-                case EventOptType.refurbish:
+                case EventOptType.Refurbish:
                     refurbishDataInfo();
                     break;
 
-                case EventOptType.import:
+                case EventOptType.Import:
                     importDataInfo();
                     break;
 
-                case EventOptType.export:
+                case EventOptType.Export:
                     exportDataInfo();
                     break;
 
-                case EventOptType.readMetadata:
+                case EventOptType.MngFormDataRefurbish:
                     break;
 
-                case EventOptType.updateDataGridView:
+                case EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
                     break;
 
-                case EventOptType.dataEdit:
+                case EventOptType.UpdateCurrentPageData:
                     break;
 
                 default:
@@ -391,7 +390,7 @@ namespace ZendeVia
 
         void insertDataInfo()
         {
-            DataOperateType = Db_Services.DataOptType.none;
+            DataOperateType = Db_Services.DataOptType.Browse;
             Form_Tcc_VehicleInfoForm dlg = new Form_Tcc_VehicleInfoForm();
 
             dlg.StartPosition = FormStartPosition.Manual;
@@ -746,7 +745,7 @@ namespace ZendeVia
                 money = 9999 - oldMoney;
                 vehicleInfo.AccountMoney = 9999;
             }
-            return dataProvide.OptOneDataInfo(DataOptType.update, vehicleInfo);
+            return dataProvide.OptOneDataInfo(DataOptType.Update, vehicleInfo);
         }
 
         /// <summary>
@@ -761,7 +760,7 @@ namespace ZendeVia
                 changeInfo = ReportDataMng.GetAccChangeReport(vehiInfo, rechargeMoney, "04");
             }
             changeInfo.CardMoney = vehiInfo.AccountMoney;
-            AccChangeService.OptOneDataInfo(DataOptType.insert, changeInfo);
+            AccChangeService.OptOneDataInfo(DataOptType.Insert, changeInfo);
 
             if (operateTitle.Equals("充值"))
             {

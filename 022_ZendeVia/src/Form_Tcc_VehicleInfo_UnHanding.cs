@@ -492,7 +492,7 @@ namespace ZendeVia
                 case EventOptType.Export:
                     exportDataInfo();
                     break;
-                case EventOptType.UpdateGridViewRowData:
+                case EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
                     break;
             }
@@ -719,7 +719,7 @@ namespace ZendeVia
                 }
 
                 v.UseState = "01";
-                Tcc_CommandDataMng.CreateSaveWListCommandInfo(v, DeviceCmdLevel.Level4, "解挂白名单", 0);
+                Tcc_CommandDataMng.CreateSaveWListCommandInfo(v, DeviceCmdLevel.Level_4, "解挂白名单", 0);
                 progess.LabelStr = string.Format("{0}/{1}", ++i, vehicleInfoList.Count);
                 progess.Worker.ReportProgress(i);
             }
@@ -873,7 +873,7 @@ namespace ZendeVia
             //车场编码
             string CardTypeCode = string.Empty;
             //出场时确定收费规则，出场编码
-            string CardTypeCodeOut = DallaVia.DallaViaervices.GetMonthToTempCardTypeCode(vehicle.CardTypeCode, ref CardTypeCode);
+            string CardTypeCodeOut = DallaVia.DallaViaervices.GetMonthToTempCardTypeCode(vehicle.CardTypeCode, out CardTypeCode);
             List<Report_VehicleInInfo> vInInfoList = InService.ReadInfoListByVehicleNo(vehicle.VehicleNo);
             Tcc_ChannelInfoService channelinfoService = Db_Services.Data_Provide<Tcc_ChannelInfo>.GetService() as Db_Services.Tcc_ChannelInfoService;
             Tcc_AreaInfoService areainfoService = Db_Services.Data_Provide<Tcc_AreaInfo>.GetService() as Tcc_AreaInfoService;

@@ -113,7 +113,7 @@ namespace ZendeVia
             if (this.iQueryableInfo.Count<Tcc_WorkstationInfo>() <= 0)
             {
                 this.insertDataInfo();
-                this.DataOperateType = DataOptType.New;
+                this.DataOperateType = DataOptType.Insert;
             }
         }        
 
@@ -265,10 +265,10 @@ namespace ZendeVia
             base.EventOptTypeDelProc(eventOptType);
             switch (eventOptType)
             {
-                case EventOptType.New: //insert
+                case EventOptType.Insert: //insert
                     this.insertDataInfo();
                     break;
-                case EventOptType.Del:
+                case EventOptType.Delete:
                     this.deleteDataInfo();
                     break;
                 case EventOptType.Query:
@@ -345,7 +345,7 @@ namespace ZendeVia
                 // A match is a conflict when adding, or when updating a record other than the
                 // match: editing ID 5 and finding the name on ID 5 passes, and finding it on ID 7
                 // stops.
-                if (DataOperateType == DataOptType.New || (DataOperateType == DataOptType.Update && tempInfo.WorkStationID != curItemInfo.WorkStationID))
+                if (DataOperateType == DataOptType.Insert || (DataOperateType == DataOptType.Update && tempInfo.WorkStationID != curItemInfo.WorkStationID))
                 {
                     SysMessageBox.ShowMessageBoxStop(this, "对不起，您输入的工作站名称已存在系统中，请重新输入！");
                     return;
@@ -355,7 +355,7 @@ namespace ZendeVia
             tempInfo = this.dataProvide.ReadOneInfo(textHostName.Text);
             if (tempInfo != null)
             {
-                if (DataOperateType == DataOptType.New || (DataOperateType == DataOptType.Update && tempInfo.WorkStationID != curItemInfo.WorkStationID))
+                if (DataOperateType == DataOptType.Insert || (DataOperateType == DataOptType.Update && tempInfo.WorkStationID != curItemInfo.WorkStationID))
                 {
                     SysMessageBox.ShowMessageBoxStop(this, "对不起，您输入的主机名(或IP)已存在系统中，请重新输入！");
                     return;
@@ -409,7 +409,7 @@ namespace ZendeVia
             string hostName = string.Empty;
             // Tcc_DevicesThread fills hostName by ref; the value goes only into the host box and
             // is stored when the user saves.
-            Tcc_DevicesThread.GetLocalIP(ref hostName);
+            Tcc_DevicesThread.GetLocalIP(out hostName);
             textHostName.Text = hostName;//获取要绑定的IP地址
         }
 

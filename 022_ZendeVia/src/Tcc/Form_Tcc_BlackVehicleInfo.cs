@@ -161,7 +161,7 @@ namespace ZendeVia.Tcc
                       // With no blacklisted vehicles the form opens straight onto a blank new row
                       // in insert mode, so the first save adds a new entry.
                       insertDataInfo();
-                      this.DataOperateType = DataOptType.insert;
+                      this.DataOperateType = DataOptType.Insert;
                   }
         }
         #endregion
@@ -605,34 +605,34 @@ namespace ZendeVia.Tcc
 
             switch (eventOptType)
             {
-                case EventOptType.insert:               //新增消息
+                case EventOptType.Insert:               //新增消息
                     insertDataInfo();
                     break;
-                case EventOptType.delete:               //删除消息
+                case EventOptType.Delete:               //删除消息
                     deleteDataInfo();
                     break;
-                case EventOptType.update:               //更新消息
+                case EventOptType.Update:               //更新消息
                     updateInfo();
                     break;
-                case EventOptType.query:                //查询消息
+                case EventOptType.Query:                //查询消息
                     queryDataInfo();
                     break;
-                case EventOptType.save:                 //保存消息
+                case EventOptType.Save:                 //保存消息
                     saveDataInfo();
                     break;
-                case EventOptType.cancel:               //取消消息
+                case EventOptType.Cancel:               //取消消息
                     cancelDataInfo();
                     break;
-                case EventOptType.refurbish:            //刷新消息
+                case EventOptType.Refurbish:            //刷新消息
                     refurbishDataInfo();
                     break;
-                case EventOptType.import :               //导入消息
+                case EventOptType.Import :               //导入消息
                     importDataInfo();
                     break;
-                case EventOptType.export:               //导出消息
+                case EventOptType.Export:               //导出消息
                     exportDataInfo();
                     break;
-                case EventOptType.updateGridViewRowData://更新表格行数据
+                case EventOptType.MngFormDataLeave://更新表格行数据
                     updateGridViewRowData();
                     break;
             }
@@ -677,7 +677,7 @@ namespace ZendeVia.Tcc
 
                 // With nothing ticked the form warns the user and falls back to update mode
                 // without touching the data.
-                this.DataOperateType = Db_Services.DataOptType.update;
+                this.DataOperateType = Db_Services.DataOptType.Update;
                 return;
             }
 
@@ -700,14 +700,14 @@ namespace ZendeVia.Tcc
                         if (info.UserID != Guid.Empty)
                         {
                             info.UseState = "01";
-                            dataProvide.OptOneDataInfo(DataOptType.update, info);
-                            Tcc_CommandDataMng.CreateSaveWListCommandInfo(info, DeviceCmdLevel.DeviceParam, "注销黑名单",0);
+                            dataProvide.OptOneDataInfo(DataOptType.Update, info);
+                            Tcc_CommandDataMng.CreateSaveWListCommandInfo(info, DeviceCmdLevel.Level_Max, "注销黑名单",0);
                         }
                         else
                         {
                             info.UseState = "05";
-                            dataProvide.OptOneDataInfo(DataOptType.delete, info);
-                            Tcc_CommandDataMng.CreateSaveWListCommandInfo(info, DeviceCmdLevel.DeviceKeyBoard, "注销黑名单",0);
+                            dataProvide.OptOneDataInfo(DataOptType.Delete, info);
+                            Tcc_CommandDataMng.CreateSaveWListCommandInfo(info, DeviceCmdLevel.Level_Max, "注销黑名单",0);
                         }
                     
                       }
@@ -723,10 +723,10 @@ namespace ZendeVia.Tcc
             if (iQueryableInfo.Count() <= 0)
             {
                 insertDataInfo();
-                this.DataOperateType = DataOptType.insert;
+                this.DataOperateType = DataOptType.Insert;
             }
             else
-                this.DataOperateType = DataOptType.update;
+                this.DataOperateType = DataOptType.Update;
         }
 
         private void updateInfo()
@@ -774,7 +774,7 @@ namespace ZendeVia.Tcc
             {
                 // Re-entering an already blacklisted plate is refused only in insert mode. In
                 // update mode the existing record is re-saved.
-                if (oldVehicleInfo.UseState.Equals("04") && DataOperateType == DataOptType.insert)
+                if (oldVehicleInfo.UseState.Equals("04") && DataOperateType == DataOptType.Insert)
                 {
                     SysMessageBox.ShowMessageBoxStop(this, "该车辆已经是黑名单，不需要重复登记");
                     return;
@@ -822,7 +822,7 @@ namespace ZendeVia.Tcc
             // keep the current mode.
             if (curItemInfo.UserID != Guid.Empty)
             {
-                this.DataOperateType = DataOptType.update;
+                this.DataOperateType = DataOptType.Update;
             }
             
             Report_SysLogService.SaveSysOptLog(string.Format("设置车辆{0}为黑名单", curItemInfo.VehicleNo));
@@ -836,7 +836,7 @@ namespace ZendeVia.Tcc
             // UserID.
             if (curItemInfo.UserID != Guid.Empty)
             {
-                Tcc_CommandDataMng.CreateSaveWListCommandInfo(oldVehicleInfo, DeviceCmdLevel.DeviceParam, "登记黑名单", 0);
+                Tcc_CommandDataMng.CreateSaveWListCommandInfo(oldVehicleInfo, DeviceCmdLevel.Level_Max, "登记黑名单", 0);
             }
         }
         #endregion
@@ -934,7 +934,7 @@ namespace ZendeVia.Tcc
             // The search box filters live only while the form is in cancel mode, listing "04"
             // vehicles that match the trimmed search text. In any other mode typing does not
             // change the list.
-            if (DataOperateType == DataOptType.cancel)
+            if (DataOperateType == DataOptType.Browse)
             {
                 iQueryableInfo = dataProvide.ReadInfoListByUseStateAndCarnum("04",txtSearchVehicleNo.Text.Trim()).AsQueryable();
             }

@@ -206,7 +206,7 @@ namespace ZendeVia.Tcc
             }            
             // The service's result becomes the method's result, so a failed insert also leaves the
             // dialog open without a message from this form.
-            return this.dataProvide.OptOneDataInfo(DataOptType.addNewItem, this.curItemInfo);
+            return this.dataProvide.OptOneDataInfo(DataOptType.Insert, this.curItemInfo);
         }
         /// <summary>
         /// Copies the IP into the name only while the name is blank. For example, with an empty

@@ -839,12 +839,12 @@ namespace ZendeVia.Tcc
 
         /// <summary>
         /// Builds the account-change record from the vehicle, amount and type through ReportDataMng
-        /// and saves it with DataOptType.Add.
+        /// and saves it with DataOptType.Insert.
         /// </summary>
         private void saveAccChangeReport(Tcc_VehicleInfo vehicle, decimal chargeMoney, string chargeType)
         {
             Report_AccChangeInfo accChange = ReportDataMng.GetAccChangeReport(vehicle, chargeMoney, chargeType);
-             AccChangeService.OptOneDataInfo(DataOptType.Add, accChange);
+             AccChangeService.OptOneDataInfo(DataOptType.Insert, accChange);
         }
         /// <summary>
         /// 初始化车道列表
@@ -929,7 +929,7 @@ namespace ZendeVia.Tcc
                         SqlHelper.ExecuteNonQuery(Db_Manager.SqlConnectString, upSql, new SqlParameter("@VehicleNo", (object)vehicleItem.VehicleNo ?? DBNull.Value));
                         // Queues a device command at level AddWList built from this vehicle, the
                         // saved right and the lane.
-                        Tcc_CommandDataMng.CreateSaveWListCommandInfo(vehicleItem, vehiclePur, channelItem, DeviceCmdLevel.AddWList, "增加白名单");
+                        Tcc_CommandDataMng.CreateSaveWListCommandInfo(vehicleItem, vehiclePur, channelItem, DeviceCmdLevel.Level_Max, "增加白名单", 0);
                     }
                 }
                 progess.LabelStr = String.Format("{0}授权成功", channelItem.ChannelName);

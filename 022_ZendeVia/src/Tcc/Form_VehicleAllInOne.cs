@@ -328,7 +328,7 @@ namespace ZendeVia.Tcc
                 // Queues an add-whitelist command for the main plate at common level. channelList,
                 // loaded during Load, supplies the lanes known to Tcc_CommandDataMng.
                 Tcc_CommandDataMng.CreateSaveWListCommandInfo( v , vehiclePurviewInfoList, channelList.ToList(),
-                     DeviceCmdLevel.common, "增加白名单", 0 );
+                     DeviceCmdLevel.Level_Max, "增加白名单", 0 );
 
                 // Each extra plate becomes its own vehicle row for the same owner. It takes dates,
                 // type, deposit and balance from the same form fields, gets its own permission
@@ -354,7 +354,7 @@ namespace ZendeVia.Tcc
                         VehiclePurviewService .OptBatchDataInfo( DataOptType.Update , purviewList .AsQueryable() );
                         
                         Tcc_CommandDataMng.CreateSaveWListCommandInfo(  v , purviewList, channelList.ToList(), 
-                           DeviceCmdLevel.common, "增加白名单", 0 );
+                           DeviceCmdLevel.Level_Max, "增加白名单", 0 );
                     }
                     #endregion
                 }
@@ -403,11 +403,11 @@ namespace ZendeVia.Tcc
                 // Queues an add-whitelist command for the edited vehicle at common level. It then
                 // queues a delete-whitelist command at medium level, built from the lane
                 // permissions stored before this save changes them.
-                Tcc_CommandDataMng.CreateSaveWListCommandInfo(  v , vehiclePurviewInfoList, channelList.ToList(), DeviceCmdLevel.common, 
+                Tcc_CommandDataMng.CreateSaveWListCommandInfo(  v , vehiclePurviewInfoList, channelList.ToList(), DeviceCmdLevel.Level_Max, 
                     "增加白名单", 0 );
 
                 List<Tcc_VehiclePurviewInfo> vehiclePurview = VehiclePurviewService.ReadInfoListByVehicleID(oldV.VehicleID);
-                Tcc_CommandDataMng.CreateSaveWListCommandInfo( oldV , vehiclePurview, channelList.ToList(), DeviceCmdLevel.medium,
+                Tcc_CommandDataMng.CreateSaveWListCommandInfo( oldV , vehiclePurview, channelList.ToList(), DeviceCmdLevel.Level_Max,
                       "删除白名单", 0 );
                 Report_SysLogService .SaveSysOptLog( "修改车辆" + oldV.VehicleNo );
                 ReportDataMng .saveLossOptReport( v , "06" );
@@ -448,7 +448,7 @@ namespace ZendeVia.Tcc
                         list = VehiclePurviewService .ReadInfoListByVehicleID( vehicleInfoTemp.VehicleID );
                         ReportDataMng .saveLossOptReport( vehicleInfoTemp , "10" );
                         Tcc_CommandDataMng.CreateSaveWListCommandInfo(  vehicleInfoTemp , list, channelList.ToList(), 
-                            DeviceCmdLevel.medium, "删除白名单", 0 );
+                            DeviceCmdLevel.Level_Max, "删除白名单", 0 );
                     }
                     // Cleared so that a second save does not try to delete the same plates again.
                     tempDeleteList .Clear();
@@ -478,7 +478,7 @@ namespace ZendeVia.Tcc
                         }
                         VehiclePurviewService .OptBatchDataInfo( DataOptType.Update , purviewList .AsQueryable() );
                         Tcc_CommandDataMng.CreateSaveWListCommandInfo(  v , purviewList, channelList.ToList(), 
-                            DeviceCmdLevel.common, "增加白名单", 0 );
+                            DeviceCmdLevel.Level_Max, "增加白名单", 0 );
                     }
                 }
                 #endregion
@@ -1311,7 +1311,7 @@ namespace ZendeVia.Tcc
                     money );
                
                 Tcc_CommandDataMng.CreateSaveWListCommandInfo( vehicle, 
-                    DeviceCmdLevel.low, "延期白名单", 0 );
+                    DeviceCmdLevel.Level_Max, "延期白名单", 0 );
                 SysMessageBox .ShowMessageBoxInfo( this , "延期成功" );
                 QueryVehicle();
             }
@@ -1524,7 +1524,7 @@ namespace ZendeVia.Tcc
                         saveAccChangeReport( v , money , "04" );
                     }
                     ReportDataMng .saveLossOptReport( v , "07" );
-                    Tcc_CommandDataMng.CreateSaveWListCommandInfo( v, DeviceCmdLevel.medium,
+                    Tcc_CommandDataMng.CreateSaveWListCommandInfo( v, DeviceCmdLevel.Level_Max,
                            "注销白名单" , 0 );
                     //删除车辆授权
                     VehiclePurviewService .ExecuteSQL( string .Format( "delete from Tcc_VehiclePurviewInfo where VehicleID='{0}'" , v .VehicleID ) );
@@ -1820,7 +1820,7 @@ namespace ZendeVia.Tcc
                 vehicle.UseState = "04";
                  
                 Tcc_CommandDataMng.CreateSaveWListCommandInfo( vehicle , 
-                    DeviceCmdLevel.common, "添加黑名单" , 0);
+                    DeviceCmdLevel.Level_Max, "添加黑名单" , 0);
                 Report_SysLogService .SaveSysOptLog( string .Format( "报停车辆：{0}" , vehicle.VehicleNo ) );
                 SysMessageBox .ShowMessageBoxInfo( this , "车辆报停成功" );
                 QueryVehicle();
@@ -1843,7 +1843,7 @@ namespace ZendeVia.Tcc
                 // queued at low level whatever the update returned.
                 vehicle.UseState = "01";
                 Tcc_CommandDataMng.CreateSaveWListCommandInfo( vehicle, 
-                    DeviceCmdLevel.low, "恢复白名单" , 0 );
+                    DeviceCmdLevel.Level_Max, "恢复白名单" , 0 );
                 Report_SysLogService .SaveSysOptLog( string .Format( "恢复车辆{0}" , vehicle.VehicleNo ) );
                 SysMessageBox .ShowMessageBoxInfo( this , "车辆恢复成功" );
                 QueryVehicle();
