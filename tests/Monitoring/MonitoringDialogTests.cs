@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -51,24 +53,24 @@ namespace Tests.ZendeVia.Monitoring
                 Assert.True(service.OptOneDataInfo(DataOptType.Insert, row), row.GetType().Name);
         }
 
-        /// <summary>Runs act while closing each message box it opens; returns how many were closed.</summary>
-        public static int DismissMessageBoxes(Action act)
+        /// <summary>Runs act while closing each message box it opens; returns their texts.</summary>
+        public static List<string> DismissMessageBoxes(Action act)
         {
-            int closed = 0;
+            List<string> texts = new List<string>();
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 timer.Tick += delegate
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                     {
+                        texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
                         box.Close();
-                        closed++;
                     }
                 };
                 timer.Start();
                 act();
             }
-            return closed;
+            return texts;
         }
 
         public static T Find<T>(Control parent, string name) where T : Control
@@ -97,7 +99,7 @@ namespace Tests.ZendeVia.Monitoring
                 TextBox box = Lanes.Find<TextBox>(form, "textPassword");
                 Button ok = Lanes.Find<Button>(form, "btnOK");
                 box.Text = "1234";
-                Assert.Equal(1, Lanes.DismissMessageBoxes(ok.PerformClick));
+                Assert.Equal(new[] { "密码错误，不能退出在线监控" }, Lanes.DismissMessageBoxes(ok.PerformClick));
                 Assert.NotEqual(DialogResult.OK, form.DialogResult);
                 Assert.Equal(string.Empty, box.Text);
                 box.Text = "8888";
@@ -119,7 +121,7 @@ namespace Tests.ZendeVia.Monitoring
                     TextBox box = Lanes.Find<TextBox>(form, "textPassword");
                     Button ok = Lanes.Find<Button>(form, "btnOK");
                     box.Text = "8888";
-                    Assert.Equal(1, Lanes.DismissMessageBoxes(ok.PerformClick));
+                    Assert.Single(Lanes.DismissMessageBoxes(ok.PerformClick));
                     Assert.NotEqual(DialogResult.OK, form.DialogResult);
                     box.Text = "4321";
                     ok.PerformClick();
@@ -168,12 +170,28 @@ namespace Tests.ZendeVia.Monitoring
                 // The progress dialog runs the extraction lane by lane and closes when it is done.
                 Lanes.Find<Button>(form, "btnOffLine").PerformClick();
                 Form_Progress progress = (Form_Progress)typeof(Form_GetOffLineRecord)
-                    .GetField("progess", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                    .GetField("progess", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
                 Assert.False(progress.Visible);
                 // Lane by lane in the list's order: the last one checked is the last that failed to connect.
                 string last = ((Tcc_ChannelInfo)channels.CheckedItems[2].Tag).ChannelName;
                 Assert.Equal(string.Format("连接【{0} - 127.0.0.1】失败", last), progress.LabelStr);
                 Assert.Empty(Lanes.Find<ListView>(form, "lvRecord").Items);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ReadingALanesListReportsThatItsCameraDoesNotAnswer()
+        {
+            Lanes lanes = new Lanes("04");
+            using (Form_Tcc_ReadVehicleNo form = new Form_Tcc_ReadVehicleNo())
+            {
+                form.Show();
+                ListView channels = Lanes.Find<ListView>(form, "lvChannel");
+                foreach (ListViewItem item in channels.Items)
+                    item.Checked = ((Tcc_ChannelInfo)item.Tag).ChannelID == lanes.Channels[0].ChannelID;
+                Assert.Equal(new[] { "获取设备黑白名单失败！" }, Lanes.DismissMessageBoxes(Lanes.Find<Button>(form, "btnRead").PerformClick));
+                Assert.Empty(Lanes.Find<ListView>(form, "lvWRecord").Items);
                 form.Close();
             }
         }
