@@ -12,11 +12,17 @@ namespace Tests.DallaVia
 {
     /// <summary>
     /// A lane's camera read goes through Tcc_FlowConvers into the gate flows, against the SQL Server
-    /// stand-in: a temporary car enters, then leaves and pays the fee of its area's rule.
+    /// stand-in, with the lot loaded as online monitoring (FormTccOnLine) loads it: one big area with
+    /// an entry and an exit lane on this workstation, temporary cars (type 36) allowed on both and
+    /// charged by the standard rule.
     /// </summary>
     [Collection("Db_Manager")]
     public class GateFlowTests
     {
+        Tcc_AreaInfo area;
+        Tcc_DeviceInfo camIn, camOut;
+        Tcc_ChannelInfo inChannel, outChannel;
+
         static void Put(byte[] p, int at, int value)
         {
             p[at] = (byte)(value >> 8);
@@ -59,21 +65,23 @@ namespace Tests.DallaVia
                 return service.ReadInfoListBySQL<T>(sql, args);
         }
 
-        [Fact]
-        public void TemporaryCarEntersThenPaysItsAreaRuleOnLeaving()
+        static string NewPlate()
+        {
+            return "粤B" + (DateTime.Now.Ticks / 10 % 100000).ToString("D5");
+        }
+
+        public GateFlowTests()
         {
             Assert.NotEqual(-1, Db_Manager.InitDb());
             Db_Manager.InitConst();
             Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
 
-            // One big area with an entry and an exit lane on this workstation, temporary cars
-            // (type 36) allowed on both, charged by the standard rule.
             string hostName;
             Tcc_DevicesThread.GetLocalIP(out hostName);
             Tcc_WorkstationInfo station = new Tcc_WorkstationInfo { WorkStationID = Guid.NewGuid(), WorkStationName = "岗亭", HostName = hostName };
-            Tcc_AreaInfo area = new Tcc_AreaInfo { AreaID = Guid.NewGuid(), AreaName = "外场", VehicleCount = 100, TempCount = 100, SpareCount = 100, BigAreaL = true, ShowCountMode = "01", FullInMode = "01", ForbidInAction = "01" };
-            Tcc_DeviceInfo camIn = new Tcc_DeviceInfo { DeviceID = Guid.NewGuid(), DeviceName = "入口相机", DeviceModel = "04", DeviceType = "01", ConnectMode = "01", DeviceIP = "127.0.0.1", MachineNo = 1 };
-            Tcc_DeviceInfo camOut = new Tcc_DeviceInfo { DeviceID = Guid.NewGuid(), DeviceName = "出口相机", DeviceModel = "04", DeviceType = "01", ConnectMode = "01", DeviceIP = "127.0.0.1", MachineNo = 2 };
+            area = new Tcc_AreaInfo { AreaID = Guid.NewGuid(), AreaName = "外场", VehicleCount = 100, TempCount = 100, SpareCount = 100, BigAreaL = true, ShowCountMode = "01", FullInMode = "01", ForbidInAction = "01" };
+            camIn = new Tcc_DeviceInfo { DeviceID = Guid.NewGuid(), DeviceName = "入口相机", DeviceModel = "04", DeviceType = "01", ConnectMode = "01", DeviceIP = "127.0.0.1", MachineNo = 1 };
+            camOut = new Tcc_DeviceInfo { DeviceID = Guid.NewGuid(), DeviceName = "出口相机", DeviceModel = "04", DeviceType = "01", ConnectMode = "01", DeviceIP = "127.0.0.1", MachineNo = 2 };
             Tcc_ChannelInfo inLane = new Tcc_ChannelInfo(Guid.NewGuid()) { ChannelName = "入口", InOutSign = "01", OpenMode = "03", TempCardTypeCode = "", UseState = "01", DeviceMain = camIn.DeviceID, AreaID = area.AreaID, WorkStationID = station.WorkStationID, Remark = "1" };
             Tcc_ChannelInfo outLane = new Tcc_ChannelInfo(Guid.NewGuid()) { ChannelName = "出口", InOutSign = "02", OpenMode = "03", TempCardTypeCode = "", UseState = "01", DeviceMain = camOut.DeviceID, AreaID = area.AreaID, WorkStationID = station.WorkStationID, Remark = "2" };
             Tcc_ChargeInfo rule = new Tcc_ChargeInfo { ChargeID = Guid.NewGuid(), ChargeName = "标准收费", ChargeType = 0, ChargeParam = StandardRule() };
@@ -88,40 +96,82 @@ namespace Tests.DallaVia
             Insert(new Tcc_ChargeInfoService(), rule);
             Insert(new Tcc_UserAreaChargeService(), new Tcc_UserAreaCharge(Guid.NewGuid(), "36", area.AreaID, rule.ChargeID));
 
-            // Online monitoring loads the lot as FormTccOnLine does.
             DallaViaervices.Init(false);
             DallaViaervices.DeviceList = Tcc_DeviceInfoService.ReadAllDeviceInfo();
             DallaViaervices.ChannelList = Tcc_DevicesThread.SearchChannelInfo();
             using (Tcc_AreaInfoService areas = new Tcc_AreaInfoService())
                 DallaViaervices.AreaList = areas.ReadAllInfoList();
             Tcc_FlowConvers.Init();
-            Tcc_ChannelInfo inChannel = DallaViaervices.ChannelList.Single(c => c.ChannelID == inLane.ChannelID);
-            Tcc_ChannelInfo outChannel = DallaViaervices.ChannelList.Single(c => c.ChannelID == outLane.ChannelID);
+            inChannel = DallaViaervices.ChannelList.Single(c => c.ChannelID == inLane.ChannelID);
+            outChannel = DallaViaervices.ChannelList.Single(c => c.ChannelID == outLane.ChannelID);
+        }
 
-            string plate = "粤B" + (DateTime.Now.Ticks % 100000).ToString("D5");
-            Tcc_FlowConvers.DataConvertToFlows(PlateResultData.GetPlateResult(plate, "蓝色", "", "0", DateTime.Now, "", inChannel, camIn, 0));
+        /// <summary>The camera's read, as the video cell hands it on.</summary>
+        void Read(string plate, Tcc_ChannelInfo lane, Tcc_DeviceInfo camera)
+        {
+            Tcc_FlowConvers.DataConvertToFlows(PlateResultData.GetPlateResult(plate, "蓝色", "", "0", DateTime.Now, "", lane, camera, 0));
+        }
+
+        Report_VehicleInInfo Enter(string plate)
+        {
+            Read(plate, inChannel, camIn);
             Report_VehicleInInfo inInfo = WaitFor(() => Rows<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0}", plate).FirstOrDefault());
             Assert.NotNull(inInfo);
             Assert.Equal(TransitState.In_OK.ToString(), inInfo.RecordType);
             Assert.Equal(area.AreaID, inInfo.AreaID);
-
-            // The car stayed 2 h 15 min: 15 free minutes off, the 2nd started hour costs 10.
+            // The car stayed 2 h 15 min.
             using (Report_VehicleInService service = new Report_VehicleInService())
                 Assert.True(service.ExecuteSQL("update Report_VehicleInInfo set InTime = {0} where RecordID = {1}", DateTime.Now.AddMinutes(-135), inInfo.RecordID));
+            return inInfo;
+        }
 
-            Tcc_FlowConvers.DataConvertToFlows(PlateResultData.GetPlateResult(plate, "蓝色", "", "0", DateTime.Now, "", outChannel, camOut, 0));
+        Report_VehicleInOutInfo OutRecord(string plate)
+        {
+            return WaitFor(() => Rows<Report_VehicleInOutInfo>("select * from Report_VehicleInOutInfo where VehicleNo = {0}", plate).FirstOrDefault());
+        }
+
+        [Fact]
+        public void TemporaryCarEntersThenPaysItsAreaRuleOnLeaving()
+        {
+            string plate = NewPlate();
+            Enter(plate);
+
+            Read(plate, outChannel, camOut);
             OutForm payment = WaitFor(() => DallaViaervices.OpenFormList.OfType<OutForm>().FirstOrDefault(f => f.IsHandleCreated && f.Visible));
             Assert.NotNull(payment);
             Assert.Empty(Rows<Report_VehicleInOutInfo>("select * from Report_VehicleInOutInfo where VehicleNo = {0}", plate));
             // The operator takes the money and lets the car out.
             payment.Invoke((MethodInvoker)delegate { ((Button)payment.Controls.Find("btOK", true)[0]).PerformClick(); });
 
-            Report_VehicleInOutInfo outInfo = WaitFor(() => Rows<Report_VehicleInOutInfo>("select * from Report_VehicleInOutInfo where VehicleNo = {0}", plate).FirstOrDefault());
+            Report_VehicleInOutInfo outInfo = OutRecord(plate);
             Assert.NotNull(outInfo);
             Assert.Equal(TransitState.Out_OK.ToString(), outInfo.RecordType);
+            // 15 free minutes off, the 2nd started hour costs 10.
             Assert.Equal(10m, outInfo.MustMoney);
             Assert.Equal(10m, outInfo.ChargeMoney);
             Assert.Equal(135, outInfo.TimeLength);
+            Assert.Empty(Rows<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0}", plate));
+            Pub_OptInfoService.OptLogout();
+        }
+
+        [Fact]
+        public void MonthlyCarLeavesFreeWithoutThePaymentDialog()
+        {
+            string plate = NewPlate();
+            Tcc_VehicleInfo car = new Tcc_VehicleInfo { VehicleID = Guid.NewGuid(), VehicleNo = plate, UserName = "张三", UseState = "01", CardTypeCode = "32",
+                BeginDate = DateTime.Now.AddDays(-10), EndDate = DateTime.Now.AddDays(20), PublishTime = DateTime.Now, ChangeTime = DateTime.Now };
+            Insert(new Tcc_VehicleInfoService(), car);
+            Insert(new Tcc_VehiclePurviewService(), new Tcc_VehiclePurviewInfo(car.VehicleID, inChannel.ChannelID, ""));
+            Insert(new Tcc_VehiclePurviewService(), new Tcc_VehiclePurviewInfo(car.VehicleID, outChannel.ChannelID, ""));
+            Enter(plate);
+
+            Read(plate, outChannel, camOut);
+            Report_VehicleInOutInfo outInfo = OutRecord(plate);
+            Assert.NotNull(outInfo);
+            Assert.Equal(TransitState.Out_OK.ToString(), outInfo.RecordType);
+            Assert.Equal("32", outInfo.CardTypeCode);
+            Assert.Equal(0m, outInfo.ChargeMoney);
+            Assert.Empty(DallaViaervices.OpenFormList.OfType<OutForm>());
             Assert.Empty(Rows<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0}", plate));
             Pub_OptInfoService.OptLogout();
         }
