@@ -427,7 +427,7 @@ namespace ZendeVia
             DeptDataService.Dispose();
             DeptDataService = null;
 
-            baseEventOptTypeDelProc(EventOptType.MngFormDataRefurbish);
+            baseEventOptTypeDelProc(EventOptType.Query);
         }
 
         protected void SaveDataInfo(Base_Service dataProvide, object dataInfo)
@@ -457,7 +457,7 @@ namespace ZendeVia
 
             int curPageCount = dataGridPager1.CurPageCount;
             int memberRowIndex = curRowIndex;
-            baseEventOptTypeDelProc(EventOptType.UpdateCurrentPageData);
+            baseEventOptTypeDelProc(EventOptType.Query);
 
             dataGridPager1.CurPageCount = curPageCount;
 

@@ -351,14 +351,8 @@ namespace ZendeVia
                     exportDataInfo();
                     break;
 
-                case EventOptType.MngFormDataRefurbish:
-                    break;
-
                 case EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
-                    break;
-
-                case EventOptType.UpdateCurrentPageData:
                     break;
 
                 default:
