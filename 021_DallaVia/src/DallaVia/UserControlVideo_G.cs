@@ -788,7 +788,7 @@ namespace DallaVia
                                             {
                                                 vehicleType = "17";
                                             }
-                                            string color = Tcc_F_CmdDataWListInfo.GetVehicleColor(UserControlVideo_G.snapResult.lprResult.Color, UserControlVideo_G.snapResult.lprResult.Type.ToString());
+                                            string color = Lantalia_F_CmdDataWListInfo.GetVehicleColor(UserControlVideo_G.snapResult.lprResult.Color, UserControlVideo_G.snapResult.lprResult.Type.ToString());
                                             // A result without an image path is logged and dropped
                                             // before any record is made.
                                             if (wszImg == null || wszImg.Equals(""))
@@ -843,11 +843,11 @@ namespace DallaVia
                                                 // stored parameter.
                                                 inoutcount = inoutcount + 1;
 
-                                                destFileName = Tcc_MoveJpegFile.moveJpegImageFile(wszImg, imgresultDate, channelInfo.ChannelName, wszRec, color);
+                                                destFileName = Tcc_UserLibriary.Tcc_MoveJpegFile.moveJpegImageFile(wszImg, imgresultDate, channelInfo.ChannelName, wszRec, color);
                                             }
                                             else
                                             {
-                                                destFileName = Tcc_MoveJpegFile.moveJpegImageFile(wszImg, channelInfo.ChannelName, wszRec);
+                                                destFileName = Tcc_UserLibriary.Tcc_MoveJpegFile.moveJpegImageFile(wszImg, channelInfo.ChannelName, wszRec);
                                             }
                                             // When the camera path contains the device IP, the
                                             // stored name becomes a relative path under that IP;
@@ -1029,20 +1029,20 @@ namespace DallaVia
                                         int i = DownVideoF.GetByteArrayStrLen(deviceStatusInfo.deviceIp, deviceStatusInfo.deviceIp.GetLength(0));
                                         string deviceIp = System.Text.Encoding.Default.GetString(deviceStatusInfo.deviceIp, 0, i);
 
-                                        CmdResultState resultState = CmdResultState.UnDifine;
+                                        CmdResultState resultState = CmdResultState.csUnknown;
                                         // A deviceStatus of 1 is logged as online, and any other
                                         // value as offline. Setting logHandle here updates the
                                         // buttons through its setter whenever the value changes.
                                         if (deviceStatusInfo.deviceStatus == 1)
                                         {
                                             logHandle = 1;
-                                            resultState = CmdResultState.OK;
+                                            resultState = CmdResultState.csSuccess;
                                             SysExceptInfo.WriteLogToTxt(deviceInfo.DeviceIP, string.Format("{0}获取到设备状态在线", deviceInfo.DeviceIP));
                                         }
                                         else
                                         {
                                             logHandle = 0;
-                                            resultState = CmdResultState.Error;
+                                            resultState = CmdResultState.csFailed;
                                             SysExceptInfo.WriteLogToTxt(deviceInfo.DeviceIP, string.Format("{0}获取到设备状态离线", deviceInfo.DeviceIP));
                                         }
                                         // A state of OK ends the wait loop in
@@ -1232,7 +1232,7 @@ namespace DallaVia
         /// <summary>
         /// Holds the last camera state reported by a status message.
         /// </summary>
-        private CmdResultState curCarmeraState = CmdResultState.UnDifine;
+        private CmdResultState curCarmeraState = CmdResultState.csUnknown;
         private bool FirstState = true;
         /// <summary>
         /// Both throttle stamps start six seconds in the past, so the first click after start-up
@@ -1335,7 +1335,7 @@ namespace DallaVia
                             {
                                 // Cancel deletes the temporary image file that was passed in as
                                 // sourceImageFile.
-                                Tcc_MoveJpegFile.DeleteTempFile(sourceImageFile);
+                                Tcc_UserLibriary.Tcc_MoveJpegFile.DeleteTempFile(sourceImageFile);
                             }
                             DallaViaervices.OpenFormCount--;
                         }
@@ -1466,7 +1466,7 @@ namespace DallaVia
                                 }
                                 else
                                 {
-                                    Tcc_MoveJpegFile.DeleteTempFile(sourceImageFile);
+                                    Tcc_UserLibriary.Tcc_MoveJpegFile.DeleteTempFile(sourceImageFile);
                                 }
                             }
                             catch { }
@@ -1498,7 +1498,7 @@ namespace DallaVia
                                 }
                                 else
                                 {
-                                    Tcc_MoveJpegFile.DeleteTempFile(sourceImageFile);
+                                    Tcc_UserLibriary.Tcc_MoveJpegFile.DeleteTempFile(sourceImageFile);
                                 }
                                 manualOut.Dispose();
                                 DallaViaervices.OpenFormCount--;
@@ -2009,7 +2009,7 @@ namespace DallaVia
             while (!this.stopFlag)
             {
                 Thread.Sleep(10);
-                if (this.curCarmeraState == CmdResultState.OK)
+                if (this.curCarmeraState == CmdResultState.csSuccess)
                 {
                     break;
                 }
@@ -2241,7 +2241,7 @@ namespace DallaVia
             // Saves the record first, then moves the image, then reads the area info. The display
             // delegate runs last, and only when ShowTransitInfoDel has been registered.
             DallaViaervices.SaveVehicleInOutInfo(outInfo);//保存记录
-            Tcc_MoveJpegFile.saveImageFile(plateResult);//移动临时文件
+            Tcc_UserLibriary.Tcc_MoveJpegFile.saveImageFile(plateResult);//移动临时文件
             transitInfo.AreaInfo = Tcc_AreaInfoService.ReadAreaInfo(channelInfo.AreaID);//读取区域信息
             transitInfo.IsTempUser = true;
             transitInfo.TempUserTypeInfo = new Tcc_TempUserTypeInfo("0", "非法开闸");
@@ -2291,7 +2291,7 @@ namespace DallaVia
                         captureHandler = axLPKernelExActive1.Vz_Login(this.captureDeviceInfo.DeviceIP, dvrport, filename, pwd, true, filename, pwd, true, 0);
                         if (captureHandler > 0)
                         {
-                            DallaViaervices.SaveDeviceLogInfo(channelInfo, captureDeviceInfo, CmdResultState.OK);
+                            DallaViaervices.SaveDeviceLogInfo(channelInfo, captureDeviceInfo, CmdResultState.csSuccess);
                             this.axLPKernelExActive1.Visible = true;
                             axLPKernelExActive1.Vz_StartRealplay(captureHandler, 0, 0);
 
