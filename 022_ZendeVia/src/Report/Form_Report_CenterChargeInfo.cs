@@ -327,34 +327,34 @@ namespace ZendeVia.Report
             base.EventOptTypeDelProc(eventOptType);
             switch (eventOptType)
             {
-                case EventOptType.evtInsert:
+                case EventOptType.Insert:
                     this.insertDataInfo();
                     break;
-                case EventOptType.evtDelete:
+                case EventOptType.Delete:
                     this.deleteDataInfo();
                     break;
-                case EventOptType.evtSave:
+                case EventOptType.Update:
                     this.updateInfo();
                     break;
-                case EventOptType.evtQuery:
+                case EventOptType.Query:
                     this.queryDataInfo();
                     break;
-                case EventOptType.evtConfirm:
+                case EventOptType.Save:
                     this.saveDataInfo();
                     break;
-                case EventOptType.evtCancel:
+                case EventOptType.Cancel:
                     this.cancelDataInfo();
                     break;
-                case EventOptType.evtRefurbish:
+                case EventOptType.Refurbish:
                     this.refurbishDataInfo();
                     break;
-                case EventOptType.evtImport:
+                case EventOptType.Import:
                     this.importDataInfo();
                     break;
-                case EventOptType.evtExport:
+                case EventOptType.Export:
                     this.exportDataInfo();
                     break;
-                case EventOptType.evtUpdateCurRowData:
+                case EventOptType.MngFormDataLeave:
                     this.updateGridViewRowData();
                     break;
                 default:

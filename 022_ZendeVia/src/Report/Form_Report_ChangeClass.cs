@@ -346,7 +346,7 @@ namespace ZendeVia.Report
                 case EventOptType.Export:
                     exportDataInfo();
                     break;
-                case EventOptType.CmbValueChanged:
+                case EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
                     break;
                 default:

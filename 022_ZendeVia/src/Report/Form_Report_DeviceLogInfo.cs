@@ -21,7 +21,6 @@ using ZendeVia.Properties;
 using Db_Models;
 using Db_Services;
 using ElneRix;
-using ElneRix.Report;
 
 namespace ZendeVia.Report
 {
@@ -351,7 +350,7 @@ namespace ZendeVia.Report
         private void dataGridPageChange(EventArgs e)
         {
             // The base helper fills curPageInfos with the rows of the page now shown.
-            DataGridPageChange(iQueryableInfo, out curPageInfos);
+            DataGridPageChange(iQueryableInfo, ref curPageInfos);
         }
 
         /// <summary>
@@ -360,7 +359,7 @@ namespace ZendeVia.Report
         private void dataGridRowChange()
         {
             //更新当前行数据
-            curItemInfo = this.dataGridPager1.CurRowDataInfo(out curRowIndex) as Report_DeviceLogInfo;
+            curItemInfo = this.dataGridPager1.CurRowDataInfo(ref curRowIndex) as Report_DeviceLogInfo;
         }
 
         /// <summary>
@@ -403,37 +402,37 @@ namespace ZendeVia.Report
             base.EventOptTypeDelProc(eventOptType);
             switch (eventOptType)
             {
-                case EventOptType.INSERT:
+                case EventOptType.Insert:
                     insertDataInfo();
                     break;
-                case EventOptType.DELETE:
+                case EventOptType.Delete:
                     deleteDataInfo();
                     break;
-                case EventOptType.UPDATE:
+                case EventOptType.Update:
                     updateInfo();
                     break;
-                case EventOptType.QUERY:
+                case EventOptType.Query:
                     queryDataInfo();
                     break;
-                case EventOptType.SAVE:
+                case EventOptType.Save:
                     saveDataInfo();
                     break;
-                case EventOptType.CANCEL:
+                case EventOptType.Cancel:
                     cancelDataInfo();
                     break;
-                case EventOptType.REFURBISH:
+                case EventOptType.Refurbish:
                     refurbishDataInfo();
                     break;
-                case EventOptType.IMPORT:
+                case EventOptType.Import:
                     importDataInfo();
                     break;
                 // The enum member is spelled this way.
-                case EventOptType.EXPROT:
+                case EventOptType.Export:
                     exportDataInfo();
                     break;
                 // After a page change, the row edited on the previous page is written back to the
                 // grid.
-                case EventOptType.CHANGE:
+                case EventOptType.MngFormDataLeave:
                     //更新上一页的行数据
                     updateGridViewRowData();
                     break;
@@ -465,7 +464,7 @@ namespace ZendeVia.Report
             Report_DeviceLogInfo curDelInfo = null;
             // The base helper removes the current row through dataProvide, moves curRowIndex, and
             // gives back the removed item.
-            DeleteDataInfo(curPageInfos, null, dataProvide, ref curRowIndex, out curDelInfo);
+            DeleteDataInfo(curPageInfos, null, dataProvide, ref curRowIndex, ref curDelInfo);
             curItemInfo = curDelInfo;
         }
 

@@ -17,7 +17,6 @@ using Tcc_UserLibriary;
 using System.Linq;
 using Db_Services;
 using Db_Modelso;
-using ZendeVia.GeneralData;
 
 using Db_Models;
 
@@ -434,16 +433,16 @@ namespace ZendeVia.Report
             base.EventOptTypeDelProc(eventOptType);
             switch (eventOptType)
             {
-                case EventOptType.NewInfo: insertDataInfo(); break;
-                case EventOptType.DelInfo: deleteDataInfo(); break;
-                case EventOptType.UpdateInfo: updateInfo(); break;
-                case EventOptType.QueryInfo: queryDataInfo(); break;
-                case EventOptType.SaveInfo: saveDataInfo(); break;
-                case EventOptType.CancelInfo: cancelDataInfo(); break;
-                case EventOptType.RefurbishInfo: refurbishDataInfo(); break;
-                case EventOptType.ImportInfo: importDataInfo(); break;
-                case EventOptType.ExportInfo: exportDataInfo(); break;
-                case EventOptType.GridUpdateContent: updateGridViewRowData(); break;
+                case EventOptType.Insert: insertDataInfo(); break;
+                case EventOptType.Delete: deleteDataInfo(); break;
+                case EventOptType.Update: updateInfo(); break;
+                case EventOptType.Query: queryDataInfo(); break;
+                case EventOptType.Save: saveDataInfo(); break;
+                case EventOptType.Cancel: cancelDataInfo(); break;
+                case EventOptType.Refurbish: refurbishDataInfo(); break;
+                case EventOptType.Import: importDataInfo(); break;
+                case EventOptType.Export: exportDataInfo(); break;
+                case EventOptType.MngFormDataLeave: updateGridViewRowData(); break;
             }
         }
 

@@ -39,7 +39,7 @@ namespace ZendeVia.Report
             this.label3 = new System.Windows.Forms.Label();
             this.dtpBegTime = new System.Windows.Forms.DateTimePicker();
             this.label2 = new System.Windows.Forms.Label();
-            this.txtCarnum = new Lantalia_UserLibriary.CustomerTextBox.CustomerTextBox(this.components);
+            this.txtCarnum = new Tcc_UserLibriary.CustomerTextBox.CustomerTextBox(this.components);
             this.label1 = new System.Windows.Forms.Label();
             this.cbxVehicleModel = new System.Windows.Forms.ComboBox();
             this.cbxUseState = new System.Windows.Forms.ComboBox();
@@ -272,7 +272,7 @@ namespace ZendeVia.Report
         private System.Windows.Forms.Button btnQuery;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.ComboBox cbxColumnCombobox;
-        private Lantalia_UserLibriary.CustomerTextBox.CustomerTextBox txtCarnum;
+        private Tcc_UserLibriary.CustomerTextBox.CustomerTextBox txtCarnum;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.ComboBox cbxOptName;

@@ -372,36 +372,36 @@ namespace ZendeVia.Report
                 base.EventOptTypeDelProc(eventOptType);
                 switch (eventOptType)
                 {
-                    case EventOptType.insert:
+                    case EventOptType.Insert:
                         insertDataInfo();
                         break;
-                    case EventOptType.delete:
+                    case EventOptType.Delete:
                         deleteDataInfo();
                         break;
-                    case EventOptType.update:
+                    case EventOptType.Update:
                         updateInfo();
                         break;
-                    case EventOptType.query:
+                    case EventOptType.Query:
                         queryDataInfo();
                         break;
-                    case EventOptType.save:
+                    case EventOptType.Save:
                         saveDataInfo();
                         break;
-                    case EventOptType.cancel:
+                    case EventOptType.Cancel:
                         cancelDataInfo();
                         break;
-                    case EventOptType.refurbish:
+                    case EventOptType.Refurbish:
                         refurbishDataInfo();
                         break;
-                    case EventOptType.import:
+                    case EventOptType.Import:
                         importDataInfo();
                         break;
-                    case EventOptType.export:
+                    case EventOptType.Export:
                         exportDataInfo();
                         break;
                     // After a save of a new item, the current grid row is redrawn from
                     // curItemInfo.
-                    case EventOptType.save_afterNew:
+                    case EventOptType.MngFormDataLeave:
                         updateGridViewRowData();
                         break;
                 }

@@ -378,7 +378,7 @@ namespace ZendeVia.Report
                 case EventOptType.Refurbish: this.refurbishDataInfo(); break;
                 case EventOptType.Import: this.importDataInfo(); break;
                 case EventOptType.Export: this.exportDataInfo(); break;
-                case EventOptType.GotFocus: this.updateGridViewRowData(); break;
+                case EventOptType.MngFormDataLeave: this.updateGridViewRowData(); break;
                 default: break;
             }
         }

@@ -295,13 +295,13 @@ namespace ZendeVia.Report
                 case EventOptType.Refurbish:
                     refurbishDataInfo();
                     break;
-                case EventOptType.ImportData:
+                case EventOptType.Import:
                     importDataInfo();
                     break;
-                case EventOptType.ExportData:
+                case EventOptType.Export:
                     exportDataInfo();
                     break;
-                case EventOptType.CkeckAll:
+                case EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
                     break;
             }
@@ -414,8 +414,8 @@ namespace ZendeVia.Report
 
             // Both pickers show only yyyy-MM-dd. Each value goes through the DateFormat helpers
             // before it is sent.
-            DateTime dtBeg = CommFun.DateFormat.GetDayBeginDate(this.dtpBegTime.Value);
-            DateTime dtEnd = CommFun.DateFormat.GetDayEndDate(this.dtpEndTime.Value);
+            DateTime dtBeg = Tcc_UserLibriary.CommFun.DateFormat.GetDayBeginDate(this.dtpBegTime.Value);
+            DateTime dtEnd = Tcc_UserLibriary.CommFun.DateFormat.GetDayEndDate(this.dtpEndTime.Value);
 
             string sColName = cbxColumnCombobox.SelectedValue.ToString();
 

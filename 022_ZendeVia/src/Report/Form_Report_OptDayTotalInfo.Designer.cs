@@ -31,6 +31,8 @@ namespace ZendeVia.Report
             this.dtpBegOptTime = new System.Windows.Forms.DateTimePicker();
             this.label3 = new System.Windows.Forms.Label();
             this.btnSearch = new System.Windows.Forms.Button();
+            this.btnUpdate = new System.Windows.Forms.Button();
+            this.btnDelete = new System.Windows.Forms.Button();
             this.rdoDay = new System.Windows.Forms.RadioButton();
             this.rdoMonth = new System.Windows.Forms.RadioButton();
             this.rdoYear = new System.Windows.Forms.RadioButton();
@@ -79,6 +81,8 @@ namespace ZendeVia.Report
             this.groupBoxEdit.Controls.Add(this.rdoMonth);
             this.groupBoxEdit.Controls.Add(this.rdoDay);
             this.groupBoxEdit.Controls.Add(this.btnSearch);
+            this.groupBoxEdit.Controls.Add(this.btnUpdate);
+            this.groupBoxEdit.Controls.Add(this.btnDelete);
             this.groupBoxEdit.Controls.Add(this.panelYear);
             this.groupBoxEdit.Controls.Add(this.panelMonth);
             this.groupBoxEdit.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -163,6 +167,26 @@ namespace ZendeVia.Report
             this.btnSearch.Text = "查询";
             this.btnSearch.UseVisualStyleBackColor = true;
             this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
+            // 
+            // btnUpdate
+            // 
+            this.btnUpdate.Enabled = false;
+            this.btnUpdate.Location = new System.Drawing.Point(366, 10);
+            this.btnUpdate.Name = "btnUpdate";
+            this.btnUpdate.Size = new System.Drawing.Size(75, 30);
+            this.btnUpdate.TabIndex = 15;
+            this.btnUpdate.Text = "修改";
+            this.btnUpdate.UseVisualStyleBackColor = true;
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.Enabled = false;
+            this.btnDelete.Location = new System.Drawing.Point(447, 10);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new System.Drawing.Size(75, 30);
+            this.btnDelete.TabIndex = 16;
+            this.btnDelete.Text = "删除";
+            this.btnDelete.UseVisualStyleBackColor = true;
             // 
             // rdoDay
             // 
@@ -372,6 +396,8 @@ namespace ZendeVia.Report
         private System.Windows.Forms.DateTimePicker dtpBegOptTime;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Button btnSearch;
+        private System.Windows.Forms.Button btnUpdate;
+        private System.Windows.Forms.Button btnDelete;
         private System.Windows.Forms.RadioButton rdoYear;
         private System.Windows.Forms.RadioButton rdoMonth;
         private System.Windows.Forms.RadioButton rdoDay;

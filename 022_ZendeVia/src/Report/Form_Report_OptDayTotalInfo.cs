@@ -1448,7 +1448,7 @@ namespace ZendeVia.Report
                 case EventOptType.Export:
                     exportDataInfo();
                     break;
-                case EventOptType.UpdateRow:
+                case EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
                     break;
                 default:

@@ -280,35 +280,35 @@ namespace ZendeVia.Report
             base.EventOptTypeDelProc(eventOptType);
             switch (eventOptType)
             {
-                case EventOptType.EventInsert:
+                case EventOptType.Insert:
                     insertDataInfo();
                     break;
-                case EventOptType.EventDelete:
+                case EventOptType.Delete:
                     deleteDataInfo();
                     break;
-                case EventOptType.EventUpdate:
+                case EventOptType.Update:
                     updateInfo();
                     break;
-                case EventOptType.EventQuery:
+                case EventOptType.Query:
                     queryDataInfo();
                     break;
-                case EventOptType.EventSave:
+                case EventOptType.Save:
                     saveDataInfo();
                     break;
-                case EventOptType.EventCancel:
+                case EventOptType.Cancel:
                     cancelDataInfo();
                     break;
-                case EventOptType.EventRefurbish:
+                case EventOptType.Refurbish:
                     refurbishDataInfo();
                     break;
 
-                case EventOptType.EventImport:
+                case EventOptType.Import:
                     importDataInfo();
                     break;
-                case EventOptType.EventExport:
+                case EventOptType.Export:
                     exportDataInfo();
                     break;
-                case EventOptType.EventCellEnd:
+                case EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
                     break;
                 default:
@@ -497,7 +497,7 @@ namespace ZendeVia.Report
                     }
                     // On success the query runs again, so deleted rows leave the grid and the
                     // count.
-                    if (dataProvide.OptBatchDataInfo(DataOptType.BatchDelete, curSelectInfoList.AsQueryable()))
+                    if (dataProvide.OptBatchDataInfo(DataOptType.Delete, curSelectInfoList.AsQueryable()))
                     {
                         SysMessageBox.ShowMessageBoxInfo(this, "删除逾期车辆成功");
                         this.queryReportData();
@@ -525,7 +525,7 @@ namespace ZendeVia.Report
                     }
                     // The whole current query is passed to the batch delete, so the same rows are
                     // logged above and deleted here.
-                    if (dataProvide.OptBatchDataInfo(DataOptType.BatchDelete, iQueryableInfo))
+                    if (dataProvide.OptBatchDataInfo(DataOptType.Delete, iQueryableInfo))
                     {
                         SysMessageBox.ShowMessageBoxInfo(this, "删除逾期车辆成功");
                         this.queryReportData();

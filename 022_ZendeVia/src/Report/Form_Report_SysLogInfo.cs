@@ -7,23 +7,16 @@
  * swaps in a fresh service instance, and closing the form empties the grid and disposes the
  * service.
  */
-using Db_Models.Define;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using ZendeVia.Base_Form;
-using ZendeVia.FolderManager.AdminLeadMng;
 using System.Linq.Expressions;
-using ZendeVia.FolderManager.ConstItemDataMng;
-using ZendeVia.AssistClass;
 using System.Collections;
 using Db_Models;
 using Db_Services;
 using Tcc_UserLibriary;
-using Db_Models.Domain;
 using Tcc_UserLibriary.Logger.Infos;
-using Db_Services.Domain;
 using DallaVia;
 using System.Drawing.Printing;
 using SalesVoucher = Db_Models.Report_SalesVoucherInfo;
@@ -332,34 +325,34 @@ namespace ZendeVia.Report
             base.EventOptTypeDelProc(eventOptType);
             switch (eventOptType)
             {
-                case EventOptType.insert:
+                case EventOptType.Insert:
                     this.insertDataInfo();
                     break;
-                case EventOptType.delete:
+                case EventOptType.Delete:
                     this.deleteDataInfo();
                     break;
-                case EventOptType.update:
+                case EventOptType.Update:
                     this.updateInfo();
                     break;
-                case EventOptType.query:
+                case EventOptType.Query:
                     this.queryDataInfo();
                     break;
-                case EventOptType.save:
+                case EventOptType.Save:
                     this.saveDataInfo();
                     break;
-                case EventOptType.cancel:
+                case EventOptType.Cancel:
                     this.cancelDataInfo();
                     break;
-                case EventOptType.refurbish:
+                case EventOptType.Refurbish:
                     this.refurbishDataInfo();
                     break;
-                case EventOptType.import:
+                case EventOptType.Import:
                     this.importDataInfo();
                     break;
-                case EventOptType.export:
+                case EventOptType.Export:
                     this.exportDataInfo();
                     break;
-                case EventOptType.select:
+                case EventOptType.MngFormDataLeave:
                     this.updateGridViewRowData();
                     break;
                 default:

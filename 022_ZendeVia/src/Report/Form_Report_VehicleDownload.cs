@@ -449,7 +449,7 @@ namespace ZendeVia.Report
                     exportDataInfo();
                     break;
 
-                case EventOptType.ItemUpdate:
+                case EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
                     break;
             }

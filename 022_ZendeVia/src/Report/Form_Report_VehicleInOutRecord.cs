@@ -19,7 +19,6 @@ using System.Drawing.Printing;
 using System.Drawing;
 using System.Threading;
 using Db_Modelso.Report;
-using Db_Modelso.Pub;
 using Db_Models;
 using Db_Services;
 using Tcc_UserLibriary;
@@ -392,39 +391,39 @@ namespace ZendeVia.Report
 
             switch (eventOptType)
             {
-                case EventOptType.InsertInfo:
+                case EventOptType.Insert:
                     insertDataInfo();
                     break;
-                case EventOptType.DeleteInfo:
+                case EventOptType.Delete:
                     deleteDataInfo();
                     break;
-                case EventOptType.UpdateInfo:
+                case EventOptType.Update:
                     updateInfo();
                     break;
-                case EventOptType.QueryInfo:
+                case EventOptType.Query:
                     queryDataInfo();
                     break;
-                case EventOptType.SaveInfo:
+                case EventOptType.Save:
                     saveDataInfo();
                     break;
-                case EventOptType.CancelInfo:
+                case EventOptType.Cancel:
                     cancelDataInfo();
                     break;
-                case EventOptType.RefurbishInfo:
+                case EventOptType.Refurbish:
                     refurbishDataInfo();
                     break;
-                case EventOptType.ImportInfo:
+                case EventOptType.Import:
                     importDataInfo();
                     break;
-                case EventOptType.ExportInfo:
+                case EventOptType.Export:
                     exportDataInfo();
                     break;
-                case EventOptType.InfoSelected:
+                case EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
                     break;
-                case EventOptType.PrintUISet:
+                case EventOptType.PrintSet:
                 case EventOptType.Print:
-                case EventOptType.PrintPreview:
+                case EventOptType.Preview:
                 default:
                     break;
             }

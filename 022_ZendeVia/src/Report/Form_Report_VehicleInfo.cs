@@ -444,7 +444,7 @@ namespace ZendeVia.Report
                 case EventOptType.Import:       importDataInfo();          break;
                 case EventOptType.Export:       exportDataInfo();          break;
                 case EventOptType.Update:       updateDataInfo();          break;
-                case EventOptType.CellChange:   updateGridViewRowData();   break;
+                case EventOptType.MngFormDataLeave:   updateGridViewRowData();   break;
             }
         }
 

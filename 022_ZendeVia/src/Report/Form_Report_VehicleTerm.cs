@@ -365,34 +365,34 @@ namespace ZendeVia.Report
             base.EventOptTypeDelProc(eventOptType);
             switch (eventOptType)
             {
-                case EventOptType.insertEvent:
+                case EventOptType.Insert:
                     insertDataInfo();
                     break;
-                case EventOptType.deleteEvent:
+                case EventOptType.Delete:
                     deleteDataInfo();
                     break;
-                case EventOptType.updateEvent:
+                case EventOptType.Update:
                     updateInfo();
                     break;
-                case EventOptType.queryEvent:
+                case EventOptType.Query:
                     queryDataInfo();
                     break;
-                case EventOptType.saveEvent:
+                case EventOptType.Save:
                     saveDataInfo();
                     break;
-                case EventOptType.cancelEvent:
+                case EventOptType.Cancel:
                     cancelDataInfo();
                     break;
-                case EventOptType.refurbishEvent:
+                case EventOptType.Refurbish:
                     refurbishDataInfo();
                     break;
-                case EventOptType.importEvent:
+                case EventOptType.Import:
                     importDataInfo();
                     break;
-                case EventOptType.exportEvent:
+                case EventOptType.Export:
                     exportDataInfo();
                     break;
-                case EventOptType.cellValueChanged:
+                case EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
                     break;
                 default:

@@ -393,7 +393,7 @@ namespace ZendeVia.Report
                 case EventOptType.Export://导出数据
                     exportDataInfo();
                     break;
-                case EventOptType.Update_Obj:
+                case EventOptType.MngFormDataLeave:
                     updateGridViewRowData();
                     break;
 

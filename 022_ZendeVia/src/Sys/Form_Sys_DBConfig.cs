@@ -1,7 +1,7 @@
 /*
  * Edits the database connection settings as a four-element array (server, database name, login
  * user, password) read from and saved to an XML store through DB_ConnectMng, and tests them by
- * opening an OLE DB connection. Creating a database runs CREATE DATABASE against master, saves the
+ * opening a SqlClient connection. Creating a database runs CREATE DATABASE against master, saves the
  * settings, then splits a script into batches in sqlList. It runs every batch in one transaction
  * on a background thread that posts progress to the UI with BeginInvoke. The upgrade button does
  * the same with an update script. On close the stored settings are compared with a snapshot taken
@@ -21,7 +21,7 @@ using Db_Services;
 using DallaVia;
 using System.IO;
 using Db_Models;
-using System.Data.OleDb;
+using System.Data.SqlClient;
 
 
 namespace ZendeVia.Sys
@@ -302,19 +302,19 @@ namespace ZendeVia.Sys
 
             // Connects to the newly created database by name with a 5 second connect timeout; note
             // the placeholder order: {0} server, {1} user, {2} password, {3} database.
-            string connectString = string.Format("Provider=SQLOLEDB;Server={0}; Database={3}; User ID={1}; Password={2};Connect Timeout=5",
+            string connectString = string.Format("Server={0}; Database={3}; User ID={1}; Password={2};Connect Timeout=5",
     this.txtServer.Text, this.txtDBUser.Text, this.txtDBPwd.Text, this.txtDBName.Text.Trim());
             try
             {
-                using (OleDbConnection conn = new OleDbConnection(connectString))
+                using (SqlConnection conn = new SqlConnection(connectString))
                 {
 
-                    OleDbCommand cmd = new OleDbCommand();
+                    SqlCommand cmd = new SqlCommand();
                     cmd.Connection = conn;
                     conn.Open();
                     // All batches share one transaction, so Commit is reached only after every
                     // batch has run without throwing.
-                    OleDbTransaction sqlTrans = conn.BeginTransaction();
+                    SqlTransaction sqlTrans = conn.BeginTransaction();
                     MethodInvoker mi1 = null;
                     for (int i = 0; i < sqlList.Count(); i++)
                     {
@@ -436,17 +436,17 @@ namespace ZendeVia.Sys
         /// </summary>
         private void doUpdateProgress()
         {
-            string connectString = string.Format("Provider=SQLOLEDB;Server={0}; Database={3}; User ID={1}; Password={2};Connect Timeout=5",
+            string connectString = string.Format("Server={0}; Database={3}; User ID={1}; Password={2};Connect Timeout=5",
                 this.txtServer.Text, this.txtDBUser.Text, this.txtDBPwd.Text, this.txtDBName.Text.Trim());
             try
             {
-                using (OleDbConnection conn = new OleDbConnection(connectString))
+                using (SqlConnection conn = new SqlConnection(connectString))
                 {
 
-                    OleDbCommand cmd = new OleDbCommand();
+                    SqlCommand cmd = new SqlCommand();
                     cmd.Connection = conn;
                     conn.Open();
-                    OleDbTransaction sqlTrans = conn.BeginTransaction();
+                    SqlTransaction sqlTrans = conn.BeginTransaction();
                     MethodInvoker mi = null;
                     // The bar's Maximum was set to the batch count by the caller, so Value i + 1
                     // ends exactly at Maximum.
@@ -633,7 +633,7 @@ namespace ZendeVia.Sys
         /// </summary>
         private void initConnectionStr()
         {
-            // Unlike the OLE DB strings in this form, this one has no Provider part, uses a 10
+            // Unlike the other connection strings in this form, this one uses a 10
             // second timeout and does not trim the values.
             Db_Manager.SqlConnectString = string.Format("Server={0}; Database={1}; User ID={2}; Password={3};Connect Timeout = 10",
            txtServer.Text, txtDBName.Text, txtDBUser.Text, txtDBPwd.Text);
@@ -749,7 +749,7 @@ namespace ZendeVia.Sys
         {
             // Used by test and save; values are not trimmed here, unlike saveConnStr, and the
             // connect timeout is 5 seconds.
-            string str = string.Format("Provider=SQLOLEDB;Server={0}; Database={1}; User ID={2}; Password={3};Connect Timeout=5",
+            string str = string.Format("Server={0}; Database={1}; User ID={2}; Password={3};Connect Timeout=5",
 txtServer.Text, txtDBName.Text, txtDBUser.Text, txtDBPwd.Text);
             return str;
         }
@@ -763,7 +763,7 @@ txtServer.Text, txtDBName.Text, txtDBUser.Text, txtDBPwd.Text);
         {
             // Returns true only if Open succeeds and leaves the connection open; the using block
             // disposes the connection on every path.
-            using (OleDbConnection con = new OleDbConnection(connectStr))
+            using (SqlConnection con = new SqlConnection(connectStr))
             {
                 try
                 {
@@ -848,15 +848,15 @@ txtServer.Text, txtDBName.Text, txtDBUser.Text, txtDBPwd.Text);
                     dbName.Replace("'", "''"), mPath, dbName.Replace("]", "]]"));
 
                 // Connects to master because the target database does not exist yet.
-                string LinkStr = string.Format("Provider=SQLOLEDB;Server={0}; Database=Master; User ID={1}; Password={2};Connect Timeout = 10",
+                string LinkStr = string.Format("Server={0}; Database=Master; User ID={1}; Password={2};Connect Timeout = 10",
                      this.txtServer.Text, this.txtDBUser.Text, this.txtDBPwd.Text);
 
-                using (OleDbConnection conn = new OleDbConnection(LinkStr))
+                using (SqlConnection conn = new SqlConnection(LinkStr))
                 {
                     // Open is outside the try, so a failed connection propagates to
                     // btnCreateDB_Click's handler.
                     conn.Open();
-                    OleDbCommand cmd = new OleDbCommand(sqlStr, conn);
+                    SqlCommand cmd = new SqlCommand(sqlStr, conn);
                     try
                     {
                         cmd.CommandTimeout = 30;
