@@ -1,0 +1,294 @@
+/*
+ * 车辆退租报表 (menu 005019): the business log entries of kind 07 (注销) in Report_LossOptLogInfo, as the vehicle screens save them through ReportDataMng.
+ * The filter row (plate, from/to date) and the toolbar's Query both run the query; the paged grid
+ * shows the result, and Export, Preview and Print hand the whole result to the pager, as the other
+ * report screens do. Closing the form empties the grid and disposes the service.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Db_Models;
+using Db_Services;
+using Tcc_UserLibriary;
+
+namespace ZendeVia.Report
+{
+    public partial class Form_Report_BackCard : FormBaseInfo
+    {
+        #region 私有变量区
+        private Report_LossOptLogInfoService _dataProvide = null;
+        private int curRowIndex = -1;
+        private bool isInitChsColumn = false;
+        private IQueryable<Report_LossOptLogInfo> _iQueryableInfo = null;
+        private List<Report_LossOptLogInfo> curPageInfos;
+        private Report_LossOptLogInfo curItemInfo = null;
+        #endregion
+
+        public Form_Report_BackCard()
+        {
+            InitializeComponent();
+
+            this.dataGridPager1.OnPageChange += new EventPageChange(dataGridPageChange);
+            this.dataGridPager1.OnRowChange += new EventRowChange(dataGridRowChange);
+            this.dataGridPager1.OnCellFormatting += new EventCellFormatting(dataGridCellFormatting);
+            this.EventOptTypeDel = new EventOptTypeDelegate(EventOptTypeDelProc);
+        }
+
+        #region 公共方法函数
+
+        public override void ShowForm(IWin32Window owner)
+        {
+            Init();
+            Show();
+        }
+
+        public override void ShowDialogForm(IWin32Window owner)
+        {
+            Init();
+            ShowDialog();
+        }
+
+        public override void ShowForm(IWin32Window owner, bool isInit)
+        {
+            if (isInit)
+            {
+                this.Init();
+            }
+            Show();
+        }
+
+        /// <summary>
+        /// Leaves the query, export and print buttons; the report rows are not edited here.
+        /// </summary>
+        public override void Init()
+        {
+            base.Init();
+            this.dataOptButton1.btInsert.Visible = false;
+            this.dataOptButton1.btDelete.Visible = false;
+            this.dataOptButton1.btUpdate.Visible = false;
+            this.dataOptButton1.btSave.Visible = false;
+            this.dataOptButton1.btCancel.Visible = false;
+            this.dataOptButton1.btImport.Visible = false;
+            this.dataOptButton1.btRefurbish.Visible = false;
+            this.dataOptButton1.btSelect.Visible = false;
+
+            this.dtpBegTime.Value = DateTime.Now.Date.AddMonths(-1);
+            this.dtpEndTime.Value = DateTime.Now.Date;
+            queryReport();
+        }
+
+        #endregion
+
+        #region 私有属性
+
+        private Report_LossOptLogInfoService dataProvide
+        {
+            get
+            {
+                if (_dataProvide == null)
+                {
+                    _dataProvide = new Report_LossOptLogInfoService();
+                }
+                return _dataProvide;
+            }
+        }
+
+        /// <summary>
+        /// Assigning a result hands it to the base form and re-initialises the pager; the column
+        /// list goes with the first assignment only.
+        /// </summary>
+        private IQueryable<Report_LossOptLogInfo> iQueryableInfo
+        {
+            get
+            {
+                return _iQueryableInfo;
+            }
+            set
+            {
+                _iQueryableInfo = value;
+                this.IQueryableDataInfo = this._iQueryableInfo;
+                if (isInitChsColumn)
+                {
+                    this.dataGridPager1.Init(_iQueryableInfo.Count());
+                }
+                else
+                {
+                    this.dataGridPager1.Init(_iQueryableInfo.Count(), this.initDataColumnInfoList());
+                    isInitChsColumn = true;
+                }
+            }
+        }
+
+        private List<Pub_DataColumnInfo> initDataColumnInfoList()
+        {
+            List<Pub_DataColumnInfo> columnInfos = new List<Pub_DataColumnInfo>();
+            string ClassName = typeof(Report_LossOptLogInfo).Name;
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "RecordID", "记录ID", false, 80));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "VehicleNo", "车牌号码", true, 100));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "UserTypeName", "车辆类型", true, 100));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "UserName", "车主姓名", true, 90));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "DeptName", "部门", true, 100));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "ChangeTime", "操作时间", true, 140));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "BeginDate", "开始日期", true, 100));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "EndDate", "结束日期", true, 100));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "CardMoney", "金额", true, 80));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "StationNo", "车位号", true, 80));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "OptName", "操作员", true, 90));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "Remark", "备注", true, 140));
+            return columnInfos;
+        }
+
+        #endregion
+
+        #region 查询
+
+        /// <summary>
+        /// The dates bound whole days: from the start of the first to the end of the second.
+        /// </summary>
+        private void queryReport()
+        {
+            this.PrintTitle = "车辆退租报表";
+            string carnum = this.txtCarnum.Text.Trim();
+            DateTime begTime = this.dtpBegTime.Value.Date;
+            DateTime endTime = this.dtpEndTime.Value.Date.AddDays(1).AddSeconds(-1);
+            this.PrintDesc = string.Format("{0:yyyy-MM-dd} 至 {1:yyyy-MM-dd}", begTime, endTime);
+            this.iQueryableInfo = dataProvide.ReadAllInfoQueryable()
+                .Where(p => p.UseState == OptKind && p.VehicleNo.Contains(carnum) && p.ChangeTime >= begTime && p.ChangeTime <= endTime)
+                .OrderByDescending(p => p.ChangeTime).ToList().AsQueryable();
+        }
+
+        /// <summary>
+        /// The VehicleOptState code of the entries this report lists (注销).
+        /// </summary>
+        private const string OptKind = "07";
+
+        #endregion
+
+        #region 事件处理函数
+
+        private void dataGridPageChange(EventArgs e)
+        {
+            this.DataGridPageChange<Report_LossOptLogInfo>(iQueryableInfo, ref curPageInfos);
+        }
+
+        private void dataGridRowChange()
+        {
+            curItemInfo = dataGridPager1.CurRowDataInfo(ref curRowIndex) as Report_LossOptLogInfo;
+        }
+
+        private void dataGridCellFormatting(DataGridViewCellFormattingEventArgs e, DataGridViewColumnCollection columns)
+        {
+        }
+
+        protected override void EventOptTypeDelProc(EventOptType eventOptType)
+        {
+            base.EventOptTypeDelProc(eventOptType);
+            switch (eventOptType)
+            {
+                case EventOptType.Query:
+                    this.queryReport();
+                    break;
+                case EventOptType.Export:
+                    this.exportDataInfo();
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        private void exportDataInfo()
+        {
+            if (this.iQueryableInfo == null)
+            {
+                return;
+            }
+            Report_SysLogService.SaveSysOptLog("导出车辆退租报表");
+            dataGridPager1.PrintTitle = this.PrintTitle;
+            dataGridPager1.PrintDesc = this.PrintDesc;
+            dataGridPager1.ExportData<Report_LossOptLogInfo>(iQueryableInfo);
+        }
+
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            queryReport();
+        }
+
+        private void Form_Report_BackCard_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            this.iQueryableInfo = new List<Report_LossOptLogInfo>().AsQueryable();
+            if (_dataProvide != null)
+            {
+                _dataProvide.Dispose();
+                _dataProvide = null;
+            }
+        }
+
+        #endregion
+
+        #region 界面
+
+        private Label lblCarnum;
+        private TextBox txtCarnum;
+        private Label lblTime;
+        private DateTimePicker dtpBegTime;
+        private Label lblTo;
+        private DateTimePicker dtpEndTime;
+        private Button btnSearch;
+
+        /// <summary>
+        /// The filter row inside the base form's edit group box, above the grid.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.lblCarnum = new Label();
+            this.txtCarnum = new TextBox();
+            this.lblTime = new Label();
+            this.dtpBegTime = new DateTimePicker();
+            this.lblTo = new Label();
+            this.dtpEndTime = new DateTimePicker();
+            this.btnSearch = new Button();
+            this.groupBoxEdit.SuspendLayout();
+            this.SuspendLayout();
+            this.lblCarnum.AutoSize = true;
+            this.lblCarnum.Location = new System.Drawing.Point(12, 22);
+            this.lblCarnum.Text = "车牌号码";
+            this.txtCarnum.Location = new System.Drawing.Point(72, 18);
+            this.txtCarnum.Size = new System.Drawing.Size(110, 21);
+            this.lblTime.AutoSize = true;
+            this.lblTime.Location = new System.Drawing.Point(196, 22);
+            this.lblTime.Text = "操作日期";
+            this.dtpBegTime.Format = DateTimePickerFormat.Short;
+            this.dtpBegTime.Location = new System.Drawing.Point(256, 18);
+            this.dtpBegTime.Size = new System.Drawing.Size(110, 21);
+            this.lblTo.AutoSize = true;
+            this.lblTo.Location = new System.Drawing.Point(372, 22);
+            this.lblTo.Text = "至";
+            this.dtpEndTime.Format = DateTimePickerFormat.Short;
+            this.dtpEndTime.Location = new System.Drawing.Point(394, 18);
+            this.dtpEndTime.Size = new System.Drawing.Size(110, 21);
+            this.btnSearch.Location = new System.Drawing.Point(520, 15);
+            this.btnSearch.Size = new System.Drawing.Size(75, 28);
+            this.btnSearch.Text = "查询";
+            this.btnSearch.UseVisualStyleBackColor = true;
+            this.btnSearch.Click += new EventHandler(this.btnSearch_Click);
+            this.groupBoxEdit.Controls.Add(this.lblCarnum);
+            this.groupBoxEdit.Controls.Add(this.txtCarnum);
+            this.groupBoxEdit.Controls.Add(this.lblTime);
+            this.groupBoxEdit.Controls.Add(this.dtpBegTime);
+            this.groupBoxEdit.Controls.Add(this.lblTo);
+            this.groupBoxEdit.Controls.Add(this.dtpEndTime);
+            this.groupBoxEdit.Controls.Add(this.btnSearch);
+            this.groupBoxEdit.Height = 52;
+            this.ClientSize = new System.Drawing.Size(1000, 600);
+            this.Name = "Form_Report_BackCard";
+            this.Text = "车辆退租报表";
+            this.FormClosing += new FormClosingEventHandler(this.Form_Report_BackCard_FormClosing);
+            this.groupBoxEdit.ResumeLayout(false);
+            this.groupBoxEdit.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

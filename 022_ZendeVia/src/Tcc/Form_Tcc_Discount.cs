@@ -1,0 +1,310 @@
+/*
+ * 优惠打折 (menu 002015): the discounts granted to vehicles (Report_Discount, Report_DiscountService.SaveDiscountInfo), by the time they were given.
+ * The filter row (plate, from/to date) and the toolbar's Query both run the query; the paged grid
+ * shows the result, and Export, Preview and Print hand the whole result to the pager, as the other
+ * report screens do. Closing the form empties the grid and disposes the service.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Db_Models;
+using Db_Services;
+using Tcc_UserLibriary;
+using Db_Modelso.Report;
+using Db_Services.Report;
+
+namespace ZendeVia.Tcc
+{
+    public partial class Form_Tcc_Discount : FormBaseInfo
+    {
+        #region 私有变量区
+        private Report_DiscountService _dataProvide = null;
+        private int curRowIndex = -1;
+        private bool isInitChsColumn = false;
+        private IQueryable<Report_Discount> _iQueryableInfo = null;
+        private List<Report_Discount> curPageInfos;
+        private Report_Discount curItemInfo = null;
+        #endregion
+
+        public Form_Tcc_Discount()
+        {
+            InitializeComponent();
+
+            this.dataGridPager1.OnPageChange += new EventPageChange(dataGridPageChange);
+            this.dataGridPager1.OnRowChange += new EventRowChange(dataGridRowChange);
+            this.dataGridPager1.OnCellFormatting += new EventCellFormatting(dataGridCellFormatting);
+            this.EventOptTypeDel = new EventOptTypeDelegate(EventOptTypeDelProc);
+        }
+
+        #region 公共方法函数
+
+        public override void ShowForm(IWin32Window owner)
+        {
+            Init();
+            Show();
+        }
+
+        public override void ShowDialogForm(IWin32Window owner)
+        {
+            Init();
+            ShowDialog();
+        }
+
+        public override void ShowForm(IWin32Window owner, bool isInit)
+        {
+            if (isInit)
+            {
+                this.Init();
+            }
+            Show();
+        }
+
+        /// <summary>
+        /// Leaves the query, export and print buttons; the report rows are not edited here.
+        /// </summary>
+        public override void Init()
+        {
+            base.Init();
+            this.dataOptButton1.btInsert.Visible = false;
+            this.dataOptButton1.btDelete.Visible = false;
+            this.dataOptButton1.btUpdate.Visible = false;
+            this.dataOptButton1.btSave.Visible = false;
+            this.dataOptButton1.btCancel.Visible = false;
+            this.dataOptButton1.btImport.Visible = false;
+            this.dataOptButton1.btRefurbish.Visible = false;
+            this.dataOptButton1.btSelect.Visible = false;
+
+            this.dtpBegTime.Value = DateTime.Now.Date.AddMonths(-1);
+            this.dtpEndTime.Value = DateTime.Now.Date;
+            queryReport();
+        }
+
+        #endregion
+
+        #region 私有属性
+
+        private Report_DiscountService dataProvide
+        {
+            get
+            {
+                if (_dataProvide == null)
+                {
+                    _dataProvide = new Report_DiscountService();
+                }
+                return _dataProvide;
+            }
+        }
+
+        /// <summary>
+        /// Assigning a result hands it to the base form and re-initialises the pager; the column
+        /// list goes with the first assignment only.
+        /// </summary>
+        private IQueryable<Report_Discount> iQueryableInfo
+        {
+            get
+            {
+                return _iQueryableInfo;
+            }
+            set
+            {
+                _iQueryableInfo = value;
+                this.IQueryableDataInfo = this._iQueryableInfo;
+                if (isInitChsColumn)
+                {
+                    this.dataGridPager1.Init(_iQueryableInfo.Count());
+                }
+                else
+                {
+                    this.dataGridPager1.Init(_iQueryableInfo.Count(), this.initDataColumnInfoList());
+                    isInitChsColumn = true;
+                }
+            }
+        }
+
+        private List<Pub_DataColumnInfo> initDataColumnInfoList()
+        {
+            List<Pub_DataColumnInfo> columnInfos = new List<Pub_DataColumnInfo>();
+            string ClassName = typeof(Report_Discount).Name;
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "RecordID", "记录ID", false, 80));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "VehicleNo", "车牌号码", true, 100));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "DiscountType", "优惠类型", true, 90));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "DiscountValue", "优惠值", true, 80));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "DiscountCause", "优惠原因", true, 140));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "DiscountOptName", "操作员", true, 90));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "DiscountTime", "优惠时间", true, 140));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "EffectTime", "生效时间", true, 140));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "DiscountState", "优惠状态", true, 80));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "InTime", "入场时间", true, 140));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "OutTime", "出场时间", true, 140));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "DerateValueDesc", "减免", true, 100));
+            columnInfos.Add(new Pub_DataColumnInfo(ClassName, "Remark", "备注", true, 120));
+            return columnInfos;
+        }
+
+        #endregion
+
+        #region 查询
+
+        /// <summary>
+        /// The dates bound whole days: from the start of the first to the end of the second.
+        /// </summary>
+        private void queryReport()
+        {
+            this.PrintTitle = "优惠打折";
+            string carnum = this.txtCarnum.Text.Trim();
+            DateTime begTime = this.dtpBegTime.Value.Date;
+            DateTime endTime = this.dtpEndTime.Value.Date.AddDays(1).AddSeconds(-1);
+            this.PrintDesc = string.Format("{0:yyyy-MM-dd} 至 {1:yyyy-MM-dd}", begTime, endTime);
+            this.iQueryableInfo = dataProvide.ReadAllInfoQueryable()
+                .Where(p => p.VehicleNo.Contains(carnum) && p.DiscountTime >= begTime && p.DiscountTime <= endTime)
+                .OrderByDescending(p => p.DiscountTime).ToList().AsQueryable();
+        }
+
+        #endregion
+
+        #region 事件处理函数
+
+        private void dataGridPageChange(EventArgs e)
+        {
+            this.DataGridPageChange<Report_Discount>(iQueryableInfo, ref curPageInfos);
+        }
+
+        private void dataGridRowChange()
+        {
+            curItemInfo = dataGridPager1.CurRowDataInfo(ref curRowIndex) as Report_Discount;
+        }
+
+        private void dataGridCellFormatting(DataGridViewCellFormattingEventArgs e, DataGridViewColumnCollection columns)
+        {
+            // Type and state are stored as codes; the grid shows the names the discount report uses.
+            if (e.Value is int)
+            {
+                string[] names = null;
+                if (columns[e.ColumnIndex].DataPropertyName == "DiscountType")
+                {
+                    names = new string[] { "金额减免", "时间减免", "全部减免" };
+                }
+                else if (columns[e.ColumnIndex].DataPropertyName == "DiscountState")
+                {
+                    names = new string[] { "未抵扣", "已抵扣", "已注销", "已失效" };
+                }
+                int code = (int)e.Value;
+                if (names != null && code >= 0 && code < names.Length)
+                {
+                    e.Value = names[code];
+                }
+            }
+        }
+
+        protected override void EventOptTypeDelProc(EventOptType eventOptType)
+        {
+            base.EventOptTypeDelProc(eventOptType);
+            switch (eventOptType)
+            {
+                case EventOptType.Query:
+                    this.queryReport();
+                    break;
+                case EventOptType.Export:
+                    this.exportDataInfo();
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        private void exportDataInfo()
+        {
+            if (this.iQueryableInfo == null)
+            {
+                return;
+            }
+            Report_SysLogService.SaveSysOptLog("导出优惠打折");
+            dataGridPager1.PrintTitle = this.PrintTitle;
+            dataGridPager1.PrintDesc = this.PrintDesc;
+            dataGridPager1.ExportData<Report_Discount>(iQueryableInfo);
+        }
+
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            queryReport();
+        }
+
+        private void Form_Tcc_Discount_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            this.iQueryableInfo = new List<Report_Discount>().AsQueryable();
+            if (_dataProvide != null)
+            {
+                _dataProvide.Dispose();
+                _dataProvide = null;
+            }
+        }
+
+        #endregion
+
+        #region 界面
+
+        private Label lblCarnum;
+        private TextBox txtCarnum;
+        private Label lblTime;
+        private DateTimePicker dtpBegTime;
+        private Label lblTo;
+        private DateTimePicker dtpEndTime;
+        private Button btnSearch;
+
+        /// <summary>
+        /// The filter row inside the base form's edit group box, above the grid.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.lblCarnum = new Label();
+            this.txtCarnum = new TextBox();
+            this.lblTime = new Label();
+            this.dtpBegTime = new DateTimePicker();
+            this.lblTo = new Label();
+            this.dtpEndTime = new DateTimePicker();
+            this.btnSearch = new Button();
+            this.groupBoxEdit.SuspendLayout();
+            this.SuspendLayout();
+            this.lblCarnum.AutoSize = true;
+            this.lblCarnum.Location = new System.Drawing.Point(12, 22);
+            this.lblCarnum.Text = "车牌号码";
+            this.txtCarnum.Location = new System.Drawing.Point(72, 18);
+            this.txtCarnum.Size = new System.Drawing.Size(110, 21);
+            this.lblTime.AutoSize = true;
+            this.lblTime.Location = new System.Drawing.Point(196, 22);
+            this.lblTime.Text = "优惠日期";
+            this.dtpBegTime.Format = DateTimePickerFormat.Short;
+            this.dtpBegTime.Location = new System.Drawing.Point(256, 18);
+            this.dtpBegTime.Size = new System.Drawing.Size(110, 21);
+            this.lblTo.AutoSize = true;
+            this.lblTo.Location = new System.Drawing.Point(372, 22);
+            this.lblTo.Text = "至";
+            this.dtpEndTime.Format = DateTimePickerFormat.Short;
+            this.dtpEndTime.Location = new System.Drawing.Point(394, 18);
+            this.dtpEndTime.Size = new System.Drawing.Size(110, 21);
+            this.btnSearch.Location = new System.Drawing.Point(520, 15);
+            this.btnSearch.Size = new System.Drawing.Size(75, 28);
+            this.btnSearch.Text = "查询";
+            this.btnSearch.UseVisualStyleBackColor = true;
+            this.btnSearch.Click += new EventHandler(this.btnSearch_Click);
+            this.groupBoxEdit.Controls.Add(this.lblCarnum);
+            this.groupBoxEdit.Controls.Add(this.txtCarnum);
+            this.groupBoxEdit.Controls.Add(this.lblTime);
+            this.groupBoxEdit.Controls.Add(this.dtpBegTime);
+            this.groupBoxEdit.Controls.Add(this.lblTo);
+            this.groupBoxEdit.Controls.Add(this.dtpEndTime);
+            this.groupBoxEdit.Controls.Add(this.btnSearch);
+            this.groupBoxEdit.Height = 52;
+            this.ClientSize = new System.Drawing.Size(1000, 600);
+            this.Name = "Form_Tcc_Discount";
+            this.Text = "优惠打折";
+            this.FormClosing += new FormClosingEventHandler(this.Form_Tcc_Discount_FormClosing);
+            this.groupBoxEdit.ResumeLayout(false);
+            this.groupBoxEdit.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}
