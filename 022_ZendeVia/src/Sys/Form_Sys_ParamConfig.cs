@@ -238,7 +238,7 @@ namespace ZendeVia.Sys
                 }
                 // Depends on channelList from the preceding channel initialisation; calling it
                 // first would enumerate null.
-                this.TempUserPurviewService.OptBatchDataInfo(DataOptType.Add, list.AsQueryable());
+                this.TempUserPurviewService.OptBatchDataInfo(DataOptType.Insert, list.AsQueryable());
             }
         }
         /// <summary>
@@ -265,7 +265,7 @@ namespace ZendeVia.Sys
                 // discarded.
                 Tcc_DevicesThread.GetLocalIP(out hostName);
                 wkInfo.HostName = hostName;
-                dataWorkStationProvide.OptOneDataInfo(DataOptType.Add, wkInfo);
+                dataWorkStationProvide.OptOneDataInfo(DataOptType.Insert, wkInfo);
             }
             return wkInfo;
         }
@@ -332,7 +332,7 @@ namespace ZendeVia.Sys
 
                 // Both new areas go in one batch; the caller then reads AreaID from the returned
                 // object.
-                dataAreaProvide.OptBatchDataInfo(DataOptType.Add, lst.AsQueryable());
+                dataAreaProvide.OptBatchDataInfo(DataOptType.Insert, lst.AsQueryable());
             }
             // In the reuse path this is the first stored area, whichever option is selected.
             return areaInfo;
@@ -415,7 +415,7 @@ namespace ZendeVia.Sys
 
             // The whole device list is inserted at once; initChannel then reads DeviceID from
             // these same objects.
-            dataDeviceProvide.OptBatchDataInfo(DataOptType.Add, deviceList.AsQueryable());
+            dataDeviceProvide.OptBatchDataInfo(DataOptType.Insert, deviceList.AsQueryable());
 
             return deviceList;
         }
@@ -496,7 +496,7 @@ namespace ZendeVia.Sys
             }
 
             // The result of the batch insert decides whether btnOk reports success and closes.
-            return dataChannelProvide.OptBatchDataInfo(DataOptType.Add, channelList.AsQueryable());
+            return dataChannelProvide.OptBatchDataInfo(DataOptType.Insert, channelList.AsQueryable());
         }
 
         /// <summary>
@@ -583,7 +583,7 @@ namespace ZendeVia.Sys
                 deviceList.Add(device);
             }
             // One batch for every generated device; initOtherChannel indexes into this same list.
-            dataDeviceProvide.OptBatchDataInfo(DataOptType.Add, deviceList.AsQueryable());
+            dataDeviceProvide.OptBatchDataInfo(DataOptType.Insert, deviceList.AsQueryable());
 
             return deviceList;
         }
@@ -645,7 +645,7 @@ namespace ZendeVia.Sys
             }
 
             // Unlike initChannel, these lanes get an empty Remark and no ChnlD value.
-            return dataChannelProvide.OptBatchDataInfo(DataOptType.Add, channelList.AsQueryable());
+            return dataChannelProvide.OptBatchDataInfo(DataOptType.Insert, channelList.AsQueryable());
         }
 
         private void Form_Sys_ParamConfig_Load(object sender, EventArgs e)
@@ -730,7 +730,7 @@ namespace ZendeVia.Sys
                     textBox2.Enabled = true;
                     // The first box shows the decrypted password for editing; it has no
                     // PasswordChar, unlike the confirmation box.
-                    textBox1.Text = DES.DecryptDES(PassWord);
+                    textBox1.Text = Tcc_UserLibriary.CommFun.DES.DecryptDES(PassWord);
                 }
                 else
                 {
@@ -773,7 +773,7 @@ namespace ZendeVia.Sys
             else
             {
                 //返回可以在数据库存放的字符串
-                this.UsePassword = "1," + DES.EncryptDES(textBox1.Text);
+                this.UsePassword = "1," + Tcc_UserLibriary.CommFun.DES.EncryptDES(textBox1.Text);
                 Isok = true;
             }
 
