@@ -123,6 +123,31 @@ namespace Tests.ZendeVia.Reports
             }
             Assert.Equal(TransitState.In_OK.ToString(), ((Report_VehicleInInfo)Assert.Single(shownRows(new global::ZendeVia.Report.Form_Report_VehicleInInfo(), inPlate))).RecordType);
 
+            // 一位多车报表: an owner with two vehicles on one place, one of them inside.
+            string userNo = "U" + (DateTime.Now.Ticks % 100000000);
+            string[] onePMPlates = { newPlate(), newPlate() + "1" };
+            foreach (string plate in onePMPlates)
+            {
+                Tcc_VehicleInfo owned = vehicle(plate);
+                owned.UserNo = userNo;
+                owned.UseState = "01";
+                owned.PublishTime = owned.ChangeTime = DateTime.Now;
+                using (Tcc_VehicleInfoService service = new Tcc_VehicleInfoService())
+                    Assert.True(service.OptOneDataInfo(DataOptType.Insert, owned));
+            }
+            Report_VehicleInInfo onePMIn = new Report_VehicleInInfo();
+            onePMIn.RecordID = Guid.NewGuid();
+            onePMIn.VehicleNo = onePMPlates[0];
+            onePMIn.UserNo = userNo;
+            onePMIn.InTime = DateTime.Now;
+            onePMIn.RecordType = TransitState.In_OK.ToString();
+            using (Report_VehicleInService service = new Report_VehicleInService())
+                Assert.True(service.SaveOneDataInfo(onePMIn));
+            global::ZendeVia.GeneralData.Report_OnePMRecord onePM = Assert.IsType<global::ZendeVia.GeneralData.Report_OnePMRecord>(
+                Assert.Single(shownRows(new global::ZendeVia.Report.Form_Report_OnePMInfo(), onePMPlates[0])));
+            Assert.Equal("2", onePM.VehicleCount);
+            Assert.Equal("入场", onePM.InOutState);
+
             // ETC收费报表: an ETC payment as the ETC lane saves it.
             string etcPlate = newPlate();
             Report_EtcPayInfo etc = new Report_EtcPayInfo();

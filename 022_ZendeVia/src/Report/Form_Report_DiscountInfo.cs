@@ -17,6 +17,7 @@ using Tcc_UserLibriary;
 using System.Linq;
 using Db_Services;
 using Db_Modelso;
+using ZendeVia.GeneralData;
 
 using Db_Models;
 

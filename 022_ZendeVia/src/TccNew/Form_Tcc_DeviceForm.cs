@@ -1,8 +1,8 @@
 /*
  * 车场设备管理 (menu 002006): the cameras, displays and other devices of the car park (Tcc_DeviceInfo).
- * The toolbar's Query reads the table again; the paged grid shows it, and Export, Preview and Print
- * hand the whole list to the pager, as the other screens do. Closing the form empties the grid and
- * disposes the service.
+ * 新增 opens the device dialog, which stores the new device. The toolbar's Query reads the table
+ * again; the paged grid shows it, and Export, Preview and Print hand the whole list to the pager,
+ * as the other screens do. Closing the form empties the grid and disposes the service.
  */
 using System;
 using System.Collections.Generic;
@@ -59,12 +59,12 @@ namespace ZendeVia.TccNew
         }
 
         /// <summary>
-        /// Leaves the query, export and print buttons; the report rows are not edited here.
+        /// Leaves the query, insert, export and print buttons; a device is added in the device
+        /// dialog.
         /// </summary>
         public override void Init()
         {
             base.Init();
-            this.dataOptButton1.btInsert.Visible = false;
             this.dataOptButton1.btDelete.Visible = false;
             this.dataOptButton1.btUpdate.Visible = false;
             this.dataOptButton1.btSave.Visible = false;
@@ -180,12 +180,30 @@ namespace ZendeVia.TccNew
                 case EventOptType.Query:
                     this.queryReport();
                     break;
+                case EventOptType.Insert:
+                    this.insertDataInfo();
+                    break;
                 case EventOptType.Export:
                     this.exportDataInfo();
                     break;
                 default:
                     break;
             }
+        }
+
+        /// <summary>
+        /// The device dialog stores the new device itself (as an "other" device until the user
+        /// picks its type and model); the list is then read again.
+        /// </summary>
+        private void insertDataInfo()
+        {
+            using (ZendeVia.Tcc.Form_Tcc_DeviceDialog dialog = new ZendeVia.Tcc.Form_Tcc_DeviceDialog())
+            {
+                dialog.init(2, string.Empty);
+                dialog.ShowDialog(this);
+            }
+            this.DataOperateType = DataOptType.Browse;
+            queryReport();
         }
 
         private void exportDataInfo()
