@@ -1,5 +1,6 @@
 /*
- * 临时车权限管理 (menu 002003): which temporary card types may pass which lane (Tcc_TempUserPurviewInfo, one row per lane and card type).
+ * 临时车权限管理 (menu 002003): which temporary card types may pass which lane (Tcc_TempUserPurviewInfo,
+ * one row per lane and card type).
  * The toolbar's Query reads the table again; the paged grid shows it, and Export, Preview and Print
  * hand the whole list to the pager, as the other screens do. Closing the form empties the grid and
  * disposes the service.

@@ -1,5 +1,6 @@
 /*
- * 发生金额报表 (menu 005001): the money each vehicle operation took or paid back (Report_AccChangeInfo, written by ReportDataMng.GetAccChangeReport).
+ * 发生金额报表 (menu 005001): the money each vehicle operation took or paid back (Report_AccChangeInfo,
+ * written by ReportDataMng.GetAccChangeReport).
  * The filter row (plate, from/to date) and the toolbar's Query both run the query; the paged grid
  * shows the result, and Export, Preview and Print hand the whole result to the pager, as the other
  * report screens do. Closing the form empties the grid and disposes the service.

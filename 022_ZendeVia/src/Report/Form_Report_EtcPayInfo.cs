@@ -1,5 +1,6 @@
 /*
- * ETC收费报表 (menu 005020): the exits paid by ETC (Report_EtcPayInfo, Report_EtcPayInfoService.SaveVehicleInfo), by charge time.
+ * ETC收费报表 (menu 005020): the exits paid by ETC (Report_EtcPayInfo,
+ * Report_EtcPayInfoService.SaveVehicleInfo), by charge time.
  * The filter row (plate, from/to date) and the toolbar's Query both run the query; the paged grid
  * shows the result, and Export, Preview and Print hand the whole result to the pager, as the other
  * report screens do. Closing the form empties the grid and disposes the service.

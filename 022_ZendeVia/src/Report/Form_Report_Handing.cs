@@ -1,5 +1,6 @@
 /*
- * 车辆报停报表 (menu 005018): the business log entries of kind 02 (报停) in Report_LossOptLogInfo, as the vehicle screens save them through ReportDataMng.
+ * 车辆报停报表 (menu 005018): the business log entries of kind 02 (报停) in Report_LossOptLogInfo, as the
+ * vehicle screens save them through ReportDataMng.
  * The filter row (plate, from/to date) and the toolbar's Query both run the query; the paged grid
  * shows the result, and Export, Preview and Print hand the whole result to the pager, as the other
  * report screens do. Closing the form empties the grid and disposes the service.

@@ -1,5 +1,7 @@
 /*
- * 一位多车报表 (menu 005014): the entries and exits of vehicles whose owner has more than one vehicle on one place, one Report_OnePMRecord row per entry or exit, with the number of vehicles the owner has.
+ * 一位多车报表 (menu 005014): the entries and exits of vehicles whose owner has more than one vehicle on
+ * one place, one Report_OnePMRecord row per entry or exit, with the number of vehicles the owner
+ * has.
  * The filter row (plate, from/to date) and the toolbar's Query both run the query; the paged grid
  * shows the result, and Export, Preview and Print hand the whole result to the pager, as the other
  * report screens do. Closing the form empties the grid and disposes the service.

@@ -1,5 +1,6 @@
 /*
- * 机器人收费报表 (menu 004002): the payments the pay robots (LCD lane terminals) reported, as Tcc_LcdSmallControl stores them in Report_RobotPay.
+ * 机器人收费报表 (menu 004002): the payments the pay robots (LCD lane terminals) reported, as
+ * Tcc_LcdSmallControl stores them in Report_RobotPay.
  * The filter row (plate, from/to date) and the toolbar's Query both run the query; the paged grid
  * shows the result, and Export, Preview and Print hand the whole result to the pager, as the other
  * report screens do. Closing the form empties the grid and disposes the service.

@@ -1,5 +1,6 @@
 /*
- * 场内车辆报表 (menu 005007): the vehicles that entered and have not left (Report_VehicleInInfo rows in the entered state), by entry time.
+ * 场内车辆报表 (menu 005007): the vehicles that entered and have not left (Report_VehicleInInfo rows in
+ * the entered state), by entry time.
  * The filter row (plate, from/to date) and the toolbar's Query both run the query; the paged grid
  * shows the result, and Export, Preview and Print hand the whole result to the pager, as the other
  * report screens do. Closing the form empties the grid and disposes the service.

@@ -1,5 +1,6 @@
 /*
- * 车辆收费报表 (menu 005002): the exits and what each was charged (Report_VehicleInOutInfo), by charge time.
+ * 车辆收费报表 (menu 005002): the exits and what each was charged (Report_VehicleInOutInfo), by charge
+ * time.
  * The filter row (plate, from/to date) and the toolbar's Query both run the query; the paged grid
  * shows the result, and Export, Preview and Print hand the whole result to the pager, as the other
  * report screens do. Closing the form empties the grid and disposes the service.

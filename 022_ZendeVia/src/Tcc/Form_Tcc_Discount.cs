@@ -1,5 +1,6 @@
 /*
- * 优惠打折 (menu 002015): the discounts granted to vehicles (Report_Discount, Report_DiscountService.SaveDiscountInfo), by the time they were given.
+ * 优惠打折 (menu 002015): the discounts granted to vehicles (Report_Discount,
+ * Report_DiscountService.SaveDiscountInfo), by the time they were given.
  * The filter row (plate, from/to date) and the toolbar's Query both run the query; the paged grid
  * shows the result, and Export, Preview and Print hand the whole result to the pager, as the other
  * report screens do. Closing the form empties the grid and disposes the service.
