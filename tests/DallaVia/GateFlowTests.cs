@@ -80,8 +80,11 @@ namespace Tests.DallaVia
             Tcc_DevicesThread.GetLocalIP(out hostName);
             Tcc_WorkstationInfo station = new Tcc_WorkstationInfo { WorkStationID = Guid.NewGuid(), WorkStationName = "岗亭", HostName = hostName };
             area = new Tcc_AreaInfo { AreaID = Guid.NewGuid(), AreaName = "外场", VehicleCount = 100, TempCount = 100, SpareCount = 100, BigAreaL = true, ShowCountMode = "01", FullInMode = "01", ForbidInAction = "01" };
-            camIn = new Tcc_DeviceInfo { DeviceID = Guid.NewGuid(), DeviceName = "入口相机", DeviceModel = "04", DeviceType = "01", ConnectMode = "01", DeviceIP = "127.0.0.1", MachineNo = 1 };
-            camOut = new Tcc_DeviceInfo { DeviceID = Guid.NewGuid(), DeviceName = "出口相机", DeviceModel = "04", DeviceType = "01", ConnectMode = "01", DeviceIP = "127.0.0.1", MachineNo = 2 };
+            // Cameras of one machine number on lanes of one direction are a two-camera pair: this
+            // lot's cameras take numbers of their own.
+            int machineNo = (int)(DateTime.Now.Ticks / 10 % 100000000) * 2;
+            camIn = new Tcc_DeviceInfo { DeviceID = Guid.NewGuid(), DeviceName = "入口相机", DeviceModel = "04", DeviceType = "01", ConnectMode = "01", DeviceIP = "127.0.0.1", MachineNo = machineNo };
+            camOut = new Tcc_DeviceInfo { DeviceID = Guid.NewGuid(), DeviceName = "出口相机", DeviceModel = "04", DeviceType = "01", ConnectMode = "01", DeviceIP = "127.0.0.1", MachineNo = machineNo + 1 };
             Tcc_ChannelInfo inLane = new Tcc_ChannelInfo(Guid.NewGuid()) { ChannelName = "入口", InOutSign = "01", OpenMode = "03", TempCardTypeCode = "", UseState = "01", DeviceMain = camIn.DeviceID, AreaID = area.AreaID, WorkStationID = station.WorkStationID, Remark = "1" };
             Tcc_ChannelInfo outLane = new Tcc_ChannelInfo(Guid.NewGuid()) { ChannelName = "出口", InOutSign = "02", OpenMode = "03", TempCardTypeCode = "", UseState = "01", DeviceMain = camOut.DeviceID, AreaID = area.AreaID, WorkStationID = station.WorkStationID, Remark = "2" };
             Tcc_ChargeInfo rule = new Tcc_ChargeInfo { ChargeID = Guid.NewGuid(), ChargeName = "标准收费", ChargeType = 0, ChargeParam = StandardRule() };
@@ -125,6 +128,28 @@ namespace Tests.DallaVia
             return inInfo;
         }
 
+        /// <summary>
+        /// The exit lane's payment dialog once it shows the fee; the operator then confirms it.
+        /// </summary>
+        static OutForm PaymentDialog(out string fee)
+        {
+            OutForm payment = WaitFor(() => DallaViaervices.OpenFormList.OfType<OutForm>().FirstOrDefault(f => f.IsHandleCreated && f.Visible));
+            Assert.NotNull(payment);
+            string shown = WaitFor(() =>
+            {
+                string text = null;
+                payment.Invoke((MethodInvoker)delegate { text = payment.Controls.Find("textMustMoney", true)[0].Text; });
+                return text == string.Empty ? null : text;
+            });
+            fee = shown;
+            return payment;
+        }
+
+        static void Confirm(OutForm payment)
+        {
+            payment.Invoke((MethodInvoker)delegate { ((Button)payment.Controls.Find("btOK", true)[0]).PerformClick(); });
+        }
+
         Report_VehicleInOutInfo OutRecord(string plate)
         {
             return WaitFor(() => Rows<Report_VehicleInOutInfo>("select * from Report_VehicleInOutInfo where VehicleNo = {0}", plate).FirstOrDefault());
@@ -137,20 +162,42 @@ namespace Tests.DallaVia
             Enter(plate);
 
             Read(plate, outChannel, camOut);
-            OutForm payment = WaitFor(() => DallaViaervices.OpenFormList.OfType<OutForm>().FirstOrDefault(f => f.IsHandleCreated && f.Visible));
-            Assert.NotNull(payment);
+            string fee;
+            OutForm payment = PaymentDialog(out fee);
+            // 15 free minutes off, the 2nd started hour costs 10.
+            Assert.Equal("10", fee);
             Assert.Empty(Rows<Report_VehicleInOutInfo>("select * from Report_VehicleInOutInfo where VehicleNo = {0}", plate));
             // The operator takes the money and lets the car out.
-            payment.Invoke((MethodInvoker)delegate { ((Button)payment.Controls.Find("btOK", true)[0]).PerformClick(); });
+            Confirm(payment);
 
             Report_VehicleInOutInfo outInfo = OutRecord(plate);
             Assert.NotNull(outInfo);
             Assert.Equal(TransitState.Out_OK.ToString(), outInfo.RecordType);
-            // 15 free minutes off, the 2nd started hour costs 10.
             Assert.Equal(10m, outInfo.MustMoney);
             Assert.Equal(10m, outInfo.ChargeMoney);
             Assert.Equal(135, outInfo.TimeLength);
             Assert.Empty(Rows<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0}", plate));
+            Pub_OptInfoService.OptLogout();
+        }
+
+        [Fact]
+        public void ExitReadWithALetterMisreadIsMatchedToTheCarInTheLot()
+        {
+            // Seeded matching at exits: the province character is not compared, and five of the
+            // other six characters in a row must agree ("粤C12345" finds "粤B12345" by "__12345").
+            string plate = NewPlate();
+            Enter(plate);
+
+            Read(plate.Substring(0, 1) + "C" + plate.Substring(2), outChannel, camOut);
+            string fee;
+            OutForm payment = PaymentDialog(out fee);
+            Assert.Equal("10", fee);
+            Confirm(payment);
+
+            Report_VehicleInOutInfo outInfo = OutRecord(plate);
+            Assert.NotNull(outInfo);
+            Assert.Equal(TransitState.Out_OK.ToString(), outInfo.RecordType);
+            Assert.Equal(10m, outInfo.ChargeMoney);
             Pub_OptInfoService.OptLogout();
         }
 
