@@ -37,7 +37,7 @@ namespace DallaVia
         /// </summary>
         public static Object receive_lock = new Object();
 
-        Log logHelper = new Log("TCPClient" + ".txt");
+        NetWork.Log logHelper = new NetWork.Log("TCPClient" + ".txt");
 
         #region Cloud Business
         private Thread cloudThread;
