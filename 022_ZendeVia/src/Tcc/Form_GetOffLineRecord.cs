@@ -148,6 +148,10 @@ namespace ZendeVia.Tcc
         /// pointer from registration until UnregisterCallBackFunction.
         /// </summary>
         private White_List_SDK.GetSaveJpegDataCallback m_pGetSaveJpegCallBack;
+        /// <summary>
+        /// 脱机记录消息内存：按指针保存并释放(64位进程中指针放不进int)
+        /// </summary>
+        private IntPtr offlineRecordMsgMemory = IntPtr.Zero;
         #endregion   
         #region===构造函数===
         /// <summary>
@@ -257,7 +261,8 @@ namespace ZendeVia.Tcc
             // Allocates 1024 bytes of unmanaged memory, stores the address as an int in
             // White_List_SDK and hands it to the SDK. The block stays allocated until
             // UnregisterCallBackFunction frees it.
-            White_List_SDK.m_hOfflineRecordMsgMemoryHandle = (int)Marshal.AllocHGlobal(1024);
+            offlineRecordMsgMemory = Marshal.AllocHGlobal(1024);
+            White_List_SDK.m_hOfflineRecordMsgMemoryHandle = unchecked((int)offlineRecordMsgMemory.ToInt64());
             status = White_List_SDK.WHITE_LIST_API_SetOfflineRecordMsgMemoryHandle(White_List_SDK.m_hOfflineRecordMsgMemoryHandle);
         }
         /// <summary>
@@ -268,9 +273,10 @@ namespace ZendeVia.Tcc
         {
             // The block is freed only when the stored address is non-zero, and the address is then
             // reset to 0, so a second unregister does not free the same block again.
-            if (White_List_SDK.m_hOfflineRecordMsgMemoryHandle > 0)
+            if (offlineRecordMsgMemory != IntPtr.Zero)
             {
-                Marshal.FreeHGlobal((IntPtr)White_List_SDK.m_hOfflineRecordMsgMemoryHandle);
+                Marshal.FreeHGlobal(offlineRecordMsgMemory);
+                offlineRecordMsgMemory = IntPtr.Zero;
                 White_List_SDK.m_hOfflineRecordMsgMemoryHandle = 0;
             }
             // Runs after the memory is released; FormClosing is the only caller.
@@ -397,7 +403,7 @@ namespace ZendeVia.Tcc
                                                         plateResult.CardTypeCode = vehicleInfo.CardTypeCode;
                                                         break;
                                                     default:
-                                                        plateResult.CardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, ref userTypeName);
+                                                        plateResult.CardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, out userTypeName);
                                                         break;
                                                 }
                                             }
@@ -992,7 +998,7 @@ namespace ZendeVia.Tcc
             Report_VehicleInOutInfo outInfo = DallaViaervices.ReadVehicleInOutInfo(exitPlateNo, exitTime);
             if (outInfo != null)
                 outInfo.OutImageFile = outImageFile;
-            DallaViaervices.SaveVehicleInOutInfo(DataOptType.modify, outInfo);
+            DallaViaervices.SaveVehicleInOutInfo(DataOptType.Update, outInfo);
         }
         /// <summary>
         /// 
@@ -1012,7 +1018,7 @@ namespace ZendeVia.Tcc
                 if (inInfo != null)
                 {
                     inInfo.InImageFile = inImageFile;
-                    DallaViaervices.SaveVehicleInInfo(DataOptType.modify, inInfo);
+                    DallaViaervices.SaveVehicleInInfo(DataOptType.Update, inInfo);
                 }
             }
             catch (Exception ex)
@@ -1450,7 +1456,7 @@ namespace ZendeVia.Tcc
                 string cardTypeName = string.Empty;
                 // The byte code is turned into a 2-digit hex string, mapped, and parsed back from
                 // hex, so 0x36 goes in as "36". The returned name has 临时 replaced by 月临.
-                string cardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(info.CardTypeCode.ToString("X2"), ref cardTypeName);
+                string cardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(info.CardTypeCode.ToString("X2"), out cardTypeName);
                 info.CardTypeCode = Convert.ToByte(cardTypeCode, 16);
                 info.UserTypeName = cardTypeName.Replace("临时", "月临");
             }
@@ -1684,7 +1690,7 @@ namespace ZendeVia.Tcc
                                                     plateResult.CardTypeCode = vehicleInfo.CardTypeCode;
                                                     break;
                                                 default:
-                                                    plateResult.CardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, ref userTypeName);
+                                                    plateResult.CardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, out userTypeName);
                                                     break;
                                             }
                                         }
@@ -1896,7 +1902,7 @@ namespace ZendeVia.Tcc
                                     strCardType = vehicleInfo.CardTypeCode;
                                     break;
                                 default:
-                                    strCardType = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, ref exitIp);
+                                    strCardType = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, out exitIp);
                                     break;
                             }
                         }
