@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Db_Models;
 using Db_Services;
 using Tcc_UserLibriary;
-using Tcc_UserLibriary.CommFun;
 
 namespace ZendeVia.Sys
 {
@@ -30,7 +29,7 @@ namespace ZendeVia.Sys
                 return;
             }
             Pub_OptInfo lastOptInfo = Pub_OptInfoService.CurOptInfo;
-            if (!Pub_OptInfoService.OptLogin(optCode, password, DES.DecryptDES))
+            if (!Pub_OptInfoService.OptLogin(optCode, password, Tcc_UserLibriary.CommFun.DES.DecryptDES))
             {
                 SysMessageBox.ShowMessageBoxError(this, "操作员代码或密码错误");
                 this.textOptPassword.Clear();
