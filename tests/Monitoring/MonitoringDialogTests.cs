@@ -181,6 +181,35 @@ namespace Tests.ZendeVia.Monitoring
         }
 
         [Fact]
+        public void OffLineRecordsBeforeMonitoringTryEachLaneCamera()
+        {
+            // The first lane's failed connection (300 ms) leaves time to start watching.
+            Lanes lanes = new Lanes("04", "01", "04", "11");
+            List<string> labels = new List<string>();
+            using (System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 20 })
+            {
+                // What the progress dialog shows, step by step.
+                watch.Tick += delegate
+                {
+                    Form_Progress progress = Application.OpenForms.OfType<Form_Progress>().FirstOrDefault();
+                    if (progress == null)
+                        return;
+                    watch.Stop();
+                    progress.Worker.ProgressChanged += delegate { labels.Add(progress.LabelStr); };
+                };
+                watch.Start();
+                // As the menu does before monitoring opens when OnLineGetCameraRecord is "1".
+                using (Form_GetOffLineBeforeOnLine pwd = new Form_GetOffLineBeforeOnLine())
+                {
+                    pwd.Show();
+                }
+            }
+            foreach (Tcc_ChannelInfo lane in lanes.Channels.Skip(1))
+                Assert.Contains(string.Format("连接【{0} - 127.0.0.1】失败", lane.ChannelName), labels);
+            Assert.Equal("提取127.0.0.1脱机记录完成,正在释放资源...", labels.Last());
+        }
+
+        [Fact]
         public void ReadingALanesListReportsThatItsCameraDoesNotAnswer()
         {
             Lanes lanes = new Lanes("04");
