@@ -18,7 +18,7 @@ namespace ParkService
         //计算停车费用
         public ParkOrder CalcMoney(string trans_time, string carnum, int calctype ,string sign)
         {
-            logWrite.Log(LogConstant.LogType.Debug, module, "ReceiveParam: trans_time={0} carnum={1} calctype={2} sign={3}.", trans_time, carnum, calctype, sign);
+            logWrite.Log(LogConstant.LogType.System, module, "ReceiveParam: trans_time={0} carnum={1} calctype={2} sign={3}.", trans_time, carnum, calctype, sign);
             try
             {
                 if (string.Equals(MD5.getMD5STR(trans_time + carnum + calctype), sign))
@@ -36,7 +36,7 @@ namespace ParkService
             }
             catch (Exception ex)
             {
-                logWrite.Log(LogConstant.LogType.Error, module, "Error occurs on CalcMoney modules: {0}.", ex.Message);
+                logWrite.Log(LogConstant.LogType.Exception, module, "Error occurs on CalcMoney modules: {0}.", ex.Message);
                 ParkOrder error = new ParkOrder();
                 error.carnum = carnum;
                 error.error_msg = "系统错误";
@@ -48,7 +48,7 @@ namespace ParkService
         //停车费支付完成通知
         public Result ChargeFinish(string trans_time, string orderno, int paystate,int sfmoney ,int paychannel, string tradeno, string sign)
         {
-            logWrite.Log(LogConstant.LogType.Debug, module, "ReceiveParam: trans_time={0} orderno={1} paystate={2} sfmoney={3} paychannel={4} tradeno={6} sign={5}.", trans_time, orderno, paystate, sfmoney, paychannel, sign, tradeno);
+            logWrite.Log(LogConstant.LogType.System, module, "ReceiveParam: trans_time={0} orderno={1} paystate={2} sfmoney={3} paychannel={4} tradeno={6} sign={5}.", trans_time, orderno, paystate, sfmoney, paychannel, sign, tradeno);
             Result result = new Result();
             if (string.Equals(MD5.getMD5STR(trans_time + orderno + paystate + sfmoney + paychannel + tradeno), sign))
             {
@@ -77,7 +77,7 @@ namespace ParkService
 
         public DenyOrder DenyMoney(string trans_time, string carnum, int months, int calctype, string sign)
         {
-            logWrite.Log(LogConstant.LogType.Debug, module, "ReceiveParam: trans_time={0} carnum={1} month={4} calctype={2} sign={3}.", trans_time, carnum, calctype, sign, months);
+            logWrite.Log(LogConstant.LogType.System, module, "ReceiveParam: trans_time={0} carnum={1} month={4} calctype={2} sign={3}.", trans_time, carnum, calctype, sign, months);
             try
             {
                 if (string.Equals(MD5.getMD5STR(trans_time + carnum + months + calctype), sign))
@@ -97,7 +97,7 @@ namespace ParkService
             }
             catch (Exception ex)
             {
-                logWrite.Log(LogConstant.LogType.Error, module, "Error occurs on CalcMoney modules: {0}.", ex.Message);
+                logWrite.Log(LogConstant.LogType.Exception, module, "Error occurs on CalcMoney modules: {0}.", ex.Message);
                 DenyOrder error = new DenyOrder();
                 error.carnum = carnum;
                 error.error_msg = "系统错误";

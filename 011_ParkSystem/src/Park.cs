@@ -35,7 +35,7 @@ namespace ParkSystem
             {
                 // Startup errors are logged and swallowed, so the service still reports running
                 // even if the host never opened.
-                logWrite.Log(LogConstant.LogType.Error, module, "Error occurs on OnStart modules: {0}.", ex.Message);
+                logWrite.Log(LogConstant.LogType.Exception, module, "Error occurs on OnStart modules: {0}.", ex.Message);
                 
             }
 

@@ -42,7 +42,7 @@ namespace Common
             }
             catch (Exception exp)
             {
-                log.Log(Log.LogConstant.LogType.EXCEPTION, module, "Error occurs on ConvertToList modules: {0}.", exp.Message);
+                log.Log(Log.LogConstant.LogType.Exception, module, "Error occurs on ConvertToList modules: {0}.", exp.Message);
             }
             return varlist;  //返回目标类型的集合  
 

@@ -32,7 +32,7 @@ namespace Common
             }
             catch (Exception exp)
             {
-                logWrite.Log(Log.LogConstant.LogType.EXCEPTION, module, "Error occurs on GetSSOString modules: {0}.", exp.Message);
+                logWrite.Log(Log.LogConstant.LogType.Exception, module, "Error occurs on GetSSOString modules: {0}.", exp.Message);
             }
             return ssoString;
         }
@@ -51,7 +51,7 @@ namespace Common
             }
             catch (Exception exp)
             {
-                logWrite.Log(Log.LogConstant.LogType.EXCEPTION, module, "Error occurs on GetSSOArray modules: {0}.", exp.Message);
+                logWrite.Log(Log.LogConstant.LogType.Exception, module, "Error occurs on GetSSOArray modules: {0}.", exp.Message);
             }
             return users;
         }

@@ -56,7 +56,7 @@ namespace ParkBusiness
                 else
                 {
                     discount = Db_Services.Report.Report_DiscountService.ReadOneDiscount(carnum);
-                    totalCost = DallaViaervices.GetChargeMoney(ref discount,outInfo);
+                    totalCost = DallaViaervices.GetChargeMoney(null, ref discount,outInfo);
                 }
                 if (totalCost == -1)
                     return -1;   //未找到收费方式
@@ -66,7 +66,7 @@ namespace ParkBusiness
             else if (monthToTemphCardType(ref inInfo, vehicleInfo, ref outTime))
             {  //长期卡转临时卡
                 string description = string.Empty;
-                string cardType = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, ref description);
+                string cardType = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, out description);
                 decimal totalCost = 0;
                
                 if (ischarge)

@@ -39,7 +39,7 @@ namespace ParkBusiness
                 return new int[2] { -2, -2 }; //未找到充值规则
 
             monthMoney += monthRule.CardMoney * month;
-            List<Report_VehicleInInfo> myVehicleList = inService.ReadInfoListBySQL<Report_VehicleInInfo>(string.Format("select * from Report_VehicleInInfo where UserNo='{0}' and RecordType = '{1}' and AreaID in(select AreaID from Tcc_AreaInfo where BigAreaL=0)",(vehicle.UserNo ?? string.Empty).Replace("'", "''"),Db_Models.TransitState.Transit_Certificate.ToString()), new object[0]);
+            List<Report_VehicleInInfo> myVehicleList = inService.ReadInfoListBySQL<Report_VehicleInInfo>(string.Format("select * from Report_VehicleInInfo where UserNo='{0}' and RecordType = '{1}' and AreaID in(select AreaID from Tcc_AreaInfo where BigAreaL=0)",(vehicle.UserNo ?? string.Empty).Replace("'", "''"),Db_Models.TransitState.In_OK.ToString()), new object[0]);
             int money = 0;
             if (myVehicleList.Count > 0)
             {
@@ -65,7 +65,7 @@ namespace ParkBusiness
             decimal totalMoney =0;
             decimal moeny=0;
             string description = string.Empty;
-            string cardType = DallaViaervices.GetMonthToTempCardTypeCode(v.CardTypeCode,ref description);
+            string cardType = DallaViaervices.GetMonthToTempCardTypeCode(v.CardTypeCode,out description);
             foreach (Report_VehicleInInfo inInfo in myVehicleList)
             {
                 Report_CenterChargeInfo chargeInfo=null;

@@ -1,0 +1,165 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.ServiceModel.Description;
+using System.ServiceModel.Web;
+using System.Text;
+using System.ServiceModel;
+using Db_Models;
+using Db_Modelso.Lantalia;
+using Db_Services;
+using Db_Services.Tcc;
+using DallaVia;
+using ElneRix;
+using Newtonsoft.Json.Linq;
+using ParkService;
+using Xunit;
+
+namespace Tests.ParkService
+{
+    /// <summary>
+    /// The REST fee service (009 MyParkService) hosted as ParkSystem.exe.config describes it (a WebServiceHost
+    /// with a webHttpBinding endpoint at the base address), on a free local port, over the Park81 database
+    /// of the SQL Server stand-in. Requests are signed as the terminals sign them (Common.MD5).
+    /// </summary>
+    [Collection("Db_Manager")]
+    public class ParkServiceTests
+    {
+        static readonly string BaseAddress;
+
+        static ParkServiceTests()
+        {
+            Assert.NotEqual(-1, Db_Manager.InitDb());
+            Db_Manager.InitConst();
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            BaseAddress = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            WebServiceHost host = new WebServiceHost(typeof(MyParkService), new Uri(BaseAddress));
+            ServiceEndpoint endpoint = host.AddServiceEndpoint(typeof(IMyParkService), new WebHttpBinding(), "");
+            endpoint.Behaviors.Add(new WebHttpWrapped.WrappedJsonWebHttpBehavior());
+            host.Open();
+        }
+
+        static JObject Post(string operation, JObject body)
+        {
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(BaseAddress + operation);
+            request.Method = "POST";
+            request.ContentType = "application/json";
+            byte[] data = Encoding.UTF8.GetBytes(body.ToString());
+            using (Stream stream = request.GetRequestStream())
+                stream.Write(data, 0, data.Length);
+            using (WebResponse response = request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+                return JObject.Parse(reader.ReadToEnd());
+        }
+
+        static JObject CalcMoney(string carnum, int calctype, string sign = null)
+        {
+            string time = DateTime.Now.ToString("yyyyMMddHHmmss");
+            return Post("CalcMoney", new JObject { ["trans_time"] = time, ["carnum"] = carnum, ["calctype"] = calctype,
+                ["sign"] = sign ?? Common.MD5.getMD5STR(time + carnum + calctype) });
+        }
+
+        static string Plate()
+        {
+            return "粤T" + (DateTime.Now.Ticks % 100000).ToString("D5");
+        }
+
+        /// <summary>A temporary car (card type 36, 临时车A) parked 2 h 15 min in an area whose rule is stored in Tcc_ChargeInfo.</summary>
+        static Tcc_ChargeInfo ParkTempCar(string plate, DateTime inTime)
+        {
+            byte[] p = new byte[64];
+            p[2] = 15;                                   // 15 free minutes
+            for (int hour = 0; hour < 24; hour++)
+                p[5 + hour * 2] = (byte)(5 * (hour + 1)); // 5 a started hour, 10 for the 2nd, ...
+            p[53] = 50;                                  // cap a day
+            Tcc_ChargeInfo rule = new Tcc_ChargeInfo { ChargeName = "标准收费", ChargeType = 0, ChargeParam = p };
+            Guid areaID = Guid.NewGuid();
+            using (Tcc_ChargeInfoService service = new Tcc_ChargeInfoService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, rule));
+            using (Tcc_UserAreaChargeService service = new Tcc_UserAreaChargeService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, new Tcc_UserAreaCharge(Guid.NewGuid(), "36", areaID, rule.ChargeID)));
+            Report_VehicleInInfo inInfo = new Report_VehicleInInfo { RecordID = Guid.NewGuid(), VehicleNo = plate, CardTypeCode = 0x36,
+                InTime = inTime, AreaID = areaID, RecordType = TransitState.In_OK.ToString() };
+            using (Report_VehicleInService service = new Report_VehicleInService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, inInfo));
+            return rule;
+        }
+
+        [Fact]
+        public void CalcMoneyQuotesTheRuleFeeAndStoresTheOrder()
+        {
+            string plate = Plate();
+            DateTime inTime = DateTime.Now.AddMinutes(-135);
+            Tcc_ChargeInfo rule = ParkTempCar(plate, inTime);
+            decimal fee = new ChargeMoneyClass().GetCardMoneyByTime(Tcc_GeneralParams.MoneyDecimal, rule.ChargeID, plate, inTime, DateTime.Now);
+            Assert.True(fee > 0);
+
+            JObject order = CalcMoney(plate, 5);
+            Assert.Equal("SUCCESS", (string)order["result_code"]);
+            Assert.Equal((int)(fee * 100), (int)order["total_fee"]);
+            Assert.Equal(inTime.ToString("yyyy-MM-dd HH:mm:ss"), (string)order["intime"]);
+            Tcc_OrderInfo stored = Tcc_OrderInfoService.ReadOrderInfo((string)order["orderno"]);
+            Assert.Equal(plate, stored.VehicleNo);
+            Assert.Equal((int)(fee * 100), stored.OrderMoney);
+            Assert.Equal(5, stored.OrderType);
+            Assert.Equal(0, stored.PayState);
+
+            // A wrong sign is refused, and a car with no entry record gets no order.
+            JObject refused = CalcMoney(plate, 5, "0123456789abcdef0123456789abcdef");
+            Assert.Equal("FAIL", (string)refused["result_code"]);
+            Assert.Equal("签名错误", (string)refused["error_msg"]);
+            JObject notIn = CalcMoney(Plate() + "X", 5);
+            Assert.Equal("FAIL", (string)notIn["result_code"]);
+            Assert.Equal("无入场记录", (string)notIn["error_msg"]);
+            Assert.Null((string)notIn["orderno"]);
+        }
+
+        [Fact]
+        public void DenyMoneyQuotesAMonthlyCarsRenewal()
+        {
+            string plate = Plate();
+            Tcc_MonthChargeRuleService.SaveMonthChargeRule(new Tcc_MonthChargeRule { RecordID = Guid.NewGuid(), CardTypeCode = "32", CardMoney = 150, Cycle = 1 });
+            Tcc_VehicleInfo vehicle = new Tcc_VehicleInfo { VehicleNo = plate, UserNo = "U" + plate.Substring(2), UseState = "01", CardTypeCode = "32",
+                BeginDate = DateTime.Today.AddMonths(-1), EndDate = DateTime.Today.AddDays(10), PublishTime = DateTime.Now, ChangeTime = DateTime.Now };
+            using (Tcc_VehicleInfoService service = new Tcc_VehicleInfoService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, vehicle));
+
+            string time = DateTime.Now.ToString("yyyyMMddHHmmss");
+            JObject order = Post("DenyMoney", new JObject { ["trans_time"] = time, ["carnum"] = plate, ["months"] = 3, ["calctype"] = 1,
+                ["sign"] = Common.MD5.getMD5STR(time + plate + 3 + 1) });
+            Assert.Equal("SUCCESS", (string)order["result_code"]);
+            Assert.Equal(450, (int)order["total_fee"]);
+            Assert.Equal(0, (int)order["temp_fee"]);
+            Tcc_OrderInfo stored = Tcc_OrderInfoService.ReadOrderInfo((string)order["orderno"]);
+            Assert.Equal(450, stored.OrderMoney);
+            Assert.Equal(3, stored.OrderType);
+        }
+
+        [Fact]
+        public void ChargeFinishMarksTheOrderPaid()
+        {
+            string plate = Plate();
+            ParkTempCar(plate, DateTime.Now.AddMinutes(-135));
+            string orderno = (string)CalcMoney(plate, 5)["orderno"];
+
+            string time = DateTime.Now.ToString("yyyyMMddHHmmss");
+            Func<string, string, JObject> finish = (no, sign) => Post("ChargeFinish", new JObject { ["trans_time"] = time, ["orderno"] = no,
+                ["paystate"] = 1, ["sfmoney"] = 1000, ["paychannel"] = 2, ["tradeno"] = "T20261218001",
+                ["sign"] = sign ?? Common.MD5.getMD5STR(time + no + 1 + 1000 + 2 + "T20261218001") });
+
+            JObject result = finish(orderno, null);
+            Assert.Equal("SUCCESS", (string)result["result_code"]);
+            Tcc_OrderInfo paid = Tcc_OrderInfoService.ReadOrderInfo(orderno);
+            Assert.Equal(1, paid.PayState);
+            Assert.Equal(1000, paid.SfMoney);
+            Assert.Equal(2, paid.ZfType);
+            Assert.Equal("T20261218001", paid.TradeNo);
+
+            Assert.Equal("签名失败", (string)finish(orderno, "bad")["result_msg"]);
+            Assert.Equal("处理失败", (string)finish("no-such-order", null)["result_msg"]);
+        }
+    }
+}
