@@ -64,10 +64,10 @@ namespace Tests.ParkService
 
         static string Plate()
         {
-            return "粤T" + (DateTime.Now.Ticks % 100000).ToString("D5");
+            return "粤T" + (DateTime.Now.Ticks % 100000000).ToString("D8");
         }
 
-        /// <summary>A temporary car (card type 36, 临时车A) parked 2 h 15 min in an area whose rule is stored in Tcc_ChargeInfo.</summary>
+        /// <summary>A temporary car (card type 36, 临时车A) parked in an area whose rule is stored in Tcc_ChargeInfo.</summary>
         static Tcc_ChargeInfo ParkTempCar(string plate, DateTime inTime)
         {
             byte[] p = new byte[64];
@@ -92,7 +92,7 @@ namespace Tests.ParkService
         public void CalcMoneyQuotesTheRuleFeeAndStoresTheOrder()
         {
             string plate = Plate();
-            DateTime inTime = DateTime.Now.AddMinutes(-135);
+            DateTime inTime = DateTime.Now.AddMinutes(-150);
             Tcc_ChargeInfo rule = ParkTempCar(plate, inTime);
             decimal fee = new ChargeMoneyClass().GetCardMoneyByTime(Tcc_GeneralParams.MoneyDecimal, rule.ChargeID, plate, inTime, DateTime.Now);
             Assert.True(fee > 0);
