@@ -66,6 +66,10 @@ namespace ZendeVia.Tcc
         /// </summary>
         private White_List_SDK.GetSaveJpegDataCallback m_pGetSaveJpegCallBack;
         /// <summary>
+        /// 脱机记录消息内存：按指针保存并释放(64位进程中指针放不进int)
+        /// </summary>
+        private IntPtr offlineRecordMsgMemory = IntPtr.Zero;
+        /// <summary>
         /// Progress dialog created by doOffLine. Extraction code writes LabelStr and then calls
         /// Worker.ReportProgress to show it. Direct changes to progressBar.Maximum are posted with
         /// BeginInvoke because the bar belongs to the dialog's UI thread.
@@ -234,7 +238,8 @@ namespace ZendeVia.Tcc
             // window handle during Load if it does not exist yet.
             long result = White_List_SDK.WHITE_LIST_API_RegisterGetSaveJpegCallBack(m_pGetSaveJpegCallBack, 1, Handle);
             //注册点击提取脱机和视频记录广播消息的编号   脱机录像20150810
-            White_List_SDK.m_hOfflineRecordMsgMemoryHandle = (int)Marshal.AllocHGlobal(1024);
+            offlineRecordMsgMemory = Marshal.AllocHGlobal(1024);
+            White_List_SDK.m_hOfflineRecordMsgMemoryHandle = unchecked((int)offlineRecordMsgMemory.ToInt64());
             // Hands the SDK the 1024-byte unmanaged block allocated on the line above. The pointer
             // is stored as an int in White_List_SDK and freed in UnregisterCallBackFunction.
             result = White_List_SDK.WHITE_LIST_API_SetOfflineRecordMsgMemoryHandle(White_List_SDK.m_hOfflineRecordMsgMemoryHandle);
@@ -245,9 +250,10 @@ namespace ZendeVia.Tcc
         {
             // Frees the block only while the stored value is positive, then zeroes it, so a second
             // call does not free the same block twice.
-            if (White_List_SDK.m_hOfflineRecordMsgMemoryHandle > 0)
+            if (offlineRecordMsgMemory != IntPtr.Zero)
             {
-                Marshal.FreeHGlobal((IntPtr)White_List_SDK.m_hOfflineRecordMsgMemoryHandle);
+                Marshal.FreeHGlobal(offlineRecordMsgMemory);
+                offlineRecordMsgMemory = IntPtr.Zero;
                 White_List_SDK.m_hOfflineRecordMsgMemoryHandle = 0;
             }
             // Unregisters the same delegate instance that was registered. doGetOffLine calls this
@@ -374,7 +380,7 @@ namespace ZendeVia.Tcc
                                                         break;
                                                     default:
                                                         {
-                                                            plateInfo.CardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, ref tempTypeName);
+                                                            plateInfo.CardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, out tempTypeName);
                                                         }
                                                         break;
                                                 }
@@ -957,7 +963,7 @@ namespace ZendeVia.Tcc
             {
                 outInfo.OutImageFile = outImageFile;
             }
-            DallaViaervices.SaveVehicleInOutInfo(DataOptType.Edit, outInfo);
+            DallaViaervices.SaveVehicleInOutInfo(DataOptType.Update, outInfo);
             ProcessFlag = true;
         }
 
@@ -973,7 +979,7 @@ namespace ZendeVia.Tcc
                 if (inInfo != null)
                 {
                     inInfo.InImageFile = inImageFile;
-                    DallaViaervices.SaveVehicleInInfo(DataOptType.Edit, inInfo);
+                    DallaViaervices.SaveVehicleInInfo(DataOptType.Update, inInfo);
                 }
             }
             catch (Exception e)
@@ -1561,7 +1567,7 @@ namespace ZendeVia.Tcc
                                                     break;
                                                 default:
                                                     {
-                                                        plateInfo.CardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, ref tempTypeName);
+                                                        plateInfo.CardTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, out tempTypeName);
                                                     }
                                                     break;
                                             }
@@ -1789,7 +1795,7 @@ namespace ZendeVia.Tcc
                                     break;
                                 default:
                                     {
-                                        strBillType = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, ref tempTypeName);
+                                        strBillType = DallaViaervices.GetMonthToTempCardTypeCode(vehicleInfo.CardTypeCode, out tempTypeName);
                                     }
                                     break;
                             }
@@ -1831,7 +1837,7 @@ namespace ZendeVia.Tcc
                 string tempTypeName = string.Empty;
                 // The numeric type is formatted as two hex digits for the lookup, so 49 becomes
                 // "31", and the returned code is parsed back from hex into the byte field.
-                string tempTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(info.CardTypeCode.ToString("X2"), ref tempTypeName);
+                string tempTypeCode = DallaViaervices.GetMonthToTempCardTypeCode(info.CardTypeCode.ToString("X2"), out tempTypeName);
                 info.CardTypeCode = Convert.ToByte(tempTypeCode, 16);
                 // The mapped name has "临时" replaced by "月临", the same relabelling saveChargeRecord
                 // applies to registered vehicles.
