@@ -23,7 +23,7 @@ namespace ZendeVia.Tcc
 
         /// <summary>
         /// Which family of devices the search control asks for (0 controllers and screens, 1 cameras,
-        /// 2 hand-held terminals).
+        /// 2 a lane's other devices).
         /// </summary>
         protected int SearchFamily = 0;
         protected int SearchSeconds = 3;

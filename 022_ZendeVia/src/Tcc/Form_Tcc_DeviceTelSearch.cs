@@ -1,6 +1,6 @@
 /*
- * 手持终端搜索: the device search of Form_Tcc_DeviceSearch, asking the search control for hand-held
- * terminals (the device dialog opens it for model "60").
+ * 其他设备搜索: the device search of Form_Tcc_DeviceSearch for a lane's other device (its DeviceTel;
+ * the device dialog opens it for model "60", 添加其他设备).
  */
 namespace ZendeVia.Tcc
 {
@@ -9,7 +9,7 @@ namespace ZendeVia.Tcc
         public Form_Tcc_DeviceTelSearch()
         {
             this.SearchFamily = 2;
-            this.Text = "终端搜索";
+            this.Text = "其他设备搜索";
         }
     }
 }

@@ -17,32 +17,31 @@ namespace ZendeVia.Tcc
     public class Form_Tcc_G_Advanced : Form
     {
         /// <summary>
-        /// Parameter name and what it sets.
+        /// Parameter name and, where the code that reads it says, what it sets.
         /// </summary>
         private static readonly string[,] advancedParams = new string[,]
         {
             { "AllowResortTime", "中央收费后允许离场时间(分钟)" },
-            { "MoneyOverTime", "收费超时时间(分钟)" },
-            { "StopTime", "停留时间" },
-            { "StopCount", "停留计数" },
-            { "OverDaysConfirm", "过期天数确认" },
-            { "ArmyVehicleNoFree", "军警车免费(1是)" },
-            { "CanComeNoInBig", "大车场无入场记录允许进入小车场(1是)" },
-            { "MoneyNoDialog", "收费不弹出对话框(1是)" },
+            { "MoneyOverTime", "" },
+            { "StopTime", "" },
+            { "StopCount", "" },
+            { "OverDaysConfirm", "" },
+            { "CanComeNoInBig", "无车号能进大区(1是)" },
+            { "MoneyNoDialog", "收费不提示确认框(1是)" },
             { "NoShowManName", "不显示人员姓名(1是)" },
-            { "FirstVehicleNo", "默认车牌首字" },
-            { "VehicleNoFilter", "车牌过滤" },
-            { "InStunt", "入场特技" },
-            { "ShowWellcome", "显示欢迎语(1是)" },
-            { "ShowWord", "显示屏文字" },
-            { "ShowLen", "显示长度" },
-            { "OnlineFontSize", "监控字体大小" },
-            { "LinePassClose", "关闭车道密码" },
+            { "FirstVehicleNo", "" },
+            { "VehicleNoFilter", "" },
+            { "InStunt", "" },
+            { "ShowWellcome", "" },
+            { "ShowWord", "" },
+            { "ShowLen", "" },
+            { "OnlineFontSize", "监控列表字体大小" },
+            { "LinePassClose", "车道关闭密码" },
             { "IsEnableETCPay", "启用ETC支付(1是)" },
             { "ETCServerIP", "ETC服务器地址" },
             { "ETCServerPort", "ETC服务器端口" },
-            { "TCCCKID", "出口编号" },
-            { "TCCJKID", "入口编号" }
+            { "TCCCKID", "" },
+            { "TCCJKID", "" }
         };
 
         private readonly Dictionary<string, string> loadedValues = new Dictionary<string, string>();
