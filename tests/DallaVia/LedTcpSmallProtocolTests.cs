@@ -41,6 +41,8 @@ namespace Tests.DallaVia
         private static LedTcpSmallProtocolMng mng(TcpListener listener)
         {
             TcpSocketNetMng.htSocketTcp.Clear();
+            // The device-debugging form raises the shared stop flag when it closes.
+            TcpSocketNetMng.StopFlag = false;
             // As Tcc_LedSmallConMng builds it: the board's IP and port, plates with 学/使/挂 marked.
             return new LedTcpSmallProtocolMng("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, true);
         }

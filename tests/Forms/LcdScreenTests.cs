@@ -50,6 +50,8 @@ namespace Tests.Forms
             try
             {
                 TcpSocketNetMng.htSocketTcp.Clear();
+                // The device-debugging form raises the shared stop flag when it closes.
+                TcpSocketNetMng.StopFlag = false;
                 Task<List<string>> device = screen(listener, "OK", "{\"parkid\":\"P1\",\"channelid\":\"3\",\"fourGmodel\":1,\"show\":0}");
                 LedTcpSmallProtocolMng lcd = new LedTcpSmallProtocolMng("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, false);
 

@@ -53,6 +53,8 @@ namespace Tests.NetDevices
         private static LedTcpProtocolMng mng(TcpListener listener)
         {
             TcpSocketNetMng.htSocketTcp.Clear();
+            // The device-debugging form raises the shared stop flag when it closes.
+            TcpSocketNetMng.StopFlag = false;
             return new LedTcpProtocolMng("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
         }
 

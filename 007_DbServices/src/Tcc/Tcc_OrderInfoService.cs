@@ -48,7 +48,7 @@ namespace Db_Services.Tcc
         /// <param name="orderInfo"></param>
         public static void SaveOrderInfo(Tcc_OrderInfo orderInfo)
         {
-            Tcc_AreaInfoService tempService = new Tcc_AreaInfoService();
+            Tcc_OrderInfoService tempService = new Tcc_OrderInfoService();
             try
             {
                 // Any exception from this call propagates to the caller after the finally block
