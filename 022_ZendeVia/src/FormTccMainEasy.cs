@@ -38,7 +38,6 @@ namespace ZendeVia
         /// </summary>
         private List<Pub_FunModuleInfo> moduleList = new List<Pub_FunModuleInfo>();
 
-        private OptDayTotal_Thread optDayTotalThread;
         private DBAutoBackUp_Thread dbAutoBackUpThread;
         private MoveImage_Thread moveImageThread;
         private DebugLog_Thread debugLogThread;
@@ -134,8 +133,6 @@ namespace ZendeVia
         /// </summary>
         private void StartThread()
         {
-            optDayTotalThread = new OptDayTotal_Thread();
-            optDayTotalThread.StartThread();
             dbAutoBackUpThread = new DBAutoBackUp_Thread();
             dbAutoBackUpThread.StartThread();
             moveImageThread = new MoveImage_Thread();
@@ -152,7 +149,6 @@ namespace ZendeVia
         /// </summary>
         public void StopThread()
         {
-            if (optDayTotalThread != null) optDayTotalThread.StopFlag = true;
             if (dbAutoBackUpThread != null) dbAutoBackUpThread.StopFlag = true;
             if (moveImageThread != null) moveImageThread.StopFlag = true;
             if (debugLogThread != null) debugLogThread.StopFlag = true;

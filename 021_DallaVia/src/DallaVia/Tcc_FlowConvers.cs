@@ -49,6 +49,10 @@ namespace DallaVia
         private static object transit_lock = new object();
 
         public static System.Drawing.Icon MainIcon;
+        /// <summary>
+        /// 本机工作站名称(参数设置新建本机工作站时使用)
+        /// </summary>
+        public static string WorkStationName = System.Environment.MachineName;
         public static IWin32Window Owner;
 
         public Tcc_FlowConvers()
