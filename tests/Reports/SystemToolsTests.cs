@@ -1,0 +1,192 @@
+// Runs once Form_Sys_DBConfig and Data_ManagerForm are in the build (they wait for FormTccMainEasy): delete this #if and its #endif.
+#if FORM_SYS_DBCONFIG_IN_BUILD
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Db_Models;
+using Db_Services;
+using Helpers;
+using Xunit;
+using ZendeVia;
+using ZendeVia.DataOpt;
+using ZendeVia.Sys;
+
+namespace Tests.ZendeVia.Reports
+{
+    /// <summary>
+    /// The system tools of the 系统设置 tile (Data_ManagerForm) on the SQL Server stand-in.
+    /// </summary>
+    [Collection("Db_Manager")]
+    public class SystemToolsTests
+    {
+        static SystemToolsTests()
+        {
+            Assert.NotEqual(-1, Db_Manager.InitDb());
+            Db_Manager.InitConst();
+        }
+
+        private static object field(object form, string name)
+        {
+            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        /// <summary>
+        /// Answers each message box a form puts up, as long as it runs.
+        /// </summary>
+        private static Timer dismissMessageBoxes(List<string> messages)
+        {
+            Timer dismiss = new Timer { Interval = 100 };
+            dismiss.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open.GetType().FullName.Contains("MessageBox"))
+                    {
+                        messages.Add(open.Text);
+                        open.Close();
+                    }
+                }
+            };
+            dismiss.Start();
+            return dismiss;
+        }
+
+        [Fact]
+        public void ListsAndSavesTheBackupPlans()
+        {
+            Pub_SysDbMngInfo plan = new Pub_SysDbMngInfo();
+            plan.RecordID = Guid.NewGuid();
+            plan.BackupPath = "/tmp/backup" + plan.RecordID.ToString("N");
+            plan.BackupCyc = "02";
+            plan.SelectDay = "1";
+            plan.BackupTime = "02:00";
+            plan.SaveFileCount = 3;
+            plan.AutoBackup = true;
+            plan.RecordType = 0;
+            using (Pub_SysDbMngService service = new Pub_SysDbMngService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, plan));
+
+            List<string> messages = new List<string>();
+            Timer dismiss = dismissMessageBoxes(messages);
+            Guid added;
+            // Opened from the menu: an operator is logged in and the tile is the current module.
+            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
+            Pub_FunModuleInfo module = Report_SysLogService.CurModuleInfo;
+            using (Pub_FunModuleService modules = new Pub_FunModuleService())
+                Report_SysLogService.CurModuleInfo = modules.ReadOneInfo("001002");
+            try
+            {
+                using (Data_ManagerForm form = new Data_ManagerForm())
+                {
+                    form.Show();
+                    DataGridView grid = (DataGridView)field(form, "dgvPlan");
+                    List<Pub_SysDbMngInfo> shown = grid.Rows.Cast<DataGridViewRow>().Select(r => (Pub_SysDbMngInfo)r.DataBoundItem).ToList();
+                    Pub_SysDbMngInfo listed = Assert.Single(shown, p => p.RecordID == plan.RecordID);
+
+                    // An edit in the grid and a new plan are both stored by 保存.
+                    listed.SaveFileCount = 7;
+                    form.GetType().GetMethod("btnAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+                    added = ((Pub_SysDbMngInfo)grid.Rows[grid.Rows.Count - 1].DataBoundItem).RecordID;
+                    form.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+                    form.Close();
+                }
+            }
+            finally
+            {
+                dismiss.Stop();
+                Report_SysLogService.CurModuleInfo = module;
+                Pub_OptInfoService.OptLogout();
+            }
+            using (Pub_SysDbMngService service = new Pub_SysDbMngService())
+            {
+                Assert.Equal(7, service.ReadOneInfo(plan.RecordID).SaveFileCount);
+                Assert.Equal("01", service.ReadOneInfo(added).BackupCyc);
+                Assert.True(service.OptOneDataInfo(DataOptType.Delete, service.ReadOneInfo(added)));
+                Assert.True(service.OptOneDataInfo(DataOptType.Delete, service.ReadOneInfo(plan.RecordID)));
+            }
+        }
+
+        /// <summary>
+        /// Form_Sys_DBConfig creates a database from sql\V81_Create.sql on the SQL Server stand-in, as
+        /// a user does it from the main window: type a database name, press 创建数据库. The database has
+        /// its own name so the other tests' Park81 is untouched; the settings it saves are put back after.
+        /// </summary>
+        [Fact]
+        public void CreatesTheDatabaseFromTheScript()
+        {
+            string dbName = "Park81T" + (DateTime.Now.Ticks % 100000);
+            PropertyInfo xmlProperty = typeof(DB_ConnectMng).GetProperty("xmlFileName", BindingFlags.Static | BindingFlags.NonPublic);
+            string xmlFile = (string)xmlProperty.GetValue(null);
+            string savedXml = File.Exists(xmlFile) ? File.ReadAllText(xmlFile) : null;
+            string savedConnect = Db_Manager.SqlConnectString;
+            List<string> messages = new List<string>();
+            Timer dismiss = dismissMessageBoxes(messages);
+            try
+            {
+                using (Form_Sys_DBConfig form = new Form_Sys_DBConfig())
+                {
+                    form.Show(FormTccMainEasy.GetInstance());
+                    Assert.Equal(DB_ConnectMng.GetDbConnectStringFromXml()[1], ((Control)field(form, "txtDBName")).Text);
+                    ((Control)field(form, "txtDBName")).Text = dbName;
+                    // What 创建数据库 does once it has found the script beside the program (here beside
+                    // ZendeVia.dll: the test host is the executable).
+                    string script = Path.Combine(Path.GetDirectoryName(typeof(FormBaseInfo).Assembly.Location), "sql", "V81_Create.sql");
+                    form.GetType().GetMethod("CreateDataBase", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { script });
+
+                    Label tip = (Label)field(form, "lblTipMessage");
+                    Stopwatch watch = Stopwatch.StartNew();
+                    while (tip.Text != "数据库创建完成" && !tip.Text.Contains("修正后请重试") && watch.Elapsed.TotalSeconds < 60)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    Assert.Equal("数据库创建完成", tip.Text);
+                    Assert.Equal(dbName, DB_ConnectMng.GetDbConnectStringFromXml()[1]);
+
+                    // Settings back as they were before the form closes, so it goes back to the main window.
+                    restore(xmlFile, savedXml);
+                    form.Close();
+                }
+                string connect = string.Format("Server=127.0.0.1; Database={0}; User ID=Sa; Password=;Connect Timeout=10", dbName);
+                // The LINQ tables are there, and those only hand-written SQL uses.
+                foreach (string table in new[] { "Pub_FunModuleInfo", "Report_VehicleInOutInfo", "Report_RobotPay", "Tcc_TempCharge", "SyncTableInfo", "temp_interface" })
+                {
+                    Assert.Equal(0, SqlHelper.ExecuteScalar<int>(connect, "select count(*) from " + table));
+                }
+                Assert.NotEmpty(messages);          // 数据库创建成功，请关闭软件后重启
+            }
+            finally
+            {
+                dismiss.Stop();
+                restore(xmlFile, savedXml);
+                Db_Manager.SqlConnectString = savedConnect;
+                try
+                {
+                    SqlHelper.ExecuteNonQuery("Server=127.0.0.1; Database=master; User ID=Sa; Password=;Connect Timeout=10", "DROP DATABASE [" + dbName + "]");
+                }
+                catch (SqlException)
+                {
+                    // not created
+                }
+            }
+        }
+
+        private static void restore(string xmlFile, string savedXml)
+        {
+            if (savedXml == null)
+            {
+                File.Delete(xmlFile);
+            }
+            else
+            {
+                File.WriteAllText(xmlFile, savedXml);
+            }
+        }
+    }
+}
+#endif
