@@ -1,5 +1,5 @@
 /*
- * The main window, one per program run (GetInstance). Init builds the menu of the logged-in
+ * The main window, one per program run (GetInstance). Init, after the login, builds the menu of the logged-in
  * operator: one ModuleView tile per menu group (three-character codes) the operator's role may
  * use, and the group's screens when a group is clicked (OnEventMenuNavicat); the operator's
  * shortcuts (Pub_SysShortcutInfo) show as QuickModuleView tiles until a group is chosen. The
@@ -55,7 +55,6 @@ namespace ZendeVia
         private FormTccMainEasy()
         {
             InitializeComponent();
-            Init();
         }
 
         /// <summary>

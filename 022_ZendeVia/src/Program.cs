@@ -48,7 +48,9 @@ namespace ZendeVia
                     return;
                 }
             }
-            Application.Run(FormTccMainEasy.GetInstance());
+            FormTccMainEasy mainForm = FormTccMainEasy.GetInstance();
+            mainForm.Init();
+            Application.Run(mainForm);
         }
     }
 }

@@ -1,5 +1,3 @@
-// Runs once Form_Sys_DBConfig and Data_ManagerForm are in the build (they wait for FormTccMainEasy): delete this #if and its #endif.
-#if FORM_SYS_DBCONFIG_IN_BUILD
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -189,4 +187,3 @@ namespace Tests.ZendeVia.Reports
         }
     }
 }
-#endif

@@ -1,0 +1,70 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Db_Models;
+using Db_Services;
+using Tests.Forms;
+using Xunit;
+using ZendeVia;
+using ZendeVia.FunModule;
+using ZendeVia.Sys;
+
+namespace Tests.ZendeVia
+{
+    /// <summary>
+    /// The program's start on a seeded database: the login dialog, then the main window's menu.
+    /// </summary>
+    [Collection("Db_Manager")]
+    public class StartTests
+    {
+        static StartTests()
+        {
+            Assert.NotEqual(-1, Db_Manager.InitDb());
+            Db_Manager.InitConst();
+        }
+
+        [Fact]
+        public void LoginRefusesAWrongPasswordAndLetsTheSeededAdministratorIn()
+        {
+            Pub_OptInfoService.CurOptInfo = null;
+            FormTestHost.Run(new Form_Sys_OptSwapLogin(), form =>
+            {
+                FormTestHost.Find<TextBox>(form, "textOptCode").Text = Pub_OptInfoService.AdminOptCode;
+                FormTestHost.Find<TextBox>(form, "textOptPassword").Text = "wrong";
+                FormTestHost.Find<Button>(form, "btnOK").PerformClick();
+                Assert.Null(Pub_OptInfoService.CurOptInfo);
+
+                FormTestHost.Find<TextBox>(form, "textOptPassword").Text = "";
+                FormTestHost.Find<Button>(form, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            });
+            Assert.Equal(Pub_OptInfoService.AdminOptCode, Pub_OptInfoService.CurOptInfo.OptCode);
+            Assert.NotNull(Report_ChangeClassService.ReadCurOptChangeClassInfo());
+        }
+
+        [Fact]
+        public void MainWindowShowsTheRolesMenuGroupsAndAGroupsScreens()
+        {
+            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, "", Tcc_UserLibriary.CommFun.DES.DecryptDES));
+            FormTccMainEasy main = FormTccMainEasy.GetInstance();
+            main.Init();
+            Control menu = main.Controls.Find("panelMenu", true).Single();
+            Control screens = main.Controls.Find("panelModule", true).Single();
+
+            Assert.Equal(new[] { "000", "001", "002", "004", "005" },
+                menu.Controls.OfType<ModuleView>().Select(view => view.Module.FunModuleCode).OrderBy(code => code));
+            // the operator's seeded shortcuts come first
+            Assert.Contains("005002", screens.Controls.OfType<QuickModuleView>().Select(view => view.ModuleCode));
+
+            ModuleView reports = menu.Controls.OfType<ModuleView>().Single(view => view.Module.FunModuleCode == "005");
+            typeof(ModuleView).GetMethod("ModuleView_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(reports, new object[] { null, EventArgs.Empty });
+            string[] shown = screens.Controls.OfType<ModuleView>().Select(view => view.Module.FunModuleCode).ToArray();
+            Assert.Contains("005002", shown);
+            Assert.Contains("001007", shown);
+            Assert.All(shown, code => Assert.NotNull(typeof(FormTccMainEasy).Assembly.GetType(ModuleCollection.module[code])));
+            main.Dispose();
+        }
+    }
+}
