@@ -168,7 +168,6 @@ namespace ZendeVia
                 return;
             }
             StopThread();
-            Report_SysLogService.SaveSysOptLog("退出系统");
             Pub_OptInfoService.OptLogout();
         }
     }

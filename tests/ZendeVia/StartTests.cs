@@ -28,6 +28,7 @@ namespace Tests.ZendeVia
         public void LoginRefusesAWrongPasswordAndLetsTheSeededAdministratorIn()
         {
             Pub_OptInfoService.CurOptInfo = null;
+            Report_SysLogService.CurModuleInfo = null;
             FormTestHost.Run(new Form_Sys_OptSwapLogin(), form =>
             {
                 FormTestHost.Find<TextBox>(form, "textOptCode").Text = Pub_OptInfoService.AdminOptCode;

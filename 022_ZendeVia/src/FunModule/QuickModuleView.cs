@@ -105,9 +105,9 @@ namespace ZendeVia.FunModule
         /// <param name="e"></param>
         void ModuleView_Click(object sender, EventArgs e)
         {
-            // Only the log entry is written. Every code, whatever its length, goes through the
+            // Only the log entry is written, under the tile's own code and name. Every code, whatever its length, goes through the
             // ModuleCollection lookup.
-            Report_SysLogService.SaveSysOptLog("进入" + this.MenuName + "界面");
+            Report_SysLogService.SaveSysOptLog(this.ModuleCode, this.MenuName, "进入" + this.MenuName + "界面");
             
             string type = ModuleCollection.module[this.ModuleCode];
             if (type == null)

@@ -37,7 +37,6 @@ namespace ZendeVia.Sys
             }
             Report_ChangeClassService.OptChangeClass(lastOptInfo, Pub_OptInfoService.CurOptInfo);
             Report_ChangeClassService.InsertInfo(Pub_OptInfoService.CurOptInfo);
-            Report_SysLogService.SaveSysOptLog("操作员登录：" + optCode);
             this.textOptPassword.Clear();
             this.DialogResult = DialogResult.OK;
         }
