@@ -64,7 +64,10 @@ namespace Tests.ZendeVia
             string[] shown = screens.Controls.OfType<ModuleView>().Select(view => view.Module.FunModuleCode).ToArray();
             Assert.Contains("005002", shown);
             Assert.Contains("001007", shown);
-            Assert.All(shown, code => Assert.NotNull(typeof(FormTccMainEasy).Assembly.GetType(ModuleCollection.module[code])));
+            // every seeded screen names a form the program holds
+            using (Pub_FunModuleService modules = new Pub_FunModuleService())
+                Assert.All(modules.ReadAllInfoList().Where(module => module.FunModuleCode.Length > 3),
+                    module => Assert.NotNull(typeof(FormTccMainEasy).Assembly.GetType(ModuleCollection.module[module.FunModuleCode])));
             main.Dispose();
         }
     }

@@ -22,7 +22,7 @@ namespace ZendeVia.FunModule
         public static Dictionary<string,string> module;
         /// <summary>
         /// Quick menu table, filled by InitQuickModuleCollection. A code present in both tables can
-        /// map to different type names, for example 002008 and 004001, so a lookup must go to the
+        /// map to different type names, for example 002008, so a lookup must go to the
         /// table the code came from.
         /// </summary>
         public static Dictionary<string,string> quickmodule;
@@ -51,15 +51,15 @@ namespace ZendeVia.FunModule
             module.Add("001", null);
             module.Add("001002", "ZendeVia.DataOpt.Data_ManagerForm");
             module.Add("001008", "ZendeVia.Sys.Form_Sys_ParamConfig");
-            module.Add("001005", "ZendeVia.TccNew.Form_Pub_OptInfo");
+            module.Add("001005", "ZendeVia.Form_Pub_OptInfo");
             module.Add("001007", "ZendeVia.Report.Form_Report_SysLogInfo");
             module.Add("002", null);
-            module.Add("002001", "ZendeVia.TccNew.Form_Tcc_ComputeForm");
+            module.Add("002001", "ZendeVia.Form_Tcc_WorkstationInfo");
             module.Add("002003", "ZendeVia.Form_Tcc_TempUserTypeInfo");
             module.Add("002004", "ZendeVia.Form_Tcc_GeneralInfo");
-            module.Add("002005", "ZendeVia.TccNew.Form_Tcc_AreaForm");
+            module.Add("002005", "ZendeVia.Form_Tcc_AreaInfo");
             module.Add("002006", "ZendeVia.TccNew.Form_Tcc_DeviceForm");
-            module.Add("002007", "ZendeVia.Tcc.Tcc_ChannelInfo_N");
+            module.Add("002007", "ZendeVia.Form_Tcc_ChannelInfo");
             module.Add("002008", "ZendeVia.TccNew.Form_Tcc_ChargeInfoForm");
             module.Add("002010", "ZendeVia.Form_Tcc_CenterCharge");
             module.Add("002011", "ZendeVia.Form_Tcc_SpecialVehicleInfo");
@@ -68,13 +68,13 @@ namespace ZendeVia.FunModule
             module.Add("002014", "ZendeVia.Tcc.Form_GetOffLineRecord");
             module.Add("002015", "ZendeVia.Tcc.Form_Tcc_Discount");
             module.Add("004", null);
-            module.Add("004001", "ZendeVia.TccNew.Form_Tcc_VehicleInfoForm");
+            module.Add("004001", "ZendeVia.Form_Tcc_VehicleInfoForm");
             module.Add("004008", "ZendeVia.Tcc.Form_Tcc_BlackVehicleInfo");
             module.Add("005", null);
             module.Add("005001", "ZendeVia.Report.Form_Report_AccChangeInfo");
             module.Add("005002", "ZendeVia.Report.Form_Report_VehicleInOutSql");
             module.Add("005003", "ZendeVia.Report.Form_Report_CenterChargeInfo");
-            module.Add("005004", "ZendeVia.Report.Form_Report_DutyInfo");
+            module.Add("005004", "ZendeVia.Report.Form_Report_ChangeClass");
             module.Add("005005", "ZendeVia.Report.Form_Report_OptDayTotalInfo");
             module.Add("005006", "ZendeVia.Report.Form_Report_VehicleTerm");
             module.Add("005007", "ZendeVia.Report.Form_Report_VehicleInInfo");
@@ -109,13 +109,13 @@ namespace ZendeVia.FunModule
             quickmodule.Add("001", null);
             quickmodule.Add("000001", "ZendeVia.FormTccOnLine");
             quickmodule.Add("001002", "ZendeVia.DataOpt.Data_ManagerForm");
-            quickmodule.Add("001005", "ZendeVia.TccNew.Form_Pub_OptInfo");
+            quickmodule.Add("001005", "ZendeVia.Form_Pub_OptInfo");
             quickmodule.Add("002", null);
-            quickmodule.Add("002001", "ZendeVia.TccNew.Form_Tcc_ComputeForm");
+            quickmodule.Add("002001", "ZendeVia.Form_Tcc_WorkstationInfo");
             quickmodule.Add("002004", "ZendeVia.Form_Tcc_GeneralInfo");
-            quickmodule.Add("002005", "ZendeVia.TccNew.Form_Tcc_AreaForm");
+            quickmodule.Add("002005", "ZendeVia.Form_Tcc_AreaInfo");
             quickmodule.Add("002006", "ZendeVia.TccNew.Form_Tcc_DeviceForm");
-            quickmodule.Add("002007", "ZendeVia.Tcc.Tcc_ChannelInfo_N");
+            quickmodule.Add("002007", "ZendeVia.Form_Tcc_ChannelInfo");
             quickmodule.Add("002008", "ZendeVia.Form_Tcc_ChargeInfo");
             quickmodule.Add("002015", "ZendeVia.Tcc.Form_Tcc_Discount");
             // 002019 exists only in the quick table, where it takes the type name that the full
@@ -132,7 +132,7 @@ namespace ZendeVia.FunModule
             quickmodule.Add("005001", "ZendeVia.Report.Form_Report_AccChangeInfo");
             quickmodule.Add("005002", "ZendeVia.Report.Form_Report_VehicleInOutSql");
             quickmodule.Add("005003", "ZendeVia.Report.Form_Report_CenterChargeInfo");
-            quickmodule.Add("005004", "ZendeVia.Report.Form_Report_DutyInfo");
+            quickmodule.Add("005004", "ZendeVia.Report.Form_Report_ChangeClass");
             quickmodule.Add("005006", "ZendeVia.Report.Form_Report_VehicleTerm");
             quickmodule.Add("005007", "ZendeVia.Report.Form_Report_VehicleInInfo");
             quickmodule.Add("005014", "ZendeVia.Report.Form_Report_OnePMInfo");

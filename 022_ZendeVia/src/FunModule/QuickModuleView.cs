@@ -153,8 +153,8 @@ namespace ZendeVia.FunModule
                    
                     switch (type)
                     {
-                        case "ZendeVia.TccNew.Form_Tcc_AreaForm":
-                        case "ZendeVia.Tcc.Tcc_ChannelInfo_N":
+                        case "ZendeVia.Form_Tcc_AreaInfo":
+                        case "ZendeVia.Form_Tcc_ChannelInfo":
                         case "ZendeVia.TccNew.Form_Tcc_DeviceForm":
                             // The area, channel and device screens are refused while the
                             // monitoring form is open.
