@@ -38,6 +38,7 @@ namespace ZendeVia
         /// </summary>
         private List<Pub_FunModuleInfo> moduleList = new List<Pub_FunModuleInfo>();
 
+        private OptDayTotal_Thread optDayTotalThread;
         private DBAutoBackUp_Thread dbAutoBackUpThread;
         private MoveImage_Thread moveImageThread;
         private DebugLog_Thread debugLogThread;
@@ -132,6 +133,8 @@ namespace ZendeVia
         /// </summary>
         private void StartThread()
         {
+            optDayTotalThread = new OptDayTotal_Thread();
+            optDayTotalThread.StartThread();
             dbAutoBackUpThread = new DBAutoBackUp_Thread();
             dbAutoBackUpThread.StartThread();
             moveImageThread = new MoveImage_Thread();
@@ -148,6 +151,7 @@ namespace ZendeVia
         /// </summary>
         public void StopThread()
         {
+            if (optDayTotalThread != null) optDayTotalThread.StopFlag = true;
             if (dbAutoBackUpThread != null) dbAutoBackUpThread.StopFlag = true;
             if (moveImageThread != null) moveImageThread.StopFlag = true;
             if (debugLogThread != null) debugLogThread.StopFlag = true;

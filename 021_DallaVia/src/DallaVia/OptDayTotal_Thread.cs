@@ -230,9 +230,10 @@ namespace DallaVia
                         {
                             // Each area gets its own summary row. Records are flagged only when
                             // OptOneDataInfo reports success, so a failed save leaves them
-                            // untotalled and a later pass counts them again.
+                            // untotalled and a later pass counts them again. A stored row is
+                            // saved as an update (an insert of it would change nothing).
                             dayTotalInfo = getOptDayTotalInfo(dayTotalService, area, optInfo, beginTime, endTime);
-                            if (dayTotalService.OptOneDataInfo(DataOptType.Insert, dayTotalInfo))
+                            if (dayTotalService.OptOneDataInfo(DataOptType.Update, dayTotalInfo))
                             {
                                 // Flagging must follow the summary: every query filters on
                                 // TotalFlat <> 1, so flagging first would make all the sums for
