@@ -1,5 +1,6 @@
 /*
- * A text box that validates itself when it loses focus (Validating). With IsValidate on:
+ * A text box that validates itself when it loses focus (Validating), so only once it has been entered (Mono
+ * also validates every child of a closing form, which would keep a form with an empty box open). With IsValidate on:
  * RemoveSpace trims the text first; an empty text is refused with EmptyMessage unless AllowEmpty;
  * a non-empty text must be a number when Validate is Number and must match RegexExpression when
  * one is set, else it is refused with ErrorMessage. The form then sees the verdict through
@@ -46,6 +47,7 @@ namespace Tcc_UserLibriary.CustomerTextBox
         private readonly ErrorProvider errorProvider = new ErrorProvider();
         private Color validBackColor;
         private bool showingInvalid;
+        private bool entered;
 
         public CustomerTextBox(IContainer container)
         {
@@ -92,10 +94,16 @@ namespace Tcc_UserLibriary.CustomerTextBox
 
         public event CustomerValidatedHandler CustomerValidated;
 
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            entered = true;
+        }
+
         protected override void OnValidating(CancelEventArgs e)
         {
             base.OnValidating(e);
-            if (!IsValidate || e.Cancel)
+            if (!IsValidate || e.Cancel || !entered)
             {
                 return;
             }
@@ -109,6 +117,7 @@ namespace Tcc_UserLibriary.CustomerTextBox
             if (result.Validated)
             {
                 clearError();
+                entered = false;
                 return;
             }
             showError(result.ErrorMessage);

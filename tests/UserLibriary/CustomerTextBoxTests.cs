@@ -24,6 +24,7 @@ namespace Tests.UserLibriary
                 CustomerEventArgs seen = null;
                 box.CustomerValidated += (sender, e) => seen = new CustomerEventArgs(e.Validated, e.ErrorMessage);
                 box.Text = text;
+                form.ActiveControl = box;
                 bool ok = form.ValidateChildren();
                 verdict = seen;
                 return ok;
@@ -72,8 +73,24 @@ namespace Tests.UserLibriary
                     e.Validated = false;
                 };
                 box.Text = "secret";
+                form.ActiveControl = box;
                 Assert.False(form.ValidateChildren());
             }
+        }
+
+        [Fact]
+        public void EmptyBoxNeverEnteredLetsItsFormClose()
+        {
+            // Mono validates every child of a closing form: a required box the user never went into must not keep it open.
+            Form form = new Form();
+            form.Controls.Add(new Button());
+            CustomerTextBox box = new CustomerTextBox(null);
+            box.AllowEmpty = false;
+            box.IsValidate = true;
+            form.Controls.Add(box);
+            form.Show();
+            form.Close();
+            Assert.True(form.IsDisposed);
         }
     }
 }
