@@ -453,6 +453,11 @@ namespace ZendeVia.Tcc
         {
             // Each branch casts e.Value to the type stored in that column and sets
             // FormattingApplied only when it has replaced the value with display text.
+            // The blank row insert mode adds (the form opens so on an empty list) holds no codes yet.
+            if (e.Value == null)
+            {
+                return;
+            }
             if (columns[e.ColumnIndex].Name.Equals("UserID"))
             {
                 Guid  g = (Guid)e.Value;
