@@ -1,8 +1,8 @@
 /*
  * The management program's start: reads the settings files beside the executable, checks that the
  * parking database answers (on a first start it does not exist yet, and the database settings dialog,
- * which creates it through Db_Manager.InitDb/InitConst, opens instead), asks the operator to log in,
- * then runs the main window.
+ * which creates it from sql\V81_Create.sql and seeds it through Db_Manager.InitConst, opens instead),
+ * asks the operator to log in, then runs the main window.
  */
 using System;
 using System.Windows.Forms;

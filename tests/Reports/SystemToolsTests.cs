@@ -152,10 +152,13 @@ namespace Tests.ZendeVia.Reports
                 }
                 string connect = string.Format("Server=127.0.0.1; Database={0}; User ID=Sa; Password=;Connect Timeout=10", dbName);
                 // The LINQ tables are there, and those only hand-written SQL uses.
-                foreach (string table in new[] { "Pub_FunModuleInfo", "Report_VehicleInOutInfo", "Report_RobotPay", "Tcc_TempCharge", "SyncTableInfo", "temp_interface" })
+                foreach (string table in new[] { "Report_VehicleInOutInfo", "Report_RobotPay", "Tcc_TempCharge", "SyncTableInfo", "temp_interface" })
                 {
                     Assert.Equal(0, SqlHelper.ExecuteScalar<int>(connect, "select count(*) from " + table));
                 }
+                // Seeded, so the administrator can log in after the restart and has the menu.
+                Assert.Equal(1, SqlHelper.ExecuteScalar<int>(connect, "select count(*) from Pub_OptInfo where OptCode = @code", new SqlParameter("@code", Pub_OptInfoService.AdminOptCode)));
+                Assert.NotEqual(0, SqlHelper.ExecuteScalar<int>(connect, "select count(*) from Pub_FunModuleInfo where FunModuleCode = @code", new SqlParameter("@code", "005020")));
                 Assert.NotEmpty(messages);          // 数据库创建成功，请关闭软件后重启
             }
             finally

@@ -336,6 +336,9 @@ namespace ZendeVia.Sys
                     sqlTrans.Dispose();
                     conn.Close();
                 }
+                // The new tables get the program's constant data (menu, roles, the administrator),
+                // as createDB does; Db_Manager already points at the new database.
+                Db_Manager.InitConst();
 
                 MethodInvoker mi2 = new MethodInvoker(delegate()
                 {
