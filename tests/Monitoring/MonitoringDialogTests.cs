@@ -73,6 +73,21 @@ namespace Tests.ZendeVia.Monitoring
             return texts;
         }
 
+        /// <summary>
+        /// Makes this thread the one that runs WinForms' posted calls (a BackgroundWorker's
+        /// progress and completion, which close the loading and progress dialogs), as the window
+        /// thread is in the program. Mono sends them all to the thread that built the process's
+        /// first control, which in a test run may be an earlier test's or a lane flow's thread.
+        /// </summary>
+        public static void PostsComeToThisThread()
+        {
+            FieldInfo invoker = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+            Control control = new Control();
+            control.CreateControl();
+            if (invoker != null)
+                invoker.SetValue(null, control);
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
@@ -185,6 +200,7 @@ namespace Tests.ZendeVia.Monitoring
         {
             // The first lane's failed connection (300 ms) leaves time to start watching.
             Lanes lanes = new Lanes("04", "01", "04", "11");
+            Lanes.PostsComeToThisThread();
             List<string> labels = new List<string>();
             using (System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 20 })
             {

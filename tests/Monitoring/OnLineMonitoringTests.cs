@@ -92,6 +92,7 @@ namespace Tests.ZendeVia.Monitoring
             Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
             // The menu entry's form, as the menu creates it.
             ModuleCollection.InitModuleCollection();
+            Lanes.PostsComeToThisThread();
             FormTccOnLine form = (FormTccOnLine)Activator.CreateInstance(typeof(FormTccOnLine).Assembly.GetType(ModuleCollection.module["000001"]));
             try
             {
