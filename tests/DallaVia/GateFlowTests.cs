@@ -65,6 +65,12 @@ namespace Tests.DallaVia
                 return service.ReadInfoListBySQL<T>(sql, args);
         }
 
+        /// <summary>The exit flow takes the car's entry record away once the exit record is written.</summary>
+        static void LeftTheLot(string plate)
+        {
+            Assert.NotNull(WaitFor(() => Rows<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0}", plate).Count == 0 ? plate : null));
+        }
+
         static string NewPlate()
         {
             return "粤B" + (DateTime.Now.Ticks / 10 % 100000).ToString("D5");
@@ -176,7 +182,7 @@ namespace Tests.DallaVia
             Assert.Equal(10m, outInfo.MustMoney);
             Assert.Equal(10m, outInfo.ChargeMoney);
             Assert.Equal(135, outInfo.TimeLength);
-            Assert.Empty(Rows<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0}", plate));
+            LeftTheLot(plate);
             Pub_OptInfoService.OptLogout();
         }
 
@@ -219,7 +225,7 @@ namespace Tests.DallaVia
             Assert.Equal("32", outInfo.CardTypeCode);
             Assert.Equal(0m, outInfo.ChargeMoney);
             Assert.Empty(DallaViaervices.OpenFormList.OfType<OutForm>());
-            Assert.Empty(Rows<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0}", plate));
+            LeftTheLot(plate);
             Pub_OptInfoService.OptLogout();
         }
     }
