@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using DallaVia;
 using Db_Models;
 using Db_Services;
@@ -31,11 +30,12 @@ namespace Tests.DallaVia
 
         static Report_OptDayTotalInfo DayTotalOf(Report_VehicleInOutInfo charge)
         {
-            Report_VehicleInOutInfo totalled = null;
-            using (Report_VehicleInOutService service = new Report_VehicleInOutService())
-                for (DateTime end = DateTime.Now.AddSeconds(60); DateTime.Now < end && totalled == null; Thread.Sleep(500))
-                    totalled = service.ReadFirstInfoBySQL<Report_VehicleInOutInfo>(null,
+            Report_VehicleInOutInfo totalled = GateFlowTests.WaitFor(() =>
+            {
+                using (Report_VehicleInOutService service = new Report_VehicleInOutService())
+                    return service.ReadFirstInfoBySQL<Report_VehicleInOutInfo>(null,
                         "select * from Report_VehicleInOutInfo where RecordID = {0} and TotalFlat = 1", charge.RecordID);
+            }, 60);
             Assert.NotNull(totalled);
             Assert.NotEqual(Guid.Empty, totalled.AreaID);
             using (Report_OptDayTotalService totals = new Report_OptDayTotalService())
@@ -47,8 +47,7 @@ namespace Tests.DallaVia
         {
             Assert.NotEqual(-1, Db_Manager.InitDb());
             Db_Manager.InitConst();
-            using (Tcc_AreaInfoService areas = new Tcc_AreaInfoService())
-                Assert.True(areas.OptOneDataInfo(DataOptType.Insert, new Tcc_AreaInfo { AreaID = Guid.NewGuid(), AreaName = "外场", VehicleCount = 100, TempCount = 100, SpareCount = 100, BigAreaL = true, ShowCountMode = "01", FullInMode = "01", ForbidInAction = "01" }));
+            GateFlowTests.Insert(new Tcc_AreaInfoService(), new Tcc_AreaInfo { AreaID = Guid.NewGuid(), AreaName = "外场", VehicleCount = 100, TempCount = 100, SpareCount = 100, BigAreaL = true, ShowCountMode = "01", FullInMode = "01", ForbidInAction = "01" });
 
             OptDayTotal_Thread thread = new OptDayTotal_Thread();
             thread.StartThread();

@@ -40,13 +40,13 @@ namespace Tests.DallaVia
             return p;
         }
 
-        static void Insert(Base_Service service, object row)
+        internal static void Insert(Base_Service service, object row)
         {
             using (service)
                 Assert.True(service.OptOneDataInfo(DataOptType.Insert, row), row.GetType().Name);
         }
 
-        static T WaitFor<T>(Func<T> read, int seconds = 30) where T : class
+        internal static T WaitFor<T>(Func<T> read, int seconds = 30) where T : class
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (DateTime.Now < end)

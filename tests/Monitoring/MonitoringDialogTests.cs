@@ -34,23 +34,17 @@ namespace Tests.ZendeVia.Monitoring
             string tag = (DateTime.Now.Ticks % 1000000).ToString();
             Tcc_WorkstationInfo station = new Tcc_WorkstationInfo { WorkStationID = Guid.NewGuid(), WorkStationName = "岗亭" + tag, HostName = hostName };
             Area = new Tcc_AreaInfo { AreaID = Guid.NewGuid(), AreaName = "区域" + tag, VehicleCount = 50, TempCount = 50, SpareCount = 50, GroudSensorCount = 50, BigAreaL = true, ShowCountMode = "01", FullInMode = "01", ForbidInAction = "01" };
-            Insert(new Tcc_WorkstationInfoService(), station);
-            Insert(new Tcc_AreaInfoService(), Area);
+            Tests.DallaVia.GateFlowTests.Insert(new Tcc_WorkstationInfoService(), station);
+            Tests.DallaVia.GateFlowTests.Insert(new Tcc_AreaInfoService(), Area);
             Cameras = models.Select((model, i) => new Tcc_DeviceInfo { DeviceID = Guid.NewGuid(), DeviceName = "相机" + model + "_" + tag, DeviceModel = model, DeviceType = "01", ConnectMode = "01", DeviceIP = "127.0.0.1", MachineNo = i + 1 }).ToArray();
             Channels = Cameras.Select((camera, i) => new Tcc_ChannelInfo(Guid.NewGuid()) { ChannelName = "监控车道" + camera.DeviceModel + "_" + tag, InOutSign = "01", OpenMode = "03", TempCardTypeCode = "", UseState = "01", DeviceMain = camera.DeviceID, AreaID = Area.AreaID, WorkStationID = station.WorkStationID, Remark = (i + 1).ToString() }).ToArray();
             foreach (Tcc_DeviceInfo camera in Cameras)
-                Insert(new Tcc_DeviceInfoService(), camera);
+                Tests.DallaVia.GateFlowTests.Insert(new Tcc_DeviceInfoService(), camera);
             foreach (Tcc_ChannelInfo channel in Channels)
             {
-                Insert(new Tcc_ChannelInfoService(), channel);
-                Insert(new Tcc_TempUserPurviewService(), new Tcc_TempUserPurviewInfo("36", channel.ChannelID, ""));
+                Tests.DallaVia.GateFlowTests.Insert(new Tcc_ChannelInfoService(), channel);
+                Tests.DallaVia.GateFlowTests.Insert(new Tcc_TempUserPurviewService(), new Tcc_TempUserPurviewInfo("36", channel.ChannelID, ""));
             }
-        }
-
-        static void Insert(Base_Service service, object row)
-        {
-            using (service)
-                Assert.True(service.OptOneDataInfo(DataOptType.Insert, row), row.GetType().Name);
         }
 
         /// <summary>Runs act while closing each message box it opens; returns their texts.</summary>
