@@ -6,7 +6,6 @@
  * kind starts at 10, so raising it leaves the form's mode as it was (a Save still knows whether it
  * inserts or updates). When the base form asks its form to read the data again (after a refresh
  * or a cancel) it raises Query, which also puts the form back in query mode.
- * ULIB-NAMES.md lists the other spellings callers use for each kind.
  */
 using System;
 using System.Windows.Forms;

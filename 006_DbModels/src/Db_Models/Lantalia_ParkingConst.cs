@@ -371,7 +371,7 @@ namespace Db_Models
         Out_QueueForm = 5,
         In_FunInActionForm = 6,
         In_FunInAutoActionForm = 7,
-        // 出口放行确认窗体: the exit dialog for a state that may leave (other spellings: 006-NAMES.md)
+        // 出口放行确认窗体: the exit dialog for a state that may leave
         OutOk = 8
     }
 

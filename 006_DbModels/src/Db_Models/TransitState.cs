@@ -33,8 +33,7 @@ namespace Db_Models
         No_FlowEnd = 23,//流水线时间未到
         Owner_Full = 24,//经营范围
         No_InBigAreal = 21,//中型区无大客车车辆
-        // States the flows, displays and reports use that the values above do not cover; other
-        // spellings of the values above are listed in 006-NAMES.md.
+        // States the flows, displays and reports use that the values above do not cover.
         AreaInNoChange = 25,//区域入场不计车位
         ArmyOut = 26,//军牌车出场
         BlackEmptyIn = 27,//黑名单无牌车入场
