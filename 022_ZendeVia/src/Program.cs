@@ -20,6 +20,9 @@ namespace ZendeVia
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             DB_ConnectMng.GetConfigStringFromXml();
+            // No module is current until a tile opens (ModuleView): the log rows written before, by the settings
+            // dialog of a first start and by the automatic backup, count under 系统设置, where both belong.
+            Report_SysLogService.CurModuleInfo = new Pub_FunModuleInfo("001002", "系统设置");
 
             bool dbExists = false;
             try

@@ -6,9 +6,12 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DallaVia.Threads;
 using Db_Models;
 using Db_Services;
 using Helpers;
+using Tcc_UserLibriary;
+using Tests.ZendeVia.Monitoring;
 using Xunit;
 using ZendeVia;
 using ZendeVia.DataOpt;
@@ -54,8 +57,12 @@ namespace Tests.ZendeVia.Reports
             return dismiss;
         }
 
+        /// <summary>
+        /// The plans are listed and saved by 保存, and a saved plan is run by the program's backup thread, already
+        /// running (FormTccMainEasy starts it), without a restart: its backup file and its log row are written.
+        /// </summary>
         [Fact]
-        public void ListsAndSavesTheBackupPlans()
+        public void ListsAndSavesTheBackupPlansWhichTakeEffect()
         {
             Pub_SysDbMngInfo plan = new Pub_SysDbMngInfo();
             plan.RecordID = Guid.NewGuid();
@@ -72,6 +79,11 @@ namespace Tests.ZendeVia.Reports
             List<string> messages = new List<string>();
             Timer dismiss = dismissMessageBoxes(messages);
             Guid added;
+            string folder = Path.Combine(Path.GetTempPath(), "backup" + Guid.NewGuid().ToString("N"));
+            DateTime start = DateTime.Now;
+            Func<SqlParameter[]> logged = () => new[] { new SqlParameter("@text", "自动备份备份数据库%成功"), new SqlParameter("@time", start) };
+            DBAutoBackUp_Thread backups = new DBAutoBackUp_Thread();
+            backups.StartThread();
             // Opened from the menu: an operator is logged in and the tile is the current module.
             Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
             Pub_FunModuleInfo module = Report_SysLogService.CurModuleInfo;
@@ -86,19 +98,35 @@ namespace Tests.ZendeVia.Reports
                     List<Pub_SysDbMngInfo> shown = grid.Rows.Cast<DataGridViewRow>().Select(r => (Pub_SysDbMngInfo)r.DataBoundItem).ToList();
                     Pub_SysDbMngInfo listed = Assert.Single(shown, p => p.RecordID == plan.RecordID);
 
-                    // An edit in the grid and a new plan are both stored by 保存.
+                    // An edit in the grid and a new plan, due now, are both stored by 保存.
                     listed.SaveFileCount = 7;
                     form.GetType().GetMethod("btnAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-                    added = ((Pub_SysDbMngInfo)grid.Rows[grid.Rows.Count - 1].DataBoundItem).RecordID;
+                    Pub_SysDbMngInfo due = (Pub_SysDbMngInfo)grid.Rows[grid.Rows.Count - 1].DataBoundItem;
+                    added = due.RecordID;
+                    due.BackupPath = folder;
+                    due.BackupTime = DateTime.Now.ToString("HH:mm:ss");
                     form.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
                     form.Close();
                 }
+                Stopwatch watch = Stopwatch.StartNew();
+                while (SqlHelper.ExecuteScalar<int>(Db_Manager.SqlConnectString, "select count(*) from Report_SysLogInfo where OptDescription like @text and OptTime >= @time", logged()) == 0
+                    && watch.Elapsed.TotalSeconds < 60)
+                {
+                    System.Threading.Thread.Sleep(500);
+                }
+                Assert.Single(Directory.GetFiles(folder, "*.bak"));
+                Assert.Equal(1, SqlHelper.ExecuteScalar<int>(Db_Manager.SqlConnectString, "select count(*) from Report_SysLogInfo where OptDescription like @text and OptTime >= @time and FunModuleCode = '001002'", logged()));
             }
             finally
             {
+                backups.StopFlag = true;
                 dismiss.Stop();
                 Report_SysLogService.CurModuleInfo = module;
                 Pub_OptInfoService.OptLogout();
+                SqlHelper.ExecuteNonQuery(Db_Manager.SqlConnectString, "delete from Report_SysLogInfo where OptDescription like @text and OptTime >= @time", logged());
+                foreach (string made in new[] { folder, plan.BackupPath })
+                    if (Directory.Exists(made))
+                        Directory.Delete(made, true);
             }
             using (Pub_SysDbMngService service = new Pub_SysDbMngService())
             {
@@ -107,6 +135,71 @@ namespace Tests.ZendeVia.Reports
                 Assert.True(service.OptOneDataInfo(DataOptType.Delete, service.ReadOneInfo(added)));
                 Assert.True(service.OptOneDataInfo(DataOptType.Delete, service.ReadOneInfo(plan.RecordID)));
             }
+        }
+
+        /// <summary>
+        /// At a first start (the settings name a database that does not exist yet) the program opens the database
+        /// settings dialog before any module is current: a connection test against a wrong server shows its failure
+        /// and leaves the dialog usable, one against the stand-in shows success.
+        /// </summary>
+        [Fact]
+        public void FirstStartConnectionTestReportsFailureAndSuccess()
+        {
+            string savedConnect = Db_Manager.SqlConnectString;
+            Pub_FunModuleInfo module = Report_SysLogService.CurModuleInfo;
+            string[] settings = DB_ConnectMng.GetDbConnectStringFromXml();
+            // What Db_Manager reads from a settings file naming a database not made yet (the file itself is shared
+            // by every test run on this machine, so it stays as it is).
+            Db_Manager.SqlConnectString = string.Format("Server={0}; Database=Park81NoSuchDb; User ID={1}; Password={2};Connect Timeout=30", settings[0], settings[2], settings[3]);
+            Report_SysLogService.CurModuleInfo = null;
+
+            List<string> failed = null, passed = null;
+            bool usable = false;
+            Exception thrown = null;
+            Timer steps = new Timer { Interval = 200 };
+            steps.Tick += delegate
+            {
+                Form_Sys_DBConfig form = Application.OpenForms.OfType<Form_Sys_DBConfig>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                steps.Stop();
+                Button test = (Button)field(form, "btnDBTest");
+                try
+                {
+                    ((Control)field(form, "txtServer")).Text = "127.0.0.1,1";
+                    failed = Lanes.DismissMessageBoxes(test.PerformClick);
+                    usable = test.Enabled;
+                    ((Control)field(form, "txtServer")).Text = settings[0];
+                    passed = Lanes.DismissMessageBoxes(test.PerformClick);
+                }
+                catch (Exception ex)
+                {
+                    thrown = ex;
+                }
+                // Closed at a first start, the dialog asks for a restart and ends the program.
+                Lanes.DismissMessageBoxes(form.Close);
+                if (!form.IsDisposed)
+                    Application.ExitThread();
+            };
+            steps.Start();
+            try
+            {
+                typeof(FormTccMainEasy).Assembly.GetType("ZendeVia.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            }
+            finally
+            {
+                steps.Dispose();
+                Db_Manager.SqlConnectString = savedConnect;
+                Report_SysLogService.CurModuleInfo = module;
+                // The log's shared service may have been made on the missing database: made again on the tests' one.
+                typeof(Report_SysLogService).GetField("sysLogService", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+                ConstItemDataMng.ShowCloseConfirmDialog = true;
+                SqlHelper.ExecuteNonQuery(savedConnect, "delete from Report_SysLogInfo where OptDescription like @text", new SqlParameter("@text", "测试数据库连接%"));
+            }
+            Assert.Null(thrown);
+            Assert.StartsWith("数据库连接失败,", Assert.Single(failed));
+            Assert.True(usable);
+            Assert.Equal(new[] { "数据库连接正常" }, passed);
         }
 
         /// <summary>

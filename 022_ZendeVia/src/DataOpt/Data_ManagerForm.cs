@@ -4,13 +4,14 @@
  * unchanged returns to the program), the table update (Data_DbInit_Form) and the data clean-up
  * (Data_Clear_Form). The grid lists the backup and archive plans of Pub_SysDbMngInfo that
  * DBAutoBackUp_Thread runs; rows are added, removed and edited in the grid and written back with
- * 保存 through Pub_SysDbMngService.
+ * 保存 through Pub_SysDbMngService; the thread reads them again when they are saved or removed.
  */
 using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DallaVia;
+using DallaVia.Threads;
 using Db_Models;
 using Db_Services;
 using Tcc_UserLibriary;
@@ -87,6 +88,7 @@ namespace ZendeVia.DataOpt
             if (dataProvide.ReadOneInfo(info.RecordID) == null || dataProvide.OptOneDataInfo(DataOptType.Delete, info))
             {
                 planList.Remove(info);
+                DBAutoBackUp_Thread.ReadDBMngInfo();
                 Report_SysLogService.SaveSysOptLog("删除备份计划:" + info.BackupPath);
             }
             else
@@ -110,6 +112,8 @@ namespace ZendeVia.DataOpt
                 }
             }
             dataProvide.SubmitChanges();
+            // The backup thread runs the saved plans from now on, not only after a restart.
+            DBAutoBackUp_Thread.ReadDBMngInfo();
             if (result)
             {
                 Report_SysLogService.SaveSysOptLog("保存备份计划");
