@@ -87,8 +87,7 @@ namespace Tests.ZendeVia.Reports
             // Opened from the menu: an operator is logged in and the tile is the current module.
             Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
             Pub_FunModuleInfo module = Report_SysLogService.CurModuleInfo;
-            using (Pub_FunModuleService modules = new Pub_FunModuleService())
-                Report_SysLogService.CurModuleInfo = modules.ReadOneInfo("001002");
+            Report_SysLogService.CurModuleInfo = new Pub_FunModuleInfo("001002", "系统设置");
             try
             {
                 using (Data_ManagerForm form = new Data_ManagerForm())
