@@ -251,7 +251,9 @@ namespace Tcc_UserLibriary
                 dataGridView.DataSource = null;
                 if (curPageInfos != null)
                 {
-                    dataGridView.DataSource = curPageInfos;
+                    // A binding source of its own each time: the form's currency manager for
+                    // the same list keeps its old position, past the end once rows are removed.
+                    dataGridView.DataSource = new BindingSource(curPageInfos, null);
                 }
                 setCheckColumn();
                 applyNoShowFields();

@@ -245,13 +245,14 @@ namespace Db_Services
 
                     // Update replaces the row: it deletes the stored instance and inserts the
                     // given one, both in one SubmitChanges. When nothing is found, it becomes a
-                    // plain insert.
+                    // plain insert. A save in browse mode is an update of the row shown.
+                    case DataOptType.Browse:
                     case DataOptType.Update:
                         if (fondInfo != null)
                             tableInfos.DeleteOnSubmit(fondInfo);
-                        // The new object is inserted rather than attached, so it must be a
-                        // separate instance from fondInfo. Otherwise the same object is queued for
-                        // both delete and insert.
+                        // When itemInfo is fondInfo itself (a row read through this context and
+                        // edited, as the forms save it), the insert undoes the delete and
+                        // SubmitChanges updates the changed columns.
                         tableInfos.InsertOnSubmit(itemInfo);
                         needSubmit = true;
                         break;

@@ -73,14 +73,14 @@ namespace Db_Services
 
         #region 基础操作
         /// <summary>
-        /// 根据对象主键获取对象
+        /// 根据操作员ID和功能代码获取对象
         /// </summary>
         /// <param name="dataInfo"></param>
         /// <returns></returns>
         new Pub_SysShortcutInfo readOneInfoDelegateProc(object dataInfo)
         {
             Pub_SysShortcutInfo dataInfoTemp = dataInfo as Pub_SysShortcutInfo;
-            return ReadOneInfo(dataInfoTemp.RecordID);
+            return ReadOneInfo(dataInfoTemp.OptID, dataInfoTemp.FunModuleCode);
         }
         /// <summary>
         /// 获取快捷方式表的一条数据

@@ -1,8 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Windows.Forms;
 using Db_Models;
 using Db_Services;
 using Tcc_UserLibriary;
+using Tests.Forms;
 using Xunit;
 using ZendeVia;
 
@@ -10,7 +13,9 @@ namespace Tests.ZendeVia
 {
     /// <summary>
     /// The shared base of the data forms (FormBaseInfo), through the area form: a new row goes onto
-    /// the page in insert mode, and a cancel reloads the page and returns to browsing.
+    /// the page in insert mode, and a cancel reloads the page and returns to browsing. Through the
+    /// special-plate form (002011) and the operator form (001005), opened as the menu opens them: a
+    /// row edited in browse mode is stored by 保存, and the last row of a page can be deleted.
     /// </summary>
     [Collection("Db_Manager")]
     public class BaseFormTests
@@ -49,6 +54,106 @@ namespace Tests.ZendeVia
                 Assert.DoesNotContain(added, Field<List<Tcc_AreaInfo>>(form, "curPageInfos"));
                 Assert.True(form.dataOptButton1.btInsert.Enabled);
                 Assert.False(form.dataOptButton1.btCancel.Enabled);
+            }
+        }
+
+        static Tcc_SpecialVehicleInfo NewPlate(string specialChar)
+        {
+            Tcc_SpecialVehicleInfo plate = new Tcc_SpecialVehicleInfo();
+            plate.SpecialChar = specialChar;
+            using (Tcc_SpecialVehicleService service = new Tcc_SpecialVehicleService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, plate));
+            return plate;
+        }
+
+        static FormBaseInfo OpenFromMenu(string moduleCode)
+        {
+            FormBaseInfo form = (FormBaseInfo)ChargeInfoFormTests.OpenFromMenu(moduleCode);
+            form.Init();
+            return form;
+        }
+
+        static void SelectRow<T>(FormBaseInfo form, Predicate<T> row)
+        {
+            form.dataGridPager1.CurrentRowSelected(Field<List<T>>(form, "curPageInfos").FindIndex(row));
+        }
+
+        [Fact]
+        public void AnEditSavedInBrowseModeIsStored()
+        {
+            string mark = "~" + DateTime.Now.Ticks;
+            Tcc_SpecialVehicleInfo plate = NewPlate(mark);
+
+            FormTestHost.Run(OpenFromMenu("002011"), f =>
+            {
+                FormBaseInfo form = (FormBaseInfo)f;
+                SelectRow<Tcc_SpecialVehicleInfo>(form, p => p.RecordID == plate.RecordID);
+                Assert.Equal(DataOptType.Browse, form.DataOperateType);
+                FormTestHost.Find<Control>(f, "textSpecialChar").Text = mark + "x";
+                form.dataOptButton1.btSave.PerformClick();
+            });
+
+            using (Tcc_SpecialVehicleService service = new Tcc_SpecialVehicleService())
+            {
+                Assert.Equal(mark + "x", service.ReadOneInfo(plate.RecordID).SpecialChar);
+                service.OptOneDataInfo(DataOptType.Delete, plate);
+            }
+        }
+
+        [Fact]
+        public void DeletingTheLastRowOfThePageRemovesItFromGridAndDatabase()
+        {
+            string mark = "~" + DateTime.Now.Ticks;
+            Tcc_SpecialVehicleInfo kept = NewPlate(mark + "a"), last = NewPlate(mark + "b");
+
+            FormTestHost.Run(OpenFromMenu("002011"), f =>
+            {
+                FormBaseInfo form = (FormBaseInfo)f;
+                List<Tcc_SpecialVehicleInfo> page = Field<List<Tcc_SpecialVehicleInfo>>(form, "curPageInfos");
+                Assert.Equal(last.RecordID, page[page.Count - 1].RecordID);
+                int rows = form.dataGridPager1.CurDataGridView.Rows.Count;
+                SelectRow<Tcc_SpecialVehicleInfo>(form, p => p.RecordID == last.RecordID);
+                form.dataOptButton1.btDelete.PerformClick();
+
+                Assert.Equal(rows - 1, form.dataGridPager1.CurDataGridView.Rows.Count);
+                Assert.Equal(DataOptType.Browse, form.DataOperateType);
+                Assert.Equal(kept.RecordID, ((Tcc_SpecialVehicleInfo)form.dataGridPager1.CurDataGridView.CurrentRow.DataBoundItem).RecordID);
+            });
+
+            using (Tcc_SpecialVehicleService service = new Tcc_SpecialVehicleService())
+            {
+                Assert.Null(service.ReadOneInfo(last.RecordID));
+                service.OptOneDataInfo(DataOptType.Delete, kept);
+            }
+        }
+
+        [Fact]
+        public void AnOperatorRenamedAndSavedTwiceKeepsSevenShortcuts()
+        {
+            Pub_OptInfo opt = new Pub_OptInfo(Guid.NewGuid(), "0" + DateTime.Now.Ticks % 100000000, "收费员",
+                Tcc_UserLibriary.CommFun.DES.EncryptDES(string.Empty), Pub_Admin.OptID);
+            using (Pub_OptInfoService service = new Pub_OptInfoService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, opt));
+            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
+
+            FormTestHost.Run(OpenFromMenu("001005"), f =>
+            {
+                FormBaseInfo form = (FormBaseInfo)f;
+                SelectRow<Pub_OptInfo>(form, p => p.OptID == opt.OptID);
+                FormTestHost.Find<Control>(f, "textOptName").Text = "op" + opt.OptCode;
+                form.dataOptButton1.btSave.PerformClick();
+                form.dataOptButton1.btSave.PerformClick();
+            });
+            Pub_OptInfoService.OptLogout();
+
+            using (Pub_SysShortcutService shortcuts = new Pub_SysShortcutService())
+            using (Pub_OptInfoService service = new Pub_OptInfoService())
+            {
+                Assert.Equal("op" + opt.OptCode, service.ReadOneInfo(opt.OptID).OptName);
+                List<Pub_SysShortcutInfo> tiles = shortcuts.ReadInfoListByOptID(opt.OptID);
+                Assert.Equal(7, tiles.Count);
+                shortcuts.OptBatchDataInfo(DataOptType.Delete, tiles.ToArray());
+                service.OptOneDataInfo(DataOptType.Delete, opt);
             }
         }
     }
