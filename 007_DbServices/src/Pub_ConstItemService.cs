@@ -464,6 +464,7 @@ namespace Db_Services
             initconstList.Add(new Pub_ConstItemInfo("02", "C款摄像机", itemKind));
             initconstList.Add(new Pub_ConstItemInfo("03", "A款摄像机", itemKind));
             initconstList.Add(new Pub_ConstItemInfo("04", "G款/H款相机", itemKind));
+            initconstList.Add(new Pub_ConstItemInfo("11", "PelbeLix摄像机", itemKind));
             initconstList.Add(new Pub_ConstItemInfo("20", "标准控制板", itemKind));
             initconstList.Add(new Pub_ConstItemInfo("30", "标准车位显示屏", itemKind));
             initconstList.Add(new Pub_ConstItemInfo("34", "单行显示屏", itemKind));
@@ -472,6 +473,7 @@ namespace Db_Services
             initconstList.Add(new Pub_ConstItemInfo("33", "两行显示屏(大)", itemKind));
             initconstList.Add(new Pub_ConstItemInfo("35", "竖屏", itemKind));
             initconstList.Add(new Pub_ConstItemInfo("36", "双色竖屏(大)", itemKind));
+            initconstList.Add(new Pub_ConstItemInfo("60", "手机号码输入终端", itemKind));
             initconstList.Add(new Pub_ConstItemInfo("61", "证件抓拍相机", itemKind));
         }
         /// <summary>
@@ -515,6 +517,7 @@ namespace Db_Services
             //设备类型
             initconstList.Add(new Pub_ConstItemInfo("01", "相机", "DeviceType"));
             initconstList.Add(new Pub_ConstItemInfo("02", "显示屏", "DeviceType"));
+            initconstList.Add(new Pub_ConstItemInfo("03", "其他设备", "DeviceType"));
 
             initconstList.Add(new Pub_ConstItemInfo("01", "网络", "ConnectMode"));
             initconstList.Add(new Pub_ConstItemInfo("02", "相机透传", "ConnectMode"));

@@ -6,7 +6,8 @@
  * one is set, else it is refused with ErrorMessage. The form then sees the verdict through
  * CustomerValidated and may overturn it (Validate = UserDefined boxes, such as the password
  * confirmation, rely on that). A refused box shows ErrorIcon with the message beside it, takes
- * InvalidBackColor and keeps the focus.
+ * InvalidBackColor and keeps the focus. A Number box raises TextChanged only for a text that
+ * keeps its rules.
  */
 using System;
 using System.ComponentModel;
@@ -124,6 +125,26 @@ namespace Tcc_UserLibriary.CustomerTextBox
             e.Cancel = true;
         }
 
+        /// <summary>
+        /// A Number box passes a change on to the form only while its text is empty or keeps the
+        /// box's rules, so a form that reads the number on each change never meets a letter; the
+        /// text itself is refused when the box is left.
+        /// </summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (IsValidate && Validate == ValidateMethod.Number && Text.Length > 0 && !keepsRules(Text))
+            {
+                return;
+            }
+            base.OnTextChanged(e);
+        }
+
+        private bool keepsRules(string text)
+        {
+            return (Validate != ValidateMethod.Number || Regex.IsMatch(text, NumberExpression))
+                && (string.IsNullOrEmpty(RegexExpression) || Regex.IsMatch(text, RegexExpression));
+        }
+
         private CustomerEventArgs check()
         {
             if (RemoveSpace && Text != Text.Trim())
@@ -135,16 +156,7 @@ namespace Tcc_UserLibriary.CustomerTextBox
                 return AllowEmpty ? new CustomerEventArgs(true, null)
                                   : new CustomerEventArgs(false, EmptyMessage ?? "不能为空，请输入。");
             }
-            bool ok = true;
-            if (Validate == ValidateMethod.Number && !Regex.IsMatch(Text, NumberExpression))
-            {
-                ok = false;
-            }
-            if (ok && !string.IsNullOrEmpty(RegexExpression) && !Regex.IsMatch(Text, RegexExpression))
-            {
-                ok = false;
-            }
-            return ok ? new CustomerEventArgs(true, null)
+            return keepsRules(Text) ? new CustomerEventArgs(true, null)
                       : new CustomerEventArgs(false, ErrorMessage ?? "输入的格式不正确，请重新输入。");
         }
 

@@ -6,7 +6,8 @@ namespace Tests.Forms
 {
     /// <summary>
     /// Runs a form on its own message loop, as the menu shows it, answers the program's message
-    /// boxes (caption 系统提示) with Yes/OK, and closes the form when the test's steps are done.
+    /// boxes (caption 系统提示, or 提示 where a form shows an error) with Yes/OK, and closes the form
+    /// when the test's steps are done.
     /// </summary>
     static class FormTestHost
     {
@@ -16,7 +17,7 @@ namespace Tests.Forms
             Timer answer = new Timer { Interval = 200 };
             answer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Text == "系统提示").ToList())
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Text == "系统提示" || f.Text == "提示").ToList())
                 {
                     Button ok = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes" || b.Text == "OK");
                     if (ok != null) ok.PerformClick(); else box.Close();

@@ -42,5 +42,25 @@ namespace Tests.Forms
                 Assert.Equal("欢迎光临", FormTestHost.Find<TextBox>(f, "textBox1").Text);
             });
         }
+
+        [Fact]
+        public void StayTimeBoxesHearNumbersOnly()
+        {
+            Form form = ChargeInfoFormTests.OpenFromMenu("002013");
+            FormTestHost.Run(form, f =>
+            {
+                // 节目停留时间 and 停留时间 read their number on each change: a number is still clamped,
+                // a letter or a number past int does not reach them.
+                TextBox programStay = FormTestHost.Find<TextBox>(f, "customerTextBox3");
+                programStay.Text = "300";
+                Assert.Equal("255", programStay.Text);
+                programStay.Text = "25a";
+                programStay.Text = "99999999999";
+                TextBox stay = FormTestHost.Find<TextBox>(f, "txtStopTimes");
+                stay.Text = "5000";
+                Assert.Equal("3200", stay.Text);
+                stay.Text = "5a";
+            });
+        }
     }
 }

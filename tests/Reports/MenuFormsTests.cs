@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -11,6 +13,7 @@ using Db_Services;
 using Db_Services.Report;
 using Helpers;
 using Tcc_UserLibriary.CommFun;
+using Tests.Forms;
 using Xunit;
 using ZendeVia;
 
@@ -162,13 +165,7 @@ namespace Tests.ZendeVia.Reports
 
             // 优惠打折: a discount granted at the exit.
             string discountPlate = newPlate();
-            Report_Discount discount = new Report_Discount();
-            discount.RecordID = Guid.NewGuid();
-            discount.VehicleNo = discountPlate;
-            discount.DiscountType = 1;
-            discount.DiscountValue = 30;
-            discount.DiscountTime = discount.EffectTime = discount.InTime = discount.OutTime = DateTime.Now;
-            Report_DiscountService.SaveDiscountInfo(discount);
+            Report_DiscountService.SaveDiscountInfo(timeDiscount(discountPlate, 30));
             Assert.Equal(30, ((Report_Discount)Assert.Single(shownRows(new global::ZendeVia.Tcc.Form_Tcc_Discount(), discountPlate))).DiscountValue);
 
             // 机器人收费报表: a pay robot's payment, stored as the LCD lane control stores it.
@@ -218,6 +215,88 @@ namespace Tests.ZendeVia.Reports
                 Assert.Contains(form.IQueryableDataInfo.Cast<Tcc_DeviceInfo>(), p => p.DeviceName == device.DeviceName);
                 Assert.NotEmpty(form.dataGridPager1.CurDataGridView.Rows);
                 form.Close();
+            }
+        }
+
+        /// <summary>A time discount of so many minutes for the plate, as the exit grants it.</summary>
+        private static Report_Discount timeDiscount(string plate, int minutes)
+        {
+            Report_Discount discount = new Report_Discount();
+            discount.RecordID = Guid.NewGuid();
+            discount.VehicleNo = plate;
+            discount.DiscountType = 1;
+            discount.DiscountValue = minutes;
+            discount.DiscountTime = discount.EffectTime = discount.InTime = discount.OutTime = DateTime.Now;
+            return discount;
+        }
+
+        private static void search(Form form, string plateBox, string plate)
+        {
+            FormTestHost.Find<TextBox>(form, plateBox).Text = plate;
+            FormTestHost.Find<Button>(form, "btnSearch").PerformClick();
+        }
+
+        [Fact]
+        public void DiscountSummaryGivesFiveMinutesAsFiveMinutes()
+        {
+            // Used at an exit a minute ago: its 5 minutes were waived.
+            string plate = newPlate();
+            Report_Discount discount = timeDiscount(plate, 5);
+            discount.DerateValue = 5;
+            discount.DiscountState = 1;
+            discount.DiscountTime = DateTime.Now.AddMinutes(-1);
+            Report_DiscountService.SaveDiscountInfo(discount);
+
+            FormBaseInfo form = (FormBaseInfo)ChargeInfoFormTests.OpenFromMenu("005013");
+            form.Init();
+            FormTestHost.Run(form, f =>
+            {
+                search(f, "txtCarnum", plate);
+                Assert.EndsWith("实免时间:5分钟", FormTestHost.Find<Label>(f, "label7").Text);
+            });
+        }
+
+        [Fact]
+        public void NovelRecordShowsThePictureOfAPathWithWindowsSeparators()
+        {
+            string plate = newPlate();
+            string folder = "novel" + plate.Substring(1);
+            // An image root of this machine, as the ImageSavePath setting names one (online monitoring
+            // sets it from there).
+            string imageHead = ImageHelper.CUR_IMAGEHEAD;
+            ImageHelper.CUR_IMAGEHEAD = Path.Combine(Path.GetTempPath(), "ParkImages");
+            string file = Path.Combine(ImageHelper.CUR_IMAGEHEAD, folder, "in.jpg");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            using (Bitmap picture = new Bitmap(16, 12))
+                picture.Save(file, ImageFormat.Jpeg);
+            Db_Models.Report.Report_NovelRecord record = new Db_Models.Report.Report_NovelRecord();
+            record.RecordID = Guid.NewGuid();
+            record.VehicleNo = plate;
+            record.EffectTime = DateTime.Now.AddMinutes(-1);
+            record.InOutSign = "01";
+            record.Remark = "车场满位禁止入场";
+            record.ImagePath = folder + "\\in.jpg";
+            using (Report_NovelRecordService service = new Report_NovelRecordService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, record));
+
+            try
+            {
+                FormBaseInfo form = (FormBaseInfo)ChargeInfoFormTests.OpenFromMenu("005015");
+                form.Init();
+                FormTestHost.Run(form, f =>
+                {
+                    search(f, "txtVehicleNo", plate);
+                    FormTestHost.Find<CheckBox>(f, "checkBox1").Checked = true;
+                    Assert.True(FormTestHost.Find<Panel>(f, "panelImage").Visible);
+                    Image shown = FormTestHost.Find<PictureBox>(f, "pbxIn").Image;
+                    Assert.NotNull(shown);
+                    Assert.Equal(16, shown.Width);
+                });
+            }
+            finally
+            {
+                Directory.Delete(Path.GetDirectoryName(file), true);
+                ImageHelper.CUR_IMAGEHEAD = imageHead;
             }
         }
 

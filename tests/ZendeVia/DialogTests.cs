@@ -156,6 +156,41 @@ namespace Tests.ZendeVia
         }
 
         [Fact]
+        public void DeviceDialogPresetsTheOtherDeviceAndOffersThePelbeLixCamera()
+        {
+            // The constants as this build seeds them (another run on the shared test database may
+            // have seeded its own since this class started).
+            using (Pub_ConstItemService constants = new Pub_ConstItemService())
+                constants.InitConst();
+            using (Form_Tcc_DeviceDialog dialog = new Form_Tcc_DeviceDialog())
+            {
+                Form search = null;
+                dialog.init(2, "入口");
+                Forms.FormTestHost.Run(dialog, f =>
+                {
+                    Assert.Equal("添加其他设备", f.Text);
+                    Assert.Equal("03", Field<ComboBox>(f, "comBoxDeviceType").SelectedValue);
+                    Assert.Equal("60", Field<ComboBox>(f, "comBoxDeviceModel").SelectedValue);
+                    // 搜索 opens the terminal search for model 60.
+                    Timer closeSearch = new Timer { Interval = 200 };
+                    closeSearch.Tick += (s, e) =>
+                    {
+                        search = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o is Form_Tcc_DeviceTelSearch);
+                        if (search != null) search.Close();
+                    };
+                    closeSearch.Start();
+                    Click(f, "btFindDevice_Click");
+                    closeSearch.Stop();
+
+                    // A lane's camera may be the PelbeLix model.
+                    Field<ComboBox>(f, "comBoxDeviceModel").SelectedValue = DeviceModels.DeviceVidieo_PelbeLix;
+                    Assert.Equal("11", Field<ComboBox>(f, "comBoxDeviceModel").SelectedValue);
+                });
+                Assert.IsType<Form_Tcc_DeviceTelSearch>(search);
+            }
+        }
+
+        [Fact]
         public void ExportedOwnersReadBackInImportColumnOrder()
         {
             Pub_UseBaseInfo user = new Pub_UseBaseInfo

@@ -136,13 +136,15 @@ namespace ZendeVia.Report
         }
         /// <summary>
         /// Formats a minute count for the summary. Example: 125 gives 2 hours plus the remainder 5,
-        /// so "2小时5分钟"; 60 gives "1小时" with no minutes part; 0 or a negative value gives "0分钟".
+        /// so "2小时5分钟"; 60 gives "1小时" with no minutes part; 5 gives "5分钟" (the "0分钟" start is
+        /// dropped once there is time); 0 or a negative value gives "0分钟".
         /// </summary>
         private String TimeToString(long TimesPv)
         {
             String Result = "0分钟";
             if (TimesPv > 0)
             {
+                Result = "";
                 if (TimesPv >= 60)
                 {
                     Result = (int)(TimesPv / 60) + "小时";

@@ -325,8 +325,10 @@ namespace ZendeVia.Report
                 if (pImagePath == null) pImagePath = "";
 
                 // An empty path gives just the image root folder; File.Exists returns false for a
-                // folder, so the panel is hidden.
-                string srcImage = Path.Combine(ImageHelper.CUR_IMAGEHEAD, pImagePath);
+                // folder, so the panel is hidden. A stored path's backslashes become the system's
+                // separator: on Mono, MONO_IOMAP maps them for File.Exists but not for the native
+                // loader behind PictureBox.Load.
+                string srcImage = Path.Combine(ImageHelper.CUR_IMAGEHEAD, pImagePath).Replace('\\', Path.DirectorySeparatorChar);
 
                 if (File.Exists(srcImage))
                 {

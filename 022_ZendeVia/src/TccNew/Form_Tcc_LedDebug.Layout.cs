@@ -886,6 +886,9 @@ namespace ZendeVia.TccNew
             this.txtStopTimes.Name = "txtStopTimes";
             this.txtStopTimes.Size = new System.Drawing.Size(100, 21);
             this.txtStopTimes.TabIndex = 53;
+            this.txtStopTimes.IsValidate = true;
+            this.txtStopTimes.RegexExpression = "^\\d{1,4}$";
+            this.txtStopTimes.Validate = Tcc_UserLibriary.CustomerTextBox.ValidateMethod.Number;
             this.txtStopTimes.TextChanged += new System.EventHandler(this.txtStopTimes_TextChanged);
             // 
             // label15
@@ -920,6 +923,9 @@ namespace ZendeVia.TccNew
             this.customerTextBox3.Name = "customerTextBox3";
             this.customerTextBox3.Size = new System.Drawing.Size(80, 21);
             this.customerTextBox3.TabIndex = 57;
+            this.customerTextBox3.IsValidate = true;
+            this.customerTextBox3.RegexExpression = "^\\d{1,3}$";
+            this.customerTextBox3.Validate = Tcc_UserLibriary.CustomerTextBox.ValidateMethod.Number;
             this.customerTextBox3.TextChanged += new System.EventHandler(this.customerTextBox3_TextChanged);
             // 
             // btnDynamicRefresh
