@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DallaVia;
 using Db_Models;
 using Db_Services;
+using Tests.ZendeVia.Monitoring;
 using Xunit;
 
 namespace Tests.DallaVia
@@ -184,6 +185,46 @@ namespace Tests.DallaVia
             Assert.Equal(135, outInfo.TimeLength);
             LeftTheLot(plate);
             Pub_OptInfoService.OptLogout();
+        }
+
+        [Fact]
+        public void WithAutoPrintTheReceiptIsPrintedAndTheDialogWaitsForTheOperator()
+        {
+            // 其他设置: receipts on, printed by themselves one second after the fee dialog opens, on
+            // the machine's default printer (the PDF printer of .ci/run); the dialog then waits.
+            OnLineMonitoringTests.SetParam("OtherPrintBill", "1");
+            OnLineMonitoringTests.SetParam("OtherAutoPrint", "1");
+            try
+            {
+                string plate = NewPlate();
+                Enter(plate);
+
+                Read(plate, outChannel, camOut);
+                bool printed = false;
+                OutForm opened = WaitFor(() => DallaViaervices.OpenFormList.OfType<OutForm>().FirstOrDefault());
+                Assert.NotNull(opened);
+                ((System.Drawing.Printing.PrintDocument)typeof(OutForm).GetField("printDocument1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(opened))
+                    .EndPrint += delegate { printed = true; };
+                string fee;
+                OutForm payment = PaymentDialog(out fee);
+                Assert.Equal("10", fee);
+                Thread.Sleep(3000);
+                Assert.True(printed);
+                Assert.True(payment.Visible);
+                Assert.Empty(Rows<Report_VehicleInOutInfo>("select * from Report_VehicleInOutInfo where VehicleNo = {0}", plate));
+                Confirm(payment);
+
+                Report_VehicleInOutInfo outInfo = OutRecord(plate);
+                Assert.NotNull(outInfo);
+                Assert.Equal(10m, outInfo.ChargeMoney);
+                LeftTheLot(plate);
+            }
+            finally
+            {
+                OnLineMonitoringTests.SetParam("OtherAutoPrint", "0");
+                OnLineMonitoringTests.SetParam("OtherPrintBill", "0");
+                Pub_OptInfoService.OptLogout();
+            }
         }
 
         [Fact]

@@ -61,7 +61,7 @@ namespace Tests.ZendeVia.Monitoring
             return false;
         }
 
-        static void SetParam(string name, string data)
+        internal static void SetParam(string name, string data)
         {
             using (Tcc_GeneralInfoService service = new Tcc_GeneralInfoService())
             {
