@@ -1,13 +1,22 @@
 /*
  * Stand-in for the LED_Search_SDK device-search library, outside code that is not here. It keeps
  * what the device-debugging form calls: the DeviceInfo record a found device carries in its list
- * item's Tag, and a search control that lists found devices and reports the one picked. With no
- * vendor search protocol and no device on this machine, a search finds no device, and changing a
- * device's address reaches none.
+ * item's Tag, and a search control that lists found devices and reports the one picked. A search
+ * asks over the network in the boards' own protocol: every second until it is stopped, it
+ * broadcasts the display protocol's address read (as LedTcpSmallProtocolMng.ReadMachineNo sends
+ * it) by UDP to the board port 27001 on each network of this machine, and lists each board that
+ * answers, with the mask, gateway and MAC of the network it answered on; the address read does
+ * not tell a board's rows, so its type is named plainly. No board takes a new address.
  */
 using System;
+using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using LED_Search_SDK.LED_Search_SDK_Include;
+using Net_Devices;
 
 namespace LED_Search_SDK.LED_Search_SDK_Include
 {
@@ -75,9 +84,15 @@ namespace LED_Search_SDK
             get { return listView.Items; }
         }
 
+        /// <summary>Device-type key of a board that answers the address read: an LED board.</summary>
+        private const int BoardKey = 1;
+        /// <summary>The SearchAllInOne family of cameras, which boards are not.</summary>
+        private const int CameraFamily = 1;
+        private const int BoardPort = 27001;
+        private Thread searchThread;
+
         /// <summary>
-        /// StartSearch(false) clears the list and starts a search; StartSearch(true) stops it. No
-        /// device answers here, so the list stays empty.
+        /// StartSearch(false) clears the list and starts a search; StartSearch(true) stops it.
         /// </summary>
         public void StartSearch(bool stop)
         {
@@ -85,7 +100,91 @@ namespace LED_Search_SDK
             if (!stop)
             {
                 listView.Items.Clear();
+                if (searchThread == null || !searchThread.IsAlive)
+                {
+                    searchThread = new Thread(search) { IsBackground = true };
+                    searchThread.Start();
+                }
             }
+        }
+
+        private void search()
+        {
+            byte[] readAddress = Commu_Funs.CmdDataAddCRC16(new byte[] { 0xFF, 0xFE, 0xA5, 0xFF, 0x02, 0x00, 0x00, 0x00 });
+            using (UdpClient client = new UdpClient(new IPEndPoint(IPAddress.Any, 0)))
+            {
+                client.EnableBroadcast = true;
+                client.Client.ReceiveTimeout = 200;
+                while (!StopFlag)
+                {
+                    UnicastIPAddressInformation[] networks = NetworkInterface.GetAllNetworkInterfaces()
+                        .Where(n => n.OperationalStatus != OperationalStatus.Down)
+                        .SelectMany(n => n.GetIPProperties().UnicastAddresses)
+                        .Where(a => a.Address.AddressFamily == AddressFamily.InterNetwork && a.IPv4Mask != null).ToArray();
+                    foreach (UnicastIPAddressInformation network in networks)
+                    {
+                        client.Send(readAddress, readAddress.Length, new IPEndPoint(broadcast(network.Address, network.IPv4Mask), BoardPort));
+                    }
+                    DateTime end = DateTime.Now.AddSeconds(1);
+                    while (!StopFlag && DateTime.Now < end)
+                    {
+                        IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                        byte[] answer;
+                        try
+                        {
+                            answer = client.Receive(ref from);
+                        }
+                        catch (SocketException)
+                        {
+                            continue;
+                        }
+                        if (answer.Length >= 8 && answer[0] == 0x5A && answer[1] == 0xFE && answer[2] == 0xFF && answer[3] == 0x02 && answer[4] == 0
+                            && Commu_Funs.CheckDataCRC16(answer))
+                        {
+                            found(from.Address, networks.FirstOrDefault(n => inNetwork(from.Address, n)));
+                        }
+                    }
+                }
+            }
+        }
+
+        private static IPAddress broadcast(IPAddress address, IPAddress mask)
+        {
+            byte[] a = address.GetAddressBytes(), m = mask.GetAddressBytes();
+            return new IPAddress(a.Select((b, i) => (byte)(b | ~m[i])).ToArray());
+        }
+
+        private static bool inNetwork(IPAddress address, UnicastIPAddressInformation network)
+        {
+            return broadcast(address, network.IPv4Mask).Equals(broadcast(network.Address, network.IPv4Mask));
+        }
+
+        /// <summary>Lists a board that answered, once, when the search asks for LED boards.</summary>
+        private void found(IPAddress ip, UnicastIPAddressInformation network)
+        {
+            if (SearchAllInOne == CameraFamily || (ContainsKeys != null && !ContainsKeys.Contains(BoardKey)) || !IsHandleCreated)
+            {
+                return;
+            }
+            NetworkInterface card = NetworkInterface.GetAllNetworkInterfaces().FirstOrDefault(n => network != null && n.GetIPProperties().UnicastAddresses.Any(a => a.Address.Equals(network.Address)));
+            DeviceInfo info = new DeviceInfo
+            {
+                Ip = ip.ToString(),
+                Mask = network != null ? network.IPv4Mask.ToString() : string.Empty,
+                Gateway = card != null ? string.Join(",", card.GetIPProperties().GatewayAddresses.Select(g => g.Address.ToString())) : string.Empty,
+                Mac = card != null ? string.Join("-", card.GetPhysicalAddress().GetAddressBytes().Select(b => b.ToString("X2"))) : string.Empty,
+                DeviceType = "LED显示屏"
+            };
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (StopFlag || listView.Items.Cast<ListViewItem>().Any(item => ((DeviceInfo)item.Tag).Ip == info.Ip))
+                {
+                    return;
+                }
+                ListViewItem row = new ListViewItem(new[] { (listView.Items.Count + 1).ToString(), info.Ip, info.Mac, info.Mask, info.Gateway, info.DeviceType });
+                row.Tag = info;
+                listView.Items.Add(row);
+            });
         }
 
         /// <summary>Makes this control the receiver of search answers.</summary>
@@ -95,8 +194,8 @@ namespace LED_Search_SDK
         }
 
         /// <summary>
-        /// Asks the device at ip to take the given mask and gateway. Only a device listed by a
-        /// search can be changed, and none is found here, so this returns false.
+        /// Asks the device at ip to take the given mask and gateway. The boards a search finds
+        /// here take no new network settings, so this returns false.
         /// </summary>
         public bool ModifyIp(string ip, int port, string mask, string gateway)
         {

@@ -1,15 +1,18 @@
 /*
  * Stand-in for the native SDK of the PelbeLix plate cameras (lane model "11"), behind
- * DallaVia.SDK_PelbeLix.PelbeLix_SDK. It answers as the SDK does with no camera on the network:
- * Net_Init succeeds, cameras can be added to and removed from its table, every connect fails and
- * every call that needs a connected camera reports NOT_CONNECTED; callbacks are kept but never
- * called, so no plate or picture is ever made up. Net_BlackWhiteListSetup needs no camera: it
- * appends the plate to the list file in the line form the program reads back
- * (n&plate@begin$end).
+ * DallaVia.SDK_PelbeLix.PelbeLix_SDK. Net_Init succeeds and cameras can be added to and removed
+ * from its table. A camera whose address is on this machine (127.0.0.0/8) is there: it connects
+ * and, while connected, takes the video, gate, RS-485, clock, trigger and list calls, doing
+ * nothing with them; its list is empty (a list read writes no list file). A camera at any
+ * other address never connects, and every call that needs a connected camera reports
+ * NOT_CONNECTED. No camera saves a picture; callbacks are kept but never called, so no plate or
+ * picture is ever made up. Net_BlackWhiteListSetup needs no camera: it appends the plate to the
+ * list file in the line form the program reads back (n&plate@begin$end).
  */
 #include <stdio.h>
 #include <string.h>
 #include <pthread.h>
+#include <arpa/inet.h>
 
 #define OK 0
 #define NOT_INITIALISED 1
@@ -23,12 +26,13 @@ typedef struct { unsigned int uiCount; char aucLplPath[256]; } T_BlackWhiteListC
 
 static int initialised;
 static char cameras[MAX_CAMERAS][64];   /* IP of each added camera; empty = free slot */
+static int connected[MAX_CAMERAS];
 static void *imageCallback;
 static pthread_mutex_t table = PTHREAD_MUTEX_INITIALIZER;   /* lane panels add cameras from their own threads */
 
 static int camera(int h) { return initialised && h >= 0 && h < MAX_CAMERAS && cameras[h][0]; }
-/* A known camera that is not connected (none can be), or an unknown handle. */
-static int device_call(int h) { return camera(h) ? NOT_CONNECTED : BAD_HANDLE; }
+/* A connected camera takes the call; a known one that is not, or an unknown handle, does not. */
+static int device_call(int h) { return !camera(h) ? BAD_HANDLE : connected[h] ? OK : NOT_CONNECTED; }
 
 int Net_Init(void) { initialised = 1; return OK; }
 
@@ -36,6 +40,7 @@ int Net_UNinit(void)
 {
     pthread_mutex_lock(&table);
     memset(cameras, 0, sizeof cameras);
+    memset(connected, 0, sizeof connected);
     pthread_mutex_unlock(&table);
     imageCallback = NULL;
     initialised = 0;
@@ -57,18 +62,32 @@ int Net_DelCamera(int h)
 {
     int result = BAD_HANDLE;
     pthread_mutex_lock(&table);
-    if (camera(h)) { cameras[h][0] = 0; result = OK; }
+    if (camera(h)) { cameras[h][0] = 0; connected[h] = 0; result = OK; }
     pthread_mutex_unlock(&table);
     return result;
 }
 
-int Net_ConnCamera(int h, unsigned short timeout, unsigned short mode) { return device_call(h); }
-int Net_DisConnCamera(int h) { return camera(h) ? OK : BAD_HANDLE; }
+/* Only a camera at an address on this machine answers. */
+int Net_ConnCamera(int h, unsigned short timeout, unsigned short mode)
+{
+    struct in_addr a;
+    if (!camera(h)) return BAD_HANDLE;
+    connected[h] = inet_pton(AF_INET, cameras[h], &a) == 1 && (ntohl(a.s_addr) >> 24) == 127;
+    return connected[h] ? OK : NOT_CONNECTED;
+}
+
+int Net_DisConnCamera(int h)
+{
+    if (!camera(h)) return BAD_HANDLE;
+    connected[h] = 0;
+    return OK;
+}
+
 int Net_QueryConnState(int h) { return device_call(h); }
 int Net_StartVideo(int h, int stream, void *hwnd) { return device_call(h); }
 int Net_StopVideo(int h) { return device_call(h); }
 int Net_SaveImageToJpeg(int h, const char *dir) { return camera(h) ? OK : BAD_HANDLE; }
-int Net_SaveJpgFile(int h, const char *file) { return device_call(h); }
+int Net_SaveJpgFile(int h, const char *file) { return camera(h) ? NOT_CONNECTED : BAD_HANDLE; }   /* no picture */
 int Net_ImageSnap(int h, void *frame) { return device_call(h); }
 int Net_GateSetup(int h, void *gate) { return device_call(h); }
 int Net_RS485Setup(int h, void *setup) { return device_call(h); }
@@ -76,7 +95,7 @@ int Net_SendRS485Data(int h, void *data) { return device_call(h); }
 int Net_TimeSetup(int h, void *time) { return device_call(h); }
 int Net_RegOffLineClient(int h) { return device_call(h); }
 int Net_BlackWhiteListSend(int h, void *list) { return device_call(h); }
-int Net_GetBlackWhiteList(int h, void *list) { return device_call(h); }
+int Net_GetBlackWhiteList(int h, void *list) { return device_call(h); }   /* an empty list: no file */
 int Net_DeleteAllBlackWhiteList(int h) { return device_call(h); }
 
 int Net_RegImageRecv2(void *callback)

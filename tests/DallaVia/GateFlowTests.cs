@@ -30,7 +30,7 @@ namespace Tests.DallaVia
         }
 
         /// <summary>Standard rule: 15 free minutes (deducted), 5 per started hour, 50 a day.</summary>
-        static byte[] StandardRule()
+        internal static byte[] StandardRule()
         {
             byte[] p = new byte[64];
             Put(p, 1, 15);

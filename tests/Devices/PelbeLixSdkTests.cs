@@ -8,28 +8,35 @@ namespace Tests.Devices
 {
     /// <summary>
     /// The PelbeLix (lane model "11") wrapper against the native SDK stand-in, called as the lane
-    /// panel, the list download and Form_Tcc_ReadVehicleNo call it. No camera is on the network.
+    /// panel, the list download and Form_Tcc_ReadVehicleNo call it. Only cameras at an address on
+    /// this machine answer.
     /// </summary>
     public class PelbeLixSdkTests
     {
         [Fact]
-        public void ACameraOnThisMachineIsAddedButNeverConnects()
+        public void OnlyACameraOnThisMachineConnects()
         {
             Assert.Equal(0, PelbeLix_SDK.Net_Init());
             int handle = PelbeLix_SDK.Net_AddCamera("127.0.0.1");
+            int elsewhere = PelbeLix_SDK.Net_AddCamera("203.0.113.9");
             Assert.True(handle > -1);
+            Assert.True(elsewhere > -1);
             try
             {
-                Assert.NotEqual((int)PelbeLix_SDK.T_ErrorCode.Error_Ok, PelbeLix_SDK.Net_ConnCamera(handle, 30 * 1000, 1));
-                Assert.NotEqual(0, PelbeLix_SDK.Net_QueryConnState(handle));
-                Assert.NotEqual(0, PelbeLix_SDK.Net_StartVideo(handle, 0, IntPtr.Zero));
+                Assert.Equal((int)PelbeLix_SDK.T_ErrorCode.Error_Ok, PelbeLix_SDK.Net_ConnCamera(handle, 30 * 1000, 1));
+                Assert.Equal(0, PelbeLix_SDK.Net_QueryConnState(handle));
                 var gate = new PelbeLix_SDK.T_ControlGate { ucState = 0x01, ucReserved = new byte[3] };
-                Assert.NotEqual(0, PelbeLix_SDK.Net_GateSetup(handle, ref gate));
+                Assert.Equal(0, PelbeLix_SDK.Net_GateSetup(handle, ref gate));
                 Assert.Equal(0, PelbeLix_SDK.Net_DisConnCamera(handle));
+                Assert.NotEqual(0, PelbeLix_SDK.Net_QueryConnState(handle));
+
+                Assert.NotEqual((int)PelbeLix_SDK.T_ErrorCode.Error_Ok, PelbeLix_SDK.Net_ConnCamera(elsewhere, 30 * 1000, 1));
+                Assert.NotEqual(0, PelbeLix_SDK.Net_GateSetup(elsewhere, ref gate));
             }
             finally
             {
                 Assert.Equal(0, PelbeLix_SDK.Net_DelCamera(handle));
+                Assert.Equal(0, PelbeLix_SDK.Net_DelCamera(elsewhere));
             }
             // A deleted handle is gone: the panel adds the camera again on its next pass.
             Assert.NotEqual(0, PelbeLix_SDK.Net_DelCamera(handle));

@@ -18,16 +18,24 @@ using ZendeVia.Tcc;
 namespace Tests.ZendeVia.Monitoring
 {
     /// <summary>
-    /// Lanes of this workstation whose cameras (models 01, 04 and 11) are configured on 127.0.0.1,
-    /// where no camera answers.
+    /// Entry lanes of this workstation, one per camera model given (01, 04 and 11), whose cameras
+    /// are on this machine (127.0.0.1), where the camera stand-ins answer, or at another address.
     /// </summary>
     public class Lanes
     {
+        /// <summary>An address that is not on this machine (a documentation address): no camera answers.</summary>
+        public static readonly IPAddress Elsewhere = IPAddress.Parse("203.0.113.9");
+
         public readonly Tcc_AreaInfo Area;
         public readonly Tcc_ChannelInfo[] Channels;
         public readonly Tcc_DeviceInfo[] Cameras;
 
         public Lanes(params string[] models)
+            : this(IPAddress.Loopback, models)
+        {
+        }
+
+        public Lanes(IPAddress camerasAt, params string[] models)
         {
             string hostName;
             Tcc_DevicesThread.GetLocalIP(out hostName);
@@ -36,7 +44,7 @@ namespace Tests.ZendeVia.Monitoring
             Area = new Tcc_AreaInfo { AreaID = Guid.NewGuid(), AreaName = "区域" + tag, VehicleCount = 50, TempCount = 50, SpareCount = 50, GroudSensorCount = 50, BigAreaL = true, ShowCountMode = "01", FullInMode = "01", ForbidInAction = "01" };
             Tests.DallaVia.GateFlowTests.Insert(new Tcc_WorkstationInfoService(), station);
             Tests.DallaVia.GateFlowTests.Insert(new Tcc_AreaInfoService(), Area);
-            Cameras = models.Select((model, i) => new Tcc_DeviceInfo { DeviceID = Guid.NewGuid(), DeviceName = "相机" + model + "_" + tag, DeviceModel = model, DeviceType = "01", ConnectMode = "01", DeviceIP = "127.0.0.1", MachineNo = i + 1 }).ToArray();
+            Cameras = models.Select((model, i) => new Tcc_DeviceInfo { DeviceID = Guid.NewGuid(), DeviceName = "相机" + model + "_" + tag, DeviceModel = model, DeviceType = "01", ConnectMode = "01", DeviceIP = camerasAt.ToString(), MachineNo = i + 1 }).ToArray();
             Channels = Cameras.Select((camera, i) => new Tcc_ChannelInfo(Guid.NewGuid()) { ChannelName = "监控车道" + camera.DeviceModel + "_" + tag, InOutSign = "01", OpenMode = "03", TempCardTypeCode = "", UseState = "01", DeviceMain = camera.DeviceID, AreaID = Area.AreaID, WorkStationID = station.WorkStationID, Remark = (i + 1).ToString() }).ToArray();
             foreach (Tcc_DeviceInfo camera in Cameras)
                 Tests.DallaVia.GateFlowTests.Insert(new Tcc_DeviceInfoService(), camera);
@@ -167,7 +175,7 @@ namespace Tests.ZendeVia.Monitoring
         [Fact]
         public void OffLineRecordsReportThatNoCameraAnswers()
         {
-            Lanes lanes = new Lanes("01", "04", "11");
+            Lanes lanes = new Lanes(Lanes.Elsewhere, "01", "04", "11");
             using (Form_GetOffLineRecord form = new Form_GetOffLineRecord())
             {
                 form.Show();
@@ -183,7 +191,7 @@ namespace Tests.ZendeVia.Monitoring
                 Assert.False(progress.Visible);
                 // Lane by lane in the list's order: the last one checked is the last that failed to connect.
                 string last = ((Tcc_ChannelInfo)channels.CheckedItems[2].Tag).ChannelName;
-                Assert.Equal(string.Format("连接【{0} - 127.0.0.1】失败", last), progress.LabelStr);
+                Assert.Equal(string.Format("连接【{0} - {1}】失败", last, Lanes.Elsewhere), progress.LabelStr);
                 Assert.Empty(Lanes.Find<ListView>(form, "lvRecord").Items);
                 form.Close();
             }
@@ -192,8 +200,11 @@ namespace Tests.ZendeVia.Monitoring
         [Fact]
         public void OffLineRecordsBeforeMonitoringTryEachLaneCamera()
         {
-            // The first lane's failed connection (300 ms) leaves time to start watching.
-            Lanes lanes = new Lanes("04", "01", "04", "11");
+            // The first lane's failed connection (300 ms) leaves time to start watching; lanes
+            // that earlier tests left are put out of use.
+            using (Tcc_ChannelInfoService service = new Tcc_ChannelInfoService())
+                service.ExecuteSQL("update Tcc_ChannelInfo set UseState = {0}", "02");
+            Lanes lanes = new Lanes(Lanes.Elsewhere, "04", "01", "04", "11");
             Lanes.PostsComeToThisThread();
             List<string> labels = new List<string>();
             using (System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 20 })
@@ -215,22 +226,27 @@ namespace Tests.ZendeVia.Monitoring
                 }
             }
             foreach (Tcc_ChannelInfo lane in lanes.Channels.Skip(1))
-                Assert.Contains(string.Format("连接【{0} - 127.0.0.1】失败", lane.ChannelName), labels);
-            Assert.Equal("提取127.0.0.1脱机记录完成,正在释放资源...", labels.Last());
+                Assert.Contains(string.Format("连接【{0} - {1}】失败", lane.ChannelName, Lanes.Elsewhere), labels);
+            Assert.Equal(string.Format("提取{0}脱机记录完成,正在释放资源...", Lanes.Elsewhere), labels.Last());
         }
 
         [Fact]
-        public void ReadingALanesListReportsThatItsCameraDoesNotAnswer()
+        public void ReadingALanesListAsksItsCamera()
         {
-            Lanes lanes = new Lanes("04");
+            // A camera on this machine answers that it holds no list; one elsewhere does not answer.
+            Lanes here = new Lanes("04");
+            Lanes elsewhere = new Lanes(Lanes.Elsewhere, "04");
             using (Form_Tcc_ReadVehicleNo form = new Form_Tcc_ReadVehicleNo())
             {
                 form.Show();
                 ListView channels = Lanes.Find<ListView>(form, "lvChannel");
-                foreach (ListViewItem item in channels.Items)
-                    item.Checked = ((Tcc_ChannelInfo)item.Tag).ChannelID == lanes.Channels[0].ChannelID;
-                Assert.Equal(new[] { "获取设备黑白名单失败！" }, Lanes.DismissMessageBoxes(Lanes.Find<Button>(form, "btnRead").PerformClick));
-                Assert.Empty(Lanes.Find<ListView>(form, "lvWRecord").Items);
+                foreach (var read in new[] { Tuple.Create(here, "设备暂无黑白名单！"), Tuple.Create(elsewhere, "获取设备黑白名单失败！") })
+                {
+                    foreach (ListViewItem item in channels.Items)
+                        item.Checked = ((Tcc_ChannelInfo)item.Tag).ChannelID == read.Item1.Channels[0].ChannelID;
+                    Assert.Equal(new[] { read.Item2 }, Lanes.DismissMessageBoxes(Lanes.Find<Button>(form, "btnRead").PerformClick));
+                    Assert.Empty(Lanes.Find<ListView>(form, "lvWRecord").Items);
+                }
                 form.Close();
             }
         }

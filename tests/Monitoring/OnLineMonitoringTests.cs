@@ -13,6 +13,8 @@ using Db_Models;
 using Db_Services;
 using Helpers;
 using Tcc_UserLibriary;
+using Tests.DallaVia;
+using Tests.Devices;
 using Xunit;
 using ZendeVia;
 using ZendeVia.FunModule;
@@ -22,7 +24,8 @@ namespace Tests.ZendeVia.Monitoring
 {
     /// <summary>
     /// Online monitoring as the menu opens it: behind the dongle check (which refuses here), the
-    /// window is created and initialised, and gets one video cell per lane of this workstation.
+    /// window is created and initialised, and gets one video cell per lane of this workstation,
+    /// whose camera (a stand-in) answers when it is on this machine.
     /// </summary>
     [Collection("Db_Manager")]
     public class OnLineMonitoringTests
@@ -48,7 +51,7 @@ namespace Tests.ZendeVia.Monitoring
         static readonly BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
 
         /// <summary>Pumps the window's messages until done() holds or the time runs out.</summary>
-        static bool PumpUntil(Func<bool> done, int seconds = 30)
+        internal static bool PumpUntil(Func<bool> done, int seconds = 30)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (DateTime.Now < end)
@@ -77,35 +80,56 @@ namespace Tests.ZendeVia.Monitoring
             Tcc_GeneralParams.GetTccGeneralList();
         }
 
+        /// <summary>
+        /// Online monitoring as the menu opens it (module 000001): behind the dongle check, which
+        /// refuses here, the window is created, initialised and shown to the operator on duty.
+        /// </summary>
+        static FormTccOnLine OpenMonitoring()
+        {
+            string msg = string.Empty;
+            Assert.False(Tcc_UserLibriary.CommFun.DOG.getInstance().CheckDogBusiness(ref msg));
+            SetParam("LinePassClose", "1,1," + Tcc_UserLibriary.CommFun.DES.EncryptDES("8888"));
+            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
+            Report_SysLogService.CurModuleInfo = new Pub_FunModuleInfo("000001", "车场在线监控");
+            ModuleCollection.InitModuleCollection();
+            Lanes.PostsComeToThisThread();
+            FormTccOnLine form = (FormTccOnLine)Activator.CreateInstance(typeof(FormTccOnLine).Assembly.GetType(ModuleCollection.module["000001"]));
+            form.Init();
+            ConstItemDataMng.onLineForm = form;
+            form.Show();
+            Assert.True(PumpUntil(() => ModuleView.Is_Open_OnLineForm), "view");
+            return form;
+        }
+
+        static void CloseMonitoring(FormTccOnLine form)
+        {
+            SetParam("LinePassClose", "0,");
+            ConstItemDataMng.ShowCloseConfirmDialog = false;
+            form.Close();
+            ConstItemDataMng.ShowCloseConfirmDialog = true;
+            Assert.True(PumpUntil(() => !Application.OpenForms.OfType<Form_Loading>().Any()), "loading");
+            form.Dispose();
+            Pub_OptInfoService.OptLogout();
+        }
+
         [Fact]
         public void EachLaneGetsItsCameraCellAndAManualEntryGoesIn()
         {
-            // The menu checks the dongle before it initialises monitoring; the dongle refuses here.
-            string msg = string.Empty;
-            Assert.False(Tcc_UserLibriary.CommFun.DOG.getInstance().CheckDogBusiness(ref msg));
-
             // Lanes that earlier tests left are put out of use: a grid holds at most 16 cells.
             using (Tcc_ChannelInfoService service = new Tcc_ChannelInfoService())
                 service.ExecuteSQL("update Tcc_ChannelInfo set UseState = {0}", "02");
             Lanes lanes = new Lanes("01", "04", "11");
-            SetParam("LinePassClose", "1,1," + Tcc_UserLibriary.CommFun.DES.EncryptDES("8888"));
-            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
-            // The menu entry's form, as the menu creates it.
-            ModuleCollection.InitModuleCollection();
-            Lanes.PostsComeToThisThread();
-            FormTccOnLine form = (FormTccOnLine)Activator.CreateInstance(typeof(FormTccOnLine).Assembly.GetType(ModuleCollection.module["000001"]));
+            Lanes offline = new Lanes(Lanes.Elsewhere, "04", "11");
+            string softOpen = Tcc_GeneralParams.GetTccGeneralParam("LineSoftOpenBT");
+            SetParam("LineSoftOpenBT", "1");
+            FormTccOnLine form = OpenMonitoring();
             try
             {
-                form.Init();
-                ConstItemDataMng.onLineForm = form;
-                form.Show();
-                Assert.True(PumpUntil(() => ModuleView.Is_Open_OnLineForm), "view");
-
                 // One cell per lane of this workstation, in the lanes' order: cameras of models 01
                 // and 04 get the G cell, model 11 the PelbeLix cell; spare cells of the grid stay empty.
                 TableLayoutPanel grid = (TableLayoutPanel)typeof(FormTccOnLine).GetField("vedioLayout", Private).GetValue(form);
                 List<Tcc_ChannelInfo> channels = DallaViaervices.ChannelList;
-                Assert.Subset(new HashSet<Guid>(channels.Select(c => c.ChannelID)), new HashSet<Guid>(lanes.Channels.Select(c => c.ChannelID)));
+                Assert.Subset(new HashSet<Guid>(channels.Select(c => c.ChannelID)), new HashSet<Guid>(lanes.Channels.Concat(offline.Channels).Select(c => c.ChannelID)));
                 Assert.Equal(grid.RowCount * grid.ColumnCount, grid.Controls.Count);
                 Assert.InRange(channels.Count, grid.Controls.Count - grid.ColumnCount + 1, grid.Controls.Count);
                 for (int i = 0; i < grid.Controls.Count; i++)
@@ -114,10 +138,20 @@ namespace Tests.ZendeVia.Monitoring
                     Type expected = model == "01" || model == "04" ? typeof(UserControlVideo_G) : model == "11" ? typeof(UserControlVideo_PelbeLix) : typeof(UserControlVideoEmpty);
                     Assert.Equal(expected, grid.Controls[i].GetType());
                 }
-                Control entryCell = grid.Controls[channels.FindIndex(c => c.ChannelID == lanes.Channels[0].ChannelID)];
+                Func<Tcc_ChannelInfo, Control> cellOf = lane => grid.Controls[channels.FindIndex(c => c.ChannelID == lane.ChannelID)];
+                Control entryCell = cellOf(lanes.Channels[0]);
 
-                // The camera answers a manual in/out request with a picture and no plate: the
-                // operator types the plate in the entry dialog of the lane's cell.
+                // The cameras on this machine connect, and their cells' buttons come on; the
+                // cameras elsewhere do not, and their cells stay off, the PelbeLix one showing the
+                // offline picture.
+                Assert.True(PumpUntil(() => lanes.Channels.All(lane => Lanes.Find<Button>(cellOf(lane), "btManualInOut").Enabled)
+                    && Lanes.Find<PictureBox>(cellOf(offline.Channels[1]), "pictureNetBreak").Visible), "connected");
+                Assert.False(Lanes.Find<PictureBox>(cellOf(lanes.Channels[2]), "pictureNetBreak").Visible);
+                Assert.All(offline.Channels, lane => Assert.False(Lanes.Find<Button>(cellOf(lane), "btManualInOut").Enabled));
+                Assert.All(offline.Channels, lane => Assert.False(Lanes.Find<Button>(cellOf(lane), "btOpenChannel").Enabled));
+
+                // 人工进场 asks the camera for a picture; its answer, a picture and no plate, opens
+                // the entry dialog, where the operator types the plate.
                 bool typed = false;
                 string plate = "粤C" + (DateTime.Now.Ticks % 100000).ToString("D5");
                 using (System.Windows.Forms.Timer typist = new System.Windows.Forms.Timer { Interval = 100 })
@@ -133,6 +167,7 @@ namespace Tests.ZendeVia.Monitoring
                         ((Button)typeof(ManualInForm).GetField("btOK", Private).GetValue(entry)).PerformClick();
                     };
                     typist.Start();
+                    Lanes.Find<Button>(entryCell, "btManualInOut").PerformClick();
                     typeof(UserControlVideo_G).GetMethod("manualInOut", Private, null, new[] { typeof(string), typeof(string) }, null)
                         .Invoke(entryCell, new object[] { string.Empty, string.Empty });
                     Report_VehicleInInfo inInfo = null;
@@ -144,6 +179,32 @@ namespace Tests.ZendeVia.Monitoring
                     }), "entry record " + typed + " " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
                     Assert.Equal(lanes.Channels[0].ChannelID, inInfo.InChannelID);
                     Assert.Equal(TransitState.In_OK.ToString(), inInfo.RecordType);
+                }
+
+                // 开闸 likewise: the camera's answer opens the opening dialog; the operator gives
+                // the cause, the barrier opens and the opening is logged with it.
+                string cause = "无牌车";
+                using (System.Windows.Forms.Timer opener = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    opener.Tick += delegate
+                    {
+                        ManualOpenDoorForm door = Application.OpenForms.OfType<ManualOpenDoorForm>().FirstOrDefault(f => f.Visible);
+                        if (door == null)
+                            return;
+                        opener.Stop();
+                        ((ComboBox)typeof(ManualOpenDoorForm).GetField("cboxCause", Private).GetValue(door)).Text = cause;
+                        ((Button)typeof(ManualOpenDoorForm).GetField("btOK", Private).GetValue(door)).PerformClick();
+                    };
+                    opener.Start();
+                    Lanes.Find<Button>(entryCell, "btOpenChannel").PerformClick();
+                    typeof(UserControlVideo_G).GetMethod("manualOpenDoor", Private, null, new[] { typeof(string), typeof(string) }, null)
+                        .Invoke(entryCell, new object[] { string.Empty, string.Empty });
+                    Assert.True(PumpUntil(() =>
+                    {
+                        using (Report_NovelRecordService service = new Report_NovelRecordService())
+                            return service.ReadInfoListBySQL<Db_Models.Report.Report_NovelRecord>("select * from Report_NovelRecord where ChannelName = {0} and Remark = {1}",
+                                lanes.Channels[0].ChannelName, "人工开闸:" + cause).Any();
+                    }), "opening log");
                 }
 
                 // Leaving asks for the exit password: a wrong one is refused and monitoring stays open.
@@ -168,13 +229,87 @@ namespace Tests.ZendeVia.Monitoring
             }
             finally
             {
-                SetParam("LinePassClose", "0,");
-                ConstItemDataMng.ShowCloseConfirmDialog = false;
-                form.Close();
-                ConstItemDataMng.ShowCloseConfirmDialog = true;
-                Assert.True(PumpUntil(() => !Application.OpenForms.OfType<Form_Loading>().Any()), "loading");
-                form.Dispose();
-                Pub_OptInfoService.OptLogout();
+                SetParam("LineSoftOpenBT", softOpen);
+                CloseMonitoring(form);
+            }
+        }
+
+        [Fact]
+        public void WithEtcAndCloudPayOnATemporaryCarStillPaysCashInTheFeeDialog()
+        {
+            int etcPort = DevicePeer.FreePort(), cloudPort = DevicePeer.FreePort();
+            using (DevicePeer etc = new DevicePeer("etc", "127.0.0.1", etcPort.ToString()))
+            using (DevicePeer cloud = new DevicePeer("cloudpay", "127.0.0.1", cloudPort.ToString()))
+            {
+                // An entry lane and an exit lane whose ETC controller is on this machine;
+                // temporary cars pay the standard rule.
+                using (Tcc_ChannelInfoService service = new Tcc_ChannelInfoService())
+                    service.ExecuteSQL("update Tcc_ChannelInfo set UseState = {0}", "02");
+                Lanes lanes = new Lanes("04", "04");
+                Tcc_ChannelInfo exit = lanes.Channels[1];
+                exit.InOutSign = "02";
+                exit.EtcIP = "127.0.0.1";
+                using (Tcc_ChannelInfoService service = new Tcc_ChannelInfoService())
+                    Assert.True(service.OptOneDataInfo(DataOptType.Update, exit));
+                Tcc_ChargeInfo rule = new Tcc_ChargeInfo { ChargeID = Guid.NewGuid(), ChargeName = "标准收费", ChargeType = 0, ChargeParam = GateFlowTests.StandardRule() };
+                GateFlowTests.Insert(new Tcc_ChargeInfoService(), rule);
+                GateFlowTests.Insert(new Tcc_UserAreaChargeService(), new Tcc_UserAreaCharge(Guid.NewGuid(), "36", lanes.Area.AreaID, rule.ChargeID));
+                string[] payParams = { "IsEnableETCPay", "ETCServerPort", "BolinkPay", "PayServerIp", "PayServerPort" };
+                string[] saved = payParams.Select(name => Tcc_GeneralParams.GetTccGeneralParam(name)).ToArray();
+                string[] settings = { "1", etcPort.ToString(), "1", "127.0.0.1", cloudPort.ToString() };
+                for (int i = 0; i < payParams.Length; i++)
+                    SetParam(payParams[i], settings[i]);
+                FormTccOnLine form = null;
+                try
+                {
+                    form = OpenMonitoring();
+                    Assert.True(etc.Logged("connected"), "ETC link");
+                    Assert.True(cloud.Logged("connected"), "cloud link");
+
+                    // The car came in 2 h 15 min ago.
+                    string plate = "粤D" + (DateTime.Now.Ticks / 10 % 100000).ToString("D5");
+                    Tcc_FlowConvers.DataConvertToFlows(PlateResultData.GetPlateResult(plate, "蓝色", "", "0", DateTime.Now, "", lanes.Channels[0], lanes.Cameras[0], 0));
+                    Report_VehicleInInfo inInfo = null;
+                    Assert.True(PumpUntil(() =>
+                    {
+                        using (Report_VehicleInService service = new Report_VehicleInService())
+                            inInfo = service.ReadInfoListBySQL<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0}", plate).FirstOrDefault();
+                        return inInfo != null;
+                    }), "entry record");
+                    using (Report_VehicleInService service = new Report_VehicleInService())
+                        Assert.True(service.ExecuteSQL("update Report_VehicleInInfo set InTime = {0} where RecordID = {1}", DateTime.Now.AddMinutes(-135), inInfo.RecordID));
+
+                    // Leaving: the fee dialog starts an ETC trade and gives the cloud the fee;
+                    // neither pays, so the dialog stays with the fee.
+                    Tcc_FlowConvers.DataConvertToFlows(PlateResultData.GetPlateResult(plate, "蓝色", "", "0", DateTime.Now, "", exit, lanes.Cameras[1], 0));
+                    OutForm payment = null;
+                    Assert.True(PumpUntil(() => (payment = DallaViaervices.OpenFormList.OfType<OutForm>().FirstOrDefault(f => f.IsHandleCreated && f.Visible)) != null), "fee dialog");
+                    Assert.True(etc.Logged("got 55AA", "0100C601"), "trade start");
+                    Assert.True(cloud.Logged("upload_price", plate), "fee upload");
+                    string fee = null;
+                    payment.Invoke((MethodInvoker)delegate { fee = payment.Controls.Find("textMustMoney", true)[0].Text; });
+                    Assert.Equal("10", fee);
+                    Assert.True(payment.Visible);
+
+                    // The operator takes the fee in cash.
+                    payment.Invoke((MethodInvoker)delegate { ((Button)payment.Controls.Find("btOK", true)[0]).PerformClick(); });
+                    Report_VehicleInOutInfo outInfo = null;
+                    Assert.True(PumpUntil(() =>
+                    {
+                        using (Report_VehicleInService service = new Report_VehicleInService())
+                            outInfo = service.ReadInfoListBySQL<Report_VehicleInOutInfo>("select * from Report_VehicleInOutInfo where VehicleNo = {0}", plate).FirstOrDefault();
+                        return outInfo != null;
+                    }), "exit record");
+                    Assert.Equal(TransitState.Out_OK.ToString(), outInfo.RecordType);
+                    Assert.Equal(10m, outInfo.ChargeMoney);
+                }
+                finally
+                {
+                    for (int i = 0; i < payParams.Length; i++)
+                        SetParam(payParams[i], saved[i]);
+                    if (form != null)
+                        CloseMonitoring(form);
+                }
             }
         }
     }

@@ -629,6 +629,9 @@ namespace ZendeVia.TccNew
             // The SDK's network layer is started before the discovery callback delegate is made
             // and the 485 port settings are filled in.
             PelbeLix_SDK.Net_Init();
+            // FormClosed stops the socket work of the boards' protocol; it runs again while the
+            // form is open.
+            TcpSocketNetMng.StopFlag = false;
             // The callback delegate is kept in a field, so it stays referenced for as long as the
             // form exists.
             fNetFindDeviceCallback = new PelbeLix_SDK.FNetFindDeviceCallback(FNetFindDeviceCallback);
