@@ -112,6 +112,52 @@ namespace Tests.ZendeVia.Monitoring
             Pub_OptInfoService.OptLogout();
         }
 
+        /// <summary>The query's first row once there is one (window messages taken meanwhile), or null.</summary>
+        static T FirstRow<T>(string sql, params object[] args) where T : class
+        {
+            T row = null;
+            PumpUntil(() =>
+            {
+                using (Report_VehicleInService service = new Report_VehicleInService())
+                    row = service.ReadInfoListBySQL<T>(sql, args).FirstOrDefault();
+                return row != null;
+            });
+            return row;
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Private).GetValue(owner);
+        }
+
+        /// <summary>
+        /// The camera's answer to a snap the cell asked for, a picture and no plate, as DefWndProc
+        /// hands it to the cell's method for the button that asked (the stand-in makes up none).
+        /// </summary>
+        static void CameraAnswers(Control cell, string method)
+        {
+            typeof(UserControlVideo_G).GetMethod(method, Private, null, new[] { typeof(string), typeof(string) }, null)
+                .Invoke(cell, new object[] { string.Empty, string.Empty });
+        }
+
+        /// <summary>Runs act; the operator answers the dialog T it opens meanwhile.</summary>
+        static void Answering<T>(Action<T> answer, Action act) where T : Form
+        {
+            using (System.Windows.Forms.Timer clerk = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                clerk.Tick += delegate
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    clerk.Stop();
+                    answer(dialog);
+                };
+                clerk.Start();
+                act();
+            }
+        }
+
         [Fact]
         public void EachLaneGetsItsCameraCellAndAManualEntryGoesIn()
         {
@@ -152,78 +198,44 @@ namespace Tests.ZendeVia.Monitoring
 
                 // 人工进场 asks the camera for a picture; its answer, a picture and no plate, opens
                 // the entry dialog, where the operator types the plate.
-                bool typed = false;
                 string plate = "粤C" + (DateTime.Now.Ticks % 100000).ToString("D5");
-                using (System.Windows.Forms.Timer typist = new System.Windows.Forms.Timer { Interval = 100 })
+                Answering<ManualInForm>(entry =>
                 {
-                    typist.Tick += delegate
-                    {
-                        ManualInForm entry = Application.OpenForms.OfType<ManualInForm>().FirstOrDefault(f => f.Visible);
-                        if (entry == null)
-                            return;
-                        typist.Stop();
-                        typed = true;
-                        ((TextBox)typeof(ManualInForm).GetField("textVehicleNo", Private).GetValue(entry)).Text = plate;
-                        ((Button)typeof(ManualInForm).GetField("btOK", Private).GetValue(entry)).PerformClick();
-                    };
-                    typist.Start();
+                    Field<TextBox>(entry, "textVehicleNo").Text = plate;
+                    Field<Button>(entry, "btOK").PerformClick();
+                }, () =>
+                {
                     Lanes.Find<Button>(entryCell, "btManualInOut").PerformClick();
-                    typeof(UserControlVideo_G).GetMethod("manualInOut", Private, null, new[] { typeof(string), typeof(string) }, null)
-                        .Invoke(entryCell, new object[] { string.Empty, string.Empty });
-                    Report_VehicleInInfo inInfo = null;
-                    Assert.True(PumpUntil(() =>
-                    {
-                        using (Report_VehicleInService service = new Report_VehicleInService())
-                            inInfo = service.ReadInfoListBySQL<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0}", plate).FirstOrDefault();
-                        return inInfo != null;
-                    }), "entry record " + typed + " " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name)));
+                    CameraAnswers(entryCell, "manualInOut");
+                    Report_VehicleInInfo inInfo = FirstRow<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0}", plate);
+                    Assert.NotNull(inInfo);
                     Assert.Equal(lanes.Channels[0].ChannelID, inInfo.InChannelID);
                     Assert.Equal(TransitState.In_OK.ToString(), inInfo.RecordType);
-                }
+                });
 
                 // 开闸 likewise: the camera's answer opens the opening dialog; the operator gives
                 // the cause, the barrier opens and the opening is logged with it.
                 string cause = "无牌车";
-                using (System.Windows.Forms.Timer opener = new System.Windows.Forms.Timer { Interval = 100 })
+                Answering<ManualOpenDoorForm>(door =>
                 {
-                    opener.Tick += delegate
-                    {
-                        ManualOpenDoorForm door = Application.OpenForms.OfType<ManualOpenDoorForm>().FirstOrDefault(f => f.Visible);
-                        if (door == null)
-                            return;
-                        opener.Stop();
-                        ((ComboBox)typeof(ManualOpenDoorForm).GetField("cboxCause", Private).GetValue(door)).Text = cause;
-                        ((Button)typeof(ManualOpenDoorForm).GetField("btOK", Private).GetValue(door)).PerformClick();
-                    };
-                    opener.Start();
+                    Field<ComboBox>(door, "cboxCause").Text = cause;
+                    Field<Button>(door, "btOK").PerformClick();
+                }, () =>
+                {
                     Lanes.Find<Button>(entryCell, "btOpenChannel").PerformClick();
-                    typeof(UserControlVideo_G).GetMethod("manualOpenDoor", Private, null, new[] { typeof(string), typeof(string) }, null)
-                        .Invoke(entryCell, new object[] { string.Empty, string.Empty });
-                    Assert.True(PumpUntil(() =>
-                    {
-                        using (Report_NovelRecordService service = new Report_NovelRecordService())
-                            return service.ReadInfoListBySQL<Db_Models.Report.Report_NovelRecord>("select * from Report_NovelRecord where ChannelName = {0} and Remark = {1}",
-                                lanes.Channels[0].ChannelName, "人工开闸:" + cause).Any();
-                    }), "opening log");
-                }
+                    CameraAnswers(entryCell, "manualOpenDoor");
+                    Assert.NotNull(FirstRow<Db_Models.Report.Report_NovelRecord>("select * from Report_NovelRecord where ChannelName = {0} and Remark = {1}",
+                        lanes.Channels[0].ChannelName, "人工开闸:" + cause));
+                });
 
                 // Leaving asks for the exit password: a wrong one is refused and monitoring stays open.
                 List<string> refused = null;
-                using (System.Windows.Forms.Timer typist = new System.Windows.Forms.Timer { Interval = 100 })
+                Answering<Form_Exit_OnLineConfirm>(confirm =>
                 {
-                    typist.Tick += delegate
-                    {
-                        Form_Exit_OnLineConfirm confirm = Application.OpenForms.OfType<Form_Exit_OnLineConfirm>().FirstOrDefault(f => f.Visible);
-                        if (confirm == null)
-                            return;
-                        typist.Stop();
-                        Lanes.Find<TextBox>(confirm, "textPassword").Text = "1234";
-                        refused = Lanes.DismissMessageBoxes(Lanes.Find<Button>(confirm, "btnOK").PerformClick);
-                        Lanes.Find<Button>(confirm, "btnCancel").PerformClick();
-                    };
-                    typist.Start();
-                    form.Close();
-                }
+                    Lanes.Find<TextBox>(confirm, "textPassword").Text = "1234";
+                    refused = Lanes.DismissMessageBoxes(Lanes.Find<Button>(confirm, "btnOK").PerformClick);
+                    Lanes.Find<Button>(confirm, "btnCancel").PerformClick();
+                }, form.Close);
                 Assert.Equal(new[] { "密码错误，不能退出在线监控" }, refused);
                 Assert.True(form.Visible);
             }
@@ -269,13 +281,8 @@ namespace Tests.ZendeVia.Monitoring
                     // The car came in 2 h 15 min ago.
                     string plate = "粤D" + (DateTime.Now.Ticks / 10 % 100000).ToString("D5");
                     Tcc_FlowConvers.DataConvertToFlows(PlateResultData.GetPlateResult(plate, "蓝色", "", "0", DateTime.Now, "", lanes.Channels[0], lanes.Cameras[0], 0));
-                    Report_VehicleInInfo inInfo = null;
-                    Assert.True(PumpUntil(() =>
-                    {
-                        using (Report_VehicleInService service = new Report_VehicleInService())
-                            inInfo = service.ReadInfoListBySQL<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0}", plate).FirstOrDefault();
-                        return inInfo != null;
-                    }), "entry record");
+                    Report_VehicleInInfo inInfo = FirstRow<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0}", plate);
+                    Assert.NotNull(inInfo);
                     using (Report_VehicleInService service = new Report_VehicleInService())
                         Assert.True(service.ExecuteSQL("update Report_VehicleInInfo set InTime = {0} where RecordID = {1}", DateTime.Now.AddMinutes(-135), inInfo.RecordID));
 
@@ -293,13 +300,8 @@ namespace Tests.ZendeVia.Monitoring
 
                     // The operator takes the fee in cash.
                     payment.Invoke((MethodInvoker)delegate { ((Button)payment.Controls.Find("btOK", true)[0]).PerformClick(); });
-                    Report_VehicleInOutInfo outInfo = null;
-                    Assert.True(PumpUntil(() =>
-                    {
-                        using (Report_VehicleInService service = new Report_VehicleInService())
-                            outInfo = service.ReadInfoListBySQL<Report_VehicleInOutInfo>("select * from Report_VehicleInOutInfo where VehicleNo = {0}", plate).FirstOrDefault();
-                        return outInfo != null;
-                    }), "exit record");
+                    Report_VehicleInOutInfo outInfo = FirstRow<Report_VehicleInOutInfo>("select * from Report_VehicleInOutInfo where VehicleNo = {0}", plate);
+                    Assert.NotNull(outInfo);
                     Assert.Equal(TransitState.Out_OK.ToString(), outInfo.RecordType);
                     Assert.Equal(10m, outInfo.ChargeMoney);
                 }
