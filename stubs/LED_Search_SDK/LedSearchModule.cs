@@ -123,7 +123,14 @@ namespace LED_Search_SDK
                         .Where(a => a.Address.AddressFamily == AddressFamily.InterNetwork && a.IPv4Mask != null).ToArray();
                     foreach (UnicastIPAddressInformation network in networks)
                     {
-                        client.Send(readAddress, readAddress.Length, new IPEndPoint(broadcast(network.Address, network.IPv4Mask), BoardPort));
+                        try
+                        {
+                            client.Send(readAddress, readAddress.Length, new IPEndPoint(broadcast(network.Address, network.IPv4Mask), BoardPort));
+                        }
+                        catch (SocketException)
+                        {
+                            // a network that takes no broadcast: nothing answers on it
+                        }
                     }
                     DateTime end = DateTime.Now.AddSeconds(1);
                     while (!StopFlag && DateTime.Now < end)
@@ -175,16 +182,23 @@ namespace LED_Search_SDK
                 Mac = card != null ? string.Join("-", card.GetPhysicalAddress().GetAddressBytes().Select(b => b.ToString("X2"))) : string.Empty,
                 DeviceType = "LED显示屏"
             };
-            BeginInvoke((MethodInvoker)delegate
+            try
             {
-                if (StopFlag || listView.Items.Cast<ListViewItem>().Any(item => ((DeviceInfo)item.Tag).Ip == info.Ip))
+                BeginInvoke((MethodInvoker)delegate
                 {
-                    return;
-                }
-                ListViewItem row = new ListViewItem(new[] { (listView.Items.Count + 1).ToString(), info.Ip, info.Mac, info.Mask, info.Gateway, info.DeviceType });
-                row.Tag = info;
-                listView.Items.Add(row);
-            });
+                    if (StopFlag || listView.Items.Cast<ListViewItem>().Any(item => ((DeviceInfo)item.Tag).Ip == info.Ip))
+                    {
+                        return;
+                    }
+                    ListViewItem row = new ListViewItem(new[] { (listView.Items.Count + 1).ToString(), info.Ip, info.Mac, info.Mask, info.Gateway, info.DeviceType });
+                    row.Tag = info;
+                    listView.Items.Add(row);
+                });
+            }
+            catch (InvalidOperationException)
+            {
+                // the list was closed while the answer came
+            }
         }
 
         /// <summary>Makes this control the receiver of search answers.</summary>
