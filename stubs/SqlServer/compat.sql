@@ -119,10 +119,11 @@ create or replace function patindex(text, text) returns integer language sql imm
     (case when left($1, 1) = '%' then '' else '^' end)
     || replace(replace(regexp_replace(trim(both '%' from $1), '([.*+?(){}|\\$])', '\\\1', 'g'), '%', '.*'), '_', '.')
     || (case when right($1, 1) = '%' then '' else '$' end)), 0) $$;
--- A varchar meets an int as SQL Server converts it: to int.
-do $$ begin
-  create cast (varchar as integer) with inout as implicit;
-exception when duplicate_object then null; end $$;
+-- A varchar meets an int as SQL Server converts it: to int, a blank string to 0.
+create or replace function sqlint(varchar) returns integer language sql immutable
+  as $$ select case when trim($1) = '' then 0 else trim($1)::integer end $$;
+drop cast if exists (varchar as integer);
+create cast (varchar as integer) with function sqlint(varchar) as implicit;
 
 -- AVG keeps its argument's type, as in SQL Server (the average of ints is an int, truncated).
 create or replace function sqlavg_acc_s(bigint[], smallint) returns bigint[] language sql immutable
