@@ -243,13 +243,19 @@ namespace Tcc_UserLibriary
             }
         }
 
+        /// <summary>
+        /// Rebuilds the tree. The chosen department stays chosen where the new tree still has it
+        /// (a node given from outside this tree is kept as it is); one that is gone is dropped.
+        /// </summary>
         public void InitTree(IQueryable<Pub_DeptInfo> deptInfos)
         {
+            TreeNode kept = selectedNode;
+            bool own = kept != null && kept.TreeView == treeView;
             treeView.BeginUpdate();
             DeptTreeBuilder.Build(treeView.Nodes, deptInfos);
             treeView.EndUpdate();
-            selectedNode = null;
-            textBox.Text = string.Empty;
+            TreeNode[] again = own ? treeView.Nodes.Find(kept.Name, true) : null;
+            SelectedNode = !own ? kept : again.Length > 0 ? again[0] : null;
         }
 
         private void showDropDown()

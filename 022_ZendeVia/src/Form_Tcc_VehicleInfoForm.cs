@@ -318,6 +318,9 @@ namespace ZendeVia
             txtUserNo.Enabled = false;
             cbxUseState.Enabled = false;
             initTree();
+            // No department is chosen yet; a record bound before one is (a vehicle whose owner
+            // row is gone) reads an empty department code from this node.
+            cbxDept.SelectedNode = new TreeNode();
             initView();
             // When another screen has left a selected user in `Form_Pub_UseBaseInfo.userInfo`, the
             // form opens in add mode for that user instead of listing every vehicle.
@@ -805,7 +808,7 @@ namespace ZendeVia
                     {
                         // The owner is found by UserID among the loaded users, and their name,
                         // number, phone and department are shown.
-                        user = iUserQueryableInfo.Where(u => u.UserID == _curItemInfo.UserID).First();
+                        user = iUserQueryableInfo.Where(u => u.UserID == _curItemInfo.UserID).FirstOrDefault();
                     }
                     if (user != null)
                     {
@@ -1340,6 +1343,8 @@ namespace ZendeVia
             iQueryableInfo = new List<Tcc_VehicleInfo>().AsQueryable();
             Tcc_VehicleInfo addItem = new Tcc_VehicleInfo();
             txtUserNo.Text = getAutoMaxUserNo();
+            // The new owner has no ID yet: the record bound below must not take the previous one's.
+            UserId = Guid.Empty;
             txtUserName.Clear();
             txtTelephone.Clear();
             dtpBeginDate.Enabled = true;
@@ -1486,6 +1491,14 @@ namespace ZendeVia
                 Application.Exit();
                 return;
             }
+            saveVehicleInfo();
+        }
+
+        /// <summary>
+        /// 保存车辆信息（加密锁检查通过之后）
+        /// </summary>
+        private void saveVehicleInfo()
+        {
             if (doValidate())
             {
                 // The owner's plate list also holds the plate being edited; removing it here keeps

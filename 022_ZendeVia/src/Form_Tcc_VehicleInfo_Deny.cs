@@ -625,10 +625,15 @@ namespace ZendeVia
         private void dataGridRowChange()
         {
             curItemInfo = dataGridPager1.CurRowDataInfo(ref curRowIndex) as Tcc_VehicleInfo;
+            // No current row (-1): curItemInfo is a blank record with no dates or owner to show.
+            if (curRowIndex < 0)
+            {
+                return;
+            }
 
             txtCarnum.Text = curItemInfo.VehicleNo ;
-            dptBegTime.Text = curItemInfo.BeginDate.ToString("yyyy-MM-dd");
-            dtpEndTime.Text = curItemInfo.EndDate.ToString("yyyy-MM-dd");
+            dptBegTime.Value = curItemInfo.BeginDate;
+            dtpEndTime.Value = curItemInfo.EndDate;
             cbxCardType1.SelectedValue = curItemInfo.CardTypeCode;
             txtName.Text = userBaseInfoProvide.ReadOneInfo(curItemInfo.UserID).UserName;
         }

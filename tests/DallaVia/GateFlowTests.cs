@@ -59,7 +59,7 @@ namespace Tests.DallaVia
             return null;
         }
 
-        static List<T> Rows<T>(string sql, params object[] args)
+        internal static List<T> Rows<T>(string sql, params object[] args)
         {
             using (Report_VehicleInService service = new Report_VehicleInService())
                 return service.ReadInfoListBySQL<T>(sql, args);

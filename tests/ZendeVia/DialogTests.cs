@@ -28,7 +28,7 @@ namespace Tests.ZendeVia
             Report_SysLogService.CurModuleInfo = new Pub_FunModuleInfo("0101", "车辆管理");
         }
 
-        static void Click(object form, string handler)
+        internal static void Click(object form, string handler)
         {
             for (Type t = form.GetType(); t != null; t = t.BaseType)
             {
@@ -43,7 +43,7 @@ namespace Tests.ZendeVia
             throw new MissingMethodException(handler);
         }
 
-        static T Field<T>(object form, string name)
+        internal static T Field<T>(object form, string name)
         {
             for (Type t = form.GetType(); t != null; t = t.BaseType)
             {
