@@ -109,6 +109,8 @@ namespace Tcc_UserLibriary
                 dialog.Document = PrintDocument;
                 if (dialog.ShowDialog(FindForm()) == DialogResult.OK)
                 {
+                    // Mono's preview leaves its controller on the document: print to the printer again.
+                    PrintDocument.PrintController = new PrintControllerWithStatusDialog(new StandardPrintController());
                     PrintDocument.Print();
                 }
             }
@@ -126,7 +128,15 @@ namespace Tcc_UserLibriary
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             List<DataGridViewColumn> columns = visibleDataColumns();
-            Rectangle bounds = e.MarginBounds;
+            // Mono's printer graphics places text in points whatever the page unit (lines follow the unit) and clips
+            // a cell's text away where its cell would be: a printer is drawn in points, 0.72 to the hundredth of an
+            // inch that margins and column widths count in; a preview (a bitmap) in its own unit.
+            float points = printDocument.PrintController.IsPreview ? 1f : 0.72f;
+            if (points < 1f)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+            }
+            RectangleF bounds = new RectangleF(e.MarginBounds.X * points, e.MarginBounds.Y * points, e.MarginBounds.Width * points, e.MarginBounds.Height * points);
             float y = bounds.Top;
             using (Font titleFont = new Font(Font.FontFamily, 14, FontStyle.Bold))
             {
@@ -142,7 +152,7 @@ namespace Tcc_UserLibriary
                 y += Font.GetHeight(e.Graphics) + 4;
             }
             int totalWidth = Math.Max(1, columns.Sum(c => c.Width));
-            float scale = Math.Min(1f, (float)bounds.Width / totalWidth);
+            float scale = Math.Min(points, bounds.Width / totalWidth);
             float lineHeight = Font.GetHeight(e.Graphics) + 4;
 
             printLine(e.Graphics, columns.Select(c => c.HeaderText).ToList(), columns, bounds.Left, y, scale, lineHeight, true);
