@@ -146,8 +146,11 @@ namespace Db_Services
             // such as 2, 5, 6 are allowed.
             deptInfos.Add(new Pub_FunModuleInfo("001", @"系统管理", 2));
             deptInfos.Add(new Pub_FunModuleInfo("001002", @"系统设置", 2));
+            deptInfos.Add(new Pub_FunModuleInfo("001003", @"部门信息管理", 3));
+            deptInfos.Add(new Pub_FunModuleInfo("001004", @"权限组管理", 4));
             deptInfos.Add(new Pub_FunModuleInfo("001005", @"权限管理", 5));
             deptInfos.Add(new Pub_FunModuleInfo("001008", @"系统参数设置", 6));
+            deptInfos.Add(new Pub_FunModuleInfo("001006", @"快捷操作管理", 7));
 
             deptInfos.Add(new Pub_FunModuleInfo("002", @"车场管理", 3));
             deptInfos.Add(new Pub_FunModuleInfo("002001", @"车场电脑管理", 1));
@@ -158,14 +161,19 @@ namespace Db_Services
             deptInfos.Add(new Pub_FunModuleInfo("002006", @"车场设备管理", 3));
             deptInfos.Add(new Pub_FunModuleInfo("002007", @"车场车道管理", 4));
             deptInfos.Add(new Pub_FunModuleInfo("002008", @"收费标准管理", 5));
+            deptInfos.Add(new Pub_FunModuleInfo("002009", @"收费标准设置", 6));
 
             deptInfos.Add(new Pub_FunModuleInfo("002011", @"特殊车牌管理", 9));
             deptInfos.Add(new Pub_FunModuleInfo("002012", @"相机名单管理", 10));
             deptInfos.Add(new Pub_FunModuleInfo("002013", @"设备调试", 11));
             deptInfos.Add(new Pub_FunModuleInfo("002014", @"提取脱机记录", 13));
+            deptInfos.Add(new Pub_FunModuleInfo("002016", @"超时收费设置", 12));
 
             deptInfos.Add(new Pub_FunModuleInfo("004", @"车辆管理", 5));
             deptInfos.Add(new Pub_FunModuleInfo("004001", @"车牌管理", 1));
+            deptInfos.Add(new Pub_FunModuleInfo("004004", @"人员基本信息管理", 2));
+            deptInfos.Add(new Pub_FunModuleInfo("004005", @"车道授权", 3));
+            deptInfos.Add(new Pub_FunModuleInfo("004006", @"车辆快速授权", 4));
             deptInfos.Add(new Pub_FunModuleInfo("004008", @"黑名单管理", 8));
 
             // These codes carry the "002" prefix but are explicitly placed under "004" (车辆管理).
@@ -189,6 +197,7 @@ namespace Db_Services
             deptInfos.Add(new Pub_FunModuleInfo("005008", @"逾期车辆报表", 10));
             deptInfos.Add(new Pub_FunModuleInfo("005009", @"车辆操作记录", 11));
             deptInfos.Add(new Pub_FunModuleInfo("005012", @"设备日志报表", 13));
+            deptInfos.Add(new Pub_FunModuleInfo("005011", @"下载记录报表", 12));
 
             deptInfos.Add(new Pub_FunModuleInfo("005013", @"优惠打折报表", 14));
             deptInfos.Add(new Pub_FunModuleInfo("005014", @"一位多车报表", 15));
@@ -203,6 +212,7 @@ namespace Db_Services
             deptInfos.Add(new Pub_FunModuleInfo("003002", @"访客报表", @"005", "", "", 21));
             deptInfos.Add(new Pub_FunModuleInfo("004002", @"机器人收费报表", @"005", "", "", 22));
             deptInfos.Add(new Pub_FunModuleInfo("005020", @"ETC收费报表", 24));
+            deptInfos.Add(new Pub_FunModuleInfo("005021", @"脱机进出报表", 23));
 
             // The existing rows are removed first, so running this again gives the same menu
             // instead of failing on duplicate codes. Any change made to modules in the database is

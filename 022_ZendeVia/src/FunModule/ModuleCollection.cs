@@ -50,6 +50,9 @@ namespace ZendeVia.FunModule
             module.Add("000001","ZendeVia.FormTccOnLine");
             module.Add("001", null);
             module.Add("001002", "ZendeVia.DataOpt.Data_ManagerForm");
+            module.Add("001003", "ZendeVia.Form_Pub_DeptInfo");
+            module.Add("001004", "ZendeVia.Form_Pub_RoleInfo");
+            module.Add("001006", "ZendeVia.PubNew.Form_Pub_ShortCut");
             module.Add("001008", "ZendeVia.Sys.Form_Sys_ParamConfig");
             module.Add("001005", "ZendeVia.Form_Pub_OptInfo");
             module.Add("001007", "ZendeVia.Report.Form_Report_SysLogInfo");
@@ -61,14 +64,19 @@ namespace ZendeVia.FunModule
             module.Add("002006", "ZendeVia.TccNew.Form_Tcc_DeviceForm");
             module.Add("002007", "ZendeVia.Form_Tcc_ChannelInfo");
             module.Add("002008", "ZendeVia.TccNew.Form_Tcc_ChargeInfoForm");
+            module.Add("002009", "ZendeVia.Form_Tcc_UserAreaCharge");
             module.Add("002010", "ZendeVia.Form_Tcc_CenterCharge");
             module.Add("002011", "ZendeVia.Form_Tcc_SpecialVehicleInfo");
             module.Add("002012", "ZendeVia.Tcc.Form_Tcc_ReadVehicleNo");
             module.Add("002013", "ZendeVia.TccNew.Form_Tcc_LedDebug");
             module.Add("002014", "ZendeVia.Tcc.Form_GetOffLineRecord");
             module.Add("002015", "ZendeVia.Tcc.Form_Tcc_Discount");
+            module.Add("002016", "ZendeVia.Form_Tcc_CenterChargeSet");
             module.Add("004", null);
             module.Add("004001", "ZendeVia.Form_Tcc_VehicleInfoForm");
+            module.Add("004004", "ZendeVia.Form_Pub_UseBaseInfo");
+            module.Add("004005", "ZendeVia.Tcc.Form_Tcc_VehicleInfoBatchForm");
+            module.Add("004006", "ZendeVia.Tcc.Form_VehicleAllInOne");
             module.Add("004008", "ZendeVia.Tcc.Form_Tcc_BlackVehicleInfo");
             module.Add("005", null);
             module.Add("005001", "ZendeVia.Report.Form_Report_AccChangeInfo");
@@ -81,6 +89,7 @@ namespace ZendeVia.FunModule
             module.Add("005008", "ZendeVia.Report.Form_Report_OverdueVehicleInfo");
             module.Add("005009", "ZendeVia.Report.Form_Report_LossOptLogInfo");
             module.Add("005010", "ZendeVia.Report.Form_Report_VehicleInfo");
+            module.Add("005011", "ZendeVia.Report.Form_Report_VehicleDownload");
             module.Add("005012", "ZendeVia.Report.Form_Report_DeviceLogInfo");
             module.Add("005013", "ZendeVia.Report.Form_Report_DiscountInfo");
             module.Add("005014", "ZendeVia.Report.Form_Report_OnePMInfo");
@@ -95,6 +104,7 @@ namespace ZendeVia.FunModule
             module.Add("004002", "ZendeVia.Report.Form_Report_RobotPayForm");
             module.Add("004003", "ZendeVia.Report.Form_Report_VehiclePass");
             module.Add("005020", "ZendeVia.Report.Form_Report_EtcPayInfo");
+            module.Add("005021", "ZendeVia.Report.Form_Report_OfflineIoInfo");
         }
 
         /// <summary>

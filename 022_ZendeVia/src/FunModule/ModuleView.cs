@@ -295,6 +295,9 @@ namespace ZendeVia.FunModule
                         case "ZendeVia.Form_Tcc_CenterCharge":
                             ((Form_Tcc_CenterCharge)frm).Init(string.Empty);
                             break;
+                        case "ZendeVia.PubNew.Form_Pub_ShortCut":
+                            ((PubNew.Form_Pub_ShortCut)frm).optInfo = Pub_OptInfoService.CurOptInfo;
+                            break;
                         default:
                             break;
                     }
