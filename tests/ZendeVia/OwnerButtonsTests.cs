@@ -92,10 +92,11 @@ namespace Tests.ZendeVia
                 Operate(f, "btnUnHanding", plate, "btnHanding", null);
                 Operate(f, "btnBackCard", plate, "btnBackCard", d => FormTestHost.Find<TextBox>(d, "txtMoney").Text = "20");
             });
+            Form_Pub_UseBaseInfo.userInfo = null;
 
             // 延期 04 (005017), 报停 02 (005018), 恢复 03, 注销 07 (005019), in turn; 充值 05.
             Assert.Equal(new[] { "04", "02", "03", "07" }, Logs(plate).OrderBy(l => l.ChangeTime).Select(l => l.UseState));
-            Assert.Equal(DateFormat.GetDayEndDate(end.AddMonths(3)), Logs(plate)[0].EndDate);
+            Assert.Equal(DateFormat.GetDayEndDate(end.AddMonths(3)), Logs(plate).Single(l => l.UseState == "04").EndDate);
             Assert.Equal("05", Logs(stored).Single().UseState);
             // 005001: the extension's fee (延期 02), the top-up (充值 03) and the cancellation's amount.
             Report_AccChangeInfo[] money = GateFlowTests.Rows<Report_AccChangeInfo>("select * from Report_AccChangeInfo where VehicleNo in ({0}, {1})", plate, stored).OrderBy(a => a.ChangeTime).ToArray();
