@@ -422,22 +422,23 @@ namespace ZendeVia.Report
             string sColValue = "";
             // This uses the same three-way choice as cbxColumnCombobox_SelectedValueChanged, so
             // the value read comes from the editor the user can see. For example, choosing
-            // UserTypeName sends cbxUserCardType's value and ignores any text typed in txtValue.
-            // The (string) casts return null when nothing is selected.
+            // UserTypeName sends cbxUserCardType's text, the type name the records hold, and
+            // ignores any text typed in txtValue. The (string) cast returns null when nothing is
+            // selected.
             if (sColName.Equals("VehicleTypeName"))
             {
                 sColValue = (string)cbxVehicleTypeName.SelectedValue;
             }
             else if (sColName.Equals("UserTypeName"))
             {
-                sColValue = (string)cbxUserCardType.SelectedValue;
+                sColValue = cbxUserCardType.Text;
             }
             else
             {
                 sColValue = txtValue.Text;
             }
             // Sends all six filter values to the service in a single call.
-            dataProvide.ReadInfoListByCondition(vehicleNo, optCode, dtBeg, dtEnd, sColName, sColValue);
+            iQueryableInfo = dataProvide.ReadInfoListByCondition(vehicleNo, optCode, dtBeg, dtEnd, sColName, sColValue).AsQueryable();
         }
 
         private void chkUserCardType_CheckedChanged(object sender, EventArgs e)

@@ -1192,8 +1192,8 @@ namespace ZendeVia.Tcc
                             // radioButton6_CheckedChanged fires with the new Tag and recomputes
                             // the end picker for one month.
                             rdoTwoMonth.Checked = true;
-                            DateTime begDate = DateTime .Parse( row.Cells[ 6 ].Value.ToString() );
-                            DateTime endDate = DateTime .Parse( row.Cells[ 5 ].Value.ToString() );
+                            DateTime begDate = DateTime .Parse( row.Cells[ 7 ].Value.ToString() );
+                            DateTime endDate = DateTime .Parse( row.Cells[ 6 ].Value.ToString() );
                             // A start already in the past is moved to now, and the other date
                             // follows it.
                             if ( begDate < DateTime .Now )
