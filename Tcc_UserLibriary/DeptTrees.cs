@@ -190,6 +190,8 @@ namespace Tcc_UserLibriary
             host.Margin = Padding.Empty;
             host.Padding = Padding.Empty;
             host.AutoSize = false;
+            // Mono centres the tree in the host by the tree's old size: pin it to the top.
+            host.ControlAlign = ContentAlignment.TopLeft;
             dropDown.Padding = Padding.Empty;
             dropDown.Items.Add(host);
             Controls.Add(textBox);
