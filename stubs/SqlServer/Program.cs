@@ -84,6 +84,7 @@ namespace SqlServerStandIn
         public static void CreateDatabase(string db)
         {
             Admin("create database \"" + db.Replace("\"", "\"\"") + "\"", null);
+            lock (compatDone) compatDone.Remove(db);   // a new database (also one dropped outside) needs the compat script
             Open(db).Dispose();
         }
         public static void DropDatabase(string db)
