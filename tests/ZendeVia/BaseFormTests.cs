@@ -66,7 +66,8 @@ namespace Tests.ZendeVia
             return plate;
         }
 
-        static FormBaseInfo OpenFromMenu(string moduleCode)
+        /// <summary>A FormBaseInfo screen made from its menu code and started as the menu starts it.</summary>
+        internal static FormBaseInfo OpenFromMenu(string moduleCode)
         {
             FormBaseInfo form = (FormBaseInfo)ChargeInfoFormTests.OpenFromMenu(moduleCode);
             form.Init();

@@ -34,9 +34,7 @@ namespace Tests.ZendeVia
         {
             Report_SysLogService.CurModuleInfo = new Pub_FunModuleInfo(moduleCode, moduleName, 2);
             Form_Pub_UseBaseInfo.userInfo = null;
-            FormBaseInfo form = (FormBaseInfo)ChargeInfoFormTests.OpenFromMenu(moduleCode);
-            form.Init();
-            return form;
+            return BaseFormTests.OpenFromMenu(moduleCode);
         }
 
         static Pub_DeptInfo NewDept(string n)

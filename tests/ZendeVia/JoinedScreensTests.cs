@@ -32,13 +32,6 @@ namespace Tests.ZendeVia
 
         static readonly string Tag = (DateTime.Now.Ticks / 10 % 100000).ToString("D5");
 
-        static FormBaseInfo OpenBaseInfo(string code)
-        {
-            FormBaseInfo form = (FormBaseInfo)ChargeInfoFormTests.OpenFromMenu(code);
-            form.Init();
-            return form;
-        }
-
         static Tcc_AreaInfo NewArea(string name)
         {
             Tcc_AreaInfo area = new Tcc_AreaInfo { AreaID = Guid.NewGuid(), AreaName = name + Tag, ShowCountMode = "01", FullInMode = "01", ForbidInAction = "01" };
@@ -72,7 +65,7 @@ namespace Tests.ZendeVia
             Tcc_AreaInfo area = NewArea("费区");
             Tcc_ChargeInfo rule = new Tcc_ChargeInfo { ChargeID = Guid.NewGuid(), ChargeName = "规则" + Tag, ChargeType = 0, ChargeParam = GateFlowTests.StandardRule() };
             GateFlowTests.Insert(new Tcc_ChargeInfoService(), rule);
-            FormTestHost.Run(OpenBaseInfo("002009"), f =>
+            FormTestHost.Run(BaseFormTests.OpenFromMenu("002009"), f =>
             {
                 FormBaseInfo form = (FormBaseInfo)f;
                 form.dataOptButton1.btInsert.PerformClick();
@@ -92,7 +85,7 @@ namespace Tests.ZendeVia
         {
             Tcc_AreaInfo area = NewArea("超时区");
             string name = "超时" + Tag;
-            FormTestHost.Run(OpenBaseInfo("002016"), f =>
+            FormTestHost.Run(BaseFormTests.OpenFromMenu("002016"), f =>
             {
                 FormBaseInfo form = (FormBaseInfo)f;
                 if (form.DataOperateType != DataOptType.Insert)
@@ -155,7 +148,7 @@ namespace Tests.ZendeVia
             Tcc_VehiclePurviewInfo right = new Tcc_VehiclePurviewInfo(car.VehicleID, lane.ChannelID, "");
             // As lane rights writes it when it grants a lane.
             global::DallaVia.Tcc_CommandDataMng.CreateSaveWListCommandInfo(car, right, lane, DeviceCmdLevel.Level_Max, "增加白名单", 0);
-            FormTestHost.Run(OpenBaseInfo("005011"), f =>
+            FormTestHost.Run(BaseFormTests.OpenFromMenu("005011"), f =>
             {
                 Func<string, List<Tcc_CommandDataInfo>> query = text =>
                 {
@@ -181,7 +174,7 @@ namespace Tests.ZendeVia
                     Pub_OptInfoService.CurOptInfo, null, null) { IsTempUser = i == 1 };
                 GateFlowTests.Insert(new Report_OfflineIoService(), new Report_OfflineIoInfo(transit));
             }
-            FormTestHost.Run(OpenBaseInfo("005021"), f =>
+            FormTestHost.Run(BaseFormTests.OpenFromMenu("005021"), f =>
             {
                 DialogTests.Field<TextBox>(f, "txtCarnum").Text = Tag;
                 DialogTests.Field<ComboBox>(f, "cbxColumnCombobox").SelectedValue = "UserTypeName";

@@ -68,13 +68,14 @@ namespace Tests.ZendeVia
             GateFlowTests.Insert(new Pub_UseBaseInfoService(), owner);
             // A monthly and a stored-value vehicle as 004001 saves them (saving there is behind the dongle check).
             foreach (string[] v in new[] { new[] { plate, "32" }, new[] { stored, "33" } })
-                GateFlowTests.Insert(new Tcc_VehicleInfoService(), new Tcc_VehicleInfo { UserID = owner.UserID, UserNo = owner.UserNo, UserName = owner.UserName, DeptCode = "", VehicleNo = v[0], UseState = "01",
-                    CardTypeCode = v[1], VehicleModel = "01", OpenRule = "01", OptCode = Pub_OptInfoService.AdminOptCode, PublishOptCode = Pub_OptInfoService.AdminOptCode,
-                    BeginDate = DateTime.Today, EndDate = end, PublishTime = DateTime.Now, ChangeTime = DateTime.Now });
+            {
+                Tcc_VehicleInfo car = VehicleInfoFormTests.Vehicle(v[0], owner.UserID, owner.UserNo, owner.UserName);
+                car.CardTypeCode = v[1];
+                GateFlowTests.Insert(new Tcc_VehicleInfoService(), car);
+            }
 
             Lanes.PostsComeToThisThread();
-            FormBaseInfo owners = (FormBaseInfo)ChargeInfoFormTests.OpenFromMenu("004004");
-            owners.Init();
+            FormBaseInfo owners = BaseFormTests.OpenFromMenu("004004");
             FormTestHost.Run(owners, f =>
             {
                 FormTestHost.Find<Control>(f, "cbxSearchUserNo").Text = owner.UserNo;

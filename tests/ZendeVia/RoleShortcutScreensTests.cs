@@ -26,13 +26,6 @@ namespace Tests.ZendeVia
             Db_Manager.InitConst();
         }
 
-        static FormBaseInfo OpenFromMenu(string moduleCode)
-        {
-            FormBaseInfo form = (FormBaseInfo)ChargeInfoFormTests.OpenFromMenu(moduleCode);
-            form.Init();
-            return form;
-        }
-
         [Fact]
         public void ANewRoleGivenAFewModulesLimitsItsOperatorToThem()
         {
@@ -42,7 +35,7 @@ namespace Tests.ZendeVia
             using (Pub_RoleInfoService roles = new Pub_RoleInfoService())
                 adminLevel = roles.ReadOneInfo(Pub_Admin.AdminID).RoleLevel;
             Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
-            FormTestHost.Run(OpenFromMenu("001004"), f =>
+            FormTestHost.Run(BaseFormTests.OpenFromMenu("001004"), f =>
             {
                 FormBaseInfo form = (FormBaseInfo)f;
                 form.dataOptButton1.btInsert.PerformClick();
@@ -57,7 +50,7 @@ namespace Tests.ZendeVia
             Pub_RoleInfo role;
             using (Pub_RoleInfoService roles = new Pub_RoleInfoService())
                 role = roles.ReadOneInfo("R" + mark);
-            FormTestHost.Run(OpenFromMenu("001005"), f =>
+            FormTestHost.Run(BaseFormTests.OpenFromMenu("001005"), f =>
             {
                 FormBaseInfo form = (FormBaseInfo)f;
                 form.dataOptButton1.btInsert.PerformClick();
