@@ -153,25 +153,29 @@ namespace Tcc_UserLibriary
             }
             int totalWidth = Math.Max(1, columns.Sum(c => c.Width));
             float scale = Math.Min(points, bounds.Width / totalWidth);
-            float lineHeight = Font.GetHeight(e.Graphics) + 4;
+            // Columns shrunk to fit the paper take the font down with them, so each cell keeps its text.
+            Font font = new Font(Font.FontFamily, Font.SizeInPoints * scale / points, Font.Style);
+            float lineHeight = font.GetHeight(e.Graphics) + 4;
 
-            printLine(e.Graphics, columns.Select(c => c.HeaderText).ToList(), columns, bounds.Left, y, scale, lineHeight, true);
+            printLine(e.Graphics, columns.Select(c => c.HeaderText).ToList(), columns, bounds.Left, y, scale, lineHeight, true, font);
             y += lineHeight;
             while (printRowIndex < dataGridView.Rows.Count)
             {
                 if (y + lineHeight > bounds.Bottom)
                 {
                     e.HasMorePages = true;
+                    font.Dispose();
                     return;
                 }
                 DataGridViewRow row = dataGridView.Rows[printRowIndex++];
-                printLine(e.Graphics, columns.Select(c => Convert.ToString(row.Cells[c.Index].FormattedValue)).ToList(), columns, bounds.Left, y, scale, lineHeight, false);
+                printLine(e.Graphics, columns.Select(c => Convert.ToString(row.Cells[c.Index].FormattedValue)).ToList(), columns, bounds.Left, y, scale, lineHeight, false, font);
                 y += lineHeight;
             }
             e.HasMorePages = false;
+            font.Dispose();
         }
 
-        private void printLine(Graphics g, List<string> texts, List<DataGridViewColumn> columns, float x, float y, float scale, float height, bool header)
+        private void printLine(Graphics g, List<string> texts, List<DataGridViewColumn> columns, float x, float y, float scale, float height, bool header, Font font)
         {
             for (int i = 0; i < columns.Count; i++)
             {
@@ -181,7 +185,7 @@ namespace Tcc_UserLibriary
                     g.FillRectangle(Brushes.Gainsboro, cell);
                 }
                 g.DrawRectangle(Pens.Black, cell.X, cell.Y, cell.Width, cell.Height);
-                g.DrawString(texts[i], Font, Brushes.Black, cell, new StringFormat { Trimming = StringTrimming.EllipsisCharacter, LineAlignment = StringAlignment.Center });
+                g.DrawString(texts[i], font, Brushes.Black, cell, new StringFormat { Trimming = StringTrimming.EllipsisCharacter, LineAlignment = StringAlignment.Center });
                 x += cell.Width;
             }
         }

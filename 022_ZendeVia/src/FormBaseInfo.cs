@@ -328,8 +328,8 @@ namespace ZendeVia
         }
 
         /// <summary>
-        /// Appends the new item and moves the cursor to it. Example: a page of 3 items gets index
-        /// 3. A null list leaves the index and the grid untouched.
+        /// Appends the new item, counts it in the pager's total and moves the cursor to it. Example:
+        /// a page of 3 items gets index 3. A null list leaves the index and the grid untouched.
         /// </summary>
         protected void InsertDataInfo<T>(List<T> curPageInfos, T itemInfo, ref int curRowIndex)
         {
@@ -341,7 +341,7 @@ namespace ZendeVia
             curPageInfos.Add(itemInfo);
 
             curRowIndex = curPageInfos.Count - 1;
-            dataGridPager1.NewDataBinding<T>(curPageInfos, curRowIndex);
+            dataGridPager1.NewDataBinding<T>(curPageInfos, curRowIndex, 1);
         }
 
         /// <summary>

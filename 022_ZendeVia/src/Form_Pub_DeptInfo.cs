@@ -407,10 +407,10 @@ namespace ZendeVia
         {
             List<Pub_DeptInfo> deptList = this.dataGridPager1.GetSelectRowsDataInfo<Pub_DeptInfo>(true);
             List<Pub_DeptInfo> deleteList;
-            // When nothing may be deleted, the mode goes back to Modify and no rows are touched.
+            // When nothing may be deleted, the mode goes back to browsing (editing) and no rows are touched.
             if (this.deleteDeptInfoConfirm(deptList, out deleteList) == false)
             {
-                this.DataOperateType = DataOptType.Update;
+                this.DataOperateType = DataOptType.Browse;
                 return;
             }
 

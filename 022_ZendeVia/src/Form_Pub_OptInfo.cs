@@ -419,7 +419,7 @@ namespace ZendeVia
             if (SelectItemInfo[0].OptID.Equals(Pub_Admin.AdminID))
             {
                 SysMessageBox.ShowMessageBoxWarning(this, "超级管理员不能删除");
-                this.DataOperateType = Db_Services.DataOptType.Update;
+                this.DataOperateType = Db_Services.DataOptType.Browse;
                 return;
             }
             Pub_OptInfo tValue = null;

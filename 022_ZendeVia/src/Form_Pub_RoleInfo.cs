@@ -415,7 +415,7 @@ namespace ZendeVia
             if (isPass)
             {
                 SysMessageBox.ShowMessageBoxStop(this, "不能删除当前权限组信息，当前权限组还关联操作员信息，如确定要删除请先取消关联或删除操作员！");
-                DataOperateType = DataOptType.Update;
+                DataOperateType = DataOptType.Browse;
                 return;
             }
             Pub_RoleInfo showRowDataInfo = null;

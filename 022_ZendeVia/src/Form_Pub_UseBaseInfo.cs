@@ -715,9 +715,9 @@ namespace ZendeVia
             List<Pub_UseBaseInfo> pub_UseBaseInfoList;
             if (!deleteDataInfoConfirm(pub_UseBaseInfoSelectList, out pub_UseBaseInfoList))
             {
-                // When nothing may be deleted, the operation type is set back to Edit and nothing
-                // changes.
-                DataOperateType = DataOptType.Update;         //还原成编辑状态
+                // When nothing may be deleted, the operation type is set back to browsing (editing)
+                // and nothing changes.
+                DataOperateType = DataOptType.Browse;         //还原成编辑状态
                 return;
             }
             Pub_UseBaseInfo pub_UseBaseInfo = null;

@@ -561,8 +561,8 @@ namespace ZendeVia
             List<Tcc_AreaInfo> deleteList;
             if (!deleteDataInfoConfirm(selectList, out deleteList))
             {
-                // A refused delete switches the operation type back to Update.
-                DataOperateType = Db_Services.DataOptType.Update;
+                // A refused delete switches the operation type back to browsing (editing).
+                DataOperateType = Db_Services.DataOptType.Browse;
                 return;
             }
             Tcc_AreaInfo tmpItem = null;

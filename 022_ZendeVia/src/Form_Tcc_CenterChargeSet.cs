@@ -536,9 +536,9 @@ namespace ZendeVia
             {
                 if (!SysMessageBox.MessageBoxQuestion(this,"当前收费规则正在使用中，确定要删除吗?"))
                 {
-                    // On refusal the mode is put back to Update, so the form stays in editing
+                    // On refusal the mode is put back to browsing, so the form stays in editing
                     // rather than deleting.
-                    this.DataOperateType = DataOptType.Update;
+                    this.DataOperateType = DataOptType.Browse;
                     return;
                 }
                 // Links are removed before the rule, so no link is left pointing at a deleted

@@ -675,7 +675,7 @@ namespace ZendeVia
         private void deleteDataInfo()
         {
             // A rule linked to an area needs confirmation. Declining puts the form back into
-            // Change mode and deletes nothing; confirming removes all link rows first, then the
+            // browse (edit) mode and deletes nothing; confirming removes all link rows first, then the
             // rule.
             Tcc_ChargeInfo newItemInfo = null;
             List<Tcc_UserAreaCharge> list = dataChargeAreaProvide.ReadInfoListByChargeID(curItemInfo.ChargeID);
@@ -683,7 +683,7 @@ namespace ZendeVia
             {
                 if (!SysMessageBox.MessageBoxQuestion(this, "当前收费规则正在使用中，确定要删除吗?"))
                 {
-                    this.DataOperateType = Db_Services.DataOptType.Update;
+                    this.DataOperateType = Db_Services.DataOptType.Browse;
                     return;
                 }
                 dataChargeAreaProvide.OptBatchDataInfo(DataOptType.Delete, list.AsQueryable());

@@ -53,7 +53,11 @@ namespace ZendeVia
             }
             FormTccMainEasy mainForm = FormTccMainEasy.GetInstance();
             mainForm.Init();
-            Application.Run(mainForm);
+            ApplicationContext context = new ApplicationContext(mainForm);
+            // Under Mono, an Application.Exit called in a screen's modal dialog (a licence refusal) ends only the
+            // dialog's loop, and this one waits on the gone main window: once it is gone, this loop ends too.
+            mainForm.Disposed += delegate { Application.Idle += delegate { context.MainForm = null; Application.ExitThread(); }; };
+            Application.Run(context);
         }
     }
 }

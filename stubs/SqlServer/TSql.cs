@@ -148,6 +148,7 @@ namespace SqlServerStandIn
             var toks = new List<Tok>(st.Tokens);
             MoveTop(toks);
             string first = st.Word(0);
+            if (first == "UPDATE") UpdateFrom(toks);
             var r = new Renderer { T = toks, Ddl = first == "CREATE" || first == "ALTER", RowCount = lastRowCount };
             string sql = r.Render(0, toks.Count);
             if (first == "TRUNCATE") sql += " RESTART IDENTITY";
@@ -232,6 +233,53 @@ namespace SqlServerStandIn
                     else if (d == 0 && t[p].Kind == K.Word && (t[p].Up == "UNION" || t[p].Up == "EXCEPT" || t[p].Up == "INTERSECT")) { at = p; break; }
                 }
                 t.Insert(at, new Tok { Kind = K.Raw, Text = " LIMIT " + expr + " " });
+            }
+        }
+
+        // UPDATE t SET t.c = x FROM t, u WHERE ...: SQL Server lets the updated table stand in the FROM list and
+        // prefix its SET columns; PostgreSQL names the target once and takes its SET columns bare.
+        static void UpdateFrom(List<Tok> t)
+        {
+            int target = NextSig(t, NextSig(t, -1));
+            if (target >= t.Count || !t[target].IsIdent) return;
+            bool Target(int i) => i < t.Count && t[i].IsIdent && t[i].Text.Equals(t[target].Text, StringComparison.OrdinalIgnoreCase);
+            int d = 0, prev = target;
+            for (int i = target + 1; i < t.Count; i++)
+            {
+                if (!t[i].Sig) continue;
+                if (t[i].Text == "(") d++;
+                else if (t[i].Text == ")") d--;
+                else if (d == 0 && t[i].Kind == K.Word && t[i].Up == "FROM")
+                {
+                    // The FROM list's items up to WHERE; an item that is the target alone goes, with one comma.
+                    var items = new List<(int from, int to)>();
+                    int st = i + 1, end = t.Count;
+                    for (int j = i + 1; j < t.Count; j++)
+                    {
+                        if (t[j].Text == "(") d++;
+                        else if (t[j].Text == ")") d--;
+                        else if (d == 0 && t[j].Kind == K.Sym && t[j].Text == ",") { items.Add((st, j)); st = j + 1; }
+                        else if (d == 0 && t[j].Kind == K.Word && t[j].Up == "WHERE") { end = j; break; }
+                    }
+                    items.Add((st, end));
+                    for (int k = items.Count - 1; k >= 0; k--)
+                    {
+                        var sig = Enumerable.Range(items[k].from, items[k].to - items[k].from).Where(j => t[j].Sig).ToList();
+                        if (sig.Count != 1 || !Target(sig[0])) continue;
+                        if (items.Count == 1) { t.RemoveRange(i, items[k].to - i); return; }
+                        int from = k + 1 < items.Count ? items[k].from : items[k - 1].to, to = k + 1 < items.Count ? items[k].to + 1 : sig[0] + 1;
+                        t.RemoveRange(from, to - from);
+                        return;
+                    }
+                    return;
+                }
+                else if (d == 0 && Target(i) && (t[prev].Up == "SET" || t[prev].Text == ",") && NextSig(t, i) < t.Count && t[NextSig(t, i)].Text == ".")
+                {
+                    t.RemoveRange(i, NextSig(t, i) + 1 - i);
+                    i--;
+                    continue;
+                }
+                prev = i;
             }
         }
 

@@ -916,10 +916,11 @@ namespace DallaVia
 
 
         /// <summary>
-        /// Lane-control callback from the ETC manager. It runs on the UI thread through Invoke, so
-        /// the caller waits until it finishes. Calls carrying another window's handle, and calls
-        /// after disposal, are ignored. A first byte of 0x01 registers ETCInfo as the next callback
-        /// in the chain. Every frame is logged to a log named after the ETC IP.
+        /// Lane-control callback from the ETC manager. It is queued to the UI thread (BeginInvoke),
+        /// so the ETC receive thread never waits on a dialog that is closing. Calls carrying
+        /// another window's handle, and calls after disposal, are ignored. A first byte of 0x01
+        /// registers ETCInfo as the next callback in the chain. Every frame is logged to a log named
+        /// after the ETC IP.
         /// </summary>
         public void LanePayControl(IntPtr handle, byte[] byteData, byte byteRSCTL)
         {
@@ -955,7 +956,7 @@ namespace DallaVia
                         );
                 }
             };
-            this.Invoke(mi);
+            this.BeginInvoke(mi);
         }
 
         /// <summary>
@@ -1065,7 +1066,7 @@ namespace DallaVia
                     DallaViaervices.dicEctPayMng[ChannelIDStr].SendOutChargeCommand(outCharge, byteRSCTL);
                 }
             };
-            this.Invoke(mi);
+            this.BeginInvoke(mi);
         }
 
         /// <summary>
@@ -1196,7 +1197,7 @@ namespace DallaVia
                     this.btOKEvent();
                 }
             };
-            this.Invoke(mi);
+            this.BeginInvoke(mi);
         } 
 
         #endregion

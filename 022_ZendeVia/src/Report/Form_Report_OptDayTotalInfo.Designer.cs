@@ -171,6 +171,7 @@ namespace ZendeVia.Report
             // btnUpdate
             // 
             this.btnUpdate.Enabled = false;
+            this.btnUpdate.Visible = false;
             this.btnUpdate.Location = new System.Drawing.Point(366, 10);
             this.btnUpdate.Name = "btnUpdate";
             this.btnUpdate.Size = new System.Drawing.Size(75, 30);
@@ -181,6 +182,7 @@ namespace ZendeVia.Report
             // btnDelete
             // 
             this.btnDelete.Enabled = false;
+            this.btnDelete.Visible = false;
             this.btnDelete.Location = new System.Drawing.Point(447, 10);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(75, 30);

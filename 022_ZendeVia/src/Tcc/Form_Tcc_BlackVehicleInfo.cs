@@ -680,9 +680,9 @@ namespace ZendeVia.Tcc
             {
                 SysMessageBox.ShowMessageBoxWarning(this,"请选择要删除的数据");
 
-                // With nothing ticked the form warns the user and falls back to update mode
+                // With nothing ticked the form warns the user and falls back to browse (edit) mode
                 // without touching the data.
-                this.DataOperateType = Db_Services.DataOptType.Update;
+                this.DataOperateType = Db_Services.DataOptType.Browse;
                 return;
             }
 
@@ -731,7 +731,7 @@ namespace ZendeVia.Tcc
                 this.DataOperateType = DataOptType.Insert;
             }
             else
-                this.DataOperateType = DataOptType.Update;
+                this.DataOperateType = DataOptType.Browse;
         }
 
         private void updateInfo()

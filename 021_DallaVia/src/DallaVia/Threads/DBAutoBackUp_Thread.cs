@@ -458,7 +458,7 @@ select [RecordID]
                         {
                             try
                             {
-                                dir = date.Substring(date.LastIndexOf("\\") + 1, 10);
+                                dir = date.Substring(date.LastIndexOf(Path.DirectorySeparatorChar) + 1, 10);
                                 dt = DateTime.Parse(dir);
 
                                 if (dt.AddDays(saveDays) <= DateTime.Now)
