@@ -16,7 +16,8 @@ namespace Tests.ZendeVia
 {
     /// <summary>
     /// 部门信息管理 (001003) and 人员基本信息管理 (004004), opened from their tiles as the menu opens a
-    /// FormBaseInfo screen: departments and owners are added, and owners imported from a workbook.
+    /// FormBaseInfo screen: departments and owners are added, owners imported from a workbook, and an
+    /// owner's new name and department saved onto its vehicles.
     /// </summary>
     [Collection("Db_Manager")]
     public class DeptOwnerScreensTests
@@ -113,6 +114,46 @@ namespace Tests.ZendeVia
                     Assert.Equal(depts[i].DeptCode, owner.DeptCode);
                     Assert.Equal("02", owner.Sexs);
                 }
+        }
+
+        [Fact]
+        public void AnOwnersNewNameAndDepartmentReachItsVehicles()
+        {
+            Pub_DeptInfo[] depts = { NewDept("86"), NewDept("87") };
+            Pub_UseBaseInfo owner = new Pub_UseBaseInfo { UserNo = "7" + Tag, UserName = "车主" + Tag, DeptCode = depts[0].DeptCode, Tels = "13900000000", BirthDate = DateTime.Now, VehicleCount = 1 };
+            GateFlowTests.Insert(new Pub_UseBaseInfoService(), owner);
+            // A vehicle as 004001 saves it (saving there is behind the dongle check).
+            Tcc_VehicleInfo car = VehicleInfoFormTests.Vehicle("粤M" + Tag, owner.UserID, owner.UserNo, owner.UserName);
+            car.DeptCode = depts[0].DeptCode;
+            GateFlowTests.Insert(new Tcc_VehicleInfoService(), car);
+
+            // The department dialog is answered with the second department.
+            using (Timer pick = new Timer { Interval = 200 })
+            {
+                pick.Tick += (s, e) =>
+                {
+                    FormDeptSelect dialog = Application.OpenForms.OfType<FormDeptSelect>().FirstOrDefault(d => d.Visible);
+                    if (dialog == null)
+                        return;
+                    pick.Stop();
+                    TreeView tree = FormTestHost.Find<TreeView>(dialog, "deptTreeView1");
+                    tree.SelectedNode = tree.Nodes.Find(depts[1].DeptCode, true).Single();
+                    FormTestHost.Find<Button>(dialog, "btOK").PerformClick();
+                };
+                FormTestHost.Run(Open("004004", "人员基本信息管理"), f =>
+                {
+                    FormTestHost.Find<Control>(f, "cbxSearchUserNo").Text = owner.UserNo;
+                    FormTestHost.Find<Button>(f, "btnSearch").PerformClick();
+                    FormTestHost.Find<TextBox>(f, "textUserName").Text = "改名" + Tag;
+                    pick.Start();
+                    FormTestHost.Find<Button>(f, "btSelect").PerformClick();
+                    ((FormBaseInfo)f).dataOptButton1.btSave.PerformClick();
+                });
+            }
+
+            Tcc_VehicleInfo saved = GateFlowTests.Rows<Tcc_VehicleInfo>("select * from Tcc_VehicleInfo where VehicleNo = {0}", car.VehicleNo).Single();
+            Assert.Equal("改名" + Tag, saved.UserName);
+            Assert.Equal(depts[1].DeptCode, saved.DeptCode);
         }
 
         [Fact]
