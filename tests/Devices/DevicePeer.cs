@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -70,6 +71,13 @@ namespace Tests.Devices
                 Thread.Sleep(50);
             }
             return false;
+        }
+
+        /// <summary>How often the pattern (a regular expression) stands in the logged lines.</summary>
+        public int Count(string pattern)
+        {
+            lock (lines)
+                return lines.Sum(line => Regex.Matches(line, pattern).Count);
         }
 
         public void Dispose()

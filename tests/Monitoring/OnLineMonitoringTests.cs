@@ -246,6 +246,56 @@ namespace Tests.ZendeVia.Monitoring
             }
         }
 
+        /// <summary>
+        /// An entry lane and an exit lane whose ETC controller is on this machine; temporary cars
+        /// pay the standard rule.
+        /// </summary>
+        static Lanes EtcLanes()
+        {
+            using (Tcc_ChannelInfoService service = new Tcc_ChannelInfoService())
+                service.ExecuteSQL("update Tcc_ChannelInfo set UseState = {0}", "02");
+            Lanes lanes = new Lanes("04", "04");
+            Tcc_ChannelInfo exit = lanes.Channels[1];
+            exit.InOutSign = "02";
+            exit.EtcIP = "127.0.0.1";
+            using (Tcc_ChannelInfoService service = new Tcc_ChannelInfoService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Update, exit));
+            Tcc_ChargeInfo rule = new Tcc_ChargeInfo { ChargeID = Guid.NewGuid(), ChargeName = "标准收费", ChargeType = 0, ChargeParam = GateFlowTests.StandardRule() };
+            GateFlowTests.Insert(new Tcc_ChargeInfoService(), rule);
+            GateFlowTests.Insert(new Tcc_UserAreaChargeService(), new Tcc_UserAreaCharge(Guid.NewGuid(), "36", lanes.Area.AreaID, rule.ChargeID));
+            return lanes;
+        }
+
+        /// <summary>The car came in 2 h 15 min ago and reaches the exit lane: the fee dialog it gets.</summary>
+        static OutForm Leaves(Lanes lanes, string plate)
+        {
+            Tcc_FlowConvers.DataConvertToFlows(PlateResultData.GetPlateResult(plate, "蓝色", "", "0", DateTime.Now, "", lanes.Channels[0], lanes.Cameras[0], 0));
+            Report_VehicleInInfo inInfo = FirstRow<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0}", plate);
+            Assert.NotNull(inInfo);
+            using (Report_VehicleInService service = new Report_VehicleInService())
+                Assert.True(service.ExecuteSQL("update Report_VehicleInInfo set InTime = {0} where RecordID = {1}", DateTime.Now.AddMinutes(-135), inInfo.RecordID));
+            Tcc_FlowConvers.DataConvertToFlows(PlateResultData.GetPlateResult(plate, "蓝色", "", "0", DateTime.Now, "", lanes.Channels[1], lanes.Cameras[1], 0));
+            OutForm payment = null;
+            Assert.True(PumpUntil(() => (payment = DallaViaervices.OpenFormList.OfType<OutForm>().FirstOrDefault(f => f.IsHandleCreated && f.Visible)) != null), "fee dialog");
+            return payment;
+        }
+
+        /// <summary>
+        /// The operator clicks the button: a press and a release posted to its window, which the
+        /// dialog's own loop takes and dispatches as it does a mouse click (a call through Invoke
+        /// would run inside the loop's wait for messages instead).
+        /// </summary>
+        static void Clicks(Button button)
+        {
+            Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            MethodInfo post = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
+                null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            IntPtr handle = IntPtr.Zero, at = (IntPtr)(5 << 16 | 5);
+            button.Invoke((MethodInvoker)delegate { handle = button.Handle; });
+            post.Invoke(null, new object[] { handle, Enum.ToObject(msg, 0x201), (IntPtr)1, at });
+            post.Invoke(null, new object[] { handle, Enum.ToObject(msg, 0x202), IntPtr.Zero, at });
+        }
+
         [Fact]
         public void WithEtcAndCloudPayOnATemporaryCarStillPaysCashInTheFeeDialog()
         {
@@ -253,19 +303,7 @@ namespace Tests.ZendeVia.Monitoring
             using (DevicePeer etc = new DevicePeer("etc", "127.0.0.1", etcPort.ToString()))
             using (DevicePeer cloud = new DevicePeer("cloudpay", "127.0.0.1", cloudPort.ToString()))
             {
-                // An entry lane and an exit lane whose ETC controller is on this machine;
-                // temporary cars pay the standard rule.
-                using (Tcc_ChannelInfoService service = new Tcc_ChannelInfoService())
-                    service.ExecuteSQL("update Tcc_ChannelInfo set UseState = {0}", "02");
-                Lanes lanes = new Lanes("04", "04");
-                Tcc_ChannelInfo exit = lanes.Channels[1];
-                exit.InOutSign = "02";
-                exit.EtcIP = "127.0.0.1";
-                using (Tcc_ChannelInfoService service = new Tcc_ChannelInfoService())
-                    Assert.True(service.OptOneDataInfo(DataOptType.Update, exit));
-                Tcc_ChargeInfo rule = new Tcc_ChargeInfo { ChargeID = Guid.NewGuid(), ChargeName = "标准收费", ChargeType = 0, ChargeParam = GateFlowTests.StandardRule() };
-                GateFlowTests.Insert(new Tcc_ChargeInfoService(), rule);
-                GateFlowTests.Insert(new Tcc_UserAreaChargeService(), new Tcc_UserAreaCharge(Guid.NewGuid(), "36", lanes.Area.AreaID, rule.ChargeID));
+                Lanes lanes = EtcLanes();
                 string[] payParams = { "IsEnableETCPay", "ETCServerPort", "BolinkPay", "PayServerIp", "PayServerPort" };
                 string[] saved = payParams.Select(name => Tcc_GeneralParams.GetTccGeneralParam(name)).ToArray();
                 string[] settings = { "1", etcPort.ToString(), "1", "127.0.0.1", cloudPort.ToString() };
@@ -278,19 +316,10 @@ namespace Tests.ZendeVia.Monitoring
                     Assert.True(etc.Logged("connected"), "ETC link");
                     Assert.True(cloud.Logged("connected"), "cloud link");
 
-                    // The car came in 2 h 15 min ago.
-                    string plate = "粤D" + (DateTime.Now.Ticks / 10 % 100000).ToString("D5");
-                    Tcc_FlowConvers.DataConvertToFlows(PlateResultData.GetPlateResult(plate, "蓝色", "", "0", DateTime.Now, "", lanes.Channels[0], lanes.Cameras[0], 0));
-                    Report_VehicleInInfo inInfo = FirstRow<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0}", plate);
-                    Assert.NotNull(inInfo);
-                    using (Report_VehicleInService service = new Report_VehicleInService())
-                        Assert.True(service.ExecuteSQL("update Report_VehicleInInfo set InTime = {0} where RecordID = {1}", DateTime.Now.AddMinutes(-135), inInfo.RecordID));
-
                     // Leaving: the fee dialog starts an ETC trade and gives the cloud the fee;
                     // neither pays, so the dialog stays with the fee.
-                    Tcc_FlowConvers.DataConvertToFlows(PlateResultData.GetPlateResult(plate, "蓝色", "", "0", DateTime.Now, "", exit, lanes.Cameras[1], 0));
-                    OutForm payment = null;
-                    Assert.True(PumpUntil(() => (payment = DallaViaervices.OpenFormList.OfType<OutForm>().FirstOrDefault(f => f.IsHandleCreated && f.Visible)) != null), "fee dialog");
+                    string plate = "粤D" + (DateTime.Now.Ticks / 10 % 100000).ToString("D5");
+                    OutForm payment = Leaves(lanes, plate);
                     Assert.True(etc.Logged("got 55AA", "0100C601"), "trade start");
                     Assert.True(cloud.Logged("upload_price", plate), "fee upload");
                     string fee = null;
@@ -309,6 +338,49 @@ namespace Tests.ZendeVia.Monitoring
                 {
                     for (int i = 0; i < payParams.Length; i++)
                         SetParam(payParams[i], saved[i]);
+                    if (form != null)
+                        CloseMonitoring(form);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The ETC link outlives a fee dialog: each dialog starts and stops the trade once, and
+        /// the controller's heartbeats are still answered after a dialog has closed.
+        /// </summary>
+        [Fact]
+        public void EachFeeDialogStartsAndStopsItsEtcTradeOnceAndHeartbeatsGoOn()
+        {
+            int etcPort = DevicePeer.FreePort();
+            using (DevicePeer etc = new DevicePeer("etc", "127.0.0.1", etcPort.ToString()))
+            {
+                Lanes lanes = EtcLanes();
+                string[] saved = { Tcc_GeneralParams.GetTccGeneralParam("IsEnableETCPay"), Tcc_GeneralParams.GetTccGeneralParam("ETCServerPort") };
+                SetParam("IsEnableETCPay", "1");
+                SetParam("ETCServerPort", etcPort.ToString());
+                FormTccOnLine form = null;
+                try
+                {
+                    form = OpenMonitoring();
+                    // Frames the controller got: trade start (C6 01), trade stop (C6 00), heartbeat answer (E0).
+                    Func<string, int> got = frame => etc.Count("55AA.." + frame);
+                    for (int car = 1; car <= 2; car++)
+                    {
+                        OutForm payment = Leaves(lanes, "粤E" + (DateTime.Now.Ticks / 10 % 10000).ToString("D4") + car);
+                        Assert.True(PumpUntil(() => got("0100C601") == car), "trade start");
+                        Clicks((Button)payment.Controls.Find("btOK", true)[0]);
+                        Assert.True(PumpUntil(() => got("0100C600") == car), "trade stop");
+                        int answered = got("0600E0");
+                        Assert.True(PumpUntil(() => got("0600E0") >= answered + 2), "heartbeat after dialog " + car);
+                    }
+                    // No command went unanswered, so none was sent again.
+                    Assert.Equal(2, got("0100C601"));
+                    Assert.Equal(2, got("0100C600"));
+                }
+                finally
+                {
+                    SetParam("IsEnableETCPay", saved[0]);
+                    SetParam("ETCServerPort", saved[1]);
                     if (form != null)
                         CloseMonitoring(form);
                 }

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DallaVia;
 using DallaVia.Threads;
 using Db_Models;
 using Db_Services;
@@ -133,6 +134,37 @@ namespace Tests.ZendeVia.Reports
                 Assert.Equal("01", service.ReadOneInfo(added).BackupCyc);
                 Assert.True(service.OptOneDataInfo(DataOptType.Delete, service.ReadOneInfo(added)));
                 Assert.True(service.OptOneDataInfo(DataOptType.Delete, service.ReadOneInfo(plan.RecordID)));
+            }
+        }
+
+        /// <summary>
+        /// The picture deletion of 车场功能设置 (ImageSaveDays) is done by the backup thread at its start: with 1 day
+        /// to keep, a camera's date folder two days old goes and today's stays.
+        /// </summary>
+        [Fact]
+        public void PictureDeletionRemovesTheDateFoldersPastTheDaysToKeep()
+        {
+            string images = Path.Combine(Path.GetTempPath(), "images" + Guid.NewGuid().ToString("N"));
+            string old = Path.Combine(images, "127.0.0.1", DateTime.Now.AddDays(-2).ToString("yyyy-MM-dd_HH"));
+            string today = Path.Combine(images, "127.0.0.1", DateTime.Now.ToString("yyyy-MM-dd_HH"));
+            Directory.CreateDirectory(old);
+            Directory.CreateDirectory(today);
+            string[] saved = { Tcc_GeneralParams.GetTccGeneralParam("ImageSaveDays"), Tcc_GeneralParams.GetTccGeneralParam("ImageSavePath") };
+            OnLineMonitoringTests.SetParam("ImageSaveDays", "1");
+            OnLineMonitoringTests.SetParam("ImageSavePath", images);
+            DBAutoBackUp_Thread backups = new DBAutoBackUp_Thread();
+            backups.StartThread();
+            try
+            {
+                Assert.True(OnLineMonitoringTests.PumpUntil(() => !Directory.Exists(old), 20), "two days old");
+                Assert.True(Directory.Exists(today));
+            }
+            finally
+            {
+                backups.StopFlag = true;
+                OnLineMonitoringTests.SetParam("ImageSaveDays", saved[0]);
+                OnLineMonitoringTests.SetParam("ImageSavePath", saved[1]);
+                Directory.Delete(images, true);
             }
         }
 
