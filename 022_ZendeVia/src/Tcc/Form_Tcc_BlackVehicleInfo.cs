@@ -843,6 +843,9 @@ namespace ZendeVia.Tcc
             {
                 Tcc_CommandDataMng.CreateSaveWListCommandInfo(oldVehicleInfo, DeviceCmdLevel.Level_Max, "登记黑名单", 0);
             }
+            // The list is read once per query, so it is read again, as after a delete: the next
+            // 新增 pages over it, and the grid and its count keep the stored entries.
+            queryReportData();
         }
         #endregion
 
