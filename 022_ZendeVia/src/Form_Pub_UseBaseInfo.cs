@@ -652,9 +652,9 @@ namespace ZendeVia
                     break;
             }
             // After each operation, the vehicle-operation buttons follow whether DataOperateType
-            // is Edit. After Add they stay disabled until a later operation or tree query enables
-            // them.
-            setOptBtnEnabled(DataOperateType==DataOptType.Update);
+            // is the edit state (browse mode). After Add they stay disabled until a later
+            // operation or tree query enables them.
+            setOptBtnEnabled(DataOperateType==DataOptType.Browse);
         }
 
         /// <summary>
