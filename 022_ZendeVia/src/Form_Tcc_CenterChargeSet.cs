@@ -1416,11 +1416,12 @@ namespace ZendeVia
 
         /// <summary>
         /// The designer wires both the card-type and area combos to this handler, so either change
-        /// renames the rule.
+        /// renames a new rule; a stored rule shown from the grid keeps its name.
         /// </summary>
         private void cbxCardType_SelectedValueChanged(object sender, EventArgs e)
         {
-            setChargeName();
+            if (DataOperateType == DataOptType.Insert)
+                setChargeName();
         }
 
         /// <summary>
