@@ -15,7 +15,9 @@ namespace Tests.ZendeVia
     /// The shared base of the data forms (FormBaseInfo), through the area form: a new row goes onto
     /// the page in insert mode, and a cancel reloads the page and returns to browsing. Through the
     /// special-plate form (002011) and the operator form (001005), opened as the menu opens them: a
-    /// row edited in browse mode is stored by 保存, and the last row of a page can be deleted.
+    /// row edited in browse mode is stored by 保存, and the last row of a page can be deleted. After a
+    /// refused delete (001005's administrator) and a blacklist delete with rows left (004008) the
+    /// screen is back in browse mode, and the pager counts a row that 新增 adds.
     /// </summary>
     [Collection("Db_Manager")]
     public class BaseFormTests
@@ -125,6 +127,70 @@ namespace Tests.ZendeVia
             {
                 Assert.Null(service.ReadOneInfo(last.RecordID));
                 service.OptOneDataInfo(DataOptType.Delete, kept);
+            }
+        }
+
+        /// <summary>新增, 删除, 保存, 刷新 and the grid are on, as in browse mode.</summary>
+        static void AssertUsable(FormBaseInfo form)
+        {
+            DataOptButton bar = form.dataOptButton1;
+            Assert.True(bar.btInsert.Enabled && bar.btDelete.Enabled && bar.btSave.Enabled && bar.btRefurbish.Enabled);
+            Assert.True(((Control)form.dataGridPager1).Enabled);
+        }
+
+        [Fact]
+        public void RefusingToDeleteTheAdministratorLeavesTheScreenUsable()
+        {
+            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
+            FormTestHost.Run(OpenFromMenu("001005"), f =>
+            {
+                FormBaseInfo form = (FormBaseInfo)f;
+                SelectRow<Pub_OptInfo>(form, p => p.OptID == Pub_Admin.AdminID);
+                Assert.Equal(Pub_Admin.AdminID, ((Pub_OptInfo)form.dataGridPager1.CurDataGridView.CurrentRow.DataBoundItem).OptID);
+                form.dataOptButton1.btDelete.PerformClick();
+                AssertUsable(form);
+            });
+            Pub_OptInfoService.OptLogout();
+        }
+
+        static Tcc_VehicleInfo BlackPlate(string plate)
+        {
+            Tcc_VehicleInfo car = new Tcc_VehicleInfo { VehicleNo = plate, UseState = "04", UserID = Guid.Empty, CardTypeCode = "", BeginDate = DateTime.Now, EndDate = DateTime.Now, PublishTime = DateTime.Now, ChangeTime = DateTime.Now, OptCode = Pub_OptInfoService.AdminOptCode };
+            using (Tcc_VehicleInfoService service = new Tcc_VehicleInfoService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, car));
+            return car;
+        }
+
+        [Fact]
+        public void ABlacklistDeleteWithRowsLeftLeavesTheScreenUsableAndTheCountFollowsANewRow()
+        {
+            string tag = (DateTime.Now.Ticks / 10 % 100000).ToString("D5");
+            Tcc_VehicleInfo gone = BlackPlate("京H" + tag), kept = BlackPlate("京J" + tag);
+            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
+            Report_SysLogService.CurModuleInfo = new Pub_FunModuleInfo("004008", "黑名单管理", 3);
+
+            FormTestHost.Run(OpenFromMenu("004008"), f =>
+            {
+                FormBaseInfo form = (FormBaseInfo)f;
+                DataGridView grid = form.dataGridPager1.CurDataGridView;
+                grid.Rows[Field<List<Tcc_VehicleInfo>>(form, "curPageInfos").FindIndex(v => v.VehicleID == gone.VehicleID)].Cells[0].Value = true;
+                form.dataOptButton1.btDelete.PerformClick();
+                AssertUsable(form);
+
+                // A plate added and saved, then another 新增: the count is the grid's rows.
+                form.dataOptButton1.btInsert.PerformClick();
+                FormTestHost.Find<TextBox>(f, "txtVehicleNo").Text = "京K" + tag;
+                form.dataOptButton1.btSave.PerformClick();
+                form.dataOptButton1.btInsert.PerformClick();
+                Assert.Contains("共 " + grid.Rows.Count + " 条", DialogTests.Field<Label>(form.dataGridPager1, "labelPage").Text);
+            });
+            Pub_OptInfoService.OptLogout();
+
+            using (Tcc_VehicleInfoService service = new Tcc_VehicleInfoService())
+            {
+                Assert.Null(service.ReadOneInfoByCarNum(gone.VehicleNo));
+                service.OptOneDataInfo(DataOptType.Delete, kept);
+                service.OptOneDataInfo(DataOptType.Delete, service.ReadOneInfoByCarNum("京K" + tag));
             }
         }
 
