@@ -556,7 +556,7 @@ namespace ZendeVia
                 // to another code. Renaming department 03 to its own current name is therefore
                 // allowed.
                 if (this.DataOperateType == DataOptType.Insert ||
-                    (this.DataOperateType == DataOptType.Update && isExistDeptInfo.DeptCode != this.curItemInfo.DeptCode)
+                    (this.DataOperateType == DataOptType.Browse && isExistDeptInfo.DeptCode != this.curItemInfo.DeptCode)
                     )
                 {
                     SysMessageBox.ShowMessageBoxStop(this, "对不起，您输入的部门名称已存在系统中，请重新输入！");

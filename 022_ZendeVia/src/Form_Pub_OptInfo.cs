@@ -454,7 +454,7 @@ namespace ZendeVia
             if (existInfo != null)
             {
                 bool isError = this.DataOperateType == Db_Services.DataOptType.Insert ||
-                               this.DataOperateType == Db_Services.DataOptType.Update &&
+                               this.DataOperateType == Db_Services.DataOptType.Browse &&
                                existInfo.OptID != this.curItemInfo.OptID;
                 if (isError)
                 {
@@ -466,7 +466,7 @@ namespace ZendeVia
             if (existInfo != null)
             {
                 bool isError = this.DataOperateType == Db_Services.DataOptType.Insert ||
-                               this.DataOperateType == Db_Services.DataOptType.Update &&
+                               this.DataOperateType == Db_Services.DataOptType.Browse &&
                                existInfo.OptID != this.curItemInfo.OptID;
                 if (isError)
                 {

@@ -469,7 +469,7 @@ namespace ZendeVia
                 // belongs to another group. Example: editing group A and keeping its name finds A
                 // itself, the RoleIDs match, and the save goes on.
                 bool isPass = DataOperateType == DataOptType.Insert ||
-                    (DataOperateType == DataOptType.Update && role.RoleID != curItemInfo.RoleID);
+                    (DataOperateType == DataOptType.Browse && role.RoleID != curItemInfo.RoleID);
                 if (isPass)
                 {
                     SysMessageBox.ShowMessageBoxStop(this, "对不起，您输入的权限组名称已存在系统中，请重新输入！");

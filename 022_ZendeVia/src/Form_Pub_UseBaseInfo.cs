@@ -830,7 +830,7 @@ namespace ZendeVia
                     // a different person. Editing UserID 5 to a number held by UserID 9 is
                     // refused, while re-saving UserID 5 under its own number passes.
                     bool isExists = (DataOperateType == DataOptType.Insert)
-                        || (DataOperateType == DataOptType.Update && pub_UseBaseInfo.UserID != curItemInfo.UserID);
+                        || (DataOperateType == DataOptType.Browse && pub_UseBaseInfo.UserID != curItemInfo.UserID);
 
                     if (isExists)
                     {

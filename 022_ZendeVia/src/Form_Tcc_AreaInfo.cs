@@ -600,7 +600,7 @@ namespace ZendeVia
                 // A name match is an error when inserting, or when updating a different AreaID;
                 // saving an area under its own name passes.
                 bool isExeqrr = ((DataOperateType == Db_Services.DataOptType.Insert) ||
-                          (DataOperateType == Db_Services.DataOptType.Update && areaInfo.AreaID != curItemInfo.AreaID));
+                          (DataOperateType == Db_Services.DataOptType.Browse && areaInfo.AreaID != curItemInfo.AreaID));
                 if (isExeqrr)
                 {
                     SysMessageBox.ShowMessageBoxStop(this, "对不起，您输入的车场区域名称已存在系统中，请重新输入！");

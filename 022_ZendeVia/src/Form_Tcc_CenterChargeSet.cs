@@ -652,7 +652,7 @@ namespace ZendeVia
                 {
                     Report_SysLogService.SaveSysOptLog(String.Format("添加计费规则:{0}", curItemInfo.ChargeName));
                 }
-                if (DataOperateType == DataOptType.Update)
+                if (DataOperateType == DataOptType.Browse)
                 {
                     Report_SysLogService.SaveSysOptLog(String.Format("修改计费规则信息:{0}", curItemInfo.ChargeName));
                 }

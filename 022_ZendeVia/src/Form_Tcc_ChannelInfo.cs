@@ -740,7 +740,7 @@ namespace ZendeVia
                 // saving an unchanged name on an existing lane finds that same lane and is
                 // allowed.
                 Boolean isExistName = (DataOperateType == DataOptType.Insert ||
-                                      (DataOperateType == DataOptType.Update &&
+                                      (DataOperateType == DataOptType.Browse &&
                                       info.ChannelID != curItemInfo.ChannelID));
                 if (isExistName)
                 {

@@ -808,7 +808,7 @@ namespace ZendeVia
                     Report_SysLogService.SaveSysOptLog(string.Format("添加计费规则:{0}", curItemInfo.ChargeName));
                 }
 
-                if (DataOperateType == DataOptType.Update)
+                if (DataOperateType == DataOptType.Browse)
                 {
                     Report_SysLogService.SaveSysOptLog(string.Format("修改计费规则信息:{0}", curItemInfo.ChargeName));
                 }

@@ -440,7 +440,7 @@ namespace ZendeVia
             // record 8 is refused.
             if (itemInfo != null)
             {
-                bool isMatch = DataOperateType == DataOptType.Update
+                bool isMatch = DataOperateType == DataOptType.Browse
                     && itemInfo.RecordID != curItemInfo.RecordID;
                 if (DataOperateType == DataOptType.Insert || isMatch)
                 {

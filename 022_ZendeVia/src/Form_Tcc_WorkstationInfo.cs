@@ -345,7 +345,7 @@ namespace ZendeVia
                 // A match is a conflict when adding, or when updating a record other than the
                 // match: editing ID 5 and finding the name on ID 5 passes, and finding it on ID 7
                 // stops.
-                if (DataOperateType == DataOptType.Insert || (DataOperateType == DataOptType.Update && tempInfo.WorkStationID != curItemInfo.WorkStationID))
+                if (DataOperateType == DataOptType.Insert || (DataOperateType == DataOptType.Browse && tempInfo.WorkStationID != curItemInfo.WorkStationID))
                 {
                     SysMessageBox.ShowMessageBoxStop(this, "对不起，您输入的工作站名称已存在系统中，请重新输入！");
                     return;
@@ -355,7 +355,7 @@ namespace ZendeVia
             tempInfo = this.dataProvide.ReadOneInfo(textHostName.Text);
             if (tempInfo != null)
             {
-                if (DataOperateType == DataOptType.Insert || (DataOperateType == DataOptType.Update && tempInfo.WorkStationID != curItemInfo.WorkStationID))
+                if (DataOperateType == DataOptType.Insert || (DataOperateType == DataOptType.Browse && tempInfo.WorkStationID != curItemInfo.WorkStationID))
                 {
                     SysMessageBox.ShowMessageBoxStop(this, "对不起，您输入的主机名(或IP)已存在系统中，请重新输入！");
                     return;

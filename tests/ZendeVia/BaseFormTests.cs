@@ -195,6 +195,33 @@ namespace Tests.ZendeVia
         }
 
         [Fact]
+        public void AnOperatorIsNotRenamedToAnotherOperatorsName()
+        {
+            Pub_OptInfo opt = new Pub_OptInfo(Guid.NewGuid(), "0" + DateTime.Now.Ticks % 100000000, "收费员",
+                Tcc_UserLibriary.CommFun.DES.EncryptDES(string.Empty), Pub_Admin.OptID);
+            using (Pub_OptInfoService service = new Pub_OptInfoService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, opt));
+            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
+            string adminName = Pub_OptInfoService.CurOptInfo.OptName;
+
+            // Edited in browse mode, the save finds the name on the administrator and refuses it.
+            FormTestHost.Run(OpenFromMenu("001005"), f =>
+            {
+                FormBaseInfo form = (FormBaseInfo)f;
+                SelectRow<Pub_OptInfo>(form, p => p.OptID == opt.OptID);
+                FormTestHost.Find<Control>(f, "textOptName").Text = adminName;
+                form.dataOptButton1.btSave.PerformClick();
+            });
+            Pub_OptInfoService.OptLogout();
+
+            using (Pub_OptInfoService service = new Pub_OptInfoService())
+            {
+                Assert.Equal("收费员", service.ReadOneInfo(opt.OptID).OptName);
+                service.OptOneDataInfo(DataOptType.Delete, opt);
+            }
+        }
+
+        [Fact]
         public void AnOperatorRenamedAndSavedTwiceKeepsSevenShortcuts()
         {
             Pub_OptInfo opt = new Pub_OptInfo(Guid.NewGuid(), "0" + DateTime.Now.Ticks % 100000000, "收费员",
