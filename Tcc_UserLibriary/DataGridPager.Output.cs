@@ -112,6 +112,8 @@ namespace Tcc_UserLibriary
                     // Mono's preview leaves its controller on the document: print to the printer again.
                     PrintDocument.PrintController = new PrintControllerWithStatusDialog(new StandardPrintController());
                     PrintDocument.Print();
+                    // Mono's next preview would keep a status dialog's controller, print again and show no page.
+                    PrintDocument.PrintController = new StandardPrintController();
                 }
             }
         }
@@ -153,8 +155,9 @@ namespace Tcc_UserLibriary
             }
             int totalWidth = Math.Max(1, columns.Sum(c => c.Width));
             float scale = Math.Min(points, bounds.Width / totalWidth);
-            // Columns shrunk to fit the paper take the font down with them, so each cell keeps its text.
-            Font font = new Font(Font.FontFamily, Font.SizeInPoints * scale / points, Font.Style);
+            // Columns shrunk to fit the paper take the font down with them, so each cell keeps its text as on the screen
+            // (Mono draws a printer's text at 4/3 of its size in points: the font is shrunk by the scale itself).
+            Font font = new Font(Font.FontFamily, scale < points ? Font.SizeInPoints * scale : Font.SizeInPoints, Font.Style);
             float lineHeight = font.GetHeight(e.Graphics) + 4;
 
             printLine(e.Graphics, columns.Select(c => c.HeaderText).ToList(), columns, bounds.Left, y, scale, lineHeight, true, font);
