@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Db_Models;
 using Tcc_UserLibriary;
@@ -115,6 +118,45 @@ namespace Tests.UserLibriary
 
                 Assert.Equal(new[] { "b" }, form.Pager.GetCheckDataBoundItem<Row>().Select(r => r.Name));
             }
+        }
+
+        [Fact]
+        public void AWideReportsPrintedPageCarriesALongCellWhole()
+        {
+            // 打印 printed to a file (the print dialog's Print to file, then the file's name); ghostscript reads its text.
+            string file = Path.Combine(Path.GetTempPath(), "pager" + Guid.NewGuid().ToString("N") + ".ps");
+            Timer answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(d => d.Visible).ToList())
+                {
+                    if (dialog.Text == "Print")
+                    {
+                        dialog.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<CheckBox>().Single(c => c.Text == "Print to fil&e").Checked = true;
+                        dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                    }
+                    else if (dialog.Text == "Save As")
+                    {
+                        dialog.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First().Text = file;
+                        dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                    }
+                }
+            };
+            using (PagerForm form = new PagerForm(new List<Row> { new Row("2026/12/19 15:18", 10) }.AsQueryable()))
+            {
+                form.Show();
+                // As wide together as 车辆收费报表's columns: the page takes them down to about a third.
+                form.Pager.Init(1, new List<Pub_DataColumnInfo> {
+                    new Pub_DataColumnInfo("Row", "Name", "收费时间", true, 140), new Pub_DataColumnInfo("Row", "Amount", "金额", true, 1460) });
+                answer.Start();
+                form.Pager.PrintData();
+            }
+            answer.Dispose();
+            Process gs = Process.Start(new ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=txtwrite -sOutputFile=- " + file) { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 });
+            string text = gs.StandardOutput.ReadToEnd();
+            gs.WaitForExit();
+            File.Delete(file);
+            Assert.Contains("2026/12/19 15:18", text);
         }
 
         [Fact]
