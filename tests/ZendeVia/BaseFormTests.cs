@@ -15,9 +15,10 @@ namespace Tests.ZendeVia
     /// The shared base of the data forms (FormBaseInfo), through the area form: a new row goes onto
     /// the page in insert mode, and a cancel reloads the page and returns to browsing. Through the
     /// special-plate form (002011) and the operator form (001005), opened as the menu opens them: a
-    /// row edited in browse mode is stored by 保存, and the last row of a page can be deleted. After a
-    /// refused delete (001005's administrator) and a blacklist delete with rows left (004008) the
-    /// screen is back in browse mode, and the pager counts a row that 新增 adds.
+    /// row edited in browse mode is stored by 保存 (not with another row's name), and the last row of
+    /// a page can be deleted. After a refused delete (001005's administrator) and a blacklist delete
+    /// with rows left (004008) the screen is back in browse mode, and the pager counts a row that 新增
+    /// adds.
     /// </summary>
     [Collection("Db_Manager")]
     public class BaseFormTests
@@ -195,7 +196,7 @@ namespace Tests.ZendeVia
         }
 
         [Fact]
-        public void AnOperatorIsNotRenamedToAnotherOperatorsName()
+        public void AnOperatorTakesNoOtherOperatorsNameAndRenamedAndSavedTwiceKeepsSevenShortcuts()
         {
             Pub_OptInfo opt = new Pub_OptInfo(Guid.NewGuid(), "0" + DateTime.Now.Ticks % 100000000, "收费员",
                 Tcc_UserLibriary.CommFun.DES.EncryptDES(string.Empty), Pub_Admin.OptID);
@@ -204,36 +205,15 @@ namespace Tests.ZendeVia
             Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
             string adminName = Pub_OptInfoService.CurOptInfo.OptName;
 
-            // Edited in browse mode, the save finds the name on the administrator and refuses it.
             FormTestHost.Run(OpenFromMenu("001005"), f =>
             {
                 FormBaseInfo form = (FormBaseInfo)f;
                 SelectRow<Pub_OptInfo>(form, p => p.OptID == opt.OptID);
+                // Edited in browse mode, the save finds the name on the administrator and refuses it.
                 FormTestHost.Find<Control>(f, "textOptName").Text = adminName;
                 form.dataOptButton1.btSave.PerformClick();
-            });
-            Pub_OptInfoService.OptLogout();
-
-            using (Pub_OptInfoService service = new Pub_OptInfoService())
-            {
-                Assert.Equal("收费员", service.ReadOneInfo(opt.OptID).OptName);
-                service.OptOneDataInfo(DataOptType.Delete, opt);
-            }
-        }
-
-        [Fact]
-        public void AnOperatorRenamedAndSavedTwiceKeepsSevenShortcuts()
-        {
-            Pub_OptInfo opt = new Pub_OptInfo(Guid.NewGuid(), "0" + DateTime.Now.Ticks % 100000000, "收费员",
-                Tcc_UserLibriary.CommFun.DES.EncryptDES(string.Empty), Pub_Admin.OptID);
-            using (Pub_OptInfoService service = new Pub_OptInfoService())
-                Assert.True(service.OptOneDataInfo(DataOptType.Insert, opt));
-            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
-
-            FormTestHost.Run(OpenFromMenu("001005"), f =>
-            {
-                FormBaseInfo form = (FormBaseInfo)f;
-                SelectRow<Pub_OptInfo>(form, p => p.OptID == opt.OptID);
+                using (Pub_OptInfoService service = new Pub_OptInfoService())
+                    Assert.Equal("收费员", service.ReadOneInfo(opt.OptID).OptName);
                 FormTestHost.Find<Control>(f, "textOptName").Text = "op" + opt.OptCode;
                 form.dataOptButton1.btSave.PerformClick();
                 form.dataOptButton1.btSave.PerformClick();
