@@ -132,6 +132,7 @@ namespace Tests.DallaVia
             // The car stayed 2 h 15 min.
             using (Report_VehicleInService service = new Report_VehicleInService())
                 Assert.True(service.ExecuteSQL("update Report_VehicleInInfo set InTime = {0} where RecordID = {1}", DateTime.Now.AddMinutes(-135), inInfo.RecordID));
+            OnLineMonitoringTests.EntryFlowEnds(plate);
             return inInfo;
         }
 

@@ -64,6 +64,15 @@ namespace Tests.ZendeVia.Monitoring
             return false;
         }
 
+        /// <summary>
+        /// The plate's entry flow has ended: the lane drops a read of a plate whose flow still runs
+        /// (前一流程未结束), so an exit read waits for it, as a real car is that much later.
+        /// </summary>
+        internal static void EntryFlowEnds(string plate)
+        {
+            Assert.True(PumpUntil(() => !DallaViaervices.HtVehicleNoData.Contains(plate)), "entry flow of " + plate);
+        }
+
         internal static void SetParam(string name, string data)
         {
             using (Tcc_GeneralInfoService service = new Tcc_GeneralInfoService())
@@ -274,6 +283,7 @@ namespace Tests.ZendeVia.Monitoring
             Assert.NotNull(inInfo);
             using (Report_VehicleInService service = new Report_VehicleInService())
                 Assert.True(service.ExecuteSQL("update Report_VehicleInInfo set InTime = {0} where RecordID = {1}", DateTime.Now.AddMinutes(-135), inInfo.RecordID));
+            EntryFlowEnds(plate);
             Tcc_FlowConvers.DataConvertToFlows(PlateResultData.GetPlateResult(plate, "蓝色", "", "0", DateTime.Now, "", lanes.Channels[1], lanes.Cameras[1], 0));
             OutForm payment = null;
             Assert.True(PumpUntil(() => (payment = DallaViaervices.OpenFormList.OfType<OutForm>().FirstOrDefault(f => f.IsHandleCreated && f.Visible)) != null), "fee dialog");
