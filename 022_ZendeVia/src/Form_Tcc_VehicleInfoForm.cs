@@ -1171,6 +1171,7 @@ namespace ZendeVia
                 txtUserName.Text = userInfo.UserName;
                 txtUserNo.Text = userInfo.UserNo;
                 txtTelephone.Text = userInfo.Tels;
+                UserId = userInfo.UserID;
                 // The department combo takes the user node's parent, so the parent node's Name
                 // supplies the department code.
                 cbxDept.Text = treeNode.Parent.Text;
