@@ -155,9 +155,9 @@ namespace Tcc_UserLibriary
             }
             int totalWidth = Math.Max(1, columns.Sum(c => c.Width));
             float scale = Math.Min(points, bounds.Width / totalWidth);
-            // Columns shrunk to fit the paper take the font down with them, so each cell keeps its text as on the screen
+            // The font goes with the columns' scale, narrow or wide, so each cell keeps its text as on the screen
             // (Mono draws a printer's text at 4/3 of its size in points: the font is shrunk by the scale itself).
-            Font font = new Font(Font.FontFamily, scale < points ? Font.SizeInPoints * scale : Font.SizeInPoints, Font.Style);
+            Font font = new Font(Font.FontFamily, Font.SizeInPoints * scale, Font.Style);
             float lineHeight = font.GetHeight(e.Graphics) + 4;
 
             printLine(e.Graphics, columns.Select(c => c.HeaderText).ToList(), columns, bounds.Left, y, scale, lineHeight, true, font);

@@ -318,7 +318,7 @@ namespace SqlServerStandIn
                 r.B();
                 bool isString;
                 object v = r.TypedValue(out isString);
-                ps.Add(new Param { Name = name, Value = v, IsString = isString });
+                ps.Add(new Param { Name = name, Value = isString ? ((string)v).Replace("\0", "") : v, IsString = isString });
             }
             if (proc == "#10" || proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
             {
@@ -502,7 +502,8 @@ namespace SqlServerStandIn
 
         void Query(TSql.Statement st, List<Param> ps, TdsWriter w, int doneToken)
         {
-            string sql = TSql.Rewrite(st, lastRowCount);
+            // PostgreSQL text holds no U+0000 (SQL Server's does): literals, and text parameters (Rpc), go without it.
+            string sql = TSql.Rewrite(st, lastRowCount).Replace("\0", "");
             bool savepoint = txId != 0;
             for (int attempt = 0; ; attempt++)
             {

@@ -121,7 +121,16 @@ namespace Tests.UserLibriary
         }
 
         [Fact]
-        public void AWideReportsPrintedPageCarriesALongCellWhole()
+        public void AReportsPrintedPageCarriesALongCellWholeWideOrNarrow()
+        {
+            // As wide together as 车辆收费报表's columns: the page takes them down to about a third.
+            Assert.Contains("2026/12/19 15:18", printed(new Pub_DataColumnInfo("Row", "Name", "收费时间", true, 140), new Pub_DataColumnInfo("Row", "Amount", "金额", true, 1460)));
+            // As narrow as 收费汇总报表 with a few columns: a header nearly filling its column on the screen.
+            Assert.Contains("实收金额小计", printed(new Pub_DataColumnInfo("Row", "Name", "收费时间", true, 140), new Pub_DataColumnInfo("Row", "Amount", "实收金额小计", true, 80)));
+        }
+
+        /// <summary>The text of the page 打印 prints of a row in these columns.</summary>
+        private static string printed(params Pub_DataColumnInfo[] columns)
         {
             // 打印 printed to a file (the print dialog's Print to file, then the file's name); ghostscript reads its text.
             string file = Path.Combine(Path.GetTempPath(), "pager" + Guid.NewGuid().ToString("N") + ".ps");
@@ -145,9 +154,7 @@ namespace Tests.UserLibriary
             using (PagerForm form = new PagerForm(new List<Row> { new Row("2026/12/19 15:18", 10) }.AsQueryable()))
             {
                 form.Show();
-                // As wide together as 车辆收费报表's columns: the page takes them down to about a third.
-                form.Pager.Init(1, new List<Pub_DataColumnInfo> {
-                    new Pub_DataColumnInfo("Row", "Name", "收费时间", true, 140), new Pub_DataColumnInfo("Row", "Amount", "金额", true, 1460) });
+                form.Pager.Init(1, columns.ToList());
                 answer.Start();
                 form.Pager.PrintData();
             }
@@ -156,7 +163,7 @@ namespace Tests.UserLibriary
             string text = gs.StandardOutput.ReadToEnd();
             gs.WaitForExit();
             File.Delete(file);
-            Assert.Contains("2026/12/19 15:18", text);
+            return text;
         }
 
         [Fact]
