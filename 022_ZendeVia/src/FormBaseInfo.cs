@@ -377,6 +377,8 @@ namespace ZendeVia
             bool blResult = SysMessageBox.MessageBoxQuestion(this, "删除的数据不能恢复，确定要删除数据吗?");
             if (!blResult)
             {
+                // Declined: the row the grid shows stays the current one.
+                curMemberInfo = (T)dataGridPager1.CurRowDataInfo(ref curRowIndex);
                 return;
             }
             // The batch call passes the current mode, which is still the one the caller was in

@@ -418,14 +418,13 @@ namespace ZendeVia
                 DataOperateType = DataOptType.Browse;
                 return;
             }
-            Pub_RoleInfo showRowDataInfo = null;
+            Pub_RoleInfo showRowDataInfo = null, roleInfo = curItemInfo;
             // The base helper removes deleteItems using the service and the page list, and returns
             // the row to show next in showRowDataInfo.
             DeleteDataInfo(curPageInfos, deleteItems, dataProvide, ref curRowIndex, ref showRowDataInfo);
             //删除对应的权限信息
-            dataProvide.ExecuteSQL("Delete From Pub_RolePurviewInfo Where RoleID = {0} ", curItemInfo.RoleID);
-            // The purview delete above uses the RoleID that curItemInfo held before this
-            // assignment switches the panel to the next shown row.
+            if (!curPageInfos.Contains(roleInfo))
+                dataProvide.ExecuteSQL("Delete From Pub_RolePurviewInfo Where RoleID = {0} ", roleInfo.RoleID);
             curItemInfo = showRowDataInfo;
         }
         /// <summary>

@@ -522,15 +522,15 @@ namespace ZendeVia
         }
 
         /// <summary>
-        /// Removes the rule's area/card-type links and then the rule itself, after confirmation if
+        /// Removes the rule itself and then its area/card-type links, after confirmation if
         /// links exist, and loads the row that the base helper selects next.
         /// </summary>
         void deleteDataInfo()
         {
-            Tcc_ChargeInfo new_CurItemInfo = null;
+            Tcc_ChargeInfo new_CurItemInfo = null, itemInfo = curItemInfo;
             // The rule ID comes from the curItemInfo getter, which also repacks the controls; only
             // the ID and name are used here.
-            List<Tcc_UserAreaCharge_C> list =dataUserAreaChargeProvide.ReadInfoListByChargeID(curItemInfo.ChargeID);
+            List<Tcc_UserAreaCharge_C> list =dataUserAreaChargeProvide.ReadInfoListByChargeID(itemInfo.ChargeID);
 
             if (list.Count() > 0)
             {
@@ -541,15 +541,17 @@ namespace ZendeVia
                     this.DataOperateType = DataOptType.Browse;
                     return;
                 }
-                // Links are removed before the rule, so no link is left pointing at a deleted
-                // ChargeID.
-                dataUserAreaChargeProvide.OptBatchDataInfo(DataOptType.Delete, list.AsQueryable());
             }
 
-            Report_SysLogService.SaveSysOptLog(String.Format("删除计费规则信息:{0}", curItemInfo.ChargeName));
             // The base helper deletes the row through dataProvide, updates curRowIndex and returns
             // the row to show next, which can be null.
             this.DeleteDataInfo<Tcc_ChargeInfo>(curPageInfos, null,dataProvide, ref this.curRowIndex, ref new_CurItemInfo);
+            // The links and the log row go only with the rule.
+            if (!curPageInfos.Contains(itemInfo))
+            {
+                dataUserAreaChargeProvide.OptBatchDataInfo(DataOptType.Delete, list.AsQueryable());
+                Report_SysLogService.SaveSysOptLog(String.Format("删除计费规则信息:{0}", itemInfo.ChargeName));
+            }
 
             this.curItemInfo = new_CurItemInfo;
             btnChargeTest.Enabled = dataGridPager1.CurDataGridView.Rows.Count > 0;

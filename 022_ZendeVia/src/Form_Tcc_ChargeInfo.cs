@@ -675,10 +675,10 @@ namespace ZendeVia
         private void deleteDataInfo()
         {
             // A rule linked to an area needs confirmation. Declining puts the form back into
-            // browse (edit) mode and deletes nothing; confirming removes all link rows first, then the
-            // rule.
-            Tcc_ChargeInfo newItemInfo = null;
-            List<Tcc_UserAreaCharge> list = dataChargeAreaProvide.ReadInfoListByChargeID(curItemInfo.ChargeID);
+            // browse (edit) mode and deletes nothing; once the rule is deleted, its link rows and
+            // the log row follow.
+            Tcc_ChargeInfo newItemInfo = null, itemInfo = curItemInfo;
+            List<Tcc_UserAreaCharge> list = dataChargeAreaProvide.ReadInfoListByChargeID(itemInfo.ChargeID);
             if (list.Count() > 0)
             {
                 if (!SysMessageBox.MessageBoxQuestion(this, "当前收费规则正在使用中，确定要删除吗?"))
@@ -686,15 +686,15 @@ namespace ZendeVia
                     this.DataOperateType = Db_Services.DataOptType.Browse;
                     return;
                 }
-                dataChargeAreaProvide.OptBatchDataInfo(DataOptType.Delete, list.AsQueryable());
-
             }
-            // The log entry is written before the delete, while curItemInfo still holds the rule's
-            // name.
-            Report_SysLogService.SaveSysOptLog(string.Format("删除计费规则信息:{0}", curItemInfo.ChargeName));
             // The base helper gets the page list, the service and the row index by ref and hands
             // back newItemInfo; the setter then loads it, and a null item clears the form.
             this.DeleteDataInfo<Tcc_ChargeInfo>(curPageInfos, null, dataProvide, ref curRowIndex, ref newItemInfo);
+            if (!curPageInfos.Contains(itemInfo))
+            {
+                dataChargeAreaProvide.OptBatchDataInfo(DataOptType.Delete, list.AsQueryable());
+                Report_SysLogService.SaveSysOptLog(string.Format("删除计费规则信息:{0}", itemInfo.ChargeName));
+            }
             curItemInfo = newItemInfo;
             btnChargeTest.Enabled = dataGridPager1.CurDataGridView.Rows.Count > 0;
             btnChargeTypeSet.Enabled = true;

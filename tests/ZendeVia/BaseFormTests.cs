@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Db_Models;
@@ -18,7 +19,7 @@ namespace Tests.ZendeVia
     /// row edited in browse mode is stored by 保存 (not with another row's name), and the last row of
     /// a page can be deleted. After a refused delete (001005's administrator) and a blacklist delete
     /// with rows left (004008) the screen is back in browse mode, and the pager counts a row that 新增
-    /// adds.
+    /// adds. A delete answered No (001004) keeps the role, its rights and the row 保存 then stores.
     /// </summary>
     [Collection("Db_Manager")]
     public class BaseFormTests
@@ -192,6 +193,52 @@ namespace Tests.ZendeVia
                 Assert.Null(service.ReadOneInfoByCarNum(gone.VehicleNo));
                 service.OptOneDataInfo(DataOptType.Delete, kept);
                 service.OptOneDataInfo(DataOptType.Delete, service.ReadOneInfoByCarNum("京K" + tag));
+            }
+        }
+
+        [Fact]
+        public void ADeleteAnsweredNoKeepsTheRoleItsRightsAndThePanelThatTheSaveStores()
+        {
+            int adminLevel, roleCount;
+            Pub_RoleInfo role = new Pub_RoleInfo(Guid.NewGuid(), "R" + DateTime.Now.Ticks % 100000000, "");
+            using (Pub_RoleInfoService roles = new Pub_RoleInfoService())
+            {
+                adminLevel = roles.ReadOneInfo(Pub_Admin.AdminID).RoleLevel;
+                role.RoleLevel = adminLevel + 1;
+                Assert.True(roles.OptOneDataInfo(DataOptType.Insert, role));
+                roleCount = roles.ReadAllInfoList(0).Count;
+            }
+            using (Pub_RolePurviewService purviews = new Pub_RolePurviewService())
+                Assert.True(purviews.OptBatchDataInfo(DataOptType.Insert, new[] { new Pub_RolePurviewInfo(role.RoleID, "002"), new Pub_RolePurviewInfo(role.RoleID, "002005") }));
+            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
+
+            FormTestHost.Run(OpenFromMenu("001004"), f =>
+            {
+                FormBaseInfo form = (FormBaseInfo)f;
+                SelectRow<Pub_RoleInfo>(form, r => r.RoleID == role.RoleID);
+                // The question's loop runs this first: 删除的数据不能恢复 is answered No.
+                form.BeginInvoke(new Action(() => Application.OpenForms.Cast<Form>().Single(box => box.GetType().Name == "MessageBoxForm")
+                    .Controls.OfType<Button>().Single(b => b.Text == "No").PerformClick()));
+                form.dataOptButton1.btDelete.PerformClick();
+                using (Pub_RolePurviewService purviews = new Pub_RolePurviewService())
+                    Assert.Equal(2, purviews.ReadInfoListByRoleID(role.RoleID).Count);
+                Assert.Equal(role.RoleName, FormTestHost.Find<Control>(f, "textRoleName").Text);
+                FormTestHost.Find<Control>(f, "textRemark").Text = "kept";
+                form.dataOptButton1.btSave.PerformClick();
+            });
+            Pub_OptInfoService.OptLogout();
+
+            using (Pub_RolePurviewService purviews = new Pub_RolePurviewService())
+                purviews.OptBatchDataInfo(DataOptType.Delete, purviews.ReadInfoListByRoleID(role.RoleID).ToArray());
+            using (Pub_RoleInfoService roles = new Pub_RoleInfoService())
+            {
+                Assert.Equal(roleCount, roles.ReadAllInfoList(0).Count);
+                Assert.Equal("kept", roles.ReadOneInfo(role.RoleID).Remark);
+                roles.OptOneDataInfo(DataOptType.Delete, roles.ReadOneInfo(role.RoleID));
+                // the screen copied its level choice into the administrator's role when showing it
+                Pub_RoleInfo admin = roles.ReadOneInfo(Pub_Admin.AdminID);
+                admin.RoleLevel = adminLevel;
+                roles.OptOneDataInfo(DataOptType.Update, admin);
             }
         }
 
