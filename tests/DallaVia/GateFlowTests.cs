@@ -129,10 +129,10 @@ namespace Tests.DallaVia
             Assert.NotNull(inInfo);
             Assert.Equal(TransitState.In_OK.ToString(), inInfo.RecordType);
             Assert.Equal(area.AreaID, inInfo.AreaID);
+            OnLineMonitoringTests.EntryFlowEnds(plate);
             // The car stayed 2 h 15 min.
             using (Report_VehicleInService service = new Report_VehicleInService())
                 Assert.True(service.ExecuteSQL("update Report_VehicleInInfo set InTime = {0} where RecordID = {1}", DateTime.Now.AddMinutes(-135), inInfo.RecordID));
-            OnLineMonitoringTests.EntryFlowEnds(plate);
             return inInfo;
         }
 

@@ -66,7 +66,8 @@ namespace Tests.ZendeVia.Monitoring
 
         /// <summary>
         /// The plate's entry flow has ended: the lane drops a read of a plate whose flow still runs
-        /// (前一流程未结束), so an exit read waits for it, as a real car is that much later.
+        /// (前一流程未结束), so an exit read waits for it, as a real car is that much later. The stay is set after
+        /// it, right before the exit read, so the whole minutes the fee is reckoned on stay 2 h 15 min.
         /// </summary>
         internal static void EntryFlowEnds(string plate)
         {
@@ -279,11 +280,11 @@ namespace Tests.ZendeVia.Monitoring
         static OutForm Leaves(Lanes lanes, string plate)
         {
             Tcc_FlowConvers.DataConvertToFlows(PlateResultData.GetPlateResult(plate, "蓝色", "", "0", DateTime.Now, "", lanes.Channels[0], lanes.Cameras[0], 0));
+            EntryFlowEnds(plate);
             Report_VehicleInInfo inInfo = FirstRow<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0}", plate);
             Assert.NotNull(inInfo);
             using (Report_VehicleInService service = new Report_VehicleInService())
                 Assert.True(service.ExecuteSQL("update Report_VehicleInInfo set InTime = {0} where RecordID = {1}", DateTime.Now.AddMinutes(-135), inInfo.RecordID));
-            EntryFlowEnds(plate);
             Tcc_FlowConvers.DataConvertToFlows(PlateResultData.GetPlateResult(plate, "蓝色", "", "0", DateTime.Now, "", lanes.Channels[1], lanes.Cameras[1], 0));
             OutForm payment = null;
             Assert.True(PumpUntil(() => (payment = DallaViaervices.OpenFormList.OfType<OutForm>().FirstOrDefault(f => f.IsHandleCreated && f.Visible)) != null), "fee dialog");
