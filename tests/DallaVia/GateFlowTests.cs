@@ -60,6 +60,16 @@ namespace Tests.DallaVia
             return null;
         }
 
+        /// <summary>
+        /// The plate's entry flow has ended: the lane drops a read of a plate whose flow still runs
+        /// (前一流程未结束), so an exit read waits for it, as a real car is that much later. The stay is set after
+        /// it, right before the exit read, so the whole minutes the fee is reckoned on stay 2 h 15 min.
+        /// </summary>
+        internal static void EntryFlowEnds(string plate)
+        {
+            Assert.NotNull(WaitFor(() => DallaViaervices.HtVehicleNoData.Contains(plate) ? null : plate));
+        }
+
         internal static List<T> Rows<T>(string sql, params object[] args)
         {
             using (Report_VehicleInService service = new Report_VehicleInService())
@@ -129,7 +139,7 @@ namespace Tests.DallaVia
             Assert.NotNull(inInfo);
             Assert.Equal(TransitState.In_OK.ToString(), inInfo.RecordType);
             Assert.Equal(area.AreaID, inInfo.AreaID);
-            OnLineMonitoringTests.EntryFlowEnds(plate);
+            EntryFlowEnds(plate);
             // The car stayed 2 h 15 min.
             using (Report_VehicleInService service = new Report_VehicleInService())
                 Assert.True(service.ExecuteSQL("update Report_VehicleInInfo set InTime = {0} where RecordID = {1}", DateTime.Now.AddMinutes(-135), inInfo.RecordID));

@@ -64,16 +64,6 @@ namespace Tests.ZendeVia.Monitoring
             return false;
         }
 
-        /// <summary>
-        /// The plate's entry flow has ended: the lane drops a read of a plate whose flow still runs
-        /// (前一流程未结束), so an exit read waits for it, as a real car is that much later. The stay is set after
-        /// it, right before the exit read, so the whole minutes the fee is reckoned on stay 2 h 15 min.
-        /// </summary>
-        internal static void EntryFlowEnds(string plate)
-        {
-            Assert.True(PumpUntil(() => !DallaViaervices.HtVehicleNoData.Contains(plate)), "entry flow of " + plate);
-        }
-
         internal static void SetParam(string name, string data)
         {
             using (Tcc_GeneralInfoService service = new Tcc_GeneralInfoService())
@@ -280,7 +270,7 @@ namespace Tests.ZendeVia.Monitoring
         static OutForm Leaves(Lanes lanes, string plate)
         {
             Tcc_FlowConvers.DataConvertToFlows(PlateResultData.GetPlateResult(plate, "蓝色", "", "0", DateTime.Now, "", lanes.Channels[0], lanes.Cameras[0], 0));
-            EntryFlowEnds(plate);
+            GateFlowTests.EntryFlowEnds(plate);
             Report_VehicleInInfo inInfo = FirstRow<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0}", plate);
             Assert.NotNull(inInfo);
             using (Report_VehicleInService service = new Report_VehicleInService())
