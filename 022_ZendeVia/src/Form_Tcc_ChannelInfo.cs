@@ -701,7 +701,8 @@ namespace ZendeVia
             // is told which lane was removed.
             Tcc_ChannelInfo itemInfo = curItemInfo;
             this.DeleteDataInfo(curPageInfos, null, dataProvide, ref curRowIndex, ref itemInfoNext);
-            DownVideoF_Thread.DeleteChannelThread(itemInfo);
+            if (!curPageInfos.Contains(itemInfo))
+                DownVideoF_Thread.DeleteChannelThread(itemInfo);
             // When no row follows, itemInfoNext is null and the edit controls are cleared.
             curItemInfo = itemInfoNext;
         }

@@ -496,11 +496,13 @@ namespace ZendeVia
 
         private void deleteDataInfo()   //响应删除数据信息
         {
-            Tcc_UserAreaCharge userAreaChargeInfo = null;
+            Tcc_UserAreaCharge userAreaChargeInfo = null, itemInfo = curItemInfo;
             // The log entry is built from the combo texts before the record is removed, while they
-            // still show the deleted link.
-            Report_SysLogService.SaveSysOptLog(string.Format("删除{0}{1}的计费规则", cbxArea.Text,cbxCardType.Text));
+            // still show the deleted link, and is written only when the link is deleted.
+            string log = string.Format("删除{0}{1}的计费规则", cbxArea.Text,cbxCardType.Text);
             DeleteDataInfo(curPageInfos, null,dataProvide, ref curRowIndex, ref userAreaChargeInfo);
+            if (!curPageInfos.Contains(itemInfo))
+                Report_SysLogService.SaveSysOptLog(log);
             // curItemInfo still holds the deleted row at this point, so the panel shows that rule
             // before the next row is loaded.
             showChargeInfo(chargeInfoList.Where(p => p.ChargeID == curItemInfo.ChargeID).First());
