@@ -374,10 +374,11 @@ namespace ZendeVia
                 }
             }
 
-            bool blResult = SysMessageBox.MessageBoxQuestion(this, "删除的数据不能恢复，确定要删除数据吗?");
+            // A delete that the multi-row check has refused (mode back to Browse) asks nothing.
+            bool blResult = DataOperateType == DataOptType.Delete && SysMessageBox.MessageBoxQuestion(this, "删除的数据不能恢复，确定要删除数据吗?");
             if (!blResult)
             {
-                // Declined: the row the grid shows stays the current one.
+                // Declined or refused: the row the grid shows stays the current one.
                 curMemberInfo = (T)dataGridPager1.CurRowDataInfo(ref curRowIndex);
                 return;
             }

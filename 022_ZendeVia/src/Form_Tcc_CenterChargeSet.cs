@@ -532,7 +532,7 @@ namespace ZendeVia
             // the ID and name are used here.
             List<Tcc_UserAreaCharge_C> list =dataUserAreaChargeProvide.ReadInfoListByChargeID(itemInfo.ChargeID);
 
-            if (list.Count() > 0)
+            if (list.Count() > 0 && DataOperateType == DataOptType.Delete)
             {
                 if (!SysMessageBox.MessageBoxQuestion(this,"当前收费规则正在使用中，确定要删除吗?"))
                 {

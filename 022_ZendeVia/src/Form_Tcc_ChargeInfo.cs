@@ -679,7 +679,7 @@ namespace ZendeVia
             // the log row follow.
             Tcc_ChargeInfo newItemInfo = null, itemInfo = curItemInfo;
             List<Tcc_UserAreaCharge> list = dataChargeAreaProvide.ReadInfoListByChargeID(itemInfo.ChargeID);
-            if (list.Count() > 0)
+            if (list.Count() > 0 && DataOperateType == Db_Services.DataOptType.Delete)
             {
                 if (!SysMessageBox.MessageBoxQuestion(this, "当前收费规则正在使用中，确定要删除吗?"))
                 {

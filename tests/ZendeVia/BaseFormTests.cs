@@ -19,7 +19,8 @@ namespace Tests.ZendeVia
     /// row edited in browse mode is stored by 保存 (not with another row's name), and the last row of
     /// a page can be deleted. After a refused delete (001005's administrator) and a blacklist delete
     /// with rows left (004008) the screen is back in browse mode, and the pager counts a row that 新增
-    /// adds. A delete answered No (001004) keeps the role, its rights and the row 保存 then stores.
+    /// adds. A delete answered No (001004) keeps the role, its rights and the row 保存 then stores; one
+    /// refused for two selected roles keeps both and their rights.
     /// </summary>
     [Collection("Db_Manager")]
     public class BaseFormTests
@@ -197,24 +198,42 @@ namespace Tests.ZendeVia
         }
 
         [Fact]
-        public void ADeleteAnsweredNoKeepsTheRoleItsRightsAndThePanelThatTheSaveStores()
+        public void ADeleteAnsweredNoOrRefusedForTwoRowsKeepsTheRolesTheirRightsAndThePanelThatTheSaveStores()
         {
             int adminLevel, roleCount;
-            Pub_RoleInfo role = new Pub_RoleInfo(Guid.NewGuid(), "R" + DateTime.Now.Ticks % 100000000, "");
+            Pub_RoleInfo role = new Pub_RoleInfo(Guid.NewGuid(), "R" + DateTime.Now.Ticks % 100000000, ""), other = new Pub_RoleInfo(Guid.NewGuid(), "S" + DateTime.Now.Ticks % 100000000, "");
             using (Pub_RoleInfoService roles = new Pub_RoleInfoService())
             {
                 adminLevel = roles.ReadOneInfo(Pub_Admin.AdminID).RoleLevel;
-                role.RoleLevel = adminLevel + 1;
-                Assert.True(roles.OptOneDataInfo(DataOptType.Insert, role));
+                foreach (Pub_RoleInfo r in new[] { role, other })
+                {
+                    r.RoleLevel = adminLevel + 1;
+                    Assert.True(roles.OptOneDataInfo(DataOptType.Insert, r));
+                }
                 roleCount = roles.ReadAllInfoList(0).Count;
             }
             using (Pub_RolePurviewService purviews = new Pub_RolePurviewService())
-                Assert.True(purviews.OptBatchDataInfo(DataOptType.Insert, new[] { new Pub_RolePurviewInfo(role.RoleID, "002"), new Pub_RolePurviewInfo(role.RoleID, "002005") }));
+                Assert.True(purviews.OptBatchDataInfo(DataOptType.Insert, new[] { role, other }.SelectMany(r => new[] { new Pub_RolePurviewInfo(r.RoleID, "002"), new Pub_RolePurviewInfo(r.RoleID, "002005") }).ToArray()));
             Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
 
             FormTestHost.Run(OpenFromMenu("001004"), f =>
             {
                 FormBaseInfo form = (FormBaseInfo)f;
+                DataGridView grid = form.dataGridPager1.CurDataGridView;
+                // Both roles selected, 删除: the refusal of several rows is answered OK (and a question after it Yes).
+                SelectRow<Pub_RoleInfo>(form, r => r.RoleID == other.RoleID);
+                grid.Rows[Field<List<Pub_RoleInfo>>(form, "curPageInfos").FindIndex(r => r.RoleID == role.RoleID)].Selected = true;
+                using (Timer answer = new Timer { Interval = 200 })
+                {
+                    answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(box => box.GetType().Name == "MessageBoxForm").ToList()
+                        .ForEach(box => box.Controls.OfType<Button>().First(b => b.Text == "OK" || b.Text == "Yes").PerformClick());
+                    answer.Start();
+                    form.dataOptButton1.btDelete.PerformClick();
+                }
+                Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Select(row => ((Pub_RoleInfo)row.DataBoundItem).RoleID).Intersect(new[] { role.RoleID, other.RoleID }).Count());
+                using (Pub_RolePurviewService purviews = new Pub_RolePurviewService())
+                    Assert.Equal(2, purviews.ReadInfoListByRoleID(other.RoleID).Count);
+
                 SelectRow<Pub_RoleInfo>(form, r => r.RoleID == role.RoleID);
                 // The question's loop runs this first: 删除的数据不能恢复 is answered No.
                 form.BeginInvoke(new Action(() => Application.OpenForms.Cast<Form>().Single(box => box.GetType().Name == "MessageBoxForm")
@@ -229,12 +248,13 @@ namespace Tests.ZendeVia
             Pub_OptInfoService.OptLogout();
 
             using (Pub_RolePurviewService purviews = new Pub_RolePurviewService())
-                purviews.OptBatchDataInfo(DataOptType.Delete, purviews.ReadInfoListByRoleID(role.RoleID).ToArray());
+                purviews.OptBatchDataInfo(DataOptType.Delete, purviews.ReadInfoListByRoleID(role.RoleID).Concat(purviews.ReadInfoListByRoleID(other.RoleID)).ToArray());
             using (Pub_RoleInfoService roles = new Pub_RoleInfoService())
             {
                 Assert.Equal(roleCount, roles.ReadAllInfoList(0).Count);
                 Assert.Equal("kept", roles.ReadOneInfo(role.RoleID).Remark);
                 roles.OptOneDataInfo(DataOptType.Delete, roles.ReadOneInfo(role.RoleID));
+                roles.OptOneDataInfo(DataOptType.Delete, roles.ReadOneInfo(other.RoleID));
                 // the screen copied its level choice into the administrator's role when showing it
                 Pub_RoleInfo admin = roles.ReadOneInfo(Pub_Admin.AdminID);
                 admin.RoleLevel = adminLevel;
