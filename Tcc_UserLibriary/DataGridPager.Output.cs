@@ -155,9 +155,10 @@ namespace Tcc_UserLibriary
             }
             int totalWidth = Math.Max(1, columns.Sum(c => c.Width));
             float scale = Math.Min(points, bounds.Width / totalWidth);
-            // The font goes with the columns' scale, narrow or wide, so each cell keeps its text as on the screen
-            // (Mono draws a printer's text at 4/3 of its size in points: the font is shrunk by the scale itself).
-            Font font = new Font(Font.FontFamily, Font.SizeInPoints * scale, Font.Style);
+            // The grid's cell font goes with the columns' scale, narrow or wide, so each cell keeps its text as on the
+            // screen (Mono draws a printer's text at 4/3 of its size in points: the font is shrunk by the scale itself).
+            Font cellFont = dataGridView.DefaultCellStyle.Font;
+            Font font = new Font(cellFont.FontFamily, cellFont.SizeInPoints * scale, cellFont.Style);
             float lineHeight = font.GetHeight(e.Graphics) + 4;
 
             printLine(e.Graphics, columns.Select(c => c.HeaderText).ToList(), columns, bounds.Left, y, scale, lineHeight, true, font);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -124,13 +125,15 @@ namespace Tests.UserLibriary
         public void AReportsPrintedPageCarriesALongCellWholeWideOrNarrow()
         {
             // As wide together as 车辆收费报表's columns: the page takes them down to about a third.
-            Assert.Contains("2026/12/19 15:18", printed(new Pub_DataColumnInfo("Row", "Name", "收费时间", true, 140), new Pub_DataColumnInfo("Row", "Amount", "金额", true, 1460)));
+            Assert.Contains("2026/12/19 15:18", printed("2026/12/19 15:18", new Pub_DataColumnInfo("Row", "Name", "收费时间", true, 140), new Pub_DataColumnInfo("Row", "Amount", "金额", true, 1460)));
             // As narrow as 收费汇总报表 with a few columns: a header nearly filling its column on the screen.
-            Assert.Contains("实收金额小计", printed(new Pub_DataColumnInfo("Row", "Name", "收费时间", true, 140), new Pub_DataColumnInfo("Row", "Amount", "实收金额小计", true, 80)));
+            Assert.Contains("实收金额小计", printed("2026/12/19 15:18", new Pub_DataColumnInfo("Row", "Name", "收费时间", true, 140), new Pub_DataColumnInfo("Row", "Amount", "实收金额小计", true, 80)));
+            // As 设备日志报表's 事件名称: a cell nearly filling its column on the screen.
+            Assert.Contains("设备连接成功恢复在线", printed("设备连接成功恢复在线", new Pub_DataColumnInfo("Row", "Name", "事件名称", true, 120), new Pub_DataColumnInfo("Row", "Amount", "金额", true, 80)));
         }
 
-        /// <summary>The text of the page 打印 prints of a row in these columns.</summary>
-        private static string printed(params Pub_DataColumnInfo[] columns)
+        /// <summary>The text of the page 打印 prints of a row named so, in these columns.</summary>
+        private static string printed(string name, params Pub_DataColumnInfo[] columns)
         {
             // 打印 printed to a file (the print dialog's Print to file, then the file's name); ghostscript reads its text.
             string file = Path.Combine(Path.GetTempPath(), "pager" + Guid.NewGuid().ToString("N") + ".ps");
@@ -151,8 +154,9 @@ namespace Tests.UserLibriary
                     }
                 }
             };
-            using (PagerForm form = new PagerForm(new List<Row> { new Row("2026/12/19 15:18", 10) }.AsQueryable()))
+            using (PagerForm form = new PagerForm(new List<Row> { new Row(name, 10) }.AsQueryable()))
             {
+                form.Pager.Font = new Font("微软雅黑", 9F);   // as the data screens' pager
                 form.Show();
                 form.Pager.Init(1, columns.ToList());
                 answer.Start();
