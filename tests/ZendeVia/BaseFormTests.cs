@@ -220,16 +220,10 @@ namespace Tests.ZendeVia
             {
                 FormBaseInfo form = (FormBaseInfo)f;
                 DataGridView grid = form.dataGridPager1.CurDataGridView;
-                // Both roles selected, 删除: the refusal of several rows is answered OK (and a question after it Yes).
+                // Both roles selected, 删除: the host answers the refusal of several rows OK (and a question after it Yes).
                 SelectRow<Pub_RoleInfo>(form, r => r.RoleID == other.RoleID);
                 grid.Rows[Field<List<Pub_RoleInfo>>(form, "curPageInfos").FindIndex(r => r.RoleID == role.RoleID)].Selected = true;
-                using (Timer answer = new Timer { Interval = 200 })
-                {
-                    answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(box => box.GetType().Name == "MessageBoxForm").ToList()
-                        .ForEach(box => box.Controls.OfType<Button>().First(b => b.Text == "OK" || b.Text == "Yes").PerformClick());
-                    answer.Start();
-                    form.dataOptButton1.btDelete.PerformClick();
-                }
+                form.dataOptButton1.btDelete.PerformClick();
                 Assert.Equal(2, grid.Rows.Cast<DataGridViewRow>().Select(row => ((Pub_RoleInfo)row.DataBoundItem).RoleID).Intersect(new[] { role.RoleID, other.RoleID }).Count());
                 using (Pub_RolePurviewService purviews = new Pub_RolePurviewService())
                     Assert.Equal(2, purviews.ReadInfoListByRoleID(other.RoleID).Count);
