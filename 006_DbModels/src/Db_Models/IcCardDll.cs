@@ -36,7 +36,7 @@ namespace Db_Models
 
     /// <summary>
     /// The fields are in native declaration order and must not be reordered. Reserved must be
-    /// exactly 16 shorts for the struct size to match.
+    /// exactly 17 shorts for the struct size to match.
     /// </summary>
     public struct HIDP_CAPS
     {
@@ -45,7 +45,7 @@ namespace Db_Models
         public short InputReportByteLength;
         public short OutputReportByteLength;
         public short FeatureReportByteLength;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 17)]
         public short[] Reserved;
         public short NumberLinkCollectionNodes;
         public short NumberInputButtonCaps;
