@@ -44,8 +44,8 @@ namespace Db_Models
             addres=string.Empty;
             nativePlace=string.Empty;
             owner_Vehicler=string.Empty;
-            // A fresh key is made only in this constructor; the other constructor takes the key
-            // from the transit record.
+            // A fresh key is made here; the other constructor takes the key from the transit
+            // record when one is given.
             this.recordID=Guid.NewGuid();
         }
         /// <summary>
@@ -83,10 +83,10 @@ namespace Db_Models
             nativePlace=string.Empty;
             owner_Vehicler=string.Empty;
 
-            // A null transitInfo gives a row with default values and a Guid.Empty RecordID, since
-            // recordID is never assigned on this path.
+            // A null transitInfo gives a row with default values and a fresh RecordID.
             if (transitInfo==null)
             {
+                recordID=Guid.NewGuid();
                 return;
             }
             // PlateResult is read without a null check, so a transit record without a plate result
