@@ -65,8 +65,9 @@ namespace Db_Models
         {
             this.funModuleCode = funModuleCode;
             this.funModuleName = funModuleName;
-            this.funModuleType = "FunModule";
+            this.funModuleType = string.IsNullOrEmpty(funMOduleType) ? "FunModule" : funMOduleType;
             this.fatherCode = fatherModuleCode;
+            this.remark = remark;
             this.moduleOrder = moduleOrder;
         }
 
