@@ -121,7 +121,7 @@ namespace Db_Models
             // Exit time is the plate recognition time, not the time the object is built. Duration
             // and the billing end below both depend on it.
             this.outTime = transitInfo.PlateResult.TransitTime;
-            outTimeStamp = this.outTime.ToString("yyyyMMddHHmmssms");
+            outTimeStamp = this.outTime.ToString("yyyyMMddHHmmssfff");
             // The exit channel is optional. Without it, the exit channel name and ChnlD stay null.
             if (transitInfo.ChannelInfo != null)
             {
@@ -243,7 +243,7 @@ namespace Db_Models
             this.payEndTime = DateTime.Now;
             // The stamp is taken from a separate DateTime.Now call, so it can differ slightly from
             // outTime.
-            this.outTimeStamp = DateTime.Now.ToString("yyyyMMddHHmmssms");
+            this.outTimeStamp = DateTime.Now.ToString("yyyyMMddHHmmssfff");
         }
 
         /// <summary>
@@ -689,7 +689,7 @@ namespace Db_Models
 
         /// <summary>
         /// Text form of the exit time used as a stamp. The column holds 20 characters, enough for
-        /// the 16-character format used in the constructors.
+        /// the 17-character format used in the constructors.
         /// </summary>
         [Column(Storage = "outTimeStamp", DbType = "varchar(20)")]
         public string OutTimeStamp
