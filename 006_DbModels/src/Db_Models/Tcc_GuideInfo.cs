@@ -11,7 +11,7 @@ namespace Db_Models
     public class Tcc_GuideInfo
     {
         /// <summary>
-        /// Only this parameterless constructor assigns a fresh Guid key; LINQ to SQL also uses it
+        /// This parameterless constructor assigns a fresh Guid key; LINQ to SQL also uses it
         /// when it materializes rows, and the loaded key then overwrites the generated one.
         /// </summary>
         public Tcc_GuideInfo()
@@ -26,8 +26,8 @@ namespace Db_Models
         /// <param name="guideOrder">引导顺序</param>
         public Tcc_GuideInfo(string funModuleCode, int guideOrder, bool guideState)
         {
-            // This overload leaves recordID as Guid.Empty, so the caller must set RecordID before
-            // inserting, or a second such insert collides on the primary key.
+            // This overload assigns a fresh Guid key, so each new entry gets its own primary key.
+            recordID = Guid.NewGuid();
             this.funModuleCode = funModuleCode;
             this.guideOrder = guideOrder;
             this.guideState = guideState;
