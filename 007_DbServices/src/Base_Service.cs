@@ -79,8 +79,7 @@ namespace Db_Services
         /// </summary>
         public void SubmitChanges()
         {
-            // Submit failures are logged and swallowed, so callers cannot tell whether anything
-            // was written.
+            // Submit failures are logged and then rethrown, so callers know nothing was written.
             try
             {
                 db_Service.SubmitChanges();
@@ -89,6 +88,7 @@ namespace Db_Services
             {
                 SysExceptInfo sysEx = new SysExceptInfo(ex);
                 sysEx.WriteExceptLogToTxt();
+                throw;
             }
         }
 

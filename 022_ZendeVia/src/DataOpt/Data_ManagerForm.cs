@@ -111,7 +111,14 @@ namespace ZendeVia.DataOpt
                     result &= dataProvide.OptOneDataInfo(DataOptType.Insert, info);
                 }
             }
-            dataProvide.SubmitChanges();
+            try
+            {
+                dataProvide.SubmitChanges();
+            }
+            catch
+            {
+                result = false;
+            }
             // The backup thread runs the saved plans from now on, not only after a restart.
             DBAutoBackUp_Thread.ReadDBMngInfo();
             if (result)
