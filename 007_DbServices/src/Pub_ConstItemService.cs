@@ -350,8 +350,8 @@ namespace Db_Services
 
         /// <summary>
         /// Buffer filled by the init methods and written by InitConst. It is an instance field that
-        /// is never emptied here, so each InitConst call on the shared instance appends to what
-        /// earlier calls added.
+        /// InitConst empties before refilling, so each call on the shared instance writes one copy
+        /// of every entry.
         /// </summary>
         private List<Pub_ConstItemInfo> initconstList=new List<Pub_ConstItemInfo>();
 
@@ -665,6 +665,7 @@ namespace Db_Services
         {
             // Each init method only appends to the buffer. The kind passed here is the ItemKind
             // stored on every row that method adds.
+            initconstList.Clear();
             initVehicleType("VehicleType");
             initUserSexs("UserSexs");
             initFixUser("FixUserType");
