@@ -103,12 +103,17 @@ namespace Db_Services
                 sb.Append(" and ChangeTime <= '").Append(endChangeTime.ToString("yyyy-MM-dd HH:mm:ss")).Append("'");
             }
 
-            string pattern = "^-?\\d+$";
             if (DataPropertyName.Equals("CardMoney") || DataPropertyName.Equals("ChangeMoney"))
             {
-                if (Regex.IsMatch(DataPropertyValue, pattern))
+                decimal money;
+                if (decimal.TryParse(DataPropertyValue, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out money))
                 {
-                    sb.Append(" and ").Append(DataPropertyName).Append("=").Append(DataPropertyValue);
+                    sb.Append(" and ").Append(DataPropertyName).Append(" = {").Append(parameters.Count).Append("}");
+                    parameters.Add(money);
+                }
+                else if (DataPropertyValue.Length > 0)
+                {
+                    sb.Append(" and 1 = 0");
                 }
             }
             else if (Regex.IsMatch(DataPropertyName, "^\\w+$"))
