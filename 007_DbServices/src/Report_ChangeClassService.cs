@@ -98,11 +98,10 @@ namespace Db_Services
             // The IsOut=0 filter keeps already closed shifts unchanged, so a repeated call updates
             // no rows.
             string sqlStr = "update Report_ChangeClassInfo set AcceptOptCode=@AcceptOptCode,AcceptOptName=@AcceptOptName,ChangeTime=getdate(),IsOut=1 where OptCode=@OptCode and IsOut=0";
-            // AcceptOptName is filled from acceptOptInfo.OptCode, so that column receives the code
-            // rather than a name.
+            // AcceptOptName is filled from acceptOptInfo.OptName.
             Helpers.SqlHelper.ExecuteNonQuery(Db_Services.Db_Manager.SqlConnectString, sqlStr,
                 new System.Data.SqlClient.SqlParameter("@AcceptOptCode", acceptOptInfo.OptCode),
-                new System.Data.SqlClient.SqlParameter("@AcceptOptName", acceptOptInfo.OptCode),
+                new System.Data.SqlClient.SqlParameter("@AcceptOptName", acceptOptInfo.OptName),
                 new System.Data.SqlClient.SqlParameter("@OptCode", optInfo.OptCode)
             );
         }
@@ -192,13 +191,13 @@ namespace Db_Services
                     where (dataInfo.OptCode.Equals(optCode) && dataInfo.IsOut.Equals(isOut))
                     select dataInfo;
       
-                // Any query error is swallowed here and reported as null, the same as not found.
+                // Any query error is passed on to the caller; null means not found.
                 if (infoList.Count() > 0)
                 {
                     curInfo = infoList.First();
                 }
             }
-            catch { }
+            catch { throw; }
             return curInfo;
         }
 
