@@ -123,6 +123,22 @@ namespace Db_Services
             {
                 sql.Append(" and ChargeTime <= '").Append(endChangeTime.ToString("yyyy-MM-dd HH:mm")).Append(":59'");
             }
+            List<object> parameters = new List<object>();
+            if (begInTime != DateTime.MinValue)
+            {
+                sql.Append(" and InTime >= {").Append(parameters.Count).Append("}");
+                parameters.Add(begInTime.ToString("yyyy-MM-dd HH:mm") + ":00");
+            }
+            if (endInTime != DateTime.MaxValue)
+            {
+                sql.Append(" and InTime <= {").Append(parameters.Count).Append("}");
+                parameters.Add(endInTime.ToString("yyyy-MM-dd HH:mm") + ":59");
+            }
+            if (!string.IsNullOrEmpty(DataPropertyName) && !string.IsNullOrEmpty(DataPropertyValue))
+            {
+                sql.Append(" and ").Append(EscapeSqlName(DataPropertyName)).Append(" like {").Append(parameters.Count).Append("}");
+                parameters.Add("%" + DataPropertyValue + "%");
+            }
             if (!string.IsNullOrEmpty(EtcCardNO))
             {
                 sql.AppendFormat(" and Unionpay_card_id like '%{0}%' ", EscapeSqlValue(EtcCardNO));
@@ -132,7 +148,7 @@ namespace Db_Services
                 sql.AppendFormat(" and OBUID like '%{0}%' ", EscapeSqlValue(OBUID));
             }
             sql.Append(" order by ChargeTime desc");
-            var List = ReadInfoListBySQL<Db_Models.Report_EtcPayInfo>(sql.ToString(), null);
+            var List = ReadInfoListBySQL<Db_Models.Report_EtcPayInfo>(sql.ToString(), parameters.ToArray());
             return List.ToList();
         }
         /// <summary>
