@@ -465,7 +465,7 @@ namespace Db_Services
             }
 
             IQueryable<Report_VehicleInInfo> tempQueryable = dataTableInfos.Where(dataInfo => dataInfo.AreaID.Equals(areaID)
-            && dataInfo.VehicleNo.IndexOf(vehicleNoEnd) >= 0
+            && dataInfo.VehicleNo.EndsWith(vehicleNoEnd)
             && dataInfo.RecordType.Equals(Db_Models.TransitState.In_OK.ToString()));
 
             if (tempQueryable.Count() > 0)
