@@ -56,7 +56,7 @@ namespace Db_Services.Tcc
             TableInfos = dataTableInfos;
             // 读取单行数据的委托
             ReadOneInfoDel = readOneInfoDelegateProc;
-            this.TableName = "Tcc_GuideInfo";
+            this.TableName = "Tcc_OffLineRecord";
         }
 
         /// <summary>
