@@ -187,9 +187,8 @@ namespace Db_Services
                             dataInfo.CommandLevel.Equals(cmdLevel) &&
                             dataInfo.CommandState != "01")
                     .OrderBy(dataInfo => dataInfo.CommandName));
-            // Only this overload caps the result at the first 100 commands by name; the other
-            // device queries return every match.
-            return tempQuery.Take(100).ToList();
+            // Like the other device queries, this overload returns every match.
+            return tempQuery.ToList();
         }
 
         /// <summary>
