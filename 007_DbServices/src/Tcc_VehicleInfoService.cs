@@ -119,7 +119,7 @@ namespace Db_Services {
             Tcc_VehicleInfo retInfo = null;
             //实例化查询器
             var models = from dataInfo in dataTableInfos
-                         where dataInfo.VehicleNo.IndexOf(vehicleNoEnd) >= 0
+                         where dataInfo.VehicleNo.EndsWith(vehicleNoEnd)
                          select dataInfo;
 
             if (models.Count() > 0)
