@@ -29,7 +29,7 @@ namespace Common
                 string NetworkPath = @"SYSTEM\CurrentControlSet\Control\Network\{4D36E972-E325-11CE-BFC1-08002BE10318}\" + ni.Id + @"\Connection";
                 // A null result means the key is missing or unreadable. The adapter then keeps the
                 // unknown-type label.
-                RegistryKey rk = Registry.LocalMachine.OpenSubKey(NetworkPath, false);
+                using (RegistryKey rk = Registry.LocalMachine.OpenSubKey(NetworkPath, false))
                 if (rk != null)
                 {
                     // Missing values fall back to an empty string and 0, so neither of the tests
@@ -88,7 +88,7 @@ namespace Common
                 // This uses the same registry test as ShowNetworkInterfaceMessage. Keep the two in
                 // step when changing it.
                 string NetworkPath = @"SYSTEM\CurrentControlSet\Control\Network\{4D36E972-E325-11CE-BFC1-08002BE10318}\" + ni.Id + @"\Connection";
-                RegistryKey rk = Registry.LocalMachine.OpenSubKey(NetworkPath, false);
+                using (RegistryKey rk = Registry.LocalMachine.OpenSubKey(NetworkPath, false))
                 if (rk != null)
                 {
                     string PnpInstanceID = rk.GetValue("PnpInstanceID", "").ToString();
