@@ -67,7 +67,7 @@ namespace DES
         { try { string tmpPath = fileName; 
             // The extension comes from the decoded format, not from the caller. For example, a
             // "C:\pic\a" with PNG bytes becomes "C:\pic\a.png".
-            Image image = BytesToImage(buffer); ImageFormat format = image.RawFormat; 
+            ImageFormat format; using (Image image = BytesToImage(buffer)) { format = image.RawFormat; } 
             if (format.Equals(ImageFormat.Jpeg)) 
             { tmpPath += ".jpg"; } 
             else if (format.Equals(ImageFormat.Png)) 
@@ -77,7 +77,7 @@ namespace DES
             else if (format.Equals(ImageFormat.Gif)) 
             { tmpPath += ".gif"; } 
             else if (format.Equals(ImageFormat.Icon)) 
-            { tmpPath += ".icon"; }
+            { tmpPath += ".ico"; }
 
             // The existence check runs after the extension is appended, so it looks at the final
             // file name.
