@@ -35,7 +35,7 @@ namespace NetWork
         {
             using (StreamWriter sw = new StreamWriter(logFile, true, Encoding.UTF8))
             {
-                sw.Write(DateTime.Now.ToString("[yyyy-MM-dd HH:mm:ss.sf] ") + text);
+                sw.Write(DateTime.Now.ToString("[yyyy-MM-dd HH:mm:ss.fff] ") + text);
             }
         }
 
@@ -43,7 +43,7 @@ namespace NetWork
         {
             using (StreamWriter sw = new StreamWriter(logFile, true, Encoding.UTF8))
             {
-                sw.Write(DateTime.Now.ToString("[yyyy-MM-dd HH:mm:ss.sf] ") + text);
+                sw.Write(DateTime.Now.ToString("[yyyy-MM-dd HH:mm:ss.fff] ") + text);
             }
         }
 
@@ -56,7 +56,7 @@ namespace NetWork
                     text += "\r\n";
                     using (StreamWriter sw = new StreamWriter(logFile, true, Encoding.UTF8))
                     {
-                        sw.Write(DateTime.Now.ToString("[yyyy-MM-dd HH:mm:ss.sf] ") + text);
+                        sw.Write(DateTime.Now.ToString("[yyyy-MM-dd HH:mm:ss.fff] ") + text);
                     }
                 }
             }
@@ -67,7 +67,7 @@ namespace NetWork
             text += "\r\n";
             using (StreamWriter sw = new StreamWriter(logFile, true, Encoding.UTF8))
             {
-                sw.Write(DateTime.Now.ToString("[yyyy-MM-dd HH:mm:ss.sf] ") + text);
+                sw.Write(DateTime.Now.ToString("[yyyy-MM-dd HH:mm:ss.fff] ") + text);
             }
         }
 
