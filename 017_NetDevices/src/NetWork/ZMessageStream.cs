@@ -81,7 +81,7 @@ namespace NetWork
             try
             {
                 ZMessage message = new ZMessage();
-                MemoryStream stream = new MemoryStream(this.buffer);
+                MemoryStream stream = new MemoryStream(this.buffer, 0, this.length);
                 BinaryReader reader = new BinaryReader(stream);
                 // Head is fixed at 1 because unframed data carries no head byte.
                 message.head = 1;
