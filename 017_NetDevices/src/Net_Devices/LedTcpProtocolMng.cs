@@ -43,14 +43,14 @@ namespace Net_Devices
         public String DeviceIP
         {
             get { return deviceIP; }
-            set { deviceIP = value; }
+            set { deviceIP = value; this._deviceIPE = null; }
         }
         /// <summary>
         /// è®¾å¤çç«¯å£
         /// </summary>
         public int DevicePort
         {
-            set { devicePort = value; }
+            set { devicePort = value; this._deviceIPE = null; }
         }
 
         private IPEndPoint deviceIPE
