@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
 using Db_Models;
@@ -176,9 +177,8 @@ namespace Net_Devices
                         break;
                     Thread.Sleep(40);
                     receBytes = socketReadData(socketTcpInfo);
-                    // Reads shorter than 3 bytes are dropped rather than appended. A reply split
-                    // into a 1 to 2 byte piece therefore loses bytes and can also end the wait.
-                    if (receBytes != null && receBytes.Length >= 3)
+                    // Every non-empty read is appended, however short.
+                    if (receBytes != null && receBytes.Length > 0)
                     {
                         int copyCount = Math.Min(receBytes.Length, receTotalBytes.Length - receTotalIndex);
                         Array.Copy(receBytes, 0, receTotalBytes, receTotalIndex, copyCount);
@@ -438,15 +438,16 @@ namespace Net_Devices
                 {
                     waitCycleCount = 10;
                 }
-                // Polls up to 50 × 10 ms. It stops on the first single read of 9 bytes or more.
-                // Each read replaces the previous one and is never appended, so a reply split
-                // across reads is seen only in its last piece.
+                // Polls up to 50 × 10 ms. Each read is appended to the earlier ones, and the
+                // wait stops once 9 bytes or more have been gathered.
                 for (int i = 0; i < waitCycleCount; i++)
                 {
                     if (StopFlag)
                         break;
                     Thread.Sleep(10);
-                    receBytes = socketReadData(socketTcpInfo);
+                    byte[] readBytes = socketReadData(socketTcpInfo);
+                    if (readBytes != null && readBytes.Length > 0)
+                        receBytes = receBytes == null ? readBytes : receBytes.Concat(readBytes).ToArray();
                     if (receBytes != null && receBytes.Length >= 9)
                     {
                         break;
@@ -884,9 +885,9 @@ namespace Net_Devices
                 {
                     if (receBytes[0] == 0xaa || receBytes[0] == 0xab || receBytes[0] == 0xac || receBytes[0] == 0xb2 || receBytes[0] == 0xb3)
                     {
-                        // Only the local copy is cleared here. The static receive field keeps its
-                        // value, so a later call can see this same reply again.
+                        // Both the local copy and the shared receive field are cleared here.
                         receBytes = null;
+                        receive = null;
                         cmdResult = CmdResultState.csSuccess;
                     }
                 }
@@ -1072,8 +1073,8 @@ namespace Net_Devices
             }
             catch (Exception ex)
             {
-                // This clears the socket reference on failure. Callers that then touch
-                // SocketTcp.Connected throw, which their own catch handles.
+                // This clears the socket reference on failure and passes the error on to the
+                // caller, whose own catch handles it.
                 if (socketTcpInfo.SocketTcp != null)
                 {
                     socketTcpInfo.SocketTcp.Close();
@@ -1082,6 +1083,7 @@ namespace Net_Devices
                 socketTcpInfo.IsError = true;
                 SysExceptInfo exception = new SysExceptInfo(ex);
                 exception.WriteExceptLogToTxt(saveErrorLog);
+                throw;
             }
 
         }
