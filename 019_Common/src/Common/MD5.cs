@@ -16,7 +16,7 @@ namespace Common
         public static string GenerateKey()
         {
             DESCryptoServiceProvider desCrypto = (DESCryptoServiceProvider)DESCryptoServiceProvider.Create();
-            return ASCIIEncoding.ASCII.GetString(desCrypto.Key);
+            return new string(desCrypto.Key.Select(b => (char)(b & 0x7F)).ToArray());
         }
         /// <summary>
         /// des加密
