@@ -23,8 +23,9 @@ namespace ParkBusiness
         public int[] CalcDenyMoney(ref Tcc_VehicleInfo vehicle, string carnum,int month)
         {
             int monthMoney = 0;
-            Tcc_VehicleInfoService vehicleService = new Tcc_VehicleInfoService();
-            Report_VehicleInService inService = new Report_VehicleInService();
+            using (Tcc_VehicleInfoService vehicleService = new Tcc_VehicleInfoService())
+            using (Report_VehicleInService inService = new Report_VehicleInService())
+            {
             List<Tcc_VehicleInfo> vehicleList = vehicleService.ReadInfoListByUseStateAndCarnum("01", carnum);
             if (vehicleList.Count > 0)
             {
@@ -47,6 +48,7 @@ namespace ParkBusiness
             }
 
             return new int[2] { monthMoney, money };
+            }
 
         }
 
@@ -69,6 +71,7 @@ namespace ParkBusiness
             foreach (Report_VehicleInInfo inInfo in myVehicleList)
             {
                 Report_CenterChargeInfo chargeInfo=null;
+                moeny = 0;
                 bool ischarge = DallaVia.DallaViaervices.IsCenterCharge(inInfo.VehicleNo, inInfo.InTime, inInfo.AreaID,ref chargeInfo);
                 if (ischarge)
                 {
