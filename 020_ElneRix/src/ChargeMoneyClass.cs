@@ -143,14 +143,14 @@ namespace ElneRix
             {
                 HavePay = HeadPay;
                 TPayTime -= HeadTime;
-                // When the stay is shorter than the first period, PayNetTime is HeadTime minus the
-                // negative remainder. Example: 45 minutes against a 60-minute first period gives
-                // 60 - (-15) = 75. Only the first-period price is then charged.
+                // When the stay is shorter than the first period, PayNetTime is the negative
+                // remainder with its sign reversed. Example: 45 minutes against a 60-minute first
+                // period gives 15. Only the first-period price is then charged.
                 if (TPayTime < 0)
                 {
                     if (PayNextFlag == 1)
                     {
-                        PayNetTime = HeadTime - TPayTime;
+                        PayNetTime = -TPayTime;
                     }
                 }
             }
@@ -382,6 +382,7 @@ namespace ElneRix
             DateTime LastTime = DateTime.Now;
             Tcc_GeneralInfoService service = new Tcc_GeneralInfoService();
             Tcc_GeneralInfo enttt = service.ReadOneInfo("ShenZhenShouFei", "Tcc_General");
+            service.Dispose();
             StopTime = 0;
             HavePay = 0;
             int ShouFei = 1;
@@ -400,6 +401,7 @@ namespace ElneRix
                 SQL += "select a.InTime,a.TimeLength,a.ChargeMoney,b.OutTime from Report_CenterChargeInfo a , dbo.Report_VehicleInOutInfo b";
                 SQL += " where a.VehicleNo = b.VehicleNo and a.InTime = b.InTime and a.VehicleNo = @VehicleNo";
                 SQL += " and a.ChargeMoney > 0 and b.OutTime > '" + OutTime.ToString() + "' and b.RecordType = 'Out_OK'";
+                SQL += " order by InTime";
                 System.Data.DataTable Utable = SqlHelper.ExecuteDataTable(Db_Manager.SqlConnectString, SQL, new SqlParameter[] { VehicleNoParameter(CarNoStr) });
                 if (Utable != null)
                 {
