@@ -97,8 +97,8 @@ namespace DallaVia.Bolink
             VehicleOut vehicle = new VehicleOut();
             vehicle.service_name = "cloud_barpay";
             vehicle.empty_plot = transitInfo.AreaInfo.SpareCount;
-            vehicle.order_id = transitInfo.InInfo.RecordID.ToString();
-            vehicle.in_time = (int)ConvertDateTimeToInt(transitInfo.InInfo.InTime);
+            vehicle.order_id = transitInfo.InInfo != null ? transitInfo.InInfo.RecordID.ToString() : string.Empty;
+            vehicle.in_time = (int)ConvertDateTimeToInt(transitInfo.InInfo != null ? transitInfo.InInfo.InTime : outInfo.InTime);
             vehicle.out_time = (int)ConvertDateTimeToInt(outInfo.OutTime);
             vehicle.uid = outInfo.InOptCode;
             vehicle.duration = outInfo.TimeLength;
