@@ -36,8 +36,10 @@ namespace DallaVia.Bolink
             if (htCodeUrl.ContainsKey(channelid))
             {
                 code_url = htCodeUrl[channelid] as string;
-                Bitmap bit = qrCode(code_url);
-                return ConvertTo1Bpp1(bit);
+                using (Bitmap bit = qrCode(code_url))
+                {
+                    return ConvertTo1Bpp1(bit);
+                }
             }
 
             return null;
