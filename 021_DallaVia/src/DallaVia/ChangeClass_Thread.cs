@@ -140,10 +140,10 @@ namespace DallaVia
                     // skips straight to notification.
                     if(needNewTotal)
                     {
-                        totalChangeClassReportInfo();
-                        // Cleared only after the recount returns, so a request made while it is
-                        // running is absorbed by this one rather than causing another pass.
+                        // Cleared before the recount starts, so a request made while it is
+                        // running causes another pass.
                         needNewTotal = false;
+                        totalChangeClassReportInfo();
                     }
                     needShowInfo = true;
                     // Catches a stop requested during the recount: the loop leaves before
@@ -242,13 +242,12 @@ namespace DallaVia
             // values, but the partly updated record is still returned and saved.
             try
             {
-                // These four counts go through the overload with no operator or time filter, so
-                // each counts matching entries over the whole Report_VehicleInInfo table; card
-                // type names match as prefixes.
-                totalInfo.MonthCardCount = getInTotalCount("月租车");
-                totalInfo.FreeCardCount = getInTotalCount("免费车");
-                totalInfo.SaveCardCount = getInTotalCount("储值车");
-                totalInfo.TempCardCount = getInTotalCount("临时车");
+                // These four counts go through the overload filtered by this shift's operator and
+                // time window; card type names match as prefixes.
+                totalInfo.MonthCardCount = getInTotalCount(dataInfo, "月租车");
+                totalInfo.FreeCardCount = getInTotalCount(dataInfo, "免费车");
+                totalInfo.SaveCardCount = getInTotalCount(dataInfo, "储值车");
+                totalInfo.TempCardCount = getInTotalCount(dataInfo, "临时车");
                 // getWorkOpenTotalCount has no handler of its own, so an exception here skips
                 // every money total below.
                 totalInfo.ManualWorkTotal = getWorkOpenTotalCount(dataInfo);
