@@ -4,11 +4,16 @@ namespace DallaVia.CmdData
 {
     public class CommonHelper
     {
+        private static readonly Random r = new Random();
+
         public static string getOrderNo() 
         {
             string sDate=DateTime.Now.ToString("yyyyMMddHHmmss");
-            Random r = new Random();
-            int sNum=r.Next(100000,999999);
+            int sNum;
+            lock (r)
+            {
+                sNum=r.Next(100000,999999);
+            }
             return sDate+sNum;
         }
     }
