@@ -334,12 +334,12 @@ namespace DallaVia
         /// <summary>
         /// Asks the camera how many list records match the plate, card and list attribute. It
         /// writes to static fields on White_List_SDK, so callers must not overlap; the shared lock
-        /// around both download paths ensures that. It returns 0 when the query does not return
+        /// around both download paths ensures that. It returns -1 when the query does not return
         /// S_OK.
         /// </summary>
         private static int existVehicleNoCount(string curDeviceIp, Lantalia_F_CmdDataWListInfo cmdInfo)
         {
-            int count = 0;
+            int count = -1;
             White_List_SDK.m_isGetWhiteList = true;
             White_List_SDK.m_whiteListRecordCount_New = new White_List_SDK.payload_man_get_white_list_record_count();
             // Zeroes the total before the call so that a stale count from an earlier query is not
@@ -643,6 +643,8 @@ namespace DallaVia
                 }
                 catch(Exception exp)
                 {
+                    if(Handle >= 0)
+                        Disconnect_QianYi(Handle);
                     SysExceptInfo exceptInfo = new SysExceptInfo(exp);
                     exceptInfo.WriteExceptLogToTxt();
                 }
