@@ -73,8 +73,8 @@ namespace DallaVia
                 Tcc_DeviceInfo deviceInfoIn = Tcc_DeviceInfoService.ReadDeviceInfo(channel.DeviceMain);
                 if (deviceInfoIn != null)
                 {
-                    // Only device models "01" and "04" qualify on this path.
-                    if (deviceInfoIn.DeviceModel == "01" || deviceInfoIn.DeviceModel == "04")
+                    // Only device models "01", "04" and "11" qualify on this path.
+                    if (deviceInfoIn.DeviceModel == "01" || deviceInfoIn.DeviceModel == "04" || deviceInfoIn.DeviceModel == "11")
                     {
                         DownVideoF_Thread videoFThread = new DownVideoF_Thread(channel, deviceInfoIn);
                         videoFThread.StartDownThread();
