@@ -468,8 +468,8 @@ namespace DallaVia
                 case 2: cardTypeCode = "3C"; break;
                 case 3: cardTypeCode = "3D"; break;
                 case 4: cardTypeCode = "33"; break;
-                case 5: cardTypeCode = "33"; break;
-                case 6: cardTypeCode = "34"; break;
+                case 5: cardTypeCode = "34"; break;
+                case 6: cardTypeCode = "35"; break;
                 case 7: cardTypeCode = "3A"; break;
                 case 8: cardTypeCode = "41"; break;
                 case 9: cardTypeCode = "3E"; break;
