@@ -1094,7 +1094,7 @@ namespace DallaVia
 
                     case "空":
                     case "K":
-                       buff[0] = 35;//23,
+                       buff[0] = 36;//24,
                         break;
 
                     case "海":
