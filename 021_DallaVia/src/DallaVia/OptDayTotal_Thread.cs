@@ -206,6 +206,10 @@ namespace DallaVia
             // bounds of 00:00:00 and 23:59:59 on that day, used inclusively by every query.
             DateTime beginTime = DateTime.Parse(curDate.ToString("yyyy-MM-dd"));
             DateTime endTime = DateTime.Parse(curDate.ToString("yyyy-MM-dd 23:59:59"));
+            // For the current day the end bound stops at the moment the pass starts, so rows
+            // written later are left for the next pass by both the sums and the flag updates.
+            DateTime snapshotTime = DateTime.Now;
+            if (endTime > snapshotTime) endTime = snapshotTime;
 
             // Days with no pending records for this operator are skipped before any summary row is
             // read or saved.
