@@ -563,7 +563,10 @@ namespace DallaVia
 			else
 			{
 				System.IO.MemoryStream ms = new System.IO.MemoryStream(vehiclePhotos);
-				image = Image.FromStream(ms);
+				using (Image decoded = Image.FromStream(ms))
+				{
+					image = new Bitmap(decoded);
+				}
 				ms.Close();
 			}
 
@@ -1366,7 +1369,11 @@ namespace DallaVia
             // The remark follows from the charge kind set just above, so any path that changes the
             // combo must do so before calling this method.
             this.transitInfo.Remark = Tcc_UserLibriary.ConstItemDataMng.ChargePayType(inOutInfo.ChargeKind);
-			this.inOutInfo.MustMoney = decimal.Parse(this.textMustMoney.Text);
+			decimal shownMoney;
+			if (decimal.TryParse(this.textMustMoney.Text, out shownMoney))
+			{
+				this.inOutInfo.MustMoney = shownMoney;
+			}
 			this.inOutInfo.ChargeMoney = decimal.Parse(this.textChargeMoney.Text);
 			this.inOutInfo.ChargeTime = DateTime.Now;
 
@@ -1402,8 +1409,9 @@ namespace DallaVia
             // One-second tick. If the popup table now maps this channel to a different plate, it
             // clears InInfo, stops timer8 and cancels. Otherwise it counts down and shows the
             // remaining seconds on a button: from 30, the 30th tick reaches 0 and acts. Type 1
-            // confirms and type 2 cancels. Type 3 calls DeleteFlowBackDataInfo, marks the plate
-            // result's card number and hides the form without setting DialogResult.
+            // confirms, counting only while confirm is enabled, and type 2 cancels. Type 3 calls
+            // DeleteFlowBackDataInfo, marks the plate result's card number and hides the form
+            // without setting DialogResult.
             if (DallaViaervices.HtPopupWindowsList[ChannelIDStr] != null)
             {
                 string _curVehicleNo = (string)DallaViaervices.HtPopupWindowsList[ChannelIDStr];
@@ -1418,6 +1426,7 @@ namespace DallaVia
 			switch (this.moneyDialogType)
 			{
 			case 1:
+				if (!this.btOK.Enabled) break;
 				this.btOK.Text = string.Format("缴费放行({0})", this.moneyDialogTime);
 				this.moneyDialogTime--;
                 if (this.moneyDialogTime <= 0)
@@ -1557,6 +1566,8 @@ namespace DallaVia
 					e.Graphics.DrawString(companyName, fnt2, whiteBrush, new PointF(2f, (float)(offset * delta)));
 				}
 			}
+			fnt4.Dispose();
+			fnt2.Dispose();
 		}
 
 		private void timer2_Tick(object sender, EventArgs e)
@@ -1671,7 +1682,9 @@ namespace DallaVia
                 }
                 this.pictureInInfoImage.Image = null;
                 this.pictureOutInfoImage.Image = null;
+                Image vehicleImage = this.pictureVehicleImage.Image;
                 this.pictureVehicleImage.Image = null;
+                if (vehicleImage != null) vehicleImage.Dispose();
 
                 this.pictureInInfoImage.Dispose();
                 this.pictureVehicleImage.Dispose();
@@ -1724,7 +1737,12 @@ namespace DallaVia
             {
                 InOutInfo.CaptureImageFile = captureFilePath.Replace(Tcc_UserLibriary.CommFun.ImageHelper.CUR_IMAGEHEAD, "");
                 DallaViaervices.HtCaptureData.Remove(transitInfo.DeviceInfo.DeviceIP);
-                pictureVehicleImage.Image = Image.FromFile(captureFilePath);
+                Image oldImage = pictureVehicleImage.Image;
+                using (Image captured = Image.FromFile(captureFilePath))
+                {
+                    pictureVehicleImage.Image = new Bitmap(captured);
+                }
+                if (oldImage != null) oldImage.Dispose();
                 timer4.Enabled = false;
             }
         }
@@ -2071,8 +2089,8 @@ namespace DallaVia
         {
             // Polls at the default 100 ms interval and takes the pending key once. It maps Z or F7
             // to capture, Enter, O, Space or F12 to confirm, Esc or Q to cancel, F10 or P to
-            // print, M or F8 to free, F9 to replay and F6 to send. Every mapping except confirm
-            // first checks that its button is enabled.
+            // print, M or F8 to free, F9 to replay and F6 to send. Every mapping first checks that
+            // its button is enabled.
             if (HotKey_value > 0)
             {
                 int KeyPre = HotKey_value;
@@ -2089,7 +2107,8 @@ namespace DallaVia
                     case (int)System.Windows.Forms.Keys.O:
                     case (int)System.Windows.Forms.Keys.Space:
                     case (int)System.Windows.Forms.Keys.F12:
-                        this.btOK_Click(sender, e);
+                        if (this.btOK.Enabled)
+                            this.btOK_Click(sender, e);
                         break;
                     case (int)System.Windows.Forms.Keys.Escape:
                     case (int)System.Windows.Forms.Keys.Q:
@@ -2181,7 +2200,7 @@ namespace DallaVia
         }
 
         [System.Runtime.InteropServices.DllImport("kernel32.dll")]
-        private static extern long GetTickCount();
+        private static extern uint GetTickCount();
 
         #endregion
 
