@@ -262,6 +262,7 @@ namespace DallaVia.Sdk_F
             if (structPtr_chargeRecord != default) Marshal.FreeHGlobal(structPtr_chargeRecord); structPtr_chargeRecord = IntPtr.Zero;
             if (structPtr_parkingRecord != default) Marshal.FreeHGlobal(structPtr_parkingRecord); structPtr_parkingRecord = IntPtr.Zero;
             if (structPtr_Itc != default) Marshal.FreeHGlobal(structPtr_Itc); structPtr_Itc = IntPtr.Zero;
+            if (structPtr_touChuanReq != default) Marshal.FreeHGlobal(structPtr_touChuanReq); structPtr_touChuanReq = IntPtr.Zero;
 
             if (structPtr_whiteRecord != default) Marshal.FreeHGlobal(structPtr_whiteRecord); structPtr_whiteRecord = IntPtr.Zero;
             if (structPtr_deleteWhiteRecord != default) Marshal.FreeHGlobal(structPtr_deleteWhiteRecord); structPtr_deleteWhiteRecord = IntPtr.Zero;
