@@ -128,6 +128,14 @@ namespace DallaVia
             {
                 logHelper.WriteLine("连接服务器异常：" + e.Message);
             }
+            catch (FormatException e)
+            {
+                logHelper.WriteLine("连接服务器异常：" + e.Message);
+            }
+            catch (OverflowException e)
+            {
+                logHelper.WriteLine("连接服务器异常：" + e.Message);
+            }
         }
         /// <summary>
         /// tcp连接通知
