@@ -24,12 +24,15 @@ namespace DallaVia
         //固定的车类型编码：32；3B；3C;3D;3E；41
         private static bool isFixUserType(string cardTypeCode)
         {
-            // The check is a plain substring search in this joined string, so "3B" passes, and so
-            // does a fragment such as "3" because it appears inside "32". A null code makes
-            // IndexOf throw ArgumentNullException.
+            // The code must equal one whole entry of this joined string, so "3B" passes, but a
+            // fragment such as "3" does not. A null code is not a fixed type.
+            if (cardTypeCode == null)
+            {
+                return false;
+            }
             string typeClassify = "32;3B;3C;3D;3E;41;" +                
                 "月租车A;月租车B;月租车C;月租车D;免费车A;免费车B;";
-            return (typeClassify.IndexOf(cardTypeCode) >= 0);
+            return typeClassify.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Contains(cardTypeCode);
         }
         #region 生成白名单命令
         public static void CreateSaveWListCommandInfo(Tcc_VehicleInfo vehicleInfo,
@@ -81,8 +84,14 @@ namespace DallaVia
             {
                 purviewInfoList = null;
                 channelList = null;
-                purviewService.Dispose();
-                channelService.Dispose();
+                if (purviewService != null)
+                {
+                    purviewService.Dispose();
+                }
+                if (channelService != null)
+                {
+                    channelService.Dispose();
+                }
             }
         }
         /// <summary>
@@ -173,8 +182,7 @@ namespace DallaVia
             Tcc_VehiclePurviewInfo purviewInfo, Tcc_ChannelInfo channel,
             DeviceCmdLevel cmdLevel, string commandNamePre, int flag)
         {
-            // Unlike the other overloads, this one rejects a null CardTypeCode before
-            // isFixUserType can throw on it.
+            // Unlike the other overloads, this one rejects a null CardTypeCode up front.
             if (vehicleInfo == null || vehicleInfo.VehicleNo == string.Empty ||
                 purviewInfo == null || channel == null ||
                 vehicleInfo.CardTypeCode == null)
