@@ -98,7 +98,8 @@ namespace DallaVia
             {
                 // The service is disposed even when the query throws, and the exception still goes
                 // on to the caller.
-                service.Dispose();
+                if (service != null)
+                    service.Dispose();
             }
             return dataInfoList;
         }
@@ -128,7 +129,8 @@ namespace DallaVia
             }
             finally
             {
-                service.Dispose();
+                if (service != null)
+                    service.Dispose();
             }
             return dataInfoList;
         }
