@@ -410,7 +410,7 @@ namespace DallaVia
                                 {
                                     for (int i = 0; i < RepeatDataList.Count; i++)
                                     {
-                                        if (RepeatDataList[i].byteCommon == CMD_OUT_RESULT)
+                                        if (RepeatDataList[i].byteCommon == CMD_OUT_RESULT_REPLY)
                                         {
                                             RepeatDataList.RemoveAt(i);
                                         }
@@ -725,9 +725,10 @@ namespace DallaVia
 
                 #region    * Send *
 
+                byte byteFlow = byteStartPayFlow;
                 byte[] sendbytes = new byte[2 + 5 + dataLen.Length];
                 Array.Copy(byteSTX, 0, sendbytes, 0, byteSTX.Length);
-                sendbytes[byteSTX.Length] = byteStartPayFlow;
+                sendbytes[byteSTX.Length] = byteFlow;
 
                 byte[] byteDataLen = BitConverter.GetBytes((UInt16)dataLen.Length);
                 Array.Copy(byteDataLen, 0, sendbytes, byteSTX.Length + 1, byteDataLen.Length);
@@ -736,7 +737,7 @@ namespace DallaVia
 
                 Array.Copy(dataLen, 0, sendbytes, byteSTX.Length + 1 + byteDataLen.Length + 1, dataLen.Length);
 
-                byte byteXor = SaveXor(byteStartPayFlow, byteDataLen, 0xC6, dataLen);
+                byte byteXor = SaveXor(byteFlow, byteDataLen, 0xC6, dataLen);
 
                 sendbytes[byteSTX.Length + 1 + byteDataLen.Length + 1 + dataLen.Length] = byteXor;
 
