@@ -433,9 +433,9 @@ namespace DallaVia
                                         if (plateResult.VehicleType.Equals("17"))
                                         {
                                             if (plateResult.VehicleColor == "黄色")
-                                                userType1 = new Tcc_TempUserTypeInfo("38", "临时车D");
+                                                userType1 = new Tcc_TempUserTypeInfo("39", "临时车D");
                                             else
-                                                userType1 = new Tcc_TempUserTypeInfo("39", "临时车C");
+                                                userType1 = new Tcc_TempUserTypeInfo("38", "临时车C");
                                         }
                                         else
                                         {
@@ -570,6 +570,7 @@ namespace DallaVia
                 {
                     SysExceptInfo.WriteLogToTxt(dataPlateResult.DeviceInfo.DeviceIP,
                         string.Format("{0}车牌号码小于7位禁止入场", dataPlateResult.VehicleNo));
+                    Tcc_MoveJpegFile.DeleteTempFile(dataPlateResult.VehicleImageFile);
                 }
             }
         }
