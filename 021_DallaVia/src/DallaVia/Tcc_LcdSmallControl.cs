@@ -346,12 +346,11 @@ namespace DallaVia
                 new SqlParameter("@carnum", (object)cashPay.carnum ?? DBNull.Value),
                 new SqlParameter("@transtime", UTC.ConvertIntToDatetime(cashPay.transtime).ToString("yyyy-MM-dd HH:mm:ss"))
             };
-            if (SqlHelper.ExecuteNonQuery(Db_Manager.SqlConnectString,
-                sql, parameters) > 0)
+            object newId = SqlHelper.ExecuteScalar(Db_Manager.SqlConnectString,
+                sql + ";select cast(SCOPE_IDENTITY() as int)", parameters);
+            if (newId != null && newId != DBNull.Value)
             {
-                return (int)SqlHelper.ExecuteScalar(Db_Manager.SqlConnectString,
-                    "select id from Report_RobotPay where orderno=@orderno",
-                    new SqlParameter[] { new SqlParameter("@orderno", (object)cashPay.orderno ?? DBNull.Value) });
+                return Convert.ToInt32(newId);
             }
             return -1;
         }
@@ -406,7 +405,7 @@ namespace DallaVia
             if (transitInfo != null)
                 carnum = transitInfo.PlateResult.VehicleNo;
             string usertype = string.Empty;
-            switch (transitInfo.UserTypeCode)
+            switch (transitInfo?.UserTypeCode)
             {
                 case 0:
                     usertype = "临时车";
