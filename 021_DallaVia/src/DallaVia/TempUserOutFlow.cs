@@ -201,9 +201,10 @@ namespace DallaVia
                     #endregion
 
                     #region 储值车控制一进一出
-                    // Every stored-value vehicle that reaches this point returns here without a
-                    // deduction. The balance deduction further down is therefore reached only
-                    // after GetInState reported ArmyOut.
+                    // A stored-value vehicle held by the one-in-one-out control returns here
+                    // without a deduction. Otherwise it keeps its entry state from GetInState and,
+                    // with an entry record, goes on to the fee calculation and the balance
+                    // deduction further down.
                     if (transitInfo.UserTypeCode == 1)
                     {
                         SysExceptInfo.WriteLogToTxt(outTransitInfo.DeviceInfo.DeviceIP, string.Format("{0}储值车，控制一进一出判断", outTransitInfo.PlateResult.VehicleNo));
@@ -213,16 +214,12 @@ namespace DallaVia
                         if (oneInOneOut)
                         {
                             outState = TransitState.Temp2MonthTimeLimitResult;
+                            // The entry record is read again here rather than reusing the one returned
+                            // by GetInState.
+                            vehicleInInfo = DallaViaervices.ReadVehicleInInfo(transitInfo);
+                            DallaViaervices.SaveVehicleInOutInfo(transitInfo, outState, vehicleInInfo);
+                            return;
                         }
-                        else
-                        {
-                            outState = TransitState.Out_OK;
-                        }
-                        // The entry record is read again here rather than reusing the one returned
-                        // by GetInState.
-                        vehicleInInfo = DallaViaervices.ReadVehicleInInfo(transitInfo);
-                        DallaViaervices.SaveVehicleInOutInfo(transitInfo, outState, vehicleInInfo);
-                        return;
                     }
                     #endregion
 
