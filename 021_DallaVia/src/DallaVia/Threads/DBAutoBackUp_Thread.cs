@@ -36,6 +36,7 @@ namespace DallaVia.Threads
         private Thread tccAutoBackUpThread;
         private bool stopFlag;
         private static Pub_SysDbMngService _dataProvide;
+        private static readonly object dataProvideLock = new object();
         /// <summary>
         /// Every read disposes the service fetched by the previous read and returns a fresh one
         /// from Data_Provide, so each use in this class works on a new instance; the setter also
@@ -79,10 +80,14 @@ namespace DallaVia.Threads
         /// </summary>
         private static DateTime AutoDelTime = DateTime.Now.AddDays(-1);
         /// <summary>
-        /// Start of the last plan check; setting it two minutes back makes the main loop's first
+        /// Time of the last plan check, advanced in one-minute steps; setting it two minutes back makes the main loop's first
         /// minute-wait end at its first ten-second check.
         /// </summary>
         private static DateTime LastRunTime = DateTime.Now.AddMinutes(-2);
+        /// <summary>
+        /// Time that compareTime tests the backup plans against on the current pass.
+        /// </summary>
+        private DateTime checkTime = DateTime.Now;
 
         /// <summary>
         /// Shared by ReadDBMngInfo, which can reload it at any time, and the worker loop, which
@@ -116,7 +121,8 @@ namespace DallaVia.Threads
         {
             try
             {
-                PlanTaskList = dataProvide.ReadAllInfoList();
+                lock (dataProvideLock)
+                    PlanTaskList = dataProvide.ReadAllInfoList();
                 LastRunTime = DateTime.Now.AddMinutes(-2);
 
                 //修正路径 文件目录已经被删除时，自动保存到系统路径下
@@ -133,7 +139,8 @@ namespace DallaVia.Threads
                             if (Directory.Exists(backupPath) && backupPath != PlanTaskList[i].BackupPath)
                             {
                                 PlanTaskList[i].BackupPath = backupPath;
-                                dataProvide.OptOneDataInfo(DataOptType.Update, PlanTaskList[i]);
+                                lock (dataProvideLock)
+                                    dataProvide.OptOneDataInfo(DataOptType.Update, PlanTaskList[i]);
                             }
                         }
                     }
@@ -215,7 +222,10 @@ namespace DallaVia.Threads
                         }
                     }
                     sleepCount = 0;
-                    LastRunTime = DateTime.Now;
+                    // Advance in one-minute steps so each 60-second backup window meets exactly
+                    // one check; after a reload or a delay of over a minute, restart from now.
+                    checkTime = LastRunTime.AddMinutes(1) > DateTime.Now.AddMinutes(-1) ? LastRunTime.AddMinutes(1) : DateTime.Now;
+                    LastRunTime = checkTime;
 
                     if (!stopFlag&&
                         PlanTaskList != null && PlanTaskList.Count() > 0)
@@ -343,10 +353,13 @@ select [RecordID]
 
                 // Rows are deleted only after the copy succeeded, and only those whose RecordID
                 // appears in the history table with OutTime at or before the same cutoff.
-                if (dataProvide.ExecuteSQL(strSQL))
+                lock (dataProvideLock)
                 {
-                    if (dataProvide.ExecuteSQL(string.Format("delete from Report_VehicleInOutInfo Where RecordID In(select RecordID From Report_VehicleInOutInfoHis Where OutTime<='{0}')", dt)))
-                        Report_SysLogService.SaveSysOptLog("自动归档出场表数据成功");
+                    if (dataProvide.ExecuteSQL(strSQL))
+                    {
+                        if (dataProvide.ExecuteSQL(string.Format("delete from Report_VehicleInOutInfo Where RecordID In(select RecordID From Report_VehicleInOutInfoHis Where OutTime<='{0}')", dt)))
+                            Report_SysLogService.SaveSysOptLog("自动归档出场表数据成功");
+                    }
                 }
             }
             catch (Exception ex)
@@ -489,12 +502,12 @@ select [RecordID]
         /// <returns></returns>
         private bool compareTime(string time)
         {
-            // Compares seconds since midnight for now and for the plan time, and is true when now
-            // is 0 to 59 seconds past it: plan 02:00:00 and now 02:00:30 give A = 30. The second
+            // Compares seconds since midnight for the pass's check time and for the plan time, and is true when the check time
+            // is 0 to 59 seconds past it: plan 02:00:00 and check 02:00:30 give A = 30. The second
             // test covers a plan in the last minute of the day that is reached after midnight:
-            // plan 23:59:30 (86370) and now 00:00:10 (10) give A = -86360, which is below -86340.
+            // plan 23:59:30 (86370) and check 00:00:10 (10) give A = -86360, which is below -86340.
             // A BackupTime that DateTime.Parse rejects throws into the main loop's catch.
-            DateTime dt = DateTime.Now;
+            DateTime dt = checkTime;
             string dtString = string.Format("{0} {1}", dt.ToString("yyyy-MM-dd"), time);
 
             DateTime backTime = DateTime.Parse(dtString);
@@ -605,16 +618,22 @@ select [RecordID]
         {
             string localhostName = string.Empty;
             string localhostIp = Tcc_DevicesThread.GetLocalIP(out localhostName);
-            // The configured server is matched by substring against local aliases, this host's
-            // address and its name, all in upper case.
-            string dbIp = DbConnectionStr[0].ToUpper();
+            // The configured server is matched by substring against local aliases, and by its host
+            // part before any instance name or port against this host's address and its name (also
+            // with a domain after it), all in upper case.
+            string[] dbConnection = DbConnectionStr;
+            if (dbConnection == null)
+                return false;
+            string dbIp = dbConnection[0].ToUpper();
+            string dbHost = dbIp.Split('\\', ',')[0].Trim();
             localhostName = localhostName.ToUpper();
 
             if (dbIp.Equals(".") ||                      //本机SQLSERVER默认名字
                 dbIp.IndexOf("LOCALHOST") >= 0 ||
                 dbIp.IndexOf("127.0.0.1") >= 0 ||
-                dbIp.IndexOf(localhostIp) >= 0 ||
-                dbIp.IndexOf(localhostName) >= 0)
+                dbHost.Equals(localhostIp) ||
+                dbHost.Equals(localhostName) ||
+                dbHost.StartsWith(localhostName + "."))
             {
                 // Side effect: when the server is local, the daily trigger is reset to midnight at
                 // the start of yesterday, so the first pass runs the daily work.
@@ -632,7 +651,9 @@ select [RecordID]
             {
                 // Reads the server's UTC time; a result equal to MinValue is treated as no time
                 // read, and the local clock is then left unchanged.
-                DateTime dt = dataProvide.ReadFirstInfoBySQL(DateTime.MinValue, "select GETUTCDATE()");
+                DateTime dt;
+                lock (dataProvideLock)
+                    dt = dataProvide.ReadFirstInfoBySQL(DateTime.MinValue, "select GETUTCDATE()");
                 if (dt != DateTime.MinValue)
                 {
                     SyncLocalTime.SynchroTime(dt);
