@@ -66,12 +66,21 @@ namespace DallaVia.Threads
             {
                 // The head entry is removed only after a successful write; if the write throws,
                 // the entry stays at the head and is retried on the next 10 ms step.
-                if (LogQuque.Count() > 0 && LogQuque[0] != null)
+                DebugLog head = null;
+                lock (log_lock)
+                {
+                    if (LogQuque.Count() > 0)
+                        head = LogQuque[0];
+                }
+                if (head != null)
                 {
                     try
                     {
-                        SysExceptInfo.WriteLogToTxt(LogQuque[0].DeviceIp, LogQuque[0].LogDetail);
-                        LogQuque.RemoveAt(0);
+                        SysExceptInfo.WriteLogToTxt(head.DeviceIp, head.LogDetail);
+                        lock (log_lock)
+                        {
+                            LogQuque.RemoveAt(0);
+                        }
                     }
                     catch
                     {
