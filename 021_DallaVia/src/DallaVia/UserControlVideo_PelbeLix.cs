@@ -199,8 +199,8 @@ namespace DallaVia
                 }
                 plateResultData.StopFlag = stopFlag;
 
-                // Stopping closes the camera right away; the loops end on their next pass because
-                // they test stopFlag.
+                // Stopping closes the camera right away, or as soon as a connect step in progress
+                // finishes; the loops end on their next pass because they test stopFlag.
                 if (stopFlag)
                 {
                     videoClientClose();
@@ -326,7 +326,10 @@ namespace DallaVia
 
                 if (ledDeviceInfo.ConnectMode == "02")
                 {
-                    DallaViaervices.HtPlaySoundDel[this.deviceInfo.DeviceID] = new PlaySoundDelegate(playSoundProc);
+                    if (this.deviceInfo != null)
+                    {
+                        DallaViaervices.HtPlaySoundDel[this.deviceInfo.DeviceID] = new PlaySoundDelegate(playSoundProc);
+                    }
                 }
                 else
                 {
@@ -800,6 +803,8 @@ namespace DallaVia
                 }
                 Thread.Sleep(50);
             }
+            // A stop that arrived while a connect step held the lock releases the camera here.
+            videoClientClose();
         }
 
         private delegate void ShowVideoThread();
@@ -850,8 +855,8 @@ namespace DallaVia
             {
                 if (this._logHandle >= 0)
                 {
-                    // A non-zero state drops the handle without calling Net_DelCamera, and the
-                    // next pass adds the camera again.
+                    // A non-zero state stops, disconnects and deletes the camera before dropping
+                    // the handle, and the next pass adds the camera again.
                     int code = PelbeLix_SDK.Net_QueryConnState(_logHandle);
                     if (code != 0)
                     {
@@ -861,6 +866,9 @@ namespace DallaVia
                             eCode = (PelbeLix_SDK.E_ReturnCode)code;
                         }
              
+                        PelbeLix_SDK.Net_StopVideo(_logHandle);
+                        PelbeLix_SDK.Net_DisConnCamera(_logHandle);
+                        PelbeLix_SDK.Net_DelCamera(_logHandle);
                         DeviceConnected = false;
                         logHandle = -1;
                     }
@@ -981,10 +989,15 @@ namespace DallaVia
 
         /// <summary>
         /// Stops video, disconnects and deletes the camera only when a handle exists; assigning -1
-        /// through logHandle also disables the buttons.
+        /// through logHandle also disables the buttons. While the connect thread holds the lock
+        /// it returns at once, and that thread releases the camera when its loop ends.
         /// </summary>
         private void videoClientClose()
         {
+            if (!Monitor.TryEnter(this.PelbeLix_lock))
+            {
+                return;
+            }
             if (this.logHandle >= 0 && _logHandle != -1)
             {
                 try
@@ -1001,6 +1014,7 @@ namespace DallaVia
                     sysExceptInfo.WriteExceptLogToTxt();
                 }
             }
+            Monitor.Exit(this.PelbeLix_lock);
         }
 
         /// <summary>
@@ -1126,6 +1140,7 @@ namespace DallaVia
                     if (this.channelInfo.InOutSign == "02" ||
                         this.channelInfo.InOutSign == "03")
                     {
+                        signalFlat = 0;
                         noVehicleNoOut(vehicleColor, vehicleImageFile, sourceImageFile,vehicleType.ToString());
                         return 0;
                     }
