@@ -1029,9 +1029,9 @@ namespace DallaVia
                 hour = int.Parse(strEntranceTime.Substring(8, 2));
                 min = int.Parse(strEntranceTime.Substring(10, 2));
                 sec = int.Parse(strEntranceTime.Substring(12, 2));
-                // With no fraction, the millisecond is taken from the current clock. Parsing the
-                // same string twice can then give values that differ below one second.
-                msec = DateTime.Now.Millisecond;
+                // With no fraction, the millisecond is zero, so the same string always gives the
+                // same value.
+                msec = 0;
                 // A '.' is honoured only at position 14 or later. For 14 digits followed by ".142"
                 // (18 characters), index is 14. The substring then starts at 15 with length
                 // 18-14-1 = 3, giving 142 ms.
