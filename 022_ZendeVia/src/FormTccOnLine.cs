@@ -44,6 +44,9 @@ namespace ZendeVia
         [DllImport("kernel32.dll")]
         public static extern int SetProcessWorkingSetSize(IntPtr process, int minSize, int maxSize);
 
+        [DllImport("kernel32.dll", EntryPoint = "SetProcessWorkingSetSize")]
+        private static extern bool SetProcessWorkingSetSizePtr(IntPtr process, IntPtr minSize, IntPtr maxSize);
+
         /// <summary>
         /// Thread that owns the shift totals. The form sets NeedNewTotal on it after each transit,
         /// in Init and around a shift change. It receives updateChangeClassInfoProc as its update
@@ -592,13 +595,16 @@ namespace ZendeVia
                 {
                     return;
                 }
-                curPageDeviceLogInfos.Add(deviceLogInfo);
-                // When the list reaches PageRowNum rows (100 in the designer), it is emptied
-                // before rebinding. For example, the 100th event makes the count 100, the list is
-                // cleared, and the next event starts it again at one row.
-                if (curPageDeviceLogInfos.Count >= this.dataGridPager4.PageRowNum)
+                lock (curPageDeviceLogInfos)
                 {
-                    curPageDeviceLogInfos.Clear();
+                    curPageDeviceLogInfos.Add(deviceLogInfo);
+                    // When the list reaches PageRowNum rows (100 in the designer), it is emptied
+                    // before rebinding. For example, the 100th event makes the count 100, the list is
+                    // cleared, and the next event starts it again at one row.
+                    if (curPageDeviceLogInfos.Count >= this.dataGridPager4.PageRowNum)
+                    {
+                        curPageDeviceLogInfos.Clear();
+                    }
                 }
                 ShowDeviceLogInfoThread showThread = null;
                 if (showThread == null)
@@ -629,14 +635,19 @@ namespace ZendeVia
         {
             try
             {
-                dataGridPager4.NewDataBinding(curPageDeviceLogInfos, 0);
+                List<Report_DeviceLogInfo> rows;
+                lock (curPageDeviceLogInfos)
+                {
+                    rows = new List<Report_DeviceLogInfo>(curPageDeviceLogInfos);
+                }
+                dataGridPager4.NewDataBinding(rows, 0);
                 if (isInitDeviceLogChsColumn)
                 {
-                    dataGridPager4.Init(curPageDeviceLogInfos.Count);
+                    dataGridPager4.Init(rows.Count);
                 }
                 else
                 {
-                    dataGridPager4.Init(curPageDeviceLogInfos.Count, initTransitDeviceLogInfoList());
+                    dataGridPager4.Init(rows.Count, initTransitDeviceLogInfoList());
                     isInitDeviceLogChsColumn = true;
                 }
             }
@@ -1603,6 +1614,7 @@ namespace ZendeVia
             }
             catch (Exception ex)
             {
+                ModuleView.Is_Close_OnLineForm = true;
                 SysMessageBox.ShowMessageBoxWarning(this, "在线监控退出异常" + ex.Message);
             }
         }
@@ -1661,8 +1673,9 @@ namespace ZendeVia
             {
                 string titleFont = Tcc_GeneralParams.GetTccGeneralParam("TitleFont");
                 string printFont = Tcc_GeneralParams.GetTccGeneralParam("PrintFont");
-                Font titleFontF = new Font("宋体", (titleFont == string.Empty ? 14 : int.Parse(titleFont)), FontStyle.Bold);
-                Font dataFontF = new Font("宋体", (printFont == string.Empty ? 12 : int.Parse(printFont)));
+                using (Font titleFontF = new Font("宋体", (titleFont == string.Empty ? 14 : int.Parse(titleFont)), FontStyle.Bold))
+                using (Font dataFontF = new Font("宋体", (printFont == string.Empty ? 12 : int.Parse(printFont))))
+                {
                 Brush titleColor = Brushes.Black;
                 int rowCount = dataGridPager3.CurDataGridView.Rows.Count;
 
@@ -1720,6 +1733,7 @@ namespace ZendeVia
                     e.Graphics.DrawString(string.Format("打印时间:{0}", DateTime.Now.ToString("yyyy-MM-dd")), dataFontF, titleColor, new PointF(2, rowNum * rowHeight));
                     rowNum++;
                     e.Graphics.DrawString(string.Format("        {0}", DateTime.Now.ToString("HH:mm:ss")), dataFontF, titleColor, new PointF(2, rowNum * rowHeight - 15));
+                }
                 }
             }
             catch
@@ -1925,7 +1939,7 @@ namespace ZendeVia
 
                 if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                 {
-                    SetProcessWorkingSetSize(System.Diagnostics.Process.GetCurrentProcess().Handle, -1, -1);
+                    SetProcessWorkingSetSizePtr(System.Diagnostics.Process.GetCurrentProcess().Handle, new IntPtr(-1), new IntPtr(-1));
                 }
             }
             catch { }
