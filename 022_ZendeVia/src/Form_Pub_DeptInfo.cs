@@ -476,8 +476,8 @@ namespace ZendeVia
                     if (showDialog)
                     {
                         SysMessageBox.ShowMessageBoxStop(this, "不能删除当前部门，当前部门下有子部门信息，如确定要删除请先删除子部门信息！");
-                        return isHasSubDept;
                     }
+                    return isHasSubDept;
                 }
                 // The staff service is disposed by the using block once the count has been read.
                 Pub_UseBaseInfoService baseService = Data_Provide<Pub_UseBaseInfo>.GetService() as Pub_UseBaseInfoService;
@@ -620,26 +620,28 @@ namespace ZendeVia
         private void btSelect_Click(object sender, EventArgs e)
         {
 
-            FormDeptSelect deptSelect = new FormDeptSelect();
-            string deptCode = this.textDeptCode.Text;
-            // The department selection dialog is opened with the current code.
-            deptSelect.Init(deptCode);
-            if (deptSelect.ShowDialog(this) == DialogResult.OK)
+            using (FormDeptSelect deptSelect = new FormDeptSelect())
             {
-                if (deptSelect.DeptInfo != null)
+                string deptCode = this.textDeptCode.Text;
+                // The department selection dialog is opened with the current code.
+                deptSelect.Init(deptCode);
+                if (deptSelect.ShowDialog(this) == DialogResult.OK)
                 {
-                    this.textFatherCode.Tag = deptSelect.DeptInfo.DeptCode;
-                    this.textFatherCode.Text = deptSelect.DeptInfo.DeptName;
-                }
-                else
-                {
-                    // An OK without a chosen department stores an empty string rather than null in
-                    // the Tag. Because the Tag is then not null, the curItemInfo getter writes the
-                    // empty code to FatherCode and the parent is cleared.
-                    this.textFatherCode.Tag = string.Empty;
-                    this.textFatherCode.Text = string.Empty;
-                }
+                    if (deptSelect.DeptInfo != null)
+                    {
+                        this.textFatherCode.Tag = deptSelect.DeptInfo.DeptCode;
+                        this.textFatherCode.Text = deptSelect.DeptInfo.DeptName;
+                    }
+                    else
+                    {
+                        // An OK without a chosen department stores an empty string rather than null in
+                        // the Tag. Because the Tag is then not null, the curItemInfo getter writes the
+                        // empty code to FatherCode and the parent is cleared.
+                        this.textFatherCode.Tag = string.Empty;
+                        this.textFatherCode.Text = string.Empty;
+                    }
 
+                }
             }
         }
         #endregion
