@@ -428,6 +428,7 @@ namespace ZendeVia
             // designer's 211 by 161 box, a 1024 by 768 BMP is saved as a 211 by 161 JPEG.
             Image bp = new Bitmap(pbxPhotos.Image, pbxPhotos.Size);
             bp.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+            bp.Dispose();
             _curItemInfo.Photos = ms.ToArray();
             ms.Close();
         }
@@ -443,7 +444,8 @@ namespace ZendeVia
             if (_curItemInfo.Photos != null)
             {
                 System.IO.MemoryStream ms = new System.IO.MemoryStream(_curItemInfo.Photos);
-                photo = Image.FromStream(ms);
+                using (Image img = Image.FromStream(ms))
+                    photo = new Bitmap(img);
                 ms.Close();
             }
             pbxPhotos.Image = photo;
@@ -516,6 +518,7 @@ namespace ZendeVia
             else
             {
                 iQueryableInfo = dataProvide.ReadAllInfoQueryable();
+                iQueryableInfo_All = iQueryableInfo;
                 selDeptInfo = null;
             }
             // Re-evaluated after each query so the buttons follow whether the new set has rows.
@@ -1224,6 +1227,7 @@ namespace ZendeVia
             form.MinimizeBox = false;
             
             form.ShowDialogForm(this);
+            form.Dispose();
 
         }
 
