@@ -297,8 +297,8 @@ namespace ZendeVia
                     }
                     else
                     {
-                        // With no rows, the amounts are blanked and the panel state is redrawn for
-                        // the current chargeMoneyFlat; dataQueeryFlat keeps its previous value on
+                        // With no rows, the amounts are blanked and the panel state is redrawn in
+                        // no-charge mode; dataQueeryFlat keeps its previous value on
                         // this path.
                         this.clearChargeMoneyData();
                     }
@@ -344,7 +344,7 @@ namespace ZendeVia
         private void showInInfo(Report_VehicleInInfo vehicleInInfo)
         {
             // Any failure in the display or the fee step is written to the text log and swallowed.
-            // The panel can then show values from the earlier record.
+            // The pay and free buttons are then locked and the amounts cleared.
             if (vehicleInInfo == null)
                 return;
             try
@@ -356,6 +356,10 @@ namespace ZendeVia
             {
                 SysExceptInfo exInfo = new SysExceptInfo(ex);
                 exInfo.WriteExceptLogToTxt();
+                this.btOK.Enabled = false;
+                this.btNo.Enabled = false;
+                this.textMustMoney.Clear();
+                this.textChargeMoney.Clear();
             }
         }
 
@@ -405,7 +409,7 @@ namespace ZendeVia
             // The numeric type code is turned into base-16 text without padding so that it can
             // match the combo's ItemCode values. Setting it raises SelectedIndexChanged, which
             // reruns the fee step.
-            this.cboxUserTypeName.SelectedValue = Convert.ToString(vehicleInInfo.CardTypeCode, 16);
+            this.cboxUserTypeName.SelectedValue = Convert.ToString(vehicleInInfo.CardTypeCode, 16).ToUpper();
             string isUpdate = Tcc_GeneralParams.GetTccGeneralParam("MoneyUpdate");
             // The operator may change the vehicle type only when the MoneyUpdate setting is "1".
             cboxUserTypeName.Enabled = isUpdate == "1";
@@ -469,6 +473,7 @@ namespace ZendeVia
                         this.checkDiscount.Enabled = true;
                     else
                         this.checkDiscount.Enabled = false;
+                    this.textDiscount.Enabled = true;
                     this.textDiscount.ReadOnly = (!this.checkDiscount.Enabled) || (!this.checkDiscount.Checked);
                     if (this.textDiscount.ReadOnly)
                         this.textDiscount.Text = "100";
@@ -627,7 +632,7 @@ namespace ZendeVia
             }
             this.textCardMoney.Text = this.centerChargeInfo.CardMoney.ToString();//车卡余额
             //缴费类型
-            if (CheckStoreCard(cboxUserTypeName.SelectedValue.ToString()))
+            if (cboxUserTypeName.SelectedValue != null && CheckStoreCard(cboxUserTypeName.SelectedValue.ToString()))
             {
                 this.cboxChargeKind.SelectedValue = "02";
                 double overMoney_ = double.Parse(this.textChargeMoney.Text) - double.Parse(this.textCardMoney.Text);//补交金额=收费金额-卡上余额
@@ -695,7 +700,7 @@ namespace ZendeVia
                 }
                 this.centerChargeInfo.FreeCause = string.Empty;
                 this.centerChargeInfo.Remark = @"收费成功";
-                if (CheckStoreCard(cboxUserTypeName.SelectedValue.ToString()))//储值车扣除卡内费用
+                if (cboxUserTypeName.SelectedValue != null && this.vehicleInfo != null && CheckStoreCard(cboxUserTypeName.SelectedValue.ToString()))//储值车扣除卡内费用
                 {
                     decimal leftMoney = this.vehicleInfo.AccountMoney;
                     decimal chargMonery = this.centerChargeInfo.ChargeMoney;
@@ -745,8 +750,9 @@ namespace ZendeVia
         //清空车辆收费数据
         private void clearChargeMoneyData()
         {
-            // The mode-dependent panel state is redrawn before the amount boxes are emptied, so
-            // the labels and enabled state match the mode left from the last calculation.
+            // The mode is reset to no charge and the panel state is redrawn before the amount
+            // boxes are emptied, so the panel is locked.
+            this.chargeMoneyFlat = 0;
             this.showChargeMoneyFlat();
             this.textTransitTime.Clear();
             this.textTimeLengthShow.Clear();
