@@ -1257,6 +1257,11 @@ namespace ZendeVia
                 {
                     this.chkPTFee.Checked = true;
                 }
+                else
+                {
+                    this.chkFee.Checked = false;
+                    this.chkPTFee.Checked = false;
+                }
 
                 foreach (Control co in this.gbxByTime.Controls)
                 {
@@ -1413,6 +1418,7 @@ namespace ZendeVia
                 ZendeVia.Tcc.Form_Tcc_ChargeTest frm = new Tcc.Form_Tcc_ChargeTest();
                 frm.ChargeInfo = curItemInfo;
                 frm.ShowDialog();
+                frm.Dispose();
             }
         }
 
