@@ -788,7 +788,7 @@ namespace ZendeVia
                 // Bulk authorization runs only after the lane is stored. Download depends on
                 // authorization, since doDownload reads the purview records that doAuth builds.
                 AuthAllVehicle(curItemInfo);
-                if (chkAutoDownload.Checked)
+                if (chkAutoDownload.Checked && tempVehiclePurviewInfo != null && authChannelInfoList != null)
                 {
                     // The white list (0) is queued first, then the black list (1); each shows its
                     // own modal progress dialog.
@@ -954,11 +954,13 @@ namespace ZendeVia
             String carOwner = "";
             DateTime validDate1 = DateTime.MinValue;
             DateTime validDate2 = DateTime.MaxValue;
+            authChannelInfoList = null;
+            tempVehiclePurviewInfo = null;
             try
             {
                 authVehicleInfoList = dataVehicleProvide.ReadAuthVehicleInfo(carNO, carOwner, validDate1, validDate2).ToList();
-                // With no vehicles, no dialog opens and doAuth does not run, so the shared fields
-                // keep whatever an earlier run left.
+                // With no vehicles, no dialog opens and doAuth does not run, so the shared lane and
+                // purview fields stay empty.
                 if (authVehicleInfoList.Count() != 0)
                 {
                     authChannelInfoList = new List<Tcc_ChannelInfo>();
@@ -985,6 +987,7 @@ namespace ZendeVia
             {
                 // Any failure while reading or authorizing is shown as a general error and written
                 // to the text log; it is not rethrown to saveDataInfo.
+                tempVehiclePurviewInfo = null;
                 SysMessageBox.ShowMessageBoxError(this, "车辆授权出错");
                 SysExceptInfo sysExceptInfo = new SysExceptInfo(ex);
                 sysExceptInfo.WriteExceptLogToTxt();
@@ -1153,6 +1156,8 @@ namespace ZendeVia
         private void ShowDeviceDialog(int flag)
         {
             Tcc_DeviceInfoService deviceInfoService = Data_Provide<Tcc_DeviceInfo>.GetService() as Tcc_DeviceInfoService;
+            try
+            {
             using (Form_Tcc_DeviceDialog deviceInfo = new Form_Tcc_DeviceDialog())
             {
                 deviceInfo.init(flag, textChannelName.Text.Trim());
@@ -1174,6 +1179,11 @@ namespace ZendeVia
                         this.comBoxDeviceSub.SelectedValue = deviceInfo.deviceID;
                     }
                 }
+            }
+            }
+            finally
+            {
+                if (deviceInfoService != null) deviceInfoService.Dispose();
             }
         }
         #endregion
