@@ -497,7 +497,7 @@ namespace ZendeVia
                     if (textbox.GetType() == typeof(Tcc_UserLibriary.CustomerTextBox.CustomerTextBox))
                     {
                         Tcc_UserLibriary.CustomerTextBox.CustomerTextBox ctrl = textbox as Tcc_UserLibriary.CustomerTextBox.CustomerTextBox;
-                        ctrl.Text = ctrl.Text;
+                        ctrl.Clear();
                     }
                 }
 
@@ -1365,6 +1365,12 @@ namespace ZendeVia
                 {
                     chkLingFee.Checked = true;
                 }
+                else
+                {
+                    chkFee.Checked = false;
+                    chkPTFee.Checked = false;
+                    chkLingFee.Checked = false;
+                }
                 // Positions come from TabIndex, matching getParamByTime.
                 foreach (Control textbox in gbxByTime.Controls)
                 {
@@ -1516,9 +1522,11 @@ namespace ZendeVia
             //收费测试
             if (curItemInfo != null && curItemInfo.ChargeID != Guid.Empty)
             {
-                Form_Tcc_ChargeTest info = new Form_Tcc_ChargeTest();
-                info.ChargeInfo = this.curItemInfo;
-                info.ShowDialog();
+                using (Form_Tcc_ChargeTest info = new Form_Tcc_ChargeTest())
+                {
+                    info.ChargeInfo = this.curItemInfo;
+                    info.ShowDialog();
+                }
             }
         }
 
