@@ -133,6 +133,7 @@ namespace ZendeVia
             {
                 txtImageSavePath.Text = folder.SelectedPath;
             }
+            folder.Dispose();
         }
         private void btnSaveCase_Click(object sender, EventArgs e)
         {
@@ -159,7 +160,7 @@ namespace ZendeVia
                     SysMessageBox.ShowMessageBoxWarning(this, "该记录已经存在,请勿重复添加");
                     return;
                 }
-                ginfo.ParamData = "|" + cbxMoneyFreeCause.Text + ginfo.ParamData;
+                ginfo.ParamData = "|" + cbxMoneyFreeCause.Text.Trim() + ginfo.ParamData;
             }
             // The length is counted in bytes of the system default code page, and this check comes
             // before the update, so a list over 256 bytes is never written.
@@ -217,14 +218,15 @@ namespace ZendeVia
                 SysMessageBox.ShowMessageBoxWarning(this, "请选择要删除的免费原因记录");
                 return;
             }
-            if (ginfo.ParamData.IndexOf(cbxMoneyFreeCause.Text.Trim()) < 0)
+            if ((ginfo.ParamData + "|").IndexOf("|" + cbxMoneyFreeCause.Text.Trim() + "|") < 0)
             {
                 SysMessageBox.ShowMessageBoxWarning(this, "数据库不存在要删除的记录");
                 return;
             }
             // Removing "|VIP" from "|VIP|Staff" leaves "|Staff"; removing the last reason leaves
             // an empty string, which the rebinding turns into an empty combo.
-            ginfo.ParamData = ginfo.ParamData.Replace("|" + cbxMoneyFreeCause.Text.Trim(), "");
+            ginfo.ParamData = (ginfo.ParamData + "|").Replace("|" + cbxMoneyFreeCause.Text.Trim() + "|", "|");
+            ginfo.ParamData = ginfo.ParamData.Substring(0, ginfo.ParamData.Length - 1);
             if (dataProvide.OptOneDataInfo(DataOptType.Update, ginfo))
             {
                 getCbxMoneyFreeCause(ginfo.ParamData);
@@ -392,6 +394,8 @@ namespace ZendeVia
                 printRowDiff++;
                 e.Graphics.DrawString(companyName, fontPrint, brush, new PointF(2, printRowDiff * rowSpacing));
             }
+            fontTitle.Dispose();
+            fontPrint.Dispose();
         }
         private void checkBox6_CheckedChanged(object sender, EventArgs e)
         {
