@@ -621,7 +621,11 @@ namespace ZendeVia
 
                 DBAutoBackUp_Thread.AutoDeleteInvalidationCar = chkAutoDeleteInvalidationCar.Checked;
                 // The day count is taken from the text box even when automatic deletion is off.
-                DBAutoBackUp_Thread.AutoDeleteDays = int.Parse(txtAutoDeleteDays.Text);
+                int autoDeleteDays;
+                if (int.TryParse(txtAutoDeleteDays.Text, out autoDeleteDays))
+                {
+                    DBAutoBackUp_Thread.AutoDeleteDays = autoDeleteDays;
+                }
 
                 // Runs only on success, after the batch update and the statics above, and before
                 // the form closes.
@@ -673,14 +677,14 @@ namespace ZendeVia
                     generalInfo.ParamName = (string)cbx.Tag;
 
                     // For a list-bound combo with an item selected, SelectedValue holds the bound
-                    // value. With no selection it is null, and the SelectedText is stored instead.
+                    // value. With no selection it is null, and the displayed Text is stored instead.
                     if (cbx.SelectedValue != null)
                     {
                         generalInfo.ParamData = (string)cbx.SelectedValue;
                     }
                     else
                     {
-                        generalInfo.ParamData = cbx.SelectedText;
+                        generalInfo.ParamData = cbx.Text;
                     }
 
                     generalInfo.ParamType = "Tcc_General";
