@@ -540,11 +540,16 @@ namespace ZendeVia
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
-            // Disposes the designer's component container, then leaves the rest of the cleanup to
-            // the base form.
+            // Disposes the designer's component container and the cached data service, then leaves
+            // the rest of the cleanup to the base form.
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && _dataProvide != null)
+            {
+                _dataProvide.Dispose();
+                _dataProvide = null;
             }
             base.Dispose(disposing);
         }
