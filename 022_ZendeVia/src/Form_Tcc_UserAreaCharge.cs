@@ -365,7 +365,7 @@ namespace ZendeVia
             {
                 string cardTypeCode = (string)e.Value;
 
-                if (!cardTypeCode.Equals(""))
+                if (!string.IsNullOrEmpty(cardTypeCode))
                 {
                     if (htTempCardInfo[cardTypeCode] == null)
                     {
@@ -588,7 +588,7 @@ namespace ZendeVia
             // The base helper restores or removes the pending row and adjusts curRowIndex. The
             // form is then reloaded from that row when the index is still within the page.
             CancelDataInfo(curPageInfos, ref curRowIndex);
-            if (curRowIndex < curPageInfos.Count)
+            if (curRowIndex >= 0 && curRowIndex < curPageInfos.Count)
             {
                 curItemInfo = curPageInfos[curRowIndex];
             }
