@@ -1011,8 +1011,9 @@ namespace ZendeVia
         /// </summary>
         private void changeVehicleCodeType(Guid UserID, DateTime payEndTime)
         {
-            // A fresh service is assigned for this pass and disposed in the finally block.
-            dataProvide = Data_Provide<Tcc_VehicleInfo>.GetService() as Tcc_VehicleInfoService;
+            // The cached service is released so this pass reads through a fresh one, which is
+            // disposed and cleared in the finally block.
+            dataProvide = null;
             List<Tcc_VehicleInfo> vehicles = dataProvide.ReadInfoListByUserID(UserID).ToList();
 
             List<Guid> arealId = Tcc_AreaInfoService.GetBigArealID();
@@ -1069,7 +1070,7 @@ namespace ZendeVia
                 arealId = null;
                 arealId = null;
                 CarPassInfoList = null;
-                dataProvide.Dispose();
+                dataProvide = null;
             }
         }
         /// <summary>
