@@ -514,7 +514,8 @@ namespace ZendeVia
                     }
                     if (htStatusInfo[useState] == null)
                     {
-                        htStatusInfo[useState] = constItemProvide.ReadOneInfo("VehicleState", useState).ItemName;
+                        var stateItem = constItemProvide.ReadOneInfo("VehicleState", useState);
+                        htStatusInfo[useState] = stateItem != null ? stateItem.ItemName : "";
                     }
                     e.Value = htStatusInfo[useState];
                     e.FormattingApplied = true;
@@ -550,7 +551,8 @@ namespace ZendeVia
                     {
                         if (htVechiInfoModel[vehicleModelCode] == null)
                         {
-                            htVechiInfoModel[vehicleModelCode] = constItemProvide.ReadOneInfo("VehicleModel", vehicleModelCode).ItemName;
+                            var modelItem = constItemProvide.ReadOneInfo("VehicleModel", vehicleModelCode);
+                            htVechiInfoModel[vehicleModelCode] = modelItem != null ? modelItem.ItemName : "";
                         }
                         e.Value = htVechiInfoModel[vehicleModelCode];
                         e.FormattingApplied = true;
@@ -565,7 +567,8 @@ namespace ZendeVia
                     }
                     if (htOpenRule[openRuleCode] == null)
                     {
-                        htOpenRule[openRuleCode] = constItemProvide.ReadOneInfo("OpenRule", openRuleCode).ItemName;
+                        var ruleItem = constItemProvide.ReadOneInfo("OpenRule", openRuleCode);
+                        htOpenRule[openRuleCode] = ruleItem != null ? ruleItem.ItemName : "";
                     }
                     e.Value = htOpenRule[openRuleCode];
                     e.FormattingApplied = true;
@@ -1252,6 +1255,7 @@ namespace ZendeVia
         {
             inTime = DateTime.Now ;
             outTime = DateTime.Now;
+            VehicleInInfo = null;
 
             // A card that has not yet expired owes nothing.
             if (vehicle.EndDate.CompareTo(DateTime.Now) >= 0)
@@ -1283,6 +1287,10 @@ namespace ZendeVia
                 VehicleInInfo = vin;
                 break;
             }
+            if (cService != null)
+                cService.Dispose();
+            if (aService != null)
+                aService.Dispose();
             if (VehicleInInfo != null)
             {
                 Report_CenterChargeInfo cenChargeInfo = null;
