@@ -218,6 +218,7 @@ namespace ZendeVia
         Hashtable htVechiInfoModel = new Hashtable();
         Hashtable htOpenRule = new Hashtable();
         Hashtable htDeptNameInfo = new Hashtable();
+        Hashtable htOptNameInfo = new Hashtable();
 
         bool isInitChsColumn;
 
@@ -380,6 +381,7 @@ namespace ZendeVia
             dlg.ShowInTaskbar = false;
             dlg.Width += 15;
             dlg.ShowDialog();
+            dlg.Dispose();
         }
 
         void insertDataInfo()
@@ -395,6 +397,7 @@ namespace ZendeVia
             dlg.ShowInTaskbar = false;
             dlg.Width += 15;
             dlg.ShowDialog();
+            dlg.Dispose();
         }
 
         void deleteDataInfo()
@@ -476,7 +479,7 @@ namespace ZendeVia
                 if (columns[e.ColumnIndex].Name.Equals("DeptCode"))
                 {
                     string curValue = (string)e.Value;
-                    if (curValue.Length < 1)
+                    if (string.IsNullOrEmpty(curValue))
                     {
                         return;
                     }
@@ -505,7 +508,7 @@ namespace ZendeVia
                     }
                     if (htStatusInfo[curValue] == null)
                     {
-                        htStatusInfo[curValue] = constItemProvide.ReadOneInfo("VehicleState", curValue).ItemName;
+                        htStatusInfo[curValue] = constItemName("VehicleState", curValue);
                     }
                     e.Value = htStatusInfo[curValue];
                     e.FormattingApplied = true;
@@ -519,7 +522,7 @@ namespace ZendeVia
                     }
                     if (htCardTypeInfo[curValue] == null)
                     {
-                        htCardTypeInfo[curValue] = constItemProvide.ReadOneInfo("TempUserType", curValue).ItemName;
+                        htCardTypeInfo[curValue] = constItemName("TempUserType", curValue);
                     }
                     e.Value = htCardTypeInfo[curValue];
                     e.FormattingApplied = true;
@@ -537,7 +540,7 @@ namespace ZendeVia
                     {
                         if (htVechiInfoModel[curValue] == null)
                         {
-                            htVechiInfoModel[curValue] = constItemProvide.ReadOneInfo("VehicleModel", (string)e.Value).ItemName;
+                            htVechiInfoModel[curValue] = constItemName("VehicleModel", (string)e.Value);
                         }
                         e.Value = htVechiInfoModel[curValue];
                         e.FormattingApplied = true;
@@ -553,7 +556,7 @@ namespace ZendeVia
                     }
                     if (htOpenRule[curValue] == null)
                     {
-                        htOpenRule[curValue] = constItemProvide.ReadOneInfo("OpenRule", (string)e.Value).ItemName;
+                        htOpenRule[curValue] = constItemName("OpenRule", (string)e.Value);
                     }
                     e.Value = htOpenRule[curValue];
                     e.FormattingApplied = true;
@@ -571,20 +574,20 @@ namespace ZendeVia
                     {
                         return;
                     }
-                    if (htOpenRule[curValue] == null)
+                    if (htOptNameInfo[curValue] == null)
                     {
                         opt = OptInfoService.ReadOneInfo(curValue);
                         if (opt != null)
                         {
-                            htOpenRule[curValue] = opt.OptName;
+                            htOptNameInfo[curValue] = opt.OptName;
                         }
                         else
                         {
-                            htOpenRule[curValue] = "";
+                            htOptNameInfo[curValue] = "";
                         }
 
                     }
-                    e.Value = htOpenRule[curValue];
+                    e.Value = htOptNameInfo[curValue];
                     e.FormattingApplied = true;
                 }
 
@@ -651,6 +654,12 @@ namespace ZendeVia
         private bool IsValidate(string text)
         {
             return Regex.Match(text, "^[一-龥_a-zA-Z0-9]+$").Success;
+        }
+
+        private string constItemName(string itemType, string itemCode)
+        {
+            var item = constItemProvide.ReadOneInfo(itemType, itemCode);
+            return item != null ? item.ItemName : "";
         }
 
         private void btnRecharge_Click(object sender, EventArgs e)
@@ -869,7 +878,7 @@ namespace ZendeVia
             if (e.KeyChar != 8)
             {
                 e.KeyChar = System.Convert.ToChar(e.KeyChar.ToString().ToUpper());
-                var rege = new Regex("^[一-龥 0-9 A-Z]$");
+                var rege = new Regex("^[一-龥0-9A-Z]$");
                 if (!rege.IsMatch(e.KeyChar.ToString()))
                 {
                     e.Handled = true;
