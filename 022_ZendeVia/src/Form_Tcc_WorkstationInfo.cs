@@ -181,7 +181,7 @@ namespace ZendeVia
                 {
                     _curItemInfo = new Tcc_WorkstationInfo();
                 }
-                _curItemInfo.WorkStationName = this.textWorkStationName.Text;
+                _curItemInfo.WorkStationName = this.textWorkStationName.Text.Trim();
                 _curItemInfo.HostName = textHostName.Text;
                 _curItemInfo.Remark = textRemark.Text;
                 
