@@ -283,6 +283,7 @@ namespace ZendeVia.FunModule
                                 Is_Open_OnLineForm = true;
                                 this.Cursor = Cursors.Default;
                                 SysMessageBox.ShowMessageBoxStop(this, "本系统还没配置好收费标准，请到【计费规则管理】与【车场计费管理】进行配置！");
+                                frm.Dispose();
                                 return;
                             }
 
@@ -313,7 +314,9 @@ namespace ZendeVia.FunModule
         /// </summary>
         public void showLoading()
         {
-            (new System.Threading.Thread(new System.Threading.ThreadStart(loadView))).Start();
+            System.Threading.Thread loadThread = new System.Threading.Thread(new System.Threading.ThreadStart(loadView));
+            loadThread.IsBackground = true;
+            loadThread.Start();
         }
         /// <summary>
         /// 处理动画
