@@ -162,6 +162,7 @@ namespace ZendeVia.FunModule
                             {
                                 this.Cursor = Cursors.Default;
                                 SysMessageBox.ShowMessageBoxWarning(this, "处于在线监中，禁止操作");
+                                frm.Dispose();
                                 return;
                             }
                             break;
@@ -171,6 +172,7 @@ namespace ZendeVia.FunModule
                             {
                                 this.Cursor = Cursors.Default;
                                 SysMessageBox.ShowMessageBoxWarning(this, "已经处于在线监中");
+                                frm.Dispose();
                                 return;
                             }
 
@@ -218,6 +220,7 @@ namespace ZendeVia.FunModule
                                 ModuleView.Is_Open_OnLineForm = true;
                                 this.Cursor = Cursors.Default;
                                 SysMessageBox.ShowMessageBoxStop(this, "本系统还没配置好收费标准，请到【计费规则管理】与【车场计费管理】进行配置！");
+                                frm.Dispose();
                                 return;
                             }
 
