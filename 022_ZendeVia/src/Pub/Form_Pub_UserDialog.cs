@@ -187,6 +187,7 @@ namespace ZendeVia.Pub
                 // the stored bytes follow the displayed size, not the source file's.
                 Image img = new Bitmap(pbxPhotos.Image, pbxPhotos.Size);
                 img.Save(ms, ImageFormat.Jpeg);
+                img.Dispose();
                 _curItemInfo.Photos = ms.ToArray();
                 ms.Close();
             }
@@ -241,7 +242,7 @@ namespace ZendeVia.Pub
 
             // The whole file is copied into a byte array, so the image is decoded from memory
             // rather than from the file.
-            FileStream fs = new FileStream(fname, FileMode.Open);
+            FileStream fs = new FileStream(fname, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             byte[] bImage = new byte[fs.Length];
             fs.Position = 0;
             fs.Read(bImage, 0, (int)fs.Length);
