@@ -57,8 +57,8 @@ namespace ZendeVia.PubNew
             {
                 // Ticking comes after the list is filled, because DisplayView can only check items
                 // that already exist.
-                DisplayView();
                 btnSave.Enabled = true;
+                DisplayView();
             }
         }
 
@@ -127,7 +127,11 @@ namespace ZendeVia.PubNew
                 }
                 dt = null;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                btnSave.Enabled = false;
+                MessageBox.Show(this, "读取快捷记录失败：" + ex.Message, "快捷操作", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         /// <summary>
@@ -150,6 +154,15 @@ namespace ZendeVia.PubNew
             }
         }
 
+        private static int ExecInTran(SqlTransaction tran, string sql, params SqlParameter[] parameters)
+        {
+            using (SqlCommand cmd = new SqlCommand(sql, tran.Connection, tran))
+            {
+                cmd.Parameters.AddRange(parameters);
+                return cmd.ExecuteNonQuery();
+            }
+        }
+
         private void btnCancel_Click(object sender, EventArgs e)
         {
             Close();
@@ -164,10 +177,15 @@ namespace ZendeVia.PubNew
             try
             {
                
+                using (SqlConnection conn = new SqlConnection(Db_Manager.SqlConnectString))
+                {
+                conn.Open();
+                using (SqlTransaction tran = conn.BeginTransaction())
+                {
                 // All existing rows for the operator are removed first, so afterwards the table
                 // holds exactly the checked items and unchecked ones are dropped by omission.
                 string sql = "delete from Pub_SysShortcutInfo where OptID = @OptID";
-                SqlHelper.ExecuteNonQuery(Db_Manager.SqlConnectString, sql,
+                ExecInTran(tran, sql,
                     new SqlParameter("@OptID", string.Empty + optInfo.OptID));
 
                 foreach (ListViewItem item in listView1.Items)
@@ -180,11 +198,14 @@ namespace ZendeVia.PubNew
                     // Remark holds the 0-based order among the checked items, and yz adds up each
                     // insert's affected-row count. With three checked items, the Remarks are "0",
                     // "1" and "2", and jz and yz both end at 3.
-                    yz += SqlHelper.ExecuteNonQuery(Db_Manager.SqlConnectString, sql,
+                    yz += ExecInTran(tran, sql,
                         new SqlParameter("@OptID", string.Empty + optInfo.OptID),
                         new SqlParameter("@FunModuleCode", menuCode),
                         new SqlParameter("@Remark", jz.ToString()));
                     jz++;
+                }
+                if (jz == yz) tran.Commit();
+                }
                 }
                
             }
