@@ -284,7 +284,7 @@ namespace ZendeVia.Report
             if (columns[e.ColumnIndex].Name.Equals("ChargeKind"))
             {
                 string key = (string)(e.Value);
-                if (key.Length < 1)
+                if (string.IsNullOrEmpty(key))
                 {
                     return;
                 }
