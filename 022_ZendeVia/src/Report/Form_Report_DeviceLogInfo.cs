@@ -596,6 +596,11 @@ namespace ZendeVia.Report
             {
                 components.Dispose();
             }
+            if (disposing && (_dataProvide != null))
+            {
+                _dataProvide.Dispose();
+                _dataProvide = null;
+            }
             base.Dispose(disposing);
         }
 
