@@ -626,7 +626,7 @@ namespace ZendeVia.Report
                     strcmd += " and a.ChangeTime <= '" + EndTimeValue.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                 }
                 
-                if (CbxType.Equals("UserTypeName") || CbxType.Equals("UserState") || CbxType.Equals("VehicleModel"))
+                if (CbxType.Equals("UserTypeName") || CbxType.Equals("UseState") || CbxType.Equals("VehicleModel"))
                 {
                     // Choosing the "所有车类" entry adds no filter for these columns.
                     if (!CbxTypeValue.Equals("所有车类"))
