@@ -408,8 +408,15 @@ namespace ZendeVia.Report
             // days and 12 hours the cutoff is 22:00 three days earlier, i.e. 60 hours back.
             DateTime now = System.DateTime.Now;
             //逾期时间点
-            DateTime dtExpired = now.AddDays(-int.Parse(txtDays.Text.Equals("") ? "0" : txtDays.Text))
-                .AddHours(-int.Parse(txtHours.Text.Equals("") ? "0" : txtHours.Text));
+            int days;
+            int hours;
+            if (!int.TryParse(txtDays.Text.Equals("") ? "0" : txtDays.Text, out days)
+                || !int.TryParse(txtHours.Text.Equals("") ? "0" : txtHours.Text, out hours))
+            {
+                SysMessageBox.ShowMessageBoxInfo(this, "请输入有效的逾期时间");
+                return;
+            }
+            DateTime dtExpired = now.AddDays(-days).AddHours(-hours);
             // SelectedValue comes from the items loaded by InitUserTypeComBox in Init.
             string userType = cbxUserType.SelectedValue.ToString();//用户类型
             string searchCarNum = txtCarNum.Text;//查询的车牌号
@@ -559,8 +566,8 @@ namespace ZendeVia.Report
         private TextBox txtCarNum;
 
         /// <summary>
-        /// Frees the container that owns the custom text boxes and the context menu, then the base
-        /// form.
+        /// Frees the container that owns the custom text boxes and the context menu, and the report
+        /// service, then the base form.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -568,11 +575,16 @@ namespace ZendeVia.Report
             {
                 components.Dispose();
             }
+            if (disposing && _dataProvide != null)
+            {
+                _dataProvide.Dispose();
+                _dataProvide = null;
+            }
             base.Dispose(disposing);
         }
 
         /// <summary>
-        /// Days defaults to 0 with at most 4 digits and hours to 12 with at most 2, so int.Parse in
+        /// Days defaults to 0 with at most 4 digits and hours to 12 with at most 2, so int.TryParse in
         /// queryReportData gets short digit strings; the grid context menu sends its clicks to
         /// cmxSelectAll_ItemClicked.
         /// </summary>
