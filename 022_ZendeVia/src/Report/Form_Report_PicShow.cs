@@ -105,7 +105,7 @@ namespace ZendeVia.Report
             {
                 this.pbxInImage.Image = null;
                 this.pbxInImage.Visible = false;
-                this.pbxOutImage.Left = -10;
+                this.pbxOutImage.Left = 0;
                 this.Width -= this.pbxInImage.Width + 10;
             }
             if (File.Exists(this.OutImage))
