@@ -355,7 +355,7 @@ namespace ZendeVia.Report
             {
                 string dmod = (string)e.Value;
                 // An empty model code is left as it is, with no lookup and no caching.
-                if (dmod.Length < 1)
+                if (string.IsNullOrEmpty(dmod))
                     return;
 
                 // Model names share htDevice with device names; string keys and Guid keys don't
