@@ -364,7 +364,7 @@ namespace ZendeVia.Report
             // formatting.
             if (columns[e.ColumnIndex].Name.Equals("UserTypeName"))
             {
-                string vtype = (string)e.Value;
+                string vtype = (string)e.Value ?? string.Empty;
 
                 // Any category name that contains this text is drawn in red, not only an exact
                 // match.
