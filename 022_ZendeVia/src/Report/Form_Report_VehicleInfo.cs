@@ -343,16 +343,16 @@ namespace ZendeVia.Report
             }
             else if (columns[e.ColumnIndex].Name.Equals("VehicleModel"))
             {
-                string vehicleModel = (string)e.Value;
-                if (vehicleModel.Length < 1)
-                {
-                    return;
-                }
+                string vehicleModel = (string)e.Value ?? "";
                 if (vehicleModel == null || vehicleModel.Trim().Equals(""))
                 {
                     htVechiInfoModel[vehicleModel] = "未知";
                     e.Value = htVechiInfoModel[vehicleModel];
                     e.FormattingApplied = true;
+                    return;
+                }
+                if (vehicleModel.Length < 1)
+                {
                     return;
                 }
                 if (htVechiInfoModel[vehicleModel] == null)
