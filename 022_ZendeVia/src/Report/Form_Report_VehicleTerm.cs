@@ -498,8 +498,8 @@ namespace ZendeVia.Report
         /// </summary>
         private void queryReportData()
         {
-            // Writing back the trimmed text keeps the box and the LIKE filter in agreement.
-            this.txtCarnum.Text = this.txtCarnum.Text.Trim();
+            // The trimmed text is used for the LIKE filter; the box itself is left as typed.
+            string carNumText = this.txtCarnum.Text.Trim();
 
             // Left joins keep a vehicle even when its holder, state, operator, department, model
             // or card type row is missing. Only the department name is turned into an empty
@@ -519,13 +519,13 @@ namespace ZendeVia.Report
             sqlSelect += " and  v.EndDate <= '" + dtEnd.ToString("yyyy-MM-dd HH:mm:ss") + "'";
             // Only vehicles with one of these card type codes are reported.
             sqlSelect += " and  v.CardTypeCode in('32','3B','3C','3D','3E','41')";
-            if (this.txtCarnum.Text.Length > 0)
+            if (carNumText.Length > 0)
             {
                 // Quotes are doubled for the SQL string literal, then [, % and _ are wrapped in
                 // brackets so LIKE matches them literally. The [ is replaced first so that the
                 // brackets added by the later replacements are not escaped again. For example, A_1
                 // becomes A[_]1 and 5% becomes 5[%].
-                string carNum = this.txtCarnum.Text.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("_", "[_]");
+                string carNum = carNumText.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("_", "[_]");
                 // The leading and trailing % make this a substring match anywhere in the plate.
                 sqlSelect += " and  v.VehicleNo like '%" + carNum + "%'";
             }
