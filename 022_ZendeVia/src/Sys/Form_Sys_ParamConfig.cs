@@ -458,8 +458,10 @@ namespace ZendeVia.Sys
 
                 channelInfo.CardTypeCodes = new List<byte>().ToArray();
                 channelInfo.DeviceCaptue = Guid.Empty;
-                // Lane i takes device i as its main device. With the one-in-one-out option, lane 0
-                // gets index 0 (entrance camera 1) and lane 1 gets index 1 (exit camera 1).
+                // Entrance lanes take the entrance cameras in order and exit lanes the exit cameras
+                // in order. With the one-in-one-out option, lane 0 gets index 0 (entrance camera 1)
+                // and lane 1 gets index 1 (exit camera 1).
+                deviceStart = (i % 2) * (count / 2) + i / 2;
                 channelInfo.DeviceMain = deviceList[deviceStart].DeviceID;
                 // The sub device sits half a list later; with 4 devices, lane 0 pairs index 0 with
                 // 2 and lane 1 pairs 1 with 3, so each camera gets the display at the matching
@@ -1067,9 +1069,11 @@ namespace ZendeVia.Sys
                     string pathxml = Application.ExecutablePath;
                     string cmdLine = String.Format("{0} \"AutoRun\"", pathxml);
                     RegistryKey HKLM = Registry.LocalMachine;
-                    RegistryKey Run = HKLM.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
-                    Run.SetValue("ZendeVia", cmdLine);
-                    Run.Close();
+                    using (RegistryKey Run = HKLM.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run"))
+                    {
+                        Run.SetValue("ZendeVia", cmdLine);
+                        Run.Close();
+                    }
                     HKLM.Close();
                 }
                 else
