@@ -47,9 +47,9 @@ namespace ZendeVia.Tcc
         /// <summary>
         /// IP of the device currently being extracted. moveJpegImageFile only relocates files whose
         /// path contains it, and the PelbeLix callbacks use it for their image folder and channel
-        /// lookup. For model 01/04 devices it is assigned after getParkingRecord or getChargeRecord
-        /// returns, so during those calls it still holds the previous device's IP, or is empty for
-        /// the first device. For model 11 it is set before the wait loop, while callbacks are
+        /// lookup. For model 01/04 devices it is assigned before getParkingRecord or getChargeRecord
+        /// runs, so during those calls it holds the IP of the device being read. For model 11 it is
+        /// set before the wait loop, while callbacks are
         /// arriving.
         /// </summary>
         private string CurrentDeviceIp = string.Empty;
@@ -140,8 +140,8 @@ namespace ZendeVia.Tcc
         static byte[] recvMsgBodyBuffer_p = new byte[Marshal.SizeOf(offLineRecord_Ex)];
         /// <summary>
         /// Callback delegates for PelbeLix_SDK, kept in fields so the native side keeps a live
-        /// target. They are created and registered only while null, so only the first successfully
-        /// connected handle of this form gets them registered.
+        /// target. They are created once while null and registered on every successfully
+        /// connected handle of this form.
         /// </summary>
         private DallaVia.SDK_PelbeLix.PelbeLix_SDK.FGetOffLineImageCBEx fGetOffLineImageCBExRouter = null;
         private DallaVia.SDK_PelbeLix.PelbeLix_SDK.FGetOffLinePayRecordCB fGetOffLinePayRecordCBRouter = null;
@@ -282,7 +282,7 @@ namespace ZendeVia.Tcc
             // window, sets the bar maximum, and fetches each index. For each record it decodes the
             // byte fields, stores or merges an entry row and requests the picture. It then
             // disconnects. Pictures come back later through DefWndProc and updateInImage. When the
-            // count call does not return S_OK, nothing else happens, including the disconnect.
+            // count call does not return S_OK, the device is only disconnected.
             int recordNumdNum = 0;
             try
             {
@@ -542,16 +542,23 @@ namespace ZendeVia.Tcc
                     progess.Worker.ReportProgress(recordNumdNum);
                     Thread.Sleep(300);
                 }
+                else
+                {
+                    IPNC_SDK.IPNC_MEDIA_API_StartExitConnect(deviceIp);
+                    IPNC_SDK.IPNC_MEDIA_API_DisconnectDevice(deviceIp);
+                }
             }
             catch (Exception e)
             {
                 // Any exception abandons the rest of this device. The message is shown, the
                 // exception is logged, and the 1 s pause keeps the message readable. The
-                // disconnect calls in the try block are not reached on this path.
+                // device is still disconnected on this path.
                 progess.LabelStr = string.Format("{0}提取过程中出现未知异常，请检查相机连接是否正常", deviceIp);
                 progess.Worker.ReportProgress(recordNumdNum);
                 SysExceptInfo exceptInfo = new SysExceptInfo(e);
                 exceptInfo.WriteExceptLogToTxt();
+                IPNC_SDK.IPNC_MEDIA_API_StartExitConnect(deviceIp);
+                IPNC_SDK.IPNC_MEDIA_API_DisconnectDevice(deviceIp);
                 Thread.Sleep(1000);
             }
         }
@@ -1051,8 +1058,8 @@ namespace ZendeVia.Tcc
                                         {
                                             progess.LabelStr = string.Format("连接{0}成功", channelName);
                                             progess.Worker.ReportProgress(0);
-                                            getChargeRecord(deivice.DeviceIP);
                                             CurrentDeviceIp = deivice.DeviceIP;
+                                            getChargeRecord(deivice.DeviceIP);
                                         }
                                         else
                                         {
@@ -1068,8 +1075,8 @@ namespace ZendeVia.Tcc
                                         {
                                             progess.LabelStr = string.Format("连接{0}成功", channelName);
                                             progess.Worker.ReportProgress(0);
-                                            getParkingRecord(deivice.DeviceIP);
                                             CurrentDeviceIp = deivice.DeviceIP;
+                                            getParkingRecord(deivice.DeviceIP);
                                         }
                                         else
                                         {
@@ -1342,7 +1349,7 @@ namespace ZendeVia.Tcc
         /// <summary>
         /// Connects one device through PelbeLix_SDK and returns its handle, or -1 for any failure.
         /// Net_Init runs on the first call only, and results 0 and 3 are accepted. After a
-        /// successful connect, any callback not yet created is created and registered; after a
+        /// successful connect, missing callbacks are created and both are registered; after a
         /// failed connect the camera is disconnected and removed again. Exceptions are logged by
         /// message only.
         /// </summary>
@@ -1365,18 +1372,18 @@ namespace ZendeVia.Tcc
                     //1、连接流媒体服务器     
                     if (DallaVia.SDK_PelbeLix.PelbeLix_SDK.Net_ConnCamera(handle, 30000, 1) == 0)
                     {
-                        // Registration happens only while the router is still null, so only the
-                        // first connected handle of this form gets the callbacks.
+                        // The routers are created only while still null, and every connected
+                        // handle of this form gets the callbacks registered.
                         if (fGetOffLineImageCBExRouter == null)
                         {
                             fGetOffLineImageCBExRouter = new DallaVia.SDK_PelbeLix.PelbeLix_SDK.FGetOffLineImageCBEx(FGetOffLineImageCBEx);
-                            DallaVia.SDK_PelbeLix.PelbeLix_SDK.Net_RegOffLineImageRecvEx(handle, fGetOffLineImageCBExRouter, IntPtr.Zero);
                         }
+                        DallaVia.SDK_PelbeLix.PelbeLix_SDK.Net_RegOffLineImageRecvEx(handle, fGetOffLineImageCBExRouter, IntPtr.Zero);
                         if (fGetOffLinePayRecordCBRouter == null)
                         {
                             fGetOffLinePayRecordCBRouter = new DallaVia.SDK_PelbeLix.PelbeLix_SDK.FGetOffLinePayRecordCB(FGetOffLinePayRecordCB);
-                            DallaVia.SDK_PelbeLix.PelbeLix_SDK.Net_RegOffLinePayRecord(handle, fGetOffLinePayRecordCBRouter, IntPtr.Zero);
                         }
+                        DallaVia.SDK_PelbeLix.PelbeLix_SDK.Net_RegOffLinePayRecord(handle, fGetOffLinePayRecordCBRouter, IntPtr.Zero);
                         return handle;
                     }
                     else
