@@ -44,6 +44,7 @@ namespace ZendeVia.Tcc
         Hashtable htCardTypeInfo = new Hashtable(); //卡类型信息
         Hashtable htVechiInfoModel = new Hashtable(); //车辆类型信息
         Hashtable htOpenRule = new Hashtable();   //开闸规则信息
+        Hashtable htOptNameInfo = new Hashtable(); //操作员信息
         /// <summary>
         /// Holds the rows shown on the current page. DataGridPageChange fills it by ref, and
         /// insert, cancel and row-update work on this list rather than on the whole query.
@@ -573,25 +574,25 @@ namespace ZendeVia.Tcc
                 }
 
                 //格式化状态展示信息
-                if (htOpenRule[openRule] == null)
+                if (htOptNameInfo[openRule] == null)
                 {
-                    // Operator codes are resolved through OptInfoService and cached in htOpenRule,
-                    // the same table the OpenRule column uses, keyed by the raw code.
+                    // Operator codes are resolved through OptInfoService and cached in
+                    // htOptNameInfo, keyed by the raw code.
                     opt = OptInfoService.ReadOneInfo(openRule);
 
                     if (opt != null)
                     {
-                        htOpenRule[openRule] = opt.OptName;
+                        htOptNameInfo[openRule] = opt.OptName;
 
                     }
                     else
                     {
                         // An unknown operator is cached as an empty string, so its code is not
                         // queried again on later cells.
-                        htOpenRule[openRule] = "";
+                        htOptNameInfo[openRule] = "";
                     }
                 }
-                e.Value = htOpenRule[openRule];
+                e.Value = htOptNameInfo[openRule];
                 e.FormattingApplied = true;
             }
         }
@@ -689,9 +690,8 @@ namespace ZendeVia.Tcc
             //二次确认
             if (SysMessageBox.MessageBoxQuestion(this, "您确定要注销该黑名单吗？"))
             {
-                // The log entry names the plate of the current row, which is not necessarily one
-                // of the ticked rows.
-                Report_SysLogService.SaveSysOptLog(string.Format("注销黑名单{0}",curItemInfo.VehicleNo));
+                // The log entry names the plates of the ticked rows.
+                Report_SysLogService.SaveSysOptLog(string.Format("注销黑名单{0}", string.Join(",", vehicleInfoList.Select(v => v.VehicleNo).ToArray())));
 
                 //更新设备端数据
                 if (vehicleInfoList != null)
@@ -773,7 +773,7 @@ namespace ZendeVia.Tcc
 
             // Looks the plate up among all vehicles, not only blacklisted ones, so an existing
             // registered vehicle is blacklisted in place instead of duplicated.
-            Tcc_VehicleInfo oldVehicleInfo=dataProvide.ReadOneInfoByCarNum(txtVehicleNo.Text);
+            Tcc_VehicleInfo oldVehicleInfo=dataProvide.ReadOneInfoByCarNum(txtVehicleNo.Text.Trim());
 
             if(oldVehicleInfo!=null)
             {
@@ -791,9 +791,10 @@ namespace ZendeVia.Tcc
             }
             else
             {
-                if(_curItemInfo==null)
+                if(_curItemInfo==null || DataOperateType != DataOptType.Insert)
                 {
                     _curItemInfo = new Tcc_VehicleInfo();
+                    this.DataOperateType = DataOptType.Insert;
                 }
                
                 // A plate with no existing record becomes a standalone entry with no owner
@@ -806,7 +807,7 @@ namespace ZendeVia.Tcc
                 _curItemInfo.Remark = txtRemark.Text;       
                 _curItemInfo.StationNo = "";
                 _curItemInfo.VehicleColor = "";
-                _curItemInfo.VehicleNo = txtVehicleNo.Text;
+                _curItemInfo.VehicleNo = txtVehicleNo.Text.Trim();
                 _curItemInfo.VehicleModel = "";
                 _curItemInfo.UseState = "";
                 _curItemInfo.AccountMoney = 0;
@@ -979,11 +980,21 @@ namespace ZendeVia.Tcc
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
-            // Releases the designer components container; the controls and the base resources are
-            // released by base.Dispose.
+            // Releases the designer components container and the data services; the controls and
+            // the base resources are released by base.Dispose.
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && _dataProvide != null)
+            {
+                _dataProvide.Dispose();
+                _dataProvide = null;
+            }
+            if (disposing && optInfoService != null)
+            {
+                optInfoService.Dispose();
+                optInfoService = null;
             }
             base.Dispose(disposing);
         }
