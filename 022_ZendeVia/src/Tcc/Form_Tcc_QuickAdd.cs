@@ -312,8 +312,11 @@ namespace ZendeVia.Tcc {
         }
 
         protected override void Dispose(bool disposing) {
-            // Disposes only the designer-created components; base.Dispose must still run to
-            // release the form's own handles.
+            // Disposes the designer-created components and the vehicle service; base.Dispose must
+            // still run to release the form's own handles.
+            if (disposing) {
+                dataProvide = null;
+            }
             if (disposing && (components != null)) {
                 components.Dispose();
             }
