@@ -63,6 +63,10 @@ namespace ZendeVia.Tcc
         /// referenced for as long as the form lives.
         /// </summary>
         private White_List_SDK.BatAddResultCallBack pBatAddResultCallBack;
+        /// <summary>
+        /// Snap-data delegate handed to the SDK in RegisterCallBackFunction, kept referenced here.
+        /// </summary>
+        private IPNC_SDK.SnapDataCallback pSnapDataCallback;
         private Tcc_VehiclePurviewService vehiclePurviewService;
         /// <summary>
         /// Vehicles checked in one of the two list views when a download starts; doBatchDownload,
@@ -82,11 +86,17 @@ namespace ZendeVia.Tcc
 
         private int optType; //0表示删除 1表示添加黑名单 2表示添加白名单
         /// <summary>
-        /// Set by DefWndProc when a batch-add progress message reports every record sent;
+        /// Set by DefWndProc when a batch-add progress message reports every record sent, or by
+        /// BatchAddWhiteList when the send fails;
         /// doBatchDownload polls it in 5 ms steps after BatchAddWhiteList and resets it before
         /// moving to the next lane.
         /// </summary>
-        private bool flag = false;
+        private volatile bool flag = false;
+        /// <summary>
+        /// Environment.TickCount at the end of the batch send and at each batch-add progress
+        /// message; doBatchDownload stops waiting on flag after 60 s without either.
+        /// </summary>
+        private volatile int batchMsgTick;
         /// <summary>
         /// Snapshot of the checked allow-list rows taken by btnWExport_Click and walked by
         /// syncToDataBase.
@@ -925,6 +935,12 @@ namespace ZendeVia.Tcc
             {
                 downLoadCount = 0;
                 device = Tcc_DeviceInfoService.ReadDeviceInfo(cInfo.DeviceMain);
+                if (device == null)
+                {
+                    progess.LabelStr = string.Format("{0}未设置主控设备", cInfo.ChannelName);
+                    progess.Worker.ReportProgress(downLoadCount);
+                    continue;
+                }
                 deviceip = device.DeviceIP;
 
                 progess.LabelStr = string.Format("{0}连接中...", cInfo.ChannelName);
@@ -946,9 +962,11 @@ namespace ZendeVia.Tcc
                             {
                                 downLoadCount = vehicleInfoList.Count;
                                 BatchAddWhiteList(deviceip, vehicleInfoList);
+                                batchMsgTick = Environment.TickCount;
                                 // Waits in 5 ms steps until DefWndProc sees haveSendListCount
-                                // equal to totalListCount for the batch.
-                                while (!flag)
+                                // equal to totalListCount for the batch, or 60 s pass without
+                                // a progress message.
+                                while (!flag && Environment.TickCount - batchMsgTick < 60000)
                                 {
                                     Thread.Sleep(5);
                                 }
@@ -1090,6 +1108,10 @@ namespace ZendeVia.Tcc
                 Db_Services.Report_SysLogService.SaveSysOptLog("名单下载中...2，名单数量：" + currentVehicleList.Count);
 
                 int nRet = IPNC_SDK.IPNC_NET_API_SendBatWhiteList(deviceIp, ptrWhiteListInfo, structLen);
+                if (nRet != IPNC_SDK.S_OK)
+                {
+                    flag = true;
+                }
 
                 Marshal.FreeHGlobal(ptrWhiteListInfo);
 
@@ -1097,6 +1119,7 @@ namespace ZendeVia.Tcc
             }
             catch (Exception ex)
             {
+                flag = true;
                 SysExceptInfo.WriteLogToTxt(ex.Message);
             }
         }
@@ -1256,7 +1279,8 @@ namespace ZendeVia.Tcc
         }
 
         /// <summary>
-        /// Prepares the SDK for batch sends: allocates a 1024-byte unmanaged block and registers it
+        /// Prepares the SDK for batch sends: allocates a 1024-byte unmanaged block on the first
+        /// load, reusing it on later loads, and registers it
         /// as the result-message memory, then registers the batch-add and snap-data callbacks
         /// together with this window's handle. DefWndProc is where the WM_COPYDATA progress
         /// messages for this window are handled.
@@ -1264,7 +1288,10 @@ namespace ZendeVia.Tcc
         private void RegisterCallBackFunction()
         {
             int nRet = 0;
-            IPNC_SDK.m_hBatSendWhiteListResultMsgMemoryHandle = (int)Marshal.AllocHGlobal(1024);
+            if (IPNC_SDK.m_hBatSendWhiteListResultMsgMemoryHandle == 0)
+            {
+                IPNC_SDK.m_hBatSendWhiteListResultMsgMemoryHandle = (int)Marshal.AllocHGlobal(1024);
+            }
             // The memory handle is registered only when the allocated address, cast to int, is
             // positive.
             if (IPNC_SDK.m_hBatSendWhiteListResultMsgMemoryHandle > 0)
@@ -1274,7 +1301,8 @@ namespace ZendeVia.Tcc
 
             nRet = (int)White_List_SDK.IPNC_NET_API_RegisterBatAddResultCallBack(pBatAddResultCallBack, this.Handle);
 
-            nRet = (int)IPNC_SDK.IPNC_NET_API_RegisterSnapDataCallBack(new IPNC_SDK.SnapDataCallback(snapDataCallback), 1, this.Handle);
+            pSnapDataCallback = new IPNC_SDK.SnapDataCallback(snapDataCallback);
+            nRet = (int)IPNC_SDK.IPNC_NET_API_RegisterSnapDataCallBack(pSnapDataCallback, 1, this.Handle);
         }
 
         private void snapDataCallback(IntPtr pRecvDataBuffer,
@@ -1335,6 +1363,7 @@ namespace ZendeVia.Tcc
                         Marshal.Copy(mystr.lpData, size, 0, size.Length);
                         result = (White_List_SDK.batWhiteListSendResult)ByteToStruct(size, typeof(White_List_SDK.batWhiteListSendResult));
 
+                        batchMsgTick = Environment.TickCount;
                         int byteStrLen = GetByteArrayStrLen(result.deviceIp, result.deviceIp.GetLength(0));
                         string strDeviceIP = Encoding.Default.GetString(result.deviceIp, 0, byteStrLen);
                         // progess is null until the first job starts, in which case the message
@@ -1929,10 +1958,11 @@ namespace ZendeVia.Tcc
         /// Reads QianyiDownFiles line by line as GBK, skips lines of 30 characters or fewer, and
         /// parses each remaining line on the UI thread through AddWhiteListInfo2List. The label
         /// shows parsed lines against the size-based estimate clen, and an exception while reading
-        /// ends the loop without a message.
+        /// ends the loop, is logged and makes the final label report a failed read.
         /// </summary>
         private int doReadQianYiBWList()
         {
+            bool readFailed = false;
             if (File.Exists(QianyiDownFiles))
             {
                 FileInfo fileInfo = new FileInfo(QianyiDownFiles);     //建立一个文件信息的实例 
@@ -1963,10 +1993,12 @@ namespace ZendeVia.Tcc
                     }
                     catch (Exception ex)
                     {
+                        readFailed = true;
+                        SysExceptInfo.WriteLogToTxt(ex.Message);
                     }
                 }
             }
-            progess.LabelStr = string.Format("{0}名单读取完成", deviceInfo.DeviceIP);
+            progess.LabelStr = string.Format(readFailed ? "{0}名单读取失败" : "{0}名单读取完成", deviceInfo.DeviceIP);
             progess.Worker.ReportProgress(progess.progressBar.Maximum);
             System.Threading.Thread.Sleep(500);
             return -1;
@@ -2087,7 +2119,8 @@ namespace ZendeVia.Tcc
         }
 
         /// <summary>
-        /// Reads every purely numeric, non-empty UserNo in UserNo order, picks the smallest
+        /// Reads every purely numeric, non-empty UserNo in UserNo order, adds the numeric user
+        /// numbers already held by vehicles in vehicleList, picks the smallest
         /// positive number below the last one that is not present, or last + 1 when there is no
         /// gap, and pads it to 8 digits; with no numeric users it returns "00000001". Example:
         /// 00000001, 00000002, 00000005 give 3, so "00000003"; 1, 2, 3 give "00000004".
@@ -2110,6 +2143,20 @@ namespace ZendeVia.Tcc
                 }
             }
             dt = null;
+            List<int> pendingNos = new List<int>();
+            foreach (Tcc_VehicleInfo v in vehicleList)
+            {
+                int pendingNo;
+                if (v.UserNo != null && v.UserNo.All(ch => ch >= '0' && ch <= '9') && int.TryParse(v.UserNo, out pendingNo))
+                {
+                    pendingNos.Add(pendingNo);
+                }
+            }
+            if (pendingNos.Count > 0)
+            {
+                arrayUserNo = arrayUserNo.Take(clen).Concat(pendingNos).OrderBy(n => n).ToArray();
+                clen = arrayUserNo.Length;
+            }
             if (clen > 0)
             {
                 clen = clen - 1;
