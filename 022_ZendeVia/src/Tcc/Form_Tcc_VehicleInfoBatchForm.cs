@@ -477,11 +477,11 @@ namespace ZendeVia.Tcc
         /// </summary>
         private string GetNewDeptCode()
         {
-            // Takes the largest DeptCode, parses it as a number, adds one and pads to eight
-            // digits, e.g. "00000041" becomes "00000042". With no departments the max is NULL,
-            // whose text is empty, so "00000001" is kept; a non-numeric maximum makes long.Parse
-            // throw, which is swallowed, and the same default is returned.
-            string sql = "select max(DeptCode) from Pub_DeptInfo";
+            // Takes the largest all-digit DeptCode, parses it as a number, adds one and pads to
+            // eight digits, e.g. "00000041" becomes "00000042". With no such departments the max is
+            // NULL, whose text is empty, so "00000001" is kept; codes containing other characters
+            // are not considered.
+            string sql = "select max(DeptCode) from Pub_DeptInfo where DeptCode not like '%[^0-9]%'";
             string proCode = "00000001";
             try
             {
@@ -794,16 +794,15 @@ namespace ZendeVia.Tcc
                                 vehicleInfo.BeginDate = allVehicleList[0].BeginDate;
                                 vehicleInfo.EndDate = allVehicleList[0].EndDate;
                             }
-                            // ChangeVehicleCodeType runs only when the save reports success; the
-                            // account-change record below and the geCount increase happen either
-                            // way.
+                            // ChangeVehicleCodeType and the account-change record run only when the
+                            // save reports success; the geCount increase happens either way.
                             if (dataProvide.SaveOneDataInfo(vehicleInfo))
                             {
                                 DallaViaervices.ChangeVehicleCodeType(vehicleInfo);
-                            }
-                            if (power > 0)
-                            {
-                                saveAccChangeReport(vehicleInfo, power, "00");
+                                if (power > 0)
+                                {
+                                    saveAccChangeReport(vehicleInfo, power, "00");
+                                }
                             }
                             geCount++;
                             continue;
