@@ -17,6 +17,7 @@ using Db_Models;
 using Db_Services;
 using System.Collections;
 using System.Linq;
+using System.Reflection;
 using System.Data.SqlClient;
 using Helpers;
 using Tcc_UserLibriary;
@@ -393,6 +394,7 @@ namespace ZendeVia.Tcc
                 // The edit starts from the stored vehicle, so every field except plate and remark
                 // keeps its stored value; type, dates and money are locked in update mode.
                 v = oldV;
+                oldV = copyVehicleValues( v );
                 v .VehicleNo = CarNumHelper.CheckCarNum( cbxVehicleNo .Text );
                 v .Remark = txtRemark .Text;
                 DataProvide .OptOneDataInfo( DataOptType.Update , v );
@@ -400,23 +402,10 @@ namespace ZendeVia.Tcc
                 // record over when the plate text changed.
                 updateCarNum( v );
                 DallaViaervices.ChangeVehicleCodeType( v );
-                // Queues an add-whitelist command for the edited vehicle at common level. It then
-                // queues a delete-whitelist command at medium level, built from the lane
-                // permissions stored before this save changes them.
-                Tcc_CommandDataMng.CreateSaveWListCommandInfo(  v , vehiclePurviewInfoList, channelList.ToList(), DeviceCmdLevel.Level_Max, 
-                    "增加白名单", 0 );
-
-                List<Tcc_VehiclePurviewInfo> vehiclePurview = VehiclePurviewService.ReadInfoListByVehicleID(oldV.VehicleID);
-                Tcc_CommandDataMng.CreateSaveWListCommandInfo( oldV , vehiclePurview, channelList.ToList(), DeviceCmdLevel.Level_Max,
-                      "删除白名单", 0 );
-                Report_SysLogService .SaveSysOptLog( "修改车辆" + oldV.VehicleNo );
-                ReportDataMng .saveLossOptReport( v , "06" );
                 vehiclePurviewInfoList = new List<Tcc_VehiclePurviewInfo>();
                 deleteVehiclePurviewInfoList = new List<Tcc_VehiclePurviewInfo>();
-                // Read after the commands above. The loop then splits every lane by its checkbox
-                // into a permission to write (checked) or one to remove (unchecked), both keyed on
-                // oldV.VehicleID.
-                oldPurviewInfoList = VehiclePurviewService.ReadInfoListByVehicleID(oldV.VehicleID);
+                // Splits every lane by its checkbox into a permission to write (checked) or one to
+                // remove (unchecked), both keyed on oldV.VehicleID.
                 Tcc_ChannelInfo info;
                 foreach ( ListViewItem item in lvChannel .Items )
                 {
@@ -430,6 +419,19 @@ namespace ZendeVia.Tcc
                         deleteVehiclePurviewInfoList .Add( new Tcc_VehiclePurviewInfo( oldV.VehicleID , info .ChannelID , "" ) );
                     }
                 }
+                // Queues an add-whitelist command for the edited vehicle at common level. It then
+                // queues a delete-whitelist command at medium level, built from the lane
+                // permissions stored before this save changes them.
+                Tcc_CommandDataMng.CreateSaveWListCommandInfo(  v , vehiclePurviewInfoList, channelList.ToList(), DeviceCmdLevel.Level_Max, 
+                    "增加白名单", 0 );
+
+                List<Tcc_VehiclePurviewInfo> vehiclePurview = VehiclePurviewService.ReadInfoListByVehicleID(oldV.VehicleID);
+                Tcc_CommandDataMng.CreateSaveWListCommandInfo( oldV , vehiclePurview, channelList.ToList(), DeviceCmdLevel.Level_Max,
+                      "删除白名单", 0 );
+                Report_SysLogService .SaveSysOptLog( "修改车辆" + oldV.VehicleNo );
+                ReportDataMng .saveLossOptReport( v , "06" );
+                // Read after the commands above.
+                oldPurviewInfoList = VehiclePurviewService.ReadInfoListByVehicleID(oldV.VehicleID);
  
                  
                  #region 更新车牌号已经过的车辆
@@ -501,6 +503,20 @@ namespace ZendeVia.Tcc
             // Returned only when doValidate rejects the input; by then nothing has been written to
             // the database.
             return false;
+        }
+
+        private static Tcc_VehicleInfo copyVehicleValues( Tcc_VehicleInfo source )
+        {
+            Tcc_VehicleInfo copy = new Tcc_VehicleInfo();
+            foreach ( PropertyInfo p in typeof( Tcc_VehicleInfo ).GetProperties() )
+            {
+                if ( p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0
+                    && ( p.PropertyType.IsValueType || p.PropertyType == typeof( string ) ) )
+                {
+                    p.SetValue( copy , p.GetValue( source , null ) , null );
+                }
+            }
+            return copy;
         }
 
         private void updateCarNum( Tcc_VehicleInfo currentVehicle )
@@ -763,7 +779,7 @@ namespace ZendeVia.Tcc
                 SysMessageBox .ShowMessageBoxWarning( this , "该车辆已经在车场发行，不能重复发行" );
                 return;
             }
-            if ( tempVehicleList.Contains( cbxOtherVehicle.Text ) )
+            if ( tempVehicleList.Contains( tempCarNum ) )
             {
                 SysMessageBox .ShowMessageBoxWarning( this , "该车辆已经添加，不能重复添加" );
                 return;
@@ -870,6 +886,8 @@ namespace ZendeVia.Tcc
             cbxDept .InitTree( iDeptQueryableInfo );
             // Setting the text raises cbxUserNo_TextChanged, which loads an owner only if that
             // 8-digit number already exists.
+            tempVehicleList = new List<string>();
+            tempDeleteList.Clear();
             cbxUserNo .Text = getAutoMaxUserNo();
             dtpEndDate .Value = DateTime .Now .AddMonths( 1 );
             txtAccountMoney .Text = "0";
@@ -943,8 +961,12 @@ namespace ZendeVia.Tcc
                     }
                 }
             }
-            catch ( Exception )
+            catch ( Exception ex )
             {
+                SysExceptInfo sysExceptInfo = new SysExceptInfo( ex );
+                sysExceptInfo .WriteExceptLogToTxt();
+                btnUpdate .Enabled = false;
+                SysMessageBox.ShowMessageBoxError( this , "车道权限读取失败" );
             }
         }
 
@@ -1292,14 +1314,18 @@ namespace ZendeVia.Tcc
             }
             // The vehicle is read again by the plate of the selected row.
             Tcc_VehicleInfo vehicle = DataProvide .ReadOneInfo( dgvVehicle.CurrentRow.Cells[ "VehicleNo" ].Value.ToString() );
+            // A blank amount counts as 0; a positive amount is recorded with account-change
+            // code "02".
+            decimal money = 0;
+            if ( !txtDenyMoney.Text.Trim().Equals( "" ) && !decimal.TryParse( txtDenyMoney.Text.Trim() , out money ) )
+            {
+                SysMessageBox.ShowMessageBoxStop( this , "请输入正确的金额" );
+                return;
+            }
             // denyMonthCard writes the new dates to every vehicle of the same owner; the steps
             // below run only when at least one row changed.
             if ( denyMonthCard( BegDate , EndDate, vehicle .UserID ) )
             {
-                // A blank amount counts as 0; a positive amount is recorded with account-change
-                // code "02".
-                decimal money = txtDenyMoney.Text.Trim().Equals( "" )
-                    ? 0 : decimal.Parse( txtDenyMoney.Text.Trim() );
                 // Only EndDate is updated in memory, for the report and whitelist command built
                 // from this object.
                 vehicle.EndDate = EndDate;
@@ -1412,10 +1438,11 @@ namespace ZendeVia.Tcc
             Tcc_VehicleInfo vehicle = DataProvide. ReadOneInfo( dgvVehicle.CurrentRow.Cells[ "VehicleNo" ].Value.ToString() );
                 money = txtMoney.Text.Trim().Equals( "" ) ? 0 : decimal.Parse( txtMoney.Text.Trim() );
             // RechargeCard may change money: it becomes negative for a refund and is trimmed for a
-            // capped top-up. So the check below passes only for a top-up that added something.
+            // capped top-up. So the check below passes for any top-up or refund that changed the
+            // balance.
             if ( RechargeCard( ref money , vehicle ) )
             {
-                if ( money > 0 )
+                if ( money != 0 )
                 {
                     saveRechargeReport( vehicle , money );
                 }
@@ -1534,10 +1561,11 @@ namespace ZendeVia.Tcc
             }
             catch ( Exception ex )
             {
-                // Errors go to the text exception log with no message shown, and steps completed
+                // Errors go to the text exception log and a message is shown; steps completed
                 // before the failure stay done.
                 SysExceptInfo sysExceptInfo = new SysExceptInfo( ex );
                 sysExceptInfo .WriteExceptLogToTxt();
+                SysMessageBox .ShowMessageBoxError( this , "注销失败" );
             }
             // Returns -1 on every path; btnBackCard_Click ignores it.
             return -1;
@@ -1686,8 +1714,9 @@ namespace ZendeVia.Tcc
                     reportVehicleList =null;
                     areaIdList =null ;
                     // DataProvide is disposed at the end of every call, whether it succeeded or
-                    // not.
+                    // not, and cleared so the next access creates a new one.
                     DataProvide .Dispose();
+                    DataProvide = null;
                 }
             }
         }
