@@ -163,21 +163,22 @@ namespace ZendeVia.TccNew
             if (channelList.Count() > 0)
             {
                 Tcc_DeviceInfo deviceInfo;
-                // One try covers the whole loop, so an exception while reading or sending to one
-                // device skips every later channel; it is only written to the text log, with no
-                // message to the user.
-                try
+                // Each channel has its own try, so an exception while reading or sending to one
+                // device is written to the text log and shown as that channel's failure, and the
+                // later channels are still tried.
+                foreach (Tcc_ChannelInfo channelInfo in channelList)
                 {
-                    foreach (Tcc_ChannelInfo channelInfo in channelList)
+                    try
                     {
                         deviceInfo = Tcc_DeviceInfoService.ReadDeviceInfo(channelInfo.DeviceMain);
                         SetChargeRule(deviceInfo, channelInfo);
                     }
-                }
-                catch (Exception ex)
-                {
-                    SysExceptInfo _Except = new SysExceptInfo(ex);
-                    _Except.WriteExceptLogToTxt();
+                    catch (Exception ex)
+                    {
+                        SysExceptInfo _Except = new SysExceptInfo(ex);
+                        _Except.WriteExceptLogToTxt();
+                        Tcc_UserLibriary.SysMessageBox.ShowMessageBoxInfo(this, string.Format("{0}收费标准下载失败", channelInfo.ChannelName));
+                    }
                 }
             }
         }
@@ -377,6 +378,8 @@ namespace ZendeVia.TccNew
             {
                 addFlagC = false;
                 lvChargeInfo_C.Enabled = true;
+                //写入系统日志
+                Report_SysLogService.SaveSysOptLog(string.Format("添加超时计费规则:{0}", curItemInfoC.ChargeName));
                 if (lvChargeInfo_C.Items.Count > 0)
                 {
                     lvChargeInfo_C.Items[0].Selected = true;
@@ -384,8 +387,6 @@ namespace ZendeVia.TccNew
                 }
 
                 btnAdd_C.Text = "添加";
-                //写入系统日志
-                Report_SysLogService.SaveSysOptLog(string.Format("添加超时计费规则:{0}", curItemInfoC.ChargeName));
             }
             else
             {
@@ -461,7 +462,7 @@ namespace ZendeVia.TccNew
                     if (ctrl.GetType() == typeof(CustomerTextBox))
                     {
                         CustomerTextBox txt = ctrl as CustomerTextBox;
-                        txt.Text = txt.Text;
+                        txt.Clear();
                     }
                 }
             }
