@@ -959,6 +959,7 @@ namespace ZendeVia.TccNew
             {
                 // Leaving add mode re-enables the list and makes its first rule current before the
                 // log entry is written.
+                string addedName = curItemInfo.ChargeName;
                 addFlag = false;
                 lvChargeInfo.Enabled = true;
                 if (lvChargeInfo.Items.Count > 0)
@@ -967,7 +968,7 @@ namespace ZendeVia.TccNew
                     this.curItemInfo = (Tcc_ChargeInfo)lvChargeInfo.Items[0].Tag;
                 }
                 this.btnAdd.Text = "添加";
-                Report_SysLogService.SaveSysOptLog(string.Format("添加计费规则:{0}", curItemInfo.ChargeName));
+                Report_SysLogService.SaveSysOptLog(string.Format("添加计费规则:{0}", addedName));
             }
             else
             {
