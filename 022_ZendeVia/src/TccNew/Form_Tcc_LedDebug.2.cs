@@ -595,10 +595,16 @@ namespace ZendeVia.TccNew
                 SysMessageBox.ShowMessageBoxInfo(this, "IP地址填写错误");
                 return;
             }
+            int port;
+            if (!int.TryParse(txtServerPort.Text, out port))
+            {
+                SysMessageBox.ShowMessageBoxInfo(this, "设置服务器IP端口失败");
+                return;
+            }
             this.Enabled = false;
             this.Cursor = Cursors.WaitCursor;
             // The port is parsed from txtServerPort and sent with the IP checked above.
-            if (UdpMobileMng.UdpWriteServerIP(DevIPStr, txtServerIp.Text, int.Parse(txtServerPort.Text), TxtMAC_w.Text))
+            if (UdpMobileMng.UdpWriteServerIP(DevIPStr, txtServerIp.Text, port, TxtMAC_w.Text))
             {
                 SysMessageBox.ShowMessageBoxInfo(this, "设置服务器IP端口成功");
             }
@@ -646,12 +652,18 @@ namespace ZendeVia.TccNew
 
         private void btnSetAddress_Click(object sender, EventArgs e)
         {
+            byte address;
+            if (!byte.TryParse(txtAddress.Text, out address))
+            {
+                SysMessageBox.ShowMessageBoxInfo(this, "设置设备地址失败");
+                return;
+            }
             this.Enabled = false;
             // TcpSocketNetMng.StopFlag is lowered only for the length of this call and raised
             // again afterwards. The loop-mode read and write follow the same pattern.
             TcpSocketNetMng.StopFlag = false;
             // The device address is parsed from txtAddress as a byte.
-            CmdResultState cmdrs = UdpMobileMng.TCC_WriteAddress(byte.Parse(txtAddress.Text), DevIPStr, 27001);
+            CmdResultState cmdrs = UdpMobileMng.TCC_WriteAddress(address, DevIPStr, 27001);
             if (cmdrs == CmdResultState.csSuccess)
             {
                 SysMessageBox.ShowMessageBoxInfo(this, "设置设备地址成功");
@@ -757,6 +769,17 @@ namespace ZendeVia.TccNew
                 btnSearchDevice.Text = "搜索设备";
                 btnSearchDevice.Enabled = true;
             }
+            if (btnSearchLCD.Text == "停止搜索")
+            {
+                btnSearchLCD.Text = "搜索设备";
+                btnSearchLCD.Enabled = false;
+                LcdSearchModule.StartSearch(true);
+                btnSearchLCD.Enabled = true;
+            }
+            // The shared DevIPStr may change on another tab, so these panels wait for a device
+            // to be picked again.
+            groupBox13.Enabled = false;
+            groupBox14.Enabled = false;
             // Then the callback of the search module for the newly shown tab is registered. Tab 3
             // calls initAliPos instead.
             switch (tabControlEx1.SelectedIndex)
@@ -878,10 +901,10 @@ namespace ZendeVia.TccNew
             // media slot only when its file still exists.
             int icount = 0;
             int icount2 = 0;
-            TxtLcd1Note.Text.Trim();
-            TxtLcd2Note.Text.Trim();
-            TxtLcd3Note.Text.Trim();
-            TxtLcd4Note.Text.Trim();
+            TxtLcd1Note.Text = TxtLcd1Note.Text.Trim();
+            TxtLcd2Note.Text = TxtLcd2Note.Text.Trim();
+            TxtLcd3Note.Text = TxtLcd3Note.Text.Trim();
+            TxtLcd4Note.Text = TxtLcd4Note.Text.Trim();
             // A slot that is checked but empty is unchecked, so after this step only checked slots
             // have content.
             if (Lcd1checkBox.Checked && TxtLcd1Note.Text.Length > 0)
