@@ -22,6 +22,7 @@ using Helpers;
 using System.Data;
 using System.Data.SqlClient;
 using System.Runtime.InteropServices;
+using Newtonsoft.Json;
 
 
 namespace ZendeVia.TccNew
@@ -49,12 +50,12 @@ namespace ZendeVia.TccNew
                     sendStr = "";
                     switch (linec)
                     {
-                        // Each case builds a one-field JSON object whose key names the display
-                        // line and whose value is the box text, placed in the string as typed.
-                        case 1: if (Lcd1checkBox.Checked) { sendStr = "{\"key\":\"lineone\",\"value\":\"" + TxtLcd1Note.Text + "\"}"; ShowMsg("正在加载第1行文字..."); } break;
-                        case 2: if (Lcd2checkBox.Checked) { sendStr = "{\"key\":\"linetwo\",\"value\":\"" + TxtLcd2Note.Text + "\"}"; ShowMsg("正在加载第2行文字..."); } break;
-                        case 3: if (Lcd3checkBox.Checked) { sendStr = "{\"key\":\"linethree\",\"value\":\"" + TxtLcd3Note.Text + "\"}"; ShowMsg("正在加载第3行文字..."); } break;
-                        case 4: if (Lcd4checkBox.Checked) { sendStr = "{\"key\":\"linefour\",\"value\":\"" + TxtLcd4Note.Text + "\"}"; ShowMsg("正在加载第4行文字..."); } break;
+                        // Each case builds a JSON object whose key names the display line and
+                        // whose value is the box text, escaped by the JSON serializer.
+                        case 1: if (Lcd1checkBox.Checked) { sendStr = JsonConvert.SerializeObject(new { key = "lineone", value = TxtLcd1Note.Text }); ShowMsg("正在加载第1行文字..."); } break;
+                        case 2: if (Lcd2checkBox.Checked) { sendStr = JsonConvert.SerializeObject(new { key = "linetwo", value = TxtLcd2Note.Text }); ShowMsg("正在加载第2行文字..."); } break;
+                        case 3: if (Lcd3checkBox.Checked) { sendStr = JsonConvert.SerializeObject(new { key = "linethree", value = TxtLcd3Note.Text }); ShowMsg("正在加载第3行文字..."); } break;
+                        case 4: if (Lcd4checkBox.Checked) { sendStr = JsonConvert.SerializeObject(new { key = "linefour", value = TxtLcd4Note.Text }); ShowMsg("正在加载第4行文字..."); } break;
                     }
 
                     if (sendStr.Length > 0)
@@ -495,7 +496,7 @@ namespace ZendeVia.TccNew
             }
             else
             {
-                string text2 = text.Replace(text.Substring(text.LastIndexOf('.') + 1), "1");
+                string text2 = text.Substring(0, text.LastIndexOf('.') + 1) + "1";
                 ListViewItem listViewItem = new ListViewItem(new string[]
                 {
                     "0",
@@ -627,6 +628,13 @@ namespace ZendeVia.TccNew
                             this.item.SubItems[0].Text = "0";
                         }
                     }
+                    SqlHelper.ExecuteNonQuery(Db_Services.Db_Manager.SqlConnectString, "update Tcc_AlipayPosInfo set ip=@newip,mask=@mask,gateway=@gateway where ip=@ip", new SqlParameter[]
+                    {
+                        new SqlParameter("@ip", this.item.SubItems[1].Text),
+                        new SqlParameter("@newip", this.txtNetIp.Text),
+                        new SqlParameter("@mask", this.txtNetMask.Text),
+                        new SqlParameter("@gateway", this.txtNetGateway.Text)
+                    });
                     this.item.SubItems[1].Text = this.txtNetIp.Text;
                     this.item.SubItems[3].Text = this.txtNetMask.Text;
                     this.item.SubItems[4].Text = this.txtNetGateway.Text;
@@ -654,8 +662,8 @@ namespace ZendeVia.TccNew
                     });
                     if (num2 > 0)
                     {
-                        SysMessageBox.ShowMessageBoxInfo(this, "设置成功");
-                        this.item.SubItems[6].Text = this.cbxChannel.Text;
+                        this.item.SubItems[5].Text = this.trackBar1.Value.ToString();
+                        this.item.SubItems[9].Text = this.chkSensen.Checked ? "1" : "0";
                     }
                     SysMessageBox.ShowMessageBoxInfo(this, "设置成功");
                     return;
