@@ -38,7 +38,7 @@ namespace ZendeVia.TccNew
 		// Token: 0x06000CB9 RID: 3257 RVA: 0x000B34A0 File Offset: 0x000B16A0
 		private void btnCloseDev_Click(object sender, global::System.EventArgs e)
 		{
-			if (this.item != null)
+			if (this.item != null && int.Parse(this.item.SubItems[0].Text) > 0)
 			{
 				int num = global::EPayClient.sdk.TWParkDev.TWClose(int.Parse(this.item.SubItems[0].Text));
 				if (num == 0)
