@@ -785,6 +785,11 @@ namespace ZendeVia.TccNew
             // All rows are unchecked first so that re-checking below raises CheckedChanged. A
             // CheckedChanged handler runs only when the value actually changes, and re-checking
             // rebuilds each row's defaults through LoadView and SetNewAreaInfo.
+            for (int i = 0; i < 4; i++)
+            {
+                UseAreaInfo[i].AreaY = (short)(i * 16);
+                UseAreaInfo[i].AreaH = 15;
+            }
             checkBox1.Checked = false;
             checkBox2.Checked = false;
             checkBox3.Checked = false;
@@ -1121,6 +1126,10 @@ namespace ZendeVia.TccNew
                 {
                     CbHpoint.Items.Add("1行");
                 }
+            }
+            else if (CbLedType.SelectedIndex == 2)
+            {
+                CbHpoint.Items.Add("1行");
             }
             else
             {
