@@ -829,15 +829,16 @@ namespace ZendeVia
                  case "System.Double" :
                  case "System.Single" :
                             // Parsed with invariant culture and Float style, so "12.50" is written
-                            // bare as 12.50; text that fails to parse, e.g. empty, is quoted
-                            // instead, and like gets no % here.
+                            // bare as 12.50; text that fails to parse, e.g. empty, is written as
+                            // NULL instead (like keeps it quoted as a pattern), and like gets no %
+                            // here.
                             if (decimal.TryParse(CvValues.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out numValue))
                             {
                                 tbValue = numValue.ToString(CultureInfo.InvariantCulture);
                             }
                             else
                             {
-                                tbValue = "'" + safeText + "'";
+                                tbValue = IndexLk < 0 ? "NULL" : "'" + safeText + "'";
                             }
                           break ;
                  // All other types, integers and strings included, are quoted; like and not like
