@@ -45,6 +45,32 @@ namespace Tests.ZendeVia
         }
 
         [Fact]
+        public void SwapLoginHandsTheShiftToTheNewOperatorByName()
+        {
+            Pub_OptInfo opt = new Pub_OptInfo(Guid.NewGuid(), "S" + DateTime.Now.Ticks % 100000000, "接班员",
+                Tcc_UserLibriary.CommFun.DES.EncryptDES("1234"), Pub_Admin.OptID);
+            using (var service = new Pub_OptInfoService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, opt));
+            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, "", Tcc_UserLibriary.CommFun.DES.DecryptDES));
+            Report_ChangeClassService.InsertInfo(Pub_OptInfoService.CurOptInfo);
+
+            FormTestHost.Run(new Form_Sys_OptSwapLogin(), form =>
+            {
+                FormTestHost.Find<TextBox>(form, "textOptCode").Text = opt.OptCode;
+                FormTestHost.Find<TextBox>(form, "textOptPassword").Text = "1234";
+                FormTestHost.Find<Button>(form, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            });
+            // the administrator's shift is closed and names who took it over
+            Assert.Equal(1, Helpers.SqlHelper.ExecuteScalar<int>(Db_Manager.SqlConnectString,
+                "select count(*) from Report_ChangeClassInfo where OptCode = @opt and IsOut = 1 and AcceptOptCode = @code and AcceptOptName = @name",
+                new System.Data.SqlClient.SqlParameter("@opt", Pub_OptInfoService.AdminOptCode),
+                new System.Data.SqlClient.SqlParameter("@code", opt.OptCode),
+                new System.Data.SqlClient.SqlParameter("@name", "接班员")));
+            Assert.True(Pub_OptInfoService.OptLogout());
+        }
+
+        [Fact]
         public void MainWindowShowsTheRolesMenuGroupsAndAGroupsScreens()
         {
             Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, "", Tcc_UserLibriary.CommFun.DES.DecryptDES));
