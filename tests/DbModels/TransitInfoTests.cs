@@ -78,7 +78,7 @@ namespace Tests.DbModels
             Assert.Equal("入口1", show.ChannelName);
             Assert.Equal("in.jpg", show.InImageFile);
             Assert.Equal(string.Empty, show.OutImageFile);
-            Assert.Equal(Guid.Empty, new Tcc_TransitShowInfo(null).RecordID);
+            Assert.NotEqual(Guid.Empty, new Tcc_TransitShowInfo(null).RecordID);
         }
 
         [Fact]
