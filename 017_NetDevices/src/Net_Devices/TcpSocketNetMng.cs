@@ -321,7 +321,7 @@ namespace Net_Devices
                             break;
                         Thread.Sleep(40);
                         receBytes = socketReadData(socketTcpInfo);
-                        if (receBytes != null && receBytes.Length >= 3)
+                        if (receBytes != null && receBytes.Length > 0)
                         {
                             int copyCount = Math.Min(receBytes.Length, receTotalBytes.Length - receTotalIndex);
                             Array.Copy(receBytes, 0, receTotalBytes, receTotalIndex, copyCount);
@@ -956,7 +956,7 @@ namespace Net_Devices
                 {
                     Thread.Sleep(40);
                     receBytes = socketReadData(socketTcpInfo);
-                    if (receBytes != null && receBytes.Length >= 3)
+                    if (receBytes != null && receBytes.Length > 0)
                     {
                         int copyCount = Math.Min(receBytes.Length, receTotalBytes.Length - receTotalIndex);
                         Array.Copy(receBytes, 0, receTotalBytes, receTotalIndex, copyCount);
