@@ -630,7 +630,9 @@ namespace Net_Devices
                     if (StopFlag)
                         break;
                     Thread.Sleep(10);
-                    receBytes = socketReadData(socketTcpInfo);
+                    byte[] readBytes = socketReadData(socketTcpInfo);
+                    if (readBytes != null && readBytes.Length > 0)
+                        receBytes = receBytes == null ? readBytes : receBytes.Concat(readBytes).ToArray();
                     if (receBytes != null && receBytes.Length >= 4)
                     {
                         break;
