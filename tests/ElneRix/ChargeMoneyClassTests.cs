@@ -86,6 +86,40 @@ namespace Tests.ElneRix
         }
 
         [Fact]
+        public void DayNightRuleStartsTheNextPeriodAfterTheMinutesTheFirstPeriodPaidFor()
+        {
+            byte[] p = new byte[64];
+            p[0] = 2;
+            Put(p, 4, 8);    // day from 08:00
+            Put(p, 8, 20);   // to 20:00
+            Put(p, 12, 30);  // day: 2 a 30 minutes, first hour 5
+            Put(p, 14, 2);
+            Put(p, 24, 5);
+            Put(p, 28, 1);
+            Put(p, 16, 60);  // night: 1 an hour, first hour 3
+            Put(p, 18, 1);
+            Put(p, 26, 3);
+            Put(p, 32, 1);
+            Put(p, 20, 100); // period caps
+            Put(p, 22, 100);
+            // 其他设置: first period once in each period (DayNight 3), next charge after the paid time
+            object dayNight = DB_ConnectMng.htConfig["DayNight"], payNext = DB_ConnectMng.htConfig["PayNextTime"];
+            DB_ConnectMng.htConfig["DayNight"] = "3";
+            DB_ConnectMng.htConfig["PayNextTime"] = "1";
+            try
+            {
+                DateTime from = In.Date.AddHours(7.5);
+                // 07:30-08:30 the night's first hour (3), 08:30-10:00 the day's first hour and a unit (5 + 2)
+                Assert.Equal(10, new ChargeMoneyClass().GetCardMoneyByTime(0, p, "粤A12345", from, from.AddMinutes(150)));
+            }
+            finally
+            {
+                DB_ConnectMng.htConfig["DayNight"] = dayNight;
+                DB_ConnectMng.htConfig["PayNextTime"] = payNext;
+            }
+        }
+
+        [Fact]
         public void OneTimeRuleChargesPerCalendarDayOrOnce()
         {
             Assert.NotEqual(-1, Db_Manager.InitDb());
