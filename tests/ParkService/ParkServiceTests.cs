@@ -67,15 +67,21 @@ namespace Tests.ParkService
             return "粤T" + (DateTime.Now.Ticks % 100000000).ToString("D8");
         }
 
+        /// <summary>A standard rule: 15 free minutes, 5 a started hour (10 for the 2nd, ...), 50 at most a day.</summary>
+        static Tcc_ChargeInfo HourlyRule()
+        {
+            byte[] p = new byte[64];
+            p[2] = 15;
+            for (int hour = 0; hour < 24; hour++)
+                p[5 + hour * 2] = (byte)(5 * (hour + 1));
+            p[53] = 50;
+            return new Tcc_ChargeInfo { ChargeName = "标准收费", ChargeType = 0, ChargeParam = p };
+        }
+
         /// <summary>A temporary car (card type 36, 临时车A) parked in an area whose rule is stored in Tcc_ChargeInfo.</summary>
         static Tcc_ChargeInfo ParkTempCar(string plate, DateTime inTime)
         {
-            byte[] p = new byte[64];
-            p[2] = 15;                                   // 15 free minutes
-            for (int hour = 0; hour < 24; hour++)
-                p[5 + hour * 2] = (byte)(5 * (hour + 1)); // 5 a started hour, 10 for the 2nd, ...
-            p[53] = 50;                                  // cap a day
-            Tcc_ChargeInfo rule = new Tcc_ChargeInfo { ChargeName = "标准收费", ChargeType = 0, ChargeParam = p };
+            Tcc_ChargeInfo rule = HourlyRule();
             Guid areaID = Guid.NewGuid();
             using (Tcc_ChargeInfoService service = new Tcc_ChargeInfoService())
                 Assert.True(service.OptOneDataInfo(DataOptType.Insert, rule));
@@ -136,6 +142,42 @@ namespace Tests.ParkService
             Tcc_OrderInfo stored = Tcc_OrderInfoService.ReadOrderInfo((string)order["orderno"]);
             Assert.Equal(450, stored.OrderMoney);
             Assert.Equal(3, stored.OrderType);
+        }
+
+        [Fact]
+        public void DenyMoneyOwesEachStayOfAnExpiredCardOnce()
+        {
+            string plate = Plate();
+            string userNo = "U" + plate.Substring(2);
+            Tcc_MonthChargeRuleService.SaveMonthChargeRule(new Tcc_MonthChargeRule { RecordID = Guid.NewGuid(), CardTypeCode = "32", CardMoney = 150, Cycle = 1 });
+            Tcc_VehicleInfo vehicle = new Tcc_VehicleInfo { VehicleNo = plate, UserNo = userNo, UseState = "01", CardTypeCode = "32",
+                BeginDate = DateTime.Today.AddMonths(-2), EndDate = DateTime.Today.AddDays(-2), PublishTime = DateTime.Now, ChangeTime = DateTime.Now };
+            using (Tcc_VehicleInfoService service = new Tcc_VehicleInfoService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, vehicle));
+            // An inner area where the card, run out, is charged as a monthly-temporary car (36).
+            Tcc_AreaInfo area = new Tcc_AreaInfo { AreaID = Guid.NewGuid(), AreaName = "内场" + plate, BigAreaL = false, ShowCountMode = "01", FullInMode = "01", ForbidInAction = "01" };
+            using (Tcc_AreaInfoService service = new Tcc_AreaInfoService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, area));
+            Tcc_ChargeInfo rule = HourlyRule();
+            using (Tcc_ChargeInfoService service = new Tcc_ChargeInfoService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, rule));
+            using (Tcc_UserAreaChargeService service = new Tcc_UserAreaChargeService())
+                Assert.True(service.OptOneDataInfo(DataOptType.Insert, new Tcc_UserAreaCharge(Guid.NewGuid(), "36", area.AreaID, rule.ChargeID)));
+            // Parked 150 minutes, and a second car of the same owner that has only just come in.
+            DateTime inTime = DateTime.Now.AddMinutes(-150);
+            foreach (DateTime at in new[] { inTime, DateTime.Now })
+                using (Report_VehicleInService service = new Report_VehicleInService())
+                    Assert.True(service.OptOneDataInfo(DataOptType.Insert, new Report_VehicleInInfo { RecordID = Guid.NewGuid(), VehicleNo = plate, UserNo = userNo,
+                        CardTypeCode = 0x32, InTime = at, AreaID = area.AreaID, RecordType = TransitState.In_OK.ToString() }));
+            decimal fee = new ChargeMoneyClass().GetCardMoneyByTime(Tcc_GeneralParams.MoneyDecimal, rule.ChargeID, plate, inTime, DateTime.Now);
+            Assert.True(fee > 0);
+
+            string time = DateTime.Now.ToString("yyyyMMddHHmmss");
+            JObject order = Post("DenyMoney", new JObject { ["trans_time"] = time, ["carnum"] = plate, ["months"] = 1, ["calctype"] = 1,
+                ["sign"] = Common.MD5.getMD5STR(time + plate + 1 + 1) });
+            Assert.Equal("SUCCESS", (string)order["result_code"]);
+            Assert.Equal((int)(fee * 100), (int)order["temp_fee"]);
+            Assert.Equal(150 + (int)(fee * 100), (int)order["total_fee"]);
         }
 
         [Fact]
