@@ -186,8 +186,8 @@ namespace DallaVia
         /// <summary>
         /// Runs once on its own thread. It creates and wires the client only when none exists, then
         /// connects and sets a 10-second heartbeat interval. A null channel id, a stop request or
-        /// an empty address returns without connecting. Socket and null-reference errors are
-        /// logged, not thrown.
+        /// an empty address returns without connecting. Socket, null-reference and port-number
+        /// errors are logged, not thrown.
         /// </summary>
         private void initTcpClient(object obj)
         {
@@ -220,6 +220,14 @@ namespace DallaVia
             catch (NullReferenceException nrex)
             {
                 logHelper.WriteLine("连接服务器异常：" + nrex.Message);
+            }
+            catch (FormatException fex)
+            {
+                logHelper.WriteLine("连接服务器异常：" + fex.Message);
+            }
+            catch (OverflowException oex)
+            {
+                logHelper.WriteLine("连接服务器异常：" + oex.Message);
             }
         }
 
