@@ -23,6 +23,7 @@ namespace Tests.DallaVia
         Tcc_AreaInfo area;
         Tcc_DeviceInfo camIn, camOut;
         Tcc_ChannelInfo inChannel, outChannel;
+        Tcc_ChargeInfo rule;
 
         static void Put(byte[] p, int at, int value)
         {
@@ -104,7 +105,7 @@ namespace Tests.DallaVia
             camOut = new Tcc_DeviceInfo { DeviceID = Guid.NewGuid(), DeviceName = "出口相机", DeviceModel = "04", DeviceType = "01", ConnectMode = "01", DeviceIP = "127.0.0.1", MachineNo = machineNo + 1 };
             Tcc_ChannelInfo inLane = new Tcc_ChannelInfo(Guid.NewGuid()) { ChannelName = "入口", InOutSign = "01", OpenMode = "03", TempCardTypeCode = "", UseState = "01", DeviceMain = camIn.DeviceID, AreaID = area.AreaID, WorkStationID = station.WorkStationID, Remark = "1" };
             Tcc_ChannelInfo outLane = new Tcc_ChannelInfo(Guid.NewGuid()) { ChannelName = "出口", InOutSign = "02", OpenMode = "03", TempCardTypeCode = "", UseState = "01", DeviceMain = camOut.DeviceID, AreaID = area.AreaID, WorkStationID = station.WorkStationID, Remark = "2" };
-            Tcc_ChargeInfo rule = new Tcc_ChargeInfo { ChargeID = Guid.NewGuid(), ChargeName = "标准收费", ChargeType = 0, ChargeParam = StandardRule() };
+            rule = new Tcc_ChargeInfo { ChargeID = Guid.NewGuid(), ChargeName = "标准收费", ChargeType = 0, ChargeParam = StandardRule() };
             Insert(new Tcc_WorkstationInfoService(), station);
             Insert(new Tcc_AreaInfoService(), area);
             Insert(new Tcc_DeviceInfoService(), camIn);
@@ -276,6 +277,35 @@ namespace Tests.DallaVia
             Assert.Equal(TransitState.Out_OK.ToString(), outInfo.RecordType);
             Assert.Equal("32", outInfo.CardTypeCode);
             Assert.Equal(0m, outInfo.ChargeMoney);
+            Assert.Empty(DallaViaervices.OpenFormList.OfType<OutForm>());
+            LeftTheLot(plate);
+            Pub_OptInfoService.OptLogout();
+        }
+
+        [Fact]
+        public void StoredValueCarPaysItsAreaRuleFromItsBalanceOnLeaving()
+        {
+            // A stored-value car (储值车A, 33) with 30 on its account, charged by the standard rule
+            // and let through both lanes; the area does not hold it to one-in-one-out.
+            string plate = NewPlate();
+            Tcc_VehicleInfo car = new Tcc_VehicleInfo { VehicleID = Guid.NewGuid(), VehicleNo = plate, UserName = "李四", UseState = "01", CardTypeCode = "33", AccountMoney = 30m,
+                BeginDate = DateTime.Now.AddDays(-10), EndDate = DateTime.Now.AddDays(20), PublishTime = DateTime.Now, ChangeTime = DateTime.Now };
+            Insert(new Tcc_VehicleInfoService(), car);
+            Insert(new Tcc_VehiclePurviewService(), new Tcc_VehiclePurviewInfo(car.VehicleID, inChannel.ChannelID, ""));
+            Insert(new Tcc_VehiclePurviewService(), new Tcc_VehiclePurviewInfo(car.VehicleID, outChannel.ChannelID, ""));
+            Insert(new Tcc_TempUserPurviewService(), new Tcc_TempUserPurviewInfo("33", inChannel.ChannelID, ""));
+            Insert(new Tcc_TempUserPurviewService(), new Tcc_TempUserPurviewInfo("33", outChannel.ChannelID, ""));
+            Insert(new Tcc_UserAreaChargeService(), new Tcc_UserAreaCharge(Guid.NewGuid(), "33", area.AreaID, rule.ChargeID));
+            Enter(plate);
+
+            Read(plate, outChannel, camOut);
+            Report_VehicleInOutInfo outInfo = OutRecord(plate);
+            Assert.NotNull(outInfo);
+            Assert.Equal(TransitState.Out_OK.ToString(), outInfo.RecordType);
+            Assert.Equal(10m, outInfo.ChargeMoney);
+            Assert.Equal(20m, outInfo.CardMoney);
+            using (Tcc_VehicleInfoService cars = new Tcc_VehicleInfoService())
+                Assert.Equal(20m, cars.ReadOneInfo(plate).AccountMoney);
             Assert.Empty(DallaViaervices.OpenFormList.OfType<OutForm>());
             LeftTheLot(plate);
             Pub_OptInfoService.OptLogout();
