@@ -426,7 +426,7 @@ namespace DallaVia
                 case TransitState.BlackIdentifyFail:
                     break;
                 case TransitState.In_OK:
-                    switch (transitInfo.UserTypeCode)
+                    switch (transitInfo?.UserTypeCode)
                     {
                         case 0:
                             playSound(carnum, usertype, "", 1);
@@ -484,7 +484,7 @@ namespace DallaVia
                     playSound(carnum, usertype, "", 13);
                     break;
                 case TransitState.Out_OK:
-                    switch (transitInfo.UserTypeCode)
+                    switch (transitInfo?.UserTypeCode)
                     {
                         case 0:
                             if (outInfo.ChargeMoney == 0)
