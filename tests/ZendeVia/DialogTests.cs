@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DallaVia;
 using Db_Models;
 using Db_Services;
+using Tests.DallaVia;
 using Xunit;
 using ZendeVia;
 using ZendeVia.Tcc;
@@ -221,6 +222,62 @@ namespace Tests.ZendeVia
             {
                 File.Delete(path);
             }
+        }
+
+        [Fact]
+        public void DeletingAFreeReasonKeepsTheLongerOneThatStartsWithIt()
+        {
+            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
+            string old = Tcc_GeneralParams.GetTccGeneralParam("MoneyFreeCause");
+            Tcc_GeneralInfoService.SaveGeneralInfo(new Tcc_GeneralInfo { ParamName = "MoneyFreeCause", ParamData = "|员工|员工家属", ParamType = "Tcc_General" });
+            try
+            {
+                // 删除 of the short reason, the list stored as the add button stores it.
+                using (Form_Tcc_GeneralInfo form = new Form_Tcc_GeneralInfo())
+                {
+                    Field<ComboBox>(form, "cbxMoneyFreeCause").Text = "员工";
+                    Click(form, "deleteCase_Click");
+                }
+                using (Tcc_GeneralInfoService service = new Tcc_GeneralInfoService())
+                    Assert.Equal("|员工家属", service.ReadOneInfo("MoneyFreeCause", "Tcc_General").ParamData);
+            }
+            finally
+            {
+                Tcc_GeneralInfoService.SaveGeneralInfo(new Tcc_GeneralInfo { ParamName = "MoneyFreeCause", ParamData = old, ParamType = "Tcc_General" });
+            }
+        }
+
+        [Fact]
+        public void CentralPayOfAStoredValueCarOfType3ATakesTheFeeFromItsCard()
+        {
+            string plate = "粤E" + (DateTime.Now.Ticks / 10 % 100000).ToString("D5");
+            Report_VehicleInInfo inInfo = ParkedSince(plate, DateTime.Now.AddHours(-3));
+            inInfo.CardTypeCode = 0x3A;
+            Tcc_ChargeInfo rule = new Tcc_ChargeInfo { ChargeID = Guid.NewGuid(), ChargeName = "储值车D-标准收费", ChargeType = 0, ChargeParam = GateFlowTests.StandardRule() };
+            GateFlowTests.Insert(new Tcc_ChargeInfoService(), rule);
+            GateFlowTests.Insert(new Tcc_UserAreaChargeService(), new Tcc_UserAreaCharge(Guid.NewGuid(), "3A", inInfo.AreaID, rule.ChargeID));
+            GateFlowTests.Insert(new Report_VehicleInService(), inInfo);
+            Tcc_VehicleInfo car = VehicleInfoFormTests.Vehicle(plate, Guid.Empty, inInfo.UserNo, inInfo.UserName);
+            car.CardTypeCode = "3A";
+            car.AccountMoney = 100;
+            GateFlowTests.Insert(new Tcc_VehicleInfoService(), car);
+            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
+
+            // 中央收费 (002010) as the menu opens it; the car is found by its plate and 收费 is answered Yes.
+            Form_Tcc_CenterCharge form = new Form_Tcc_CenterCharge();
+            form.Init(string.Empty);
+            Tests.Forms.FormTestHost.Run(form, f =>
+            {
+                Field<TextBox>(f, "textQueryNo").Text = plate;
+                Click(f, "btnQuery_Click");
+                Click(f, "btOK_Click");
+            });
+
+            // The stay is paid from the card: the record keeps the type, the card loses the fee.
+            Report_CenterChargeInfo paid = GateFlowTests.Rows<Report_CenterChargeInfo>("select * from Report_CenterChargeInfo where VehicleNo = {0}", plate).Single();
+            Assert.True(paid.ChargeMoney > 0);
+            Assert.Equal("3A", paid.CardTypeCode);
+            Assert.Equal(100 - paid.ChargeMoney, GateFlowTests.Rows<Tcc_VehicleInfo>("select * from Tcc_VehicleInfo where VehicleNo = {0}", plate).Single().AccountMoney);
         }
 
         [Fact]
