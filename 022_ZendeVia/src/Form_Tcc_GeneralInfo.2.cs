@@ -153,9 +153,9 @@ namespace ZendeVia
             }
             else
             {
-                // The duplicate test is a substring search over the whole stored string, not a
-                // comparison of separate entries.
-                if (ginfo.ParamData.IndexOf(cbxMoneyFreeCause.Text.Trim()) != -1)
+                // The duplicate test compares whole entries, so "VIP" next to a stored "VIP2" is
+                // not taken for a duplicate.
+                if ((ginfo.ParamData + "|").IndexOf("|" + cbxMoneyFreeCause.Text.Trim() + "|") != -1)
                 {
                     SysMessageBox.ShowMessageBoxWarning(this, "该记录已经存在,请勿重复添加");
                     return;
