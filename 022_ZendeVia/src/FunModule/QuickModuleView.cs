@@ -256,7 +256,9 @@ namespace ZendeVia.FunModule
         /// </summary>
         public void showLoading()
         {
-            (new System.Threading.Thread(new System.Threading.ThreadStart(loadView))).Start();
+            System.Threading.Thread loadThread = new System.Threading.Thread(new System.Threading.ThreadStart(loadView));
+            loadThread.IsBackground = true;
+            loadThread.Start();
         }
         private void loadView()
         {
