@@ -458,9 +458,9 @@ namespace ZendeVia
         /// </summary>
         private void cancelDataInfo()
         {
-            // The edit area is reloaded only when curRowIndex is below the page's row count.
+            // The edit area is reloaded only when curRowIndex lies within the page.
             CancelDataInfo<Tcc_SpecialVehicleInfo>(curPageInfos, ref curRowIndex);
-            if (curRowIndex < curPageInfos.Count)
+            if (curRowIndex >= 0 && curRowIndex < curPageInfos.Count)
             {
                 this.curItemInfo = curPageInfos[curRowIndex];
             }
