@@ -372,7 +372,7 @@ namespace ZendeVia
             this.CancelDataInfo<Tcc_WorkstationInfo>(this.curPageInfos, ref curRowIndex);
             // Reloads the edit panel only when the returned index still points into the page list;
             // with 3 rows, an index of 3 leaves the boxes unchanged.
-            if (curRowIndex < this.curPageInfos.Count)
+            if (curRowIndex >= 0 && curRowIndex < this.curPageInfos.Count)
             {
                 this.curItemInfo = this.curPageInfos[curRowIndex];
             }
