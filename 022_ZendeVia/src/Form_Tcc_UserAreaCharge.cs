@@ -370,7 +370,8 @@ namespace ZendeVia
                     if (htTempCardInfo[cardTypeCode] == null)
                     {
                         // Category names are looked up under the TempUserType item group by code.
-                        htTempCardInfo[cardTypeCode] = constItemProvide.ReadOneInfo("TempUserType", cardTypeCode).ItemName;
+                        var cardTypeItem = constItemProvide.ReadOneInfo("TempUserType", cardTypeCode);
+                        htTempCardInfo[cardTypeCode] = cardTypeItem != null ? cardTypeItem.ItemName : "";
                     }
                     e.Value = htTempCardInfo[cardTypeCode];
                 }
