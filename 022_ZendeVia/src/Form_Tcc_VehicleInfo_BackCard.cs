@@ -317,6 +317,7 @@ namespace ZendeVia
         Hashtable htVechiInfoModel = new Hashtable();
         Hashtable htOpenRule = new Hashtable();
         Hashtable htDeptNameInfo = new Hashtable();
+        Hashtable htOptNameInfo = new Hashtable();
 
         public override void ShowForm(IWin32Window owner)
         {
@@ -496,6 +497,7 @@ namespace ZendeVia
             form.FormBorderStyle = FormBorderStyle.None;
             form.ShowInTaskbar = false;
             form.ShowDialog();
+            form.Dispose();
         }
 
         /// <summary>
@@ -513,6 +515,7 @@ namespace ZendeVia
             form.FormBorderStyle = FormBorderStyle.None;
             form.ShowInTaskbar = false;
             form.ShowDialog();
+            form.Dispose();
         }
 
         /// <summary>
@@ -644,7 +647,8 @@ namespace ZendeVia
                     {
                         // The state code is cast directly and its name read from the VehicleState
                         // items.
-                        htStatusInfo[state] = constItemProvide.ReadOneInfo("VehicleState", state).ItemName;
+                        var stateItem = constItemProvide.ReadOneInfo("VehicleState", state);
+                        htStatusInfo[state] = stateItem != null ? stateItem.ItemName : "";
                     }
                     e.Value = htStatusInfo[state];
                     e.FormattingApplied = true;
@@ -659,7 +663,8 @@ namespace ZendeVia
                         // temporary type. Either way the first name found is cached for that code.
                         if (constItemProvide.ReadOneInfo("TempUserType", type) == null)
                         {
-                            htCardTypeInfo[type] = constItemProvide.ReadOneInfo("FixUserType", type).ItemName;
+                            var fixItem = constItemProvide.ReadOneInfo("FixUserType", type);
+                            htCardTypeInfo[type] = fixItem != null ? fixItem.ItemName : "";
                         }
                         else
                         {
@@ -702,7 +707,8 @@ namespace ZendeVia
                     if (stationNo.Length < 1) return;
                     if (htOpenRule[stationNo] == null)
                     {
-                        htOpenRule[stationNo] = constItemProvide.ReadOneInfo("OpenRule", stationNo).ItemName;
+                        var ruleItem = constItemProvide.ReadOneInfo("OpenRule", stationNo);
+                        htOpenRule[stationNo] = ruleItem != null ? ruleItem.ItemName : "";
                     }
                     e.Value = htOpenRule[stationNo];
                     e.FormattingApplied = true;
@@ -721,19 +727,19 @@ namespace ZendeVia
                     // cached as "" and shows blank.
                     string optCode = e.Value as string;
                     if (optCode == null || optCode.Length < 1) return;
-                    if (htOpenRule[optCode] == null)
+                    if (htOptNameInfo[optCode] == null)
                     {
                         opt = OptInfoService.ReadOneInfo(optCode);
                         if (opt != null)
                         {
-                            htOpenRule[optCode] = opt.OptName;
+                            htOptNameInfo[optCode] = opt.OptName;
                         }
                         else
                         {
-                            htOpenRule[optCode] = "";
+                            htOptNameInfo[optCode] = "";
                         }
                     }
-                    e.Value = htOpenRule[optCode];
+                    e.Value = htOptNameInfo[optCode];
                     e.FormattingApplied = true;
                 }
             }
@@ -1255,15 +1261,14 @@ namespace ZendeVia
 
         /// <summary>
         /// Each typed character except backspace is upper-cased first, so "b" enters as "B". It is
-        /// kept only if it is a CJK character in 一-龥, a digit, A–Z or a space, since the class
-        /// contains literal spaces; "-" is rejected.
+        /// kept only if it is a CJK character in 一-龥, a digit or A–Z; a space or "-" is rejected.
         /// </summary>
         private void txtSearchCarnum_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar != 8)
             {
                 e.KeyChar = Convert.ToChar(e.KeyChar.ToString().ToUpper());
-                Regex reg = new Regex("^[一-龥 0-9 A-Z]$");
+                Regex reg = new Regex("^[一-龥0-9A-Z]$");
                 if (!reg.IsMatch(e.KeyChar.ToString()))
                 {
                     e.Handled = true;
