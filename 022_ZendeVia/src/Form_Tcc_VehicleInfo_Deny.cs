@@ -69,11 +69,8 @@ namespace ZendeVia
         private Hashtable htDeptNameInfo = new Hashtable();
         private Hashtable htCardTypeInfo = new Hashtable();
         private Hashtable htVechiInfoModel = new Hashtable();
-        /// <summary>
-        /// Open-rule codes and operator codes are both used as keys in this table, from the
-        /// OpenRule column and from the two operator columns.
-        /// </summary>
         private Hashtable htOpenRule = new Hashtable();
+        private Hashtable htOptNameInfo = new Hashtable();
         /// <summary>
         /// The ticked rows, captured by btnDeny_Click and reduced to one row per UserID before
         /// denyDelegate loops over them on the progress worker.
@@ -486,7 +483,7 @@ namespace ZendeVia
                 if (columns[e.ColumnIndex].Name.Equals("DeptCode"))
                 {
                     string deptCode = (string)e.Value;
-                    if (deptCode.Length < 1)
+                    if (string.IsNullOrEmpty(deptCode))
                     {
                         return;
                     }
@@ -588,21 +585,21 @@ namespace ZendeVia
                     {
                         return;
                     }
-                    // Operator codes share the htOpenRule cache. A missing operator is cached as
-                    // "" so the service is asked only once per code.
-                    if (htOpenRule[opttemp] == null)
+                    // A missing operator is cached as "" so the service is asked only once per
+                    // code.
+                    if (htOptNameInfo[opttemp] == null)
                     {
                         opt = OptInfoService.ReadOneInfo(opttemp);
                         if (opt != null)
                         {
-                            htOpenRule[opttemp] = opt.OptName;
+                            htOptNameInfo[opttemp] = opt.OptName;
                         }
                         else
                         {
-                            htOpenRule[opttemp] = "";
+                            htOptNameInfo[opttemp] = "";
                         }
                     }
-                    e.Value = htOpenRule[opttemp];
+                    e.Value = htOptNameInfo[opttemp];
                     e.FormattingApplied = true;
                 }
             }
@@ -1369,16 +1366,15 @@ namespace ZendeVia
         /// <param name="e"></param>
         private void txtSearchCarnum_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Converts typed letters to upper case and keeps only CJK ideographs, digits,
-            // upper-case letters and the space, which the character class also lists. Backspace is
-            // always allowed.
+            // Converts typed letters to upper case and keeps only CJK ideographs, digits and
+            // upper-case letters. Backspace is always allowed.
             if (e.KeyChar != 8)
             {
 
                 e.KeyChar = Convert.ToChar(e.KeyChar.ToString().ToUpper());
 
 
-                Regex reg1 = new Regex("^[\u4e00-\u9fa5 0-9 A-Z]$");
+                Regex reg1 = new Regex("^[\u4e00-\u9fa50-9A-Z]$");
                 if (!reg1.IsMatch(e.KeyChar.ToString()))
                 {
                     e.Handled = true;
