@@ -169,6 +169,51 @@ namespace Tests.ZendeVia.Reports
         }
 
         /// <summary>
+        /// 项目规模配置 (001008) with 两进两出 lays out lanes entrance 1, exit 1, entrance 2, exit 2 (initChannel, as its
+        /// 确定 runs it on a site with no lanes yet): each lane is stored with the camera and the display of its own
+        /// side and number.
+        /// </summary>
+        [Fact]
+        public void TwoInTwoOutLayoutWiresEachLaneToTheDevicesOfItsSide()
+        {
+            List<Guid> areas = global::Tests.DallaVia.GateFlowTests.Rows<Tcc_AreaInfo>("select * from Tcc_AreaInfo").Select(a => a.AreaID).ToList();
+            List<Guid> stations = global::Tests.DallaVia.GateFlowTests.Rows<Tcc_WorkstationInfo>("select * from Tcc_WorkstationInfo").Select(w => w.WorkStationID).ToList();
+            List<Tcc_ChannelInfo> lanes = null;
+            using (Form form = global::Tests.Forms.ChargeInfoFormTests.OpenFromMenu("001008"))
+            {
+                ((RadioButton)form.Controls.Find("rdoOne", true).Single()).Checked = false;
+                ((RadioButton)form.Controls.Find("rdoTwo", true).Single()).Checked = true;
+                try
+                {
+                    Assert.True((bool)form.GetType().GetMethod("initChannel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+                }
+                finally
+                {
+                    lanes = (List<Tcc_ChannelInfo>)field(form, "channelList");
+                }
+            }
+            try
+            {
+                Dictionary<Guid, string> names = global::Tests.DallaVia.GateFlowTests.Rows<Tcc_DeviceInfo>("select * from Tcc_DeviceInfo").ToDictionary(d => d.DeviceID, d => d.DeviceName);
+                List<string> wiring = lanes.Select(l => global::Tests.DallaVia.GateFlowTests.Rows<Tcc_ChannelInfo>("select * from Tcc_ChannelInfo where ChannelID = {0}", l.ChannelID).Single())
+                    .Select(l => l.ChannelName + ":" + names[l.DeviceMain] + "," + names[l.DeviceSub]).ToList();
+                Assert.Equal(new[] { "入口车道1:入口相机1,入口显示屏1", "出口车道1:出口相机1,出口显示屏1", "入口车道2:入口相机2,入口显示屏2", "出口车道2:出口相机2,出口显示屏2" }, wiring);
+            }
+            finally
+            {
+                foreach (Tcc_ChannelInfo lane in lanes ?? new List<Tcc_ChannelInfo>())
+                {
+                    SqlHelper.ExecuteNonQuery(Db_Manager.SqlConnectString, "delete from Tcc_DeviceInfo where DeviceID = @main or DeviceID = @sub", new SqlParameter("@main", lane.DeviceMain), new SqlParameter("@sub", lane.DeviceSub));
+                    SqlHelper.ExecuteNonQuery(Db_Manager.SqlConnectString, "delete from Tcc_ChannelInfo where ChannelID = @id", new SqlParameter("@id", lane.ChannelID));
+                }
+                foreach (Tcc_AreaInfo area in global::Tests.DallaVia.GateFlowTests.Rows<Tcc_AreaInfo>("select * from Tcc_AreaInfo").Where(a => !areas.Contains(a.AreaID)))
+                    SqlHelper.ExecuteNonQuery(Db_Manager.SqlConnectString, "delete from Tcc_AreaInfo where AreaID = @id", new SqlParameter("@id", area.AreaID));
+                foreach (Tcc_WorkstationInfo station in global::Tests.DallaVia.GateFlowTests.Rows<Tcc_WorkstationInfo>("select * from Tcc_WorkstationInfo").Where(w => !stations.Contains(w.WorkStationID)))
+                    SqlHelper.ExecuteNonQuery(Db_Manager.SqlConnectString, "delete from Tcc_WorkstationInfo where WorkStationID = @id", new SqlParameter("@id", station.WorkStationID));
+            }
+        }
+
+        /// <summary>
         /// At a first start (the settings name a database that does not exist yet) the program opens the database
         /// settings dialog before any module is current: a connection test against a wrong server shows its failure
         /// and leaves the dialog usable, one against the stand-in shows success.
