@@ -738,13 +738,20 @@ namespace ZendeVia.Tcc
                     progess.Worker.ReportProgress(progess.progressBar.Maximum);
                     Thread.Sleep(300);
                 }
+                else
+                {
+                    IPNC_SDK.IPNC_MEDIA_API_StartExitConnect(deviceIp);
+                    IPNC_SDK.IPNC_MEDIA_API_DisconnectDevice(deviceIp);
+                }
             }
             catch (Exception e)
             {
                 // On exception the rest of this device is abandoned. The message stays visible for
-                // 1 s, and the disconnect steps in the try block are not reached.
+                // 1 s, and the device is still disconnected on this path.
                 progess.LabelStr = string.Format("{0}提取过程中出现未知异常，请检查相机连接是否正常", deviceIp);
                 progess.Worker.ReportProgress(progess.progressBar.Maximum);
+                IPNC_SDK.IPNC_MEDIA_API_StartExitConnect(deviceIp);
+                IPNC_SDK.IPNC_MEDIA_API_DisconnectDevice(deviceIp);
                 Thread.Sleep(1000);
             }
         }
