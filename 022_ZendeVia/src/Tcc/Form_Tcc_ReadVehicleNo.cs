@@ -1743,7 +1743,9 @@ namespace ZendeVia.Tcc
         {
             publicVehicleList.Clear();
             Form_Tcc_QuickAdd fac = new Form_Tcc_QuickAdd();
-            if (DialogResult.OK == fac.ShowDialog())
+            DialogResult result = fac.ShowDialog();
+            fac.Dispose();
+            if (DialogResult.OK == result)
             {
                 if (publicVehicleList.Count > 0)
                 {
