@@ -701,10 +701,16 @@ namespace ZendeVia.TccNew
 
         private void btnDGRead_w_Click(object sender, EventArgs e)
         {
+            byte address;
+            if (!byte.TryParse(txtAddress.Text, out address))
+            {
+                SysMessageBox.ShowMessageBoxInfo(this, "读取地感模式失败");
+                return;
+            }
             this.Enabled = false;
             byte gmode = 0;
             TcpSocketNetMng.StopFlag = false;
-            if (UdpMobileMng.ReadSystemSet(DevIPStr, 27001, byte.Parse(txtAddress.Text), ref gmode))
+            if (UdpMobileMng.ReadSystemSet(DevIPStr, 27001, address, ref gmode))
             {
                 // Only the top bit of the returned mode byte is read. For example, 0x85 selects
                 // entry 1 and 0x05 selects entry 0.
@@ -726,6 +732,12 @@ namespace ZendeVia.TccNew
 
         private void btnDGSet_w_Click(object sender, EventArgs e)
         {
+            byte address;
+            if (!byte.TryParse(txtAddress.Text, out address))
+            {
+                SysMessageBox.ShowMessageBoxInfo(this, "读设置地感模式失败");
+                return;
+            }
             this.Enabled = false;
             byte[] setbuff = new byte[4] { 0xDF, 0x01, 0x7F, 0x00 };
             TcpSocketNetMng.StopFlag = false;
@@ -734,7 +746,7 @@ namespace ZendeVia.TccNew
             // same bit btnDGRead_w_Click tests.
             if (CbDgmode_w.SelectedIndex == 1)
                 setbuff[2] = 0xFF;
-            if (UdpMobileMng.WriteSystemSet(setbuff, DevIPStr, 27001, byte.Parse(txtAddress.Text)) == CmdResultState.csSuccess)
+            if (UdpMobileMng.WriteSystemSet(setbuff, DevIPStr, 27001, address) == CmdResultState.csSuccess)
             {
                 SysMessageBox.ShowMessageBoxInfo(this, "设置地感模式成功");
             }
