@@ -17,7 +17,7 @@ namespace WxPayAPI.lib
         {
 
             DESCryptoServiceProvider des = (DESCryptoServiceProvider)System.Security.Cryptography.DES.Create();
-            return System.Text.Encoding.ASCII.GetString(des.Key);
+            return new string(des.Key.Select(b => (char)(b & 0x7F)).ToArray());
         }
         /// <summary>
         /// 加密
