@@ -161,14 +161,18 @@ namespace Db_Services
             // "全部" turns off the column filter.
             if (!DataPropertyValue.Equals("全部"))
             {
-                // The money columns are compared as numbers; a value other than an optional minus
-                // and digits, such as 12.5 or abc, adds no filter at all.
+                // The money columns are compared as numbers, such as 12 or 12.5; a value that is not
+                // a number, such as abc, matches no row; "" adds no filter.
                 if (DataPropertyName.Equals("ChargeMoney") || DataPropertyName.Equals("MustMoney") || DataPropertyName.Equals("CardMoney"))
                 {
-                    string sReg = @"^-?\d+$";
-                    if (System.Text.RegularExpressions.Regex.IsMatch(DataPropertyValue, sReg))
+                    decimal money;
+                    if (decimal.TryParse(DataPropertyValue, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out money))
                     {
-                        sql.Append(" and ").Append(DataPropertyName).Append("=").Append(DataPropertyValue);
+                        sql.Append(" and ").Append(DataPropertyName).Append("=").Append(money.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                    }
+                    else if (DataPropertyValue.Length > 0)
+                    {
+                        sql.Append(" and 1 = 0");
                     }
                 }
                 else
