@@ -175,13 +175,17 @@ namespace Db_Services
             }
             else if (dataPropertyName.Equals("ChargeMoney") || dataPropertyName.Equals("MustMoney") || dataPropertyName.Equals("CardMoney"))
             {
-                //利用正则表达式判断输入的是否为数字
-                string format = @"^-?\d+$";
-                if (Regex.IsMatch(dataProertyValue, format))
+                // The value is sent as a number, such as 12 or 12.5; text that is not a number,
+                // such as abc, matches no row; "" adds no money filter.
+                decimal money;
+                if (decimal.TryParse(dataProertyValue, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out money))
                 {
-                    // The value is written into the SQL text, so it is only added when it is an
-                    // optional minus and digits; "12.5" or "" adds no money filter.
-                    strBuilder.Append(" and ").Append(dataPropertyName).Append("=").Append(dataProertyValue);
+                    strBuilder.Append(" and ").Append(dataPropertyName).Append(" = {").Append(parameters.Count).Append("}");
+                    parameters.Add(money);
+                }
+                else if (dataProertyValue.Length > 0)
+                {
+                    strBuilder.Append(" and 1 = 0");
                 }
             }
             else if (!dataProertyValue.Equals("-1") && Regex.IsMatch(dataPropertyName, @"^[A-Za-z_][A-Za-z0-9_]*$"))
