@@ -3972,10 +3972,10 @@ namespace DallaVia
                 }
                 if (OverDaysConfirm)
                 {
-                    // The card type is found by substring search in the list, so "3B" matches
-                    // while an unlisted code does not.
+                    // The card type must equal one whole entry of the list, so "3B" matches
+                    // while an unlisted code, a fragment such as "3" or an empty code does not.
                     String CarKindNo = "32,3B,3C,3D,3E,41";
-                    if (CarKindNo.IndexOf(transitInfo.CardTypeCode) >= 0 && GetVehicleStatus(transitInfo.PlateResult.VehicleNo))
+                    if (CarKindNo.Split(',').Contains(transitInfo.CardTypeCode) && GetVehicleStatus(transitInfo.PlateResult.VehicleNo))
                     {
                         isOpen = true;
                     }
