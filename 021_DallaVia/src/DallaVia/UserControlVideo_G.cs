@@ -1760,9 +1760,12 @@ namespace DallaVia
             }
 
             // Each memory handle is a 1024-byte unmanaged block kept in a static IPNC_SDK field
-            // and handed to the SDK. Every panel that reaches this point allocates new blocks and
-            // replaces the stored handles.
-            IPNC_SDK.m_hSnapResultMsgMemoryHandle = (int)Marshal.AllocHGlobal(1024);
+            // and handed to the SDK. The first panel that reaches this point allocates the blocks;
+            // later panels reuse them.
+            if (IPNC_SDK.m_hSnapResultMsgMemoryHandle == 0)
+            {
+                IPNC_SDK.m_hSnapResultMsgMemoryHandle = (int)Marshal.AllocHGlobal(1024);
+            }
             if (IPNC_SDK.m_hSnapResultMsgMemoryHandle > 0)
             {
                 int nRet = IPNC_SDK.IPNC_NET_API_SetSnapResultMsgMemoryHandle(IPNC_SDK.m_hSnapResultMsgMemoryHandle);
@@ -1776,7 +1779,10 @@ namespace DallaVia
                     SysExceptInfo.WriteLogToTxt(deviceInfo.DeviceIP, string.Format("{0}设置抓拍结果消息句柄成功", deviceInfo.DeviceIP));
                 }
             }
-            IPNC_SDK.m_hDeviceStatusMsgMemoryHandle = (int)Marshal.AllocHGlobal(1024);
+            if (IPNC_SDK.m_hDeviceStatusMsgMemoryHandle == 0)
+            {
+                IPNC_SDK.m_hDeviceStatusMsgMemoryHandle = (int)Marshal.AllocHGlobal(1024);
+            }
             if (IPNC_SDK.m_hDeviceStatusMsgMemoryHandle > 0)
             {
                 int nRet = IPNC_SDK.IPNC_NET_API_SetDeviceStatusMsgMemoryHandle(IPNC_SDK.m_hDeviceStatusMsgMemoryHandle);
@@ -1789,7 +1795,10 @@ namespace DallaVia
                     SysExceptInfo.WriteLogToTxt(deviceInfo.DeviceIP, string.Format("{0}设置设备状态消息句柄成功", deviceInfo.DeviceIP));
                 }
             }
-            IPNC_SDK.m_hBatSendWhiteListResultMsgMemoryHandle = (int)Marshal.AllocHGlobal(1024);
+            if (IPNC_SDK.m_hBatSendWhiteListResultMsgMemoryHandle == 0)
+            {
+                IPNC_SDK.m_hBatSendWhiteListResultMsgMemoryHandle = (int)Marshal.AllocHGlobal(1024);
+            }
             if (IPNC_SDK.m_hBatSendWhiteListResultMsgMemoryHandle > 0)
             {
                 int nRet = IPNC_SDK.IPNC_NET_API_SetBatSendWhiteListResultMsgMemoryHandle(IPNC_SDK.m_hBatSendWhiteListResultMsgMemoryHandle);
