@@ -368,7 +368,10 @@ namespace DallaVia
             else
             {
                 MemoryStream ms = new MemoryStream(vehiclePhotos);
-                image = System.Drawing.Image.FromStream(ms);
+                using (Image decoded = System.Drawing.Image.FromStream(ms))
+                {
+                    image = new Bitmap(decoded);
+                }
 
                 ms.Close();
             }
