@@ -207,7 +207,8 @@ namespace ZendeVia.Pub
             else
             {
                 MemoryStream ms = new MemoryStream(_curItemInfo.Photos);
-                img = Image.FromStream(ms);
+                using (Image decoded = Image.FromStream(ms))
+                    img = new Bitmap(decoded);
                 ms.Close();
             }
 
