@@ -59,6 +59,7 @@ namespace ZendeVia
         private Hashtable htCardTypeInfo = new Hashtable();
         private Hashtable htVechiInfoModel = new Hashtable();
         private Hashtable htOpenRule = new Hashtable();
+        private Hashtable htOptNameInfo = new Hashtable();
 
         /// <summary>
         /// Department set loaded in Init and handed to the department tree box.
@@ -548,19 +549,19 @@ namespace ZendeVia
 
                     // Operator codes resolve through OptInfoService to OptName, and a missing
                     // operator is cached as "" so it is not looked up again.
-                    if (htOpenRule[part] == null)
+                    if (htOptNameInfo[part] == null)
                     {
                         opt = OptInfoService.ReadOneInfo(part);
                         if (opt != null)
                         {
-                            htOpenRule[part] = opt.OptName;
+                            htOptNameInfo[part] = opt.OptName;
                         }
                         else
                         {
-                            htOpenRule[part] = "";
+                            htOptNameInfo[part] = "";
                         }
                     }
-                    e.Value = htOpenRule[part];
+                    e.Value = htOptNameInfo[part];
                     e.FormattingApplied = true;
                 }
             }
@@ -1053,9 +1054,9 @@ namespace ZendeVia
             {
                 // The key is uppercased first, so lowercase letters pass as capitals; the
                 // single-character test then allows CJK ideographs from 一 to 龥, digits and capital
-                // letters, and the class also contains the space character.
+                // letters.
                 e.KeyChar = Convert.ToChar(e.KeyChar.ToString().ToUpper());           //转化为大写
-                Regex regex = new Regex(@"^[一-龥 0-9 A-Z]$");                        //正则表达式：汉字、字母与数字
+                Regex regex = new Regex(@"^[一-龥0-9A-Z]$");                        //正则表达式：汉字、字母与数字
                 if (!regex.IsMatch(e.KeyChar.ToString()))
                 {
                     e.Handled = true;
