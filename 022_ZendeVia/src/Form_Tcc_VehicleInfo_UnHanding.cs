@@ -415,19 +415,19 @@ namespace ZendeVia
                     {
                         return;
                     }
-                    if (htOpenRule[optcode] == null)
+                    if (htOptName[optcode] == null)
                     {
                         opt = OptInfoService.ReadOneInfo(optcode);
                         if (opt != null)
                         {
-                            htOpenRule[optcode] = opt.OptName;
+                            htOptName[optcode] = opt.OptName;
                         }
                         else
                         {
-                            htOpenRule[optcode] = "";
+                            htOptName[optcode] = "";
                         }
                     }
-                    e.Value = htOpenRule[optcode];
+                    e.Value = htOptName[optcode];
                     e.FormattingApplied = true;
                 }
             }
@@ -828,7 +828,7 @@ namespace ZendeVia
             if (e.KeyChar != 8)
             {
                 e.KeyChar = Convert.ToChar(e.KeyChar.ToString().ToUpper());
-                var regex = new Regex("^[一-龥 0-9 A-Z]$");
+                var regex = new Regex("^[一-龥0-9A-Z]$");
                 if (!regex.IsMatch(e.KeyChar.ToString()))
                 {
                     e.Handled = true;
