@@ -1086,7 +1086,7 @@ namespace ZendeVia
                     {
                         return;
                     }
-                    if (htOpenRule[key] == null)
+                    if (htOptName[key] == null)
                     {
                         // The operator record is read from the service and its name is cached
                         // under the code; an unknown code caches an empty string, so it is not
@@ -1094,14 +1094,14 @@ namespace ZendeVia
                         opt = OptInfoService.ReadOneInfo(key);
                         if (opt != null)
                         {
-                            htOpenRule[key] = opt.OptName;
+                            htOptName[key] = opt.OptName;
                         }
                         else
                         {
-                            htOpenRule[key] = "";
+                            htOptName[key] = "";
                         }
                     }
-                    e.Value = htOpenRule[key];
+                    e.Value = htOptName[key];
                     e.FormattingApplied = true;
                 }
             }
@@ -1915,7 +1915,8 @@ namespace ZendeVia
             else
             {
                 System.IO.MemoryStream stream = new System.IO.MemoryStream(_curItemInfo.Photos);	//数据流读入内存
-                image = Image.FromStream(stream);													//从流中创建image对象
+                using (Image decoded = Image.FromStream(stream))									//从流中创建image对象
+                    image = new Bitmap(decoded);
                 stream.Close();																		//释放数据流
             }
             pbxPhotos.Image = image;																//PictureBox控件显示图片
