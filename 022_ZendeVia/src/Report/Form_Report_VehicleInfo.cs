@@ -391,19 +391,19 @@ namespace ZendeVia.Report
                 {
                     return;
                 }
-                if (htOpenRule[openRule] == null)
+                if (htOptName[openRule] == null)
                 {
                     opt = OptInfoService.ReadOneInfo(openRule);
                     if (opt != null)
                     {
-                        htOpenRule[openRule] = opt.OptName;
+                        htOptName[openRule] = opt.OptName;
                     }
                     else
                     {
-                        htOpenRule[openRule] = "";
+                        htOptName[openRule] = "";
                     }
                 }
-                e.Value = htOpenRule[openRule];
+                e.Value = htOptName[openRule];
                 e.FormattingApplied = true;
                 
             }
