@@ -359,6 +359,12 @@ namespace DallaVia
         private PlateResultData plateResultData;
 
         private IntPtr videoHandle;
+        /// <summary>
+        /// Callbacks handed to the SDK in registerCallBackFunction, kept referenced here.
+        /// </summary>
+        private IPNC_SDK.DeviceSearchCallback pDeviceSearchCallback;
+        private IPNC_SDK.SnapDataCallback pSnapDataCallback;
+        private IPNC_SDK.DeviceStatusCallback pDeviceStatusCallback;
         private Tcc_LedSmallConMng ledSmallConMng;
         private Tcc_LedSmallConMng ledStandardConMng;
         private Tcc_LedSmallTCConMng ledTcStandardConMng;
@@ -1721,8 +1727,9 @@ namespace DallaVia
             // Registers the search, snap-data and status callbacks, passing this control's handle
             // as user data. The return codes are only logged, so a failed registration does not
             // stop init_Sdk_F.
+            pDeviceSearchCallback = new IPNC_SDK.DeviceSearchCallback(deviceSearchCallback);
             int retSet = IPNC_SDK.LED_NET_API_RegisterDeviceSearchCallback(
-                new IPNC_SDK.DeviceSearchCallback(deviceSearchCallback),
+                pDeviceSearchCallback,
                 1,
                 this.Handle);
             if (retSet != IPNC_SDK.S_OK)
@@ -1734,8 +1741,9 @@ namespace DallaVia
                 SysExceptInfo.WriteLogToTxt(deviceInfo.DeviceIP, string.Format("{0}注册设备搜索成功", deviceInfo.DeviceIP));
             }
 
+            pSnapDataCallback = new IPNC_SDK.SnapDataCallback(snapDataCallback);
             int ret = IPNC_SDK.IPNC_NET_API_RegisterSnapDataCallBack(
-                new IPNC_SDK.SnapDataCallback(snapDataCallback),
+                pSnapDataCallback,
                 1,
                 this.Handle);
             if (ret != IPNC_SDK.S_OK)
@@ -1747,8 +1755,9 @@ namespace DallaVia
                 SysExceptInfo.WriteLogToTxt(deviceInfo.DeviceIP, string.Format("{0}注册抓拍数据回调成功", deviceInfo.DeviceIP));
             }
 
+            pDeviceStatusCallback = new IPNC_SDK.DeviceStatusCallback(deviceStatusCallback);
             int retS = IPNC_SDK.IPNC_NET_API_RegisterDeviceStatusCallBack(
-                new IPNC_SDK.DeviceStatusCallback(deviceStatusCallback),
+                pDeviceStatusCallback,
                 this.Handle);
             if (retS != IPNC_SDK.S_OK)
             {
