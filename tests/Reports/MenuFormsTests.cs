@@ -20,7 +20,7 @@ using ZendeVia;
 namespace Tests.ZendeVia.Reports
 {
     /// <summary>
-    /// The menu tiles of issue 10 against the SQL Server stand-in: rows go in through the program's
+    /// Report and list menu tiles against the SQL Server stand-in: rows go in through the program's
     /// services, then each tile's form is shown as the menu shows it (Init, then Show) and must list them.
     /// </summary>
     [Collection("Db_Manager")]
