@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds the native stand-ins (see each .c file's head) into stubs/native/bin/lib<Name>.so, each only
-# when missing or older than its source. Mono finds them beside the assemblies: 021_DallaVia runs
+# when missing or older than its source. Mono finds them beside the assemblies: DallaVia runs
 # this before its build and copies them to its output, and DallaVia.dll.config maps the DllImport
 # names to them.
 set -e
