@@ -42,10 +42,7 @@ namespace ZendeVia
         /// working set of the process.
         /// </summary>
         [DllImport("kernel32.dll")]
-        public static extern int SetProcessWorkingSetSize(IntPtr process, int minSize, int maxSize);
-
-        [DllImport("kernel32.dll", EntryPoint = "SetProcessWorkingSetSize")]
-        private static extern bool SetProcessWorkingSetSizePtr(IntPtr process, IntPtr minSize, IntPtr maxSize);
+        public static extern int SetProcessWorkingSetSize(IntPtr process, IntPtr minSize, IntPtr maxSize);
 
         /// <summary>
         /// Thread that owns the shift totals. The form sets NeedNewTotal on it after each transit,
@@ -1939,7 +1936,7 @@ namespace ZendeVia
 
                 if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                 {
-                    SetProcessWorkingSetSizePtr(System.Diagnostics.Process.GetCurrentProcess().Handle, new IntPtr(-1), new IntPtr(-1));
+                    SetProcessWorkingSetSize(System.Diagnostics.Process.GetCurrentProcess().Handle, new IntPtr(-1), new IntPtr(-1));
                 }
             }
             catch { }
