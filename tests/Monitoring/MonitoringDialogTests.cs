@@ -176,6 +176,7 @@ namespace Tests.ZendeVia.Monitoring
         public void OffLineRecordsReportThatNoCameraAnswers()
         {
             Lanes lanes = new Lanes(Lanes.Elsewhere, "01", "04", "11");
+            Lanes.PostsComeToThisThread();
             using (Form_GetOffLineRecord form = new Form_GetOffLineRecord())
             {
                 form.Show();
