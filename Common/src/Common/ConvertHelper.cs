@@ -34,7 +34,7 @@ namespace Common
                         {
                             object value = dr[tempName];  //从数据表的行中取出对应该属性的数据  
                             if (value != DBNull.Value)
-                            p.SetValue(varT, value.ToString(), null);  //给临时变量的属性复制  
+                            p.SetValue(varT, p.PropertyType == typeof(string) ? value.ToString() : value, null);  //给临时变量的属性复制  
                         }
                     }
                     varlist.Add(varT);
