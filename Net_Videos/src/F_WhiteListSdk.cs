@@ -101,10 +101,9 @@ namespace Net_Videos
             public byte[] exitTime;          //出场时间
             public int chargeMoney;  //扣费金额
             /// <summary>
-            /// Unlike the neighbouring byte arrays this field has no MarshalAs size, so it does not
-            /// marshal as an inline buffer and the struct layout differs from one where it is a
-            /// fixed array.
+            /// The native int of the remaining money, as its 4 bytes inline, like chargeMoney.
             /// </summary>
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)]
             public byte[] remainMoney;        //剩余金额
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32)]
             public byte[] entranceIp;       //进场设备IP
