@@ -395,7 +395,7 @@ namespace Net_Videos
 
         // 获取SDK版本号
         [DllImport(SdkDLLName, EntryPoint = "IPNC_NET_API_GetSDKVersion")]
-        public static extern int IPNC_NET_API_GetSDKVersion([In] string pSdkVersion);
+        public static extern int IPNC_NET_API_GetSDKVersion(StringBuilder pSdkVersion);
 
         // 获取设备的软件版本
         [DllImport(SdkDLLName, EntryPoint = "IPNC_ALG_API_GetSystemVersion")]
