@@ -251,11 +251,11 @@ namespace Net_Videos
         public static extern int WHITE_LIST_API_Cleanup();
 
         /// <summary>
-        /// A ref String leaves the marshaller to allocate and free the returned text, so the native
-        /// side must return memory the marshaller can free.
+        /// The native side writes the version text into the caller's buffer, so the StringBuilder
+        /// must be given a capacity that holds it.
         /// </summary>
         [DllImport(SdkDLLName)]
-        public static extern int WHITE_LIST_API_GetSDKVersion(ref String pSdkVersion);
+        public static extern int WHITE_LIST_API_GetSDKVersion(System.Text.StringBuilder pSdkVersion);
 
         //类似函数见itc_db_mgt_search_database_record_count  WHITE_LIST_API_GetWhiteListCount
         [DllImport(SdkDLLName)]

@@ -994,7 +994,7 @@ namespace DallaVia
         public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
 
         [DllImport(White_List_SDKdll, EntryPoint="WHITE_LIST_API_GetSDKVersion")]
-        public static extern int WHITE_LIST_API_GetSDKVersion(string pSdkVersion);
+        public static extern int WHITE_LIST_API_GetSDKVersion(System.Text.StringBuilder pSdkVersion);
 
         //将外部的消息句柄传递给SDK
         [DllImport(White_List_SDKdll, EntryPoint="WHITE_LIST_API_SetOfflineRecordMsgMemoryHandle")]
