@@ -247,6 +247,33 @@ namespace Tests.ZendeVia.Monitoring
         }
 
         /// <summary>
+        /// A lane whose main camera is not configured: its cell shows the offline picture and says
+        /// what is missing in its title, with no display or with one connected through the camera.
+        /// </summary>
+        [Fact]
+        public void ACellWhoseLaneHasNoMainCameraShowsItOffline()
+        {
+            string tag = (DateTime.Now.Ticks % 1000000).ToString();
+            Tcc_DeviceInfo display = new Tcc_DeviceInfo { DeviceID = Guid.NewGuid(), DeviceName = "显示屏" + tag, DeviceModel = "01", DeviceType = "02", ConnectMode = "02", DeviceIP = "127.0.0.1" };
+            GateFlowTests.Insert(new Tcc_DeviceInfoService(), display);
+            Tcc_ChannelInfo bare = new Tcc_ChannelInfo(Guid.NewGuid()) { ChannelName = "无相机车道" + tag, InOutSign = "01", UseState = "01" };
+            Tcc_ChannelInfo withDisplay = new Tcc_ChannelInfo(Guid.NewGuid()) { ChannelName = "无相机车道" + tag, InOutSign = "01", UseState = "01", DeviceSub = display.DeviceID };
+            foreach (Tcc_ChannelInfo lane in new[] { bare, withDisplay })
+            {
+                using (Form host = new Form())
+                {
+                    UserControlVideo_G cell = new UserControlVideo_G();
+                    host.Controls.Add(cell);
+                    host.Show();
+                    cell.Init(lane);
+                    string missing = lane == bare ? "，主控与显示设备未设置" : "，主控设备未配置";
+                    Assert.Equal("无相机车道" + tag + " - 入口" + missing, Lanes.Find<Control>(cell, "groupBox1").Text);
+                    Assert.True(Lanes.Find<PictureBox>(cell, "pictureNetBreak").Visible);
+                }
+            }
+        }
+
+        /// <summary>
         /// An entry lane and an exit lane whose ETC controller is on this machine; temporary cars
         /// pay the standard rule.
         /// </summary>

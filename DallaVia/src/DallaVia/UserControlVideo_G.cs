@@ -110,7 +110,7 @@ namespace DallaVia
         /// Must run before StartVideoNetThread and the other Start methods, because it reads
         /// deviceInfo, creates plateResultData and connects the camera. The main device is read
         /// before the display devices so camera-connected displays can be tied to it, and
-        /// init_Sdk_F runs last, after every handler is registered.
+        /// init_Sdk_F runs last, after every handler is registered, for a lane with a main device.
         /// </summary>
         public void Init(Tcc_ChannelInfo channelInfo)
         {
@@ -234,7 +234,10 @@ namespace DallaVia
             {
                 if (ledDeviceInfo.ConnectMode == "02")
                 {
-                    DallaViaervices.HtPlaySoundDel[deviceInfo.DeviceID] = new PlaySoundDelegate(playSoundProc);
+                    if (this.deviceInfo != null)
+                    {
+                        DallaViaervices.HtPlaySoundDel[deviceInfo.DeviceID] = new PlaySoundDelegate(playSoundProc);
+                    }
                 }
                 else
                 {
@@ -258,7 +261,10 @@ namespace DallaVia
             {
                 this.groupBox1.Text = this.groupBox1.Text + noDeviceYype;
             }
-            init_Sdk_F();
+            if (this.deviceInfo != null)
+            {
+                init_Sdk_F();
+            }
         }
         /// <summary>
         /// Runs on the thread started in Init. The 32-byte unmanaged block is passed to TWOpen as
