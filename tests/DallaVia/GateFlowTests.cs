@@ -283,6 +283,37 @@ namespace Tests.DallaVia
         }
 
         [Fact]
+        public void LeavingCarIsClosedOutOfEveryInnerAreaItIsIn()
+        {
+            // The car is also in two inner areas (BigAreaL off) of the lot: leaving the lot closes
+            // each of those stays with an exit record and takes its entry record away.
+            string plate = NewPlate();
+            Report_VehicleInInfo inInfo = Enter(plate);
+            List<Guid> inner = new List<Guid>();
+            foreach (string name in new[] { "内场一", "内场二" })
+            {
+                Tcc_AreaInfo innerArea = new Tcc_AreaInfo { AreaID = Guid.NewGuid(), AreaName = name, VehicleCount = 10, TempCount = 10, SpareCount = 10, BigAreaL = false, ShowCountMode = "01", FullInMode = "01", ForbidInAction = "01" };
+                Insert(new Tcc_AreaInfoService(), innerArea);
+                Insert(new Report_VehicleInService(), new Report_VehicleInInfo { RecordID = Guid.NewGuid(), VehicleNo = plate, CardTypeCode = inInfo.CardTypeCode, UserTypeName = inInfo.UserTypeName,
+                    InTime = DateTime.Now.AddMinutes(-60), TimeStamp = DateTime.Now.ToString("yyyyMMddHHmmss"), InChannelID = inChannel.ChannelID, InChannelName = name, AreaID = innerArea.AreaID, AreaName = name, RecordType = TransitState.In_OK.ToString() });
+                inner.Add(innerArea.AreaID);
+            }
+
+            Read(plate, outChannel, camOut);
+            string fee;
+            OutForm payment = PaymentDialog(out fee);
+            Assert.Equal("10", fee);
+            Confirm(payment);
+
+            Assert.NotNull(OutRecord(plate));
+            LeftTheLot(plate);
+            List<Report_VehicleInOutInfo> outInfos = Rows<Report_VehicleInOutInfo>("select * from Report_VehicleInOutInfo where VehicleNo = {0}", plate);
+            foreach (Guid areaId in inner)
+                Assert.Single(outInfos, o => o.AreaID == areaId);
+            Pub_OptInfoService.OptLogout();
+        }
+
+        [Fact]
         public void StoredValueCarPaysItsAreaRuleFromItsBalanceOnLeaving()
         {
             // A stored-value car (储值车A, 33) with 30 on its account, charged by the standard rule

@@ -2445,11 +2445,8 @@ namespace DallaVia
                 catch
                 {
                 }
-                finally
-                {
-                    inService.Dispose();
-                }
             }
+            inService.Dispose();
         }
 
         public static TransitState DoHisVehicleInInfo(Tcc_TransitInfo transitInfo, Report_VehicleInInfo oldInInfo)
