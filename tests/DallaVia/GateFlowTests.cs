@@ -314,6 +314,54 @@ namespace Tests.DallaVia
         }
 
         [Fact]
+        public void ExpiredMonthlyCarWithoutAnOwnerEntersWhenOverdueDaysAreCharged()
+        {
+            // 固定车过期收费 on: a monthly car past its end date enters and pays for the days over
+            // at the exit. This car belongs to no owner, so no owner's spaces are counted.
+            OnLineMonitoringTests.SetParam("MoneyFixOverTime", "1");
+            try
+            {
+                string plate = NewPlate();
+                Tcc_VehicleInfo car = new Tcc_VehicleInfo { VehicleID = Guid.NewGuid(), VehicleNo = plate, UserName = "王五", UseState = "01", CardTypeCode = "32",
+                    BeginDate = DateTime.Now.AddDays(-40), EndDate = DateTime.Now.AddDays(-10), PublishTime = DateTime.Now, ChangeTime = DateTime.Now };
+                Insert(new Tcc_VehicleInfoService(), car);
+                Insert(new Tcc_VehiclePurviewService(), new Tcc_VehiclePurviewInfo(car.VehicleID, inChannel.ChannelID, ""));
+
+                Read(plate, inChannel, camIn);
+                Report_VehicleInInfo inInfo = WaitFor(() => Rows<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0}", plate).FirstOrDefault());
+                Assert.NotNull(inInfo);
+                Assert.Equal(TransitState.In_OK.ToString(), inInfo.RecordType);
+                Assert.Equal((byte)0x32, inInfo.CardTypeCode);
+                EntryFlowEnds(plate);
+            }
+            finally
+            {
+                OnLineMonitoringTests.SetParam("MoneyFixOverTime", "0");
+                Pub_OptInfoService.OptLogout();
+            }
+        }
+
+        [Fact]
+        public void MonthlyCarWithoutAnOwnerReadAgainAtTheEntryIsLetIn()
+        {
+            // The car came in as a temporary car and was then registered as a monthly car of no
+            // owner; its exit went unrecorded, so at its next entry it is still in the lot.
+            string plate = NewPlate();
+            Insert(new Report_VehicleInService(), new Report_VehicleInInfo { RecordID = Guid.NewGuid(), VehicleNo = plate, CardTypeCode = 0x36, UserTypeName = "临时车A",
+                InTime = DateTime.Now.AddDays(-1), TimeStamp = DateTime.Now.AddDays(-1).ToString("yyyyMMddHHmmss"), InChannelID = inChannel.ChannelID, InChannelName = "入口", AreaID = area.AreaID, AreaName = area.AreaName, RecordType = TransitState.In_OK.ToString() });
+            Tcc_VehicleInfo car = new Tcc_VehicleInfo { VehicleID = Guid.NewGuid(), VehicleNo = plate, UserName = "赵六", UseState = "01", CardTypeCode = "32",
+                BeginDate = DateTime.Now.AddDays(-10), EndDate = DateTime.Now.AddDays(20), PublishTime = DateTime.Now, ChangeTime = DateTime.Now };
+            Insert(new Tcc_VehicleInfoService(), car);
+            Insert(new Tcc_VehiclePurviewService(), new Tcc_VehiclePurviewInfo(car.VehicleID, inChannel.ChannelID, ""));
+
+            Read(plate, inChannel, camIn);
+            Report_VehicleInInfo inInfo = WaitFor(() => Rows<Report_VehicleInInfo>("select * from Report_VehicleInInfo where VehicleNo = {0} and CardTypeCode = {1}", plate, 0x32).FirstOrDefault());
+            Assert.NotNull(inInfo);
+            EntryFlowEnds(plate);
+            Pub_OptInfoService.OptLogout();
+        }
+
+        [Fact]
         public void StoredValueCarPaysItsAreaRuleFromItsBalanceOnLeaving()
         {
             // A stored-value car (储值车A, 33) with 30 on its account, charged by the standard rule

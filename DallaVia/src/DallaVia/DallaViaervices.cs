@@ -2929,7 +2929,7 @@ namespace DallaVia
                     // Example: an owner allowed two cars with two already parked sees a third car
                     // recorded with the temporary type, for instance "36" when its fixed type is
                     // "32".
-                    if (ReadVehiclerCount(transitInfo) >= transitInfo.UseBaseInfo.VehicleCount)
+                    if (transitInfo.UseBaseInfo != null && ReadVehiclerCount(transitInfo) >= transitInfo.UseBaseInfo.VehicleCount)
                     {
                         string monthCardTypeCode = "";
                         string cardTypeName = "";

@@ -144,7 +144,7 @@ namespace DallaVia
                         resultState = TransitState.In_OK;
                         // True means OnePMVehicleInfo has already saved a refusal or handed the
                         // vehicle to the temporary flow.
-                        if (OnePMVehicleInfo(transitInfo))
+                        if (transitInfo.UseBaseInfo != null && OnePMVehicleInfo(transitInfo))
                         {
                             return;
                         }
@@ -466,7 +466,7 @@ namespace DallaVia
         /// Compares the owner's vehicles already in the lot with UseBaseInfo.VehicleCount. Returns
         /// true only when it has already saved a refusal or handed off to the temporary flow, so
         /// callers must stop. For example, count 2 against VehicleCount 2 is full, while count 1
-        /// returns false. UseBaseInfo must not be null; the overdue-fee caller does not check it.
+        /// returns false. UseBaseInfo must not be null; both callers check it.
         /// </summary>
         private static bool OnePMVehicleInfo(Tcc_TransitInfo transitInfo)
         {
