@@ -68,13 +68,20 @@ namespace DallaVia.Flows
         private bool showConfirmDialog;
         public void AddPlateResult(Tcc_PlateResult dataPlateResult)
         {
-            plateResultList.Add(dataPlateResult);
+            lock (plateResultList)
+            {
+                plateResultList.Add(dataPlateResult);
+            }
         }
         public void ExecFlow()
         {
-            if (!taskIsFinish)
+            lock (plateResultList)
             {
-                return;
+                if (!taskIsFinish)
+                {
+                    return;
+                }
+                taskIsFinish = false;
             }
             lantaliaFlowThread = new Thread(doExecFlowTask);
             lantaliaFlowThread.IsBackground = true;
@@ -189,12 +196,18 @@ namespace DallaVia.Flows
                             SysExceptInfo excep = new SysExceptInfo(ex);
                             excep.WriteExceptLogToTxt();
                         }
-                        plateResultList.RemoveAt(0);
+                        lock (plateResultList)
+                        {
+                            plateResultList.RemoveAt(0);
+                        }
                         showConfirmDialog = true;
                     }
                     else
                     {
-                        taskIsFinish = true;
+                        lock (plateResultList)
+                        {
+                            taskIsFinish = plateResultList.Count() == 0;
+                        }
                         showConfirmDialog = false;
                     }
                     Thread.Sleep(5);

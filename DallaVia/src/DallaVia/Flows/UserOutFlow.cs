@@ -67,13 +67,20 @@ namespace DallaVia.Flows
         }
         public void AddPlateResult(Tcc_PlateResult plateResult)
         {
-            plateResultList.Add(plateResult);
+            lock (plateResultList)
+            {
+                plateResultList.Add(plateResult);
+            }
         }
         public void ExecFlow()
         {
-            if (!taskIsFinish)
+            lock (plateResultList)
             {
-                return;
+                if (!taskIsFinish)
+                {
+                    return;
+                }
+                taskIsFinish = false;
             }
             lantaliaFlowThread = new Thread(doExecFlowTask);
             lantaliaFlowThread.IsBackground = true;
@@ -190,12 +197,18 @@ namespace DallaVia.Flows
                             SysExceptInfo excep = new SysExceptInfo(ex);
                             excep.WriteExceptLogToTxt();
                         }
-                        plateResultList.RemoveAt(0);
+                        lock (plateResultList)
+                        {
+                            plateResultList.RemoveAt(0);
+                        }
                         showConfirmDialog = true;
                     }
                     else
                     {
-                        taskIsFinish = true;
+                        lock (plateResultList)
+                        {
+                            taskIsFinish = plateResultList.Count() == 0;
+                        }
                         showConfirmDialog = false;
                     }
                     Thread.Sleep(5);
