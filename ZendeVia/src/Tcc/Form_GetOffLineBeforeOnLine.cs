@@ -664,7 +664,10 @@ namespace ZendeVia.Tcc
                                     // Queued right after saveChargeRecord, including records it
                                     // skipped as duplicates, so the delete pass removes every
                                     // record this loop handed to it.
-                                    OffLineImage_Thread.OffLineList.Add(new OffLine(exitDeviceIp, exitTime));
+                                    lock (OffLineImage_Thread.OffLineList)
+                                    {
+                                        OffLineImage_Thread.OffLineList.Add(new OffLine(exitDeviceIp, exitTime));
+                                    }
                                 }
                                 else
                                 {
@@ -702,23 +705,26 @@ namespace ZendeVia.Tcc
                             // deleteChargeRecord is true only when both the record and its picture
                             // were deleted. Either outcome advances the bar by one and only the
                             // failure count differs.
-                            foreach (OffLine oneRecord in OffLineImage_Thread.OffLineList)
+                            lock (OffLineImage_Thread.OffLineList)
                             {
-                                count++;
-                                if (deleteChargeRecord(oneRecord.DeviceIp, oneRecord.TimeStamp))
+                                foreach (OffLine oneRecord in OffLineImage_Thread.OffLineList)
                                 {
-                                    progess.LabelStr = string.Format("正在删除相机{0}记录...{1}/{2},失败{3}", oneRecord.DeviceIp, count, OffLineImage_Thread.OffLineList.Count(), failCount);
-                                    progess.Worker.ReportProgress(count);
+                                    count++;
+                                    if (deleteChargeRecord(oneRecord.DeviceIp, oneRecord.TimeStamp))
+                                    {
+                                        progess.LabelStr = string.Format("正在删除相机{0}记录...{1}/{2},失败{3}", oneRecord.DeviceIp, count, OffLineImage_Thread.OffLineList.Count(), failCount);
+                                        progess.Worker.ReportProgress(count);
+                                    }
+                                    else
+                                    {
+                                        failCount++;
+                                        progess.LabelStr = string.Format("正在删除相机{0}记录...{1}/{2},失败{3}", oneRecord.DeviceIp, count, OffLineImage_Thread.OffLineList.Count(), failCount);
+                                        progess.Worker.ReportProgress(count);
+                                    }
                                 }
-                                else
-                                {
-                                    failCount++;
-                                    progess.LabelStr = string.Format("正在删除相机{0}记录...{1}/{2},失败{3}", oneRecord.DeviceIp, count, OffLineImage_Thread.OffLineList.Count(), failCount);
-                                    progess.Worker.ReportProgress(count);
-                                }
+                                // Clearing here leaves the shared list empty for the next exit device.
+                                OffLineImage_Thread.OffLineList.Clear();
                             }
-                            // Clearing here leaves the shared list empty for the next exit device.
-                            OffLineImage_Thread.OffLineList.Clear();
                         }
                     }
                     // Completion and disconnect follow the same sequence as in getParkingRecord,

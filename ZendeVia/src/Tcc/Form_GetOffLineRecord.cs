@@ -676,7 +676,10 @@ namespace ZendeVia.Tcc
                                 //计入记录表
                                 saveChargeRecord(entranceNo, strEntranceTime, strEntranceIp, strCardType, exitPlateNo, exitTime, strExitIp, chargeMoney);
                                 //计入缓冲表--为了方便删除相机
-                                OffLineImage_Thread.OffLineList.Add(new OffLine(strExitIp, exitTime));
+                                lock (OffLineImage_Thread.OffLineList)
+                                {
+                                    OffLineImage_Thread.OffLineList.Add(new OffLine(strExitIp, exitTime));
+                                }
                                 progess.LabelStr = String.Format("{0}/{1},失败{2}条", i + 1, recordNumdNum, errCount);
                                 progess.Worker.ReportProgress(i + 1);
 
@@ -702,26 +705,29 @@ namespace ZendeVia.Tcc
                             // 1-based position in the queue, used in the label, e.g. 4/12.
                             int i = 0;//当前数
                             int delErrCount = 0;//失败条数
-                            foreach (OffLine offLine in OffLineImage_Thread.OffLineList)
+                            lock (OffLineImage_Thread.OffLineList)
                             {
-                                i++;
-                                // A record counts as deleted only when both the record and its
-                                // picture were removed; failures are counted but not retried.
-                                if (deleteChargeRecord(offLine.DeviceIp, offLine.TimeStamp))
+                                foreach (OffLine offLine in OffLineImage_Thread.OffLineList)
                                 {
-                                    progess.LabelStr = String.Format("正在删除相机{0}记录...{1}/{2},失败{3}", offLine.DeviceIp, i, OffLineImage_Thread.OffLineList.Count(), delErrCount);
-                                    progess.Worker.ReportProgress(i);
+                                    i++;
+                                    // A record counts as deleted only when both the record and its
+                                    // picture were removed; failures are counted but not retried.
+                                    if (deleteChargeRecord(offLine.DeviceIp, offLine.TimeStamp))
+                                    {
+                                        progess.LabelStr = String.Format("正在删除相机{0}记录...{1}/{2},失败{3}", offLine.DeviceIp, i, OffLineImage_Thread.OffLineList.Count(), delErrCount);
+                                        progess.Worker.ReportProgress(i);
+                                    }
+                                    else
+                                    {
+                                        delErrCount++;
+                                        progess.LabelStr = String.Format("正在删除相机{0}记录...{1}/{2},失败{3}", offLine.DeviceIp, i, OffLineImage_Thread.OffLineList.Count(), delErrCount);
+                                        progess.Worker.ReportProgress(i);
+                                    }
                                 }
-                                else
-                                {
-                                    delErrCount++;
-                                    progess.LabelStr = String.Format("正在删除相机{0}记录...{1}/{2},失败{3}", offLine.DeviceIp, i, OffLineImage_Thread.OffLineList.Count(), delErrCount);
-                                    progess.Worker.ReportProgress(i);
-                                }
+                                // Cleared even when some deletions failed, so those records remain on
+                                // the camera for a later run to read again.
+                                OffLineImage_Thread.OffLineList.Clear();
                             }
-                            // Cleared even when some deletions failed, so those records remain on
-                            // the camera for a later run to read again.
-                            OffLineImage_Thread.OffLineList.Clear();
                         }
                     }
                     //提取结束,关闭连接IP

@@ -25,7 +25,7 @@ namespace DallaVia.Threads
         private bool stopFlag;
         /// <summary>
         /// Filled by other code with pairs of device address and record timestamp; entries are
-        /// handled strictly from the front.
+        /// handled strictly from the front. Entries are added, taken and walked under its lock.
         /// </summary>
         public static List<OffLine> OffLineList = new List<OffLine>();
 
@@ -52,12 +52,15 @@ namespace DallaVia.Threads
         {
             while (!stopFlag)
             {
-                if (OffLineList.Count() > 0)
+                lock (OffLineList)
                 {
-                    deleteChargeRecord(OffLineList[0].DeviceIp, OffLineList[0].TimeStamp);
-                    // The entry is removed whatever the SDK returned, so a failed deletion is not
-                    // retried.
-                    OffLineList.RemoveAt(0);
+                    if (OffLineList.Count() > 0)
+                    {
+                        deleteChargeRecord(OffLineList[0].DeviceIp, OffLineList[0].TimeStamp);
+                        // The entry is removed whatever the SDK returned, so a failed deletion is not
+                        // retried.
+                        OffLineList.RemoveAt(0);
+                    }
                 }
                 Thread.Sleep(50);
             }
