@@ -261,6 +261,18 @@ namespace Tests.DallaVia
         }
 
         [Fact]
+        public void TheFreeSpacesReachingABoardBeforeItsConnectionIsMadeSendNothing()
+        {
+            // The entry lane's two-row board on the network; the lane's count thread asks for the
+            // free spaces before the board's own thread has connected.
+            Tcc_DeviceInfo board = new Tcc_DeviceInfo { DeviceID = Guid.NewGuid(), DeviceName = "余位屏", DeviceModel = "31", DeviceType = "02", ConnectMode = "01", DeviceIP = "127.0.0.1", DevicePort = 27001, MachineNo = 1 };
+            Insert(new Tcc_DeviceInfoService(), board);
+            inChannel.DeviceStandard = board.DeviceID;
+            new Tcc_LedSmallConMng(inChannel, board).UpdateLedVehicleCount(0);
+            Pub_OptInfoService.OptLogout();
+        }
+
+        [Fact]
         public void MonthlyCarLeavesFreeWithoutThePaymentDialog()
         {
             string plate = NewPlate();

@@ -2218,6 +2218,10 @@ namespace DallaVia
             {
                 return;
             }
+            if (ledTcpSmallProMng == null)
+            {
+                return;
+            }
             int strLen;
             TransitState transitState = TransitState.Out_OK;
             if (Flag == 0)
