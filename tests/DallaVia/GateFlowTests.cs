@@ -263,12 +263,13 @@ namespace Tests.DallaVia
         [Fact]
         public void TheFreeSpacesReachingABoardBeforeItsConnectionIsMadeSendNothing()
         {
-            // The entry lane's two-row board on the network; the lane's count thread asks for the
-            // free spaces before the board's own thread has connected.
+            // The entry lane's two-row board, on the network or behind the camera; the lane's count
+            // thread asks for the free spaces before the board's own thread has connected.
             Tcc_DeviceInfo board = new Tcc_DeviceInfo { DeviceID = Guid.NewGuid(), DeviceName = "余位屏", DeviceModel = "31", DeviceType = "02", ConnectMode = "01", DeviceIP = "127.0.0.1", DevicePort = 27001, MachineNo = 1 };
             Insert(new Tcc_DeviceInfoService(), board);
             inChannel.DeviceStandard = board.DeviceID;
             new Tcc_LedSmallConMng(inChannel, board).UpdateLedVehicleCount(0);
+            new Tcc_LedSmallTCConMng(inChannel, board, camIn).UpdateLedVehicleCount(0);
             Pub_OptInfoService.OptLogout();
         }
 

@@ -1925,7 +1925,7 @@ namespace DallaVia
         /// Shows the remaining spaces of the channel's area together with an optional greeting and
         /// wording. Flag 0 selects the entry greeting and any other value the exit greeting. The
         /// display device is read using channelInfo.DeviceStandard as the id, and nothing is sent
-        /// when that device or the area is not found.
+        /// when that device or the area is not found, or before ledSmallNetTask has made the manager.
         /// </summary>
         public void UpdateLedVehicleCount(int Flag)
         {
@@ -1935,6 +1935,10 @@ namespace DallaVia
                 return;
             }
             if (ledDeviceInfo == null)
+            {
+                return;
+            }
+            if (ledTcpSmallProMng == null)
             {
                 return;
             }
