@@ -253,6 +253,21 @@ namespace Tests.ZendeVia.Monitoring
         }
 
         [Fact]
+        public void APlateCorrectionWithNoEntryRecordListedChangesNothing()
+        {
+            // The plate screen's entry query got no list (as when it fails), so no record is chosen;
+            // the operator types a plate and presses 纠错.
+            using (UpdateForm form = new UpdateForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                Lanes.Find<TextBox>(form, "textVehicleNo").Text = "粤B12345";
+                Assert.Empty(Lanes.DismissMessageBoxes(Lanes.Find<Button>(form, "button1").PerformClick));
+                Assert.True(form.Visible);
+            }
+        }
+
+        [Fact]
         public void HandHeldTerminalListenerKeepsWhatATerminalSends()
         {
             UdpMobileMng.getInstance().InintUdpoInfo(27008);

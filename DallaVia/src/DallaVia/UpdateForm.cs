@@ -305,7 +305,8 @@ namespace DallaVia
 
         /// <summary>
         /// The fields are filled inside a BeginInvoke, so they update after the setter has already
-        /// returned and run on the UI thread whichever thread changed the row.
+        /// returned and run on the UI thread whichever thread changed the row; a failure there is
+        /// logged.
         /// </summary>
         private void showVehicleInInfo(Report_VehicleInInfo vehicleInInfo)
         {
@@ -316,38 +317,46 @@ namespace DallaVia
 
             ShowDetailInfoThread Invoker = new ShowDetailInfoThread(delegate
             {
-                this.textUserName.Text = vehicleInInfo.UserName;
-                this.textDeptName.Text = vehicleInInfo.DeptName;
-                this.textVehicleNo.Text = vehicleInInfo.VehicleNo;
+                try
+                {
+                    this.textUserName.Text = vehicleInInfo.UserName;
+                    this.textDeptName.Text = vehicleInInfo.DeptName;
+                    this.textVehicleNo.Text = vehicleInInfo.VehicleNo;
 
-                this.textTransitTime.Text = vehicleInInfo.InTime.ToString();
-                this.textChannelName.Text = vehicleInInfo.InChannelName;
-                this.textCardTypeName.Text = vehicleInInfo.UserTypeName;
-                this.textAreaName.Text = vehicleInInfo.AreaName;
-                this.textOptName.Text = vehicleInInfo.InOptName;
-                this.textRemark.Text = vehicleInInfo.Remark;
+                    this.textTransitTime.Text = vehicleInInfo.InTime.ToString();
+                    this.textChannelName.Text = vehicleInInfo.InChannelName;
+                    this.textCardTypeName.Text = vehicleInInfo.UserTypeName;
+                    this.textAreaName.Text = vehicleInInfo.AreaName;
+                    this.textOptName.Text = vehicleInInfo.InOptName;
+                    this.textRemark.Text = vehicleInInfo.Remark;
 
-                // File.Exists is false for a null, empty or missing path, so the capture picture
-                // is cleared rather than left showing the previous record.
-                if (File.Exists(vehicleInInfo.InImageFile))
-                {
-                    this.pictureInInfoImage.Load(vehicleInInfo.InImageFile);
-                }
-                else
-                {
-                    this.pictureInInfoImage.Image = null;
-                }
+                    // File.Exists is false for a null, empty or missing path, so the capture
+                    // picture is cleared rather than left showing the previous record.
+                    if (File.Exists(vehicleInInfo.InImageFile))
+                    {
+                        this.pictureInInfoImage.Load(vehicleInInfo.InImageFile);
+                    }
+                    else
+                    {
+                        this.pictureInInfoImage.Image = null;
+                    }
 
-                // The second picture comes from the registered vehicle looked up by plate. When no
-                // vehicle is found, the picture is cleared.
-                Tcc_VehicleInfo vehicleInfo = DallaViaervices.ReadVehicleInfo(vehicleInInfo.VehicleNo);
-                if (vehicleInfo != null)
-                {
-                    this.showImageView(vehicleInfo.Photos);
+                    // The second picture comes from the registered vehicle looked up by plate.
+                    // When no vehicle is found, the picture is cleared.
+                    Tcc_VehicleInfo vehicleInfo = DallaViaervices.ReadVehicleInfo(vehicleInInfo.VehicleNo);
+                    if (vehicleInfo != null)
+                    {
+                        this.showImageView(vehicleInfo.Photos);
+                    }
+                    else
+                    {
+                        this.showImageView(null);
+                    }
                 }
-                else
+                catch (Exception exp)
                 {
-                    this.showImageView(null);
+                    SysExceptInfo exceptInfo = new SysExceptInfo(exp);
+                    exceptInfo.WriteExceptLogToTxt();
                 }
             });
 
@@ -381,37 +390,46 @@ namespace DallaVia
 
         /// <summary>
         /// Corrects a plate. The check against the old plate is on the untrimmed text, while the
-        /// stored value is trimmed.
+        /// stored value is trimmed. A failure, such as no record or no data service after a failed
+        /// query, is logged.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            if (this.textVehicleNo.Text.Trim() == string.Empty)
+            try
             {
-                SysMessageBox.ShowMessageBoxStop(this, "对不起，车牌号码不能为空，请输入规范的车牌号码！");
-                return;
+                if (this.textVehicleNo.Text.Trim() == string.Empty)
+                {
+                    SysMessageBox.ShowMessageBoxStop(this, "对不起，车牌号码不能为空，请输入规范的车牌号码！");
+                    return;
+                }
+
+                if (this.textVehicleNo.Text == this.curItemInfo.VehicleNo)
+                {
+                    SysMessageBox.ShowMessageBoxStop(this, "车牌号码未修改，请输入规范的新车牌号码！");
+                    return;
+                }
+
+                if (SysMessageBox.MessageBoxQuestion(this, "纠错是对识别错误的车牌号码进行修正，确定需要纠错码？"))
+                {
+                    // The new and old plates go in through the object array, not into the text. Every
+                    // entry record carrying the old plate is rewritten, not just the selected one.
+                    string sqlText = "Update Report_VehicleInInfo Set VehicleNo = {0} Where VehicleNo = {1} ";
+
+                    dataProvide.ExecuteSQL(sqlText, new object[] { this.textVehicleNo.Text.Trim(), this.curItemInfo.VehicleNo });
+                    // Dropping the service makes the next access through dataProvide fetch a fresh
+                    // one.
+                    this.dataProvide = null;
+
+                    this.textQueryNo.Text = this.textVehicleNo.Text;
+                    // Reloads the cached list under the new plate; the grid is rebound only when
+                    // showDataGridInfo next runs.
+                    this.queryVehicleInInfo(this.textQueryNo.Text, this.dtpBegTime.Value, this.dtpEndTime.Value);
+                }
             }
-
-            if (this.textVehicleNo.Text == this.curItemInfo.VehicleNo)
+            catch (Exception exp)
             {
-                SysMessageBox.ShowMessageBoxStop(this, "车牌号码未修改，请输入规范的新车牌号码！");
-                return;
-            }
-
-            if (SysMessageBox.MessageBoxQuestion(this, "纠错是对识别错误的车牌号码进行修正，确定需要纠错码？"))
-            {
-                // The new and old plates go in through the object array, not into the text. Every
-                // entry record carrying the old plate is rewritten, not just the selected one.
-                string sqlText = "Update Report_VehicleInInfo Set VehicleNo = {0} Where VehicleNo = {1} ";
-
-                dataProvide.ExecuteSQL(sqlText, new object[] { this.textVehicleNo.Text.Trim(), this.curItemInfo.VehicleNo });
-                // Dropping the service makes the next access through dataProvide fetch a fresh
-                // one.
-                this.dataProvide = null;
-
-                this.textQueryNo.Text = this.textVehicleNo.Text;
-                // Reloads the cached list under the new plate; the grid is rebound only when
-                // showDataGridInfo next runs.
-                this.queryVehicleInInfo(this.textQueryNo.Text, this.dtpBegTime.Value, this.dtpEndTime.Value);
+                SysExceptInfo exceptInfo = new SysExceptInfo(exp);
+                exceptInfo.WriteExceptLogToTxt();
             }
         }
 
