@@ -224,6 +224,11 @@ namespace DallaVia
         /// </summary>
         private bool aliPayBack = false;
         /// <summary>
+        /// The terminal payment thread started last; an earlier one ends at its next pass, so only
+        /// this one drives the terminal.
+        /// </summary>
+        private Thread aliPosPayThread;
+        /// <summary>
         /// Form handle read on the UI thread before StartETCPay runs on the thread pool. It is
         /// handed to the ETC manager, and each ETC callback ignores calls whose handle differs from
         /// this form's Handle.
@@ -684,7 +689,7 @@ namespace DallaVia
                 if ( DallaViaervices.AliPos.ContainsKey(ChannelIDStr))
                 {
                     if (!this.timer8.Enabled) this.timer8.Enabled = true;
-                    Thread aliPosPayThread = new Thread(StartAliPosPay);
+                    aliPosPayThread = new Thread(StartAliPosPay);
                     aliPosPayThread.Start();
                 }
                 else
@@ -695,7 +700,7 @@ namespace DallaVia
                     if (otherChannel != null && DallaViaervices.AliPosId.ContainsKey(otherChannel))
                     {
                         if (!this.timer8.Enabled) this.timer8.Enabled = true;
-                        Thread aliPosPayThread = new Thread(StartAliPosPay);
+                        aliPosPayThread = new Thread(StartAliPosPay);
                         aliPosPayThread.Start();
                     }
                 }
@@ -713,7 +718,8 @@ namespace DallaVia
 			// Recomputes the fee after a change of type, discount or coupon. It copies the chosen
 			// card type into the record and recalculates MustMoney, except for a manual entry that
 			// is not over-time. It then applies the percentage, updates the display, uploads a
-			// changed price again and starts the terminal thread again.
+			// changed price again, cancels a terminal payment still waiting and starts the terminal
+			// thread again.
 			if (this.inOutInfo == null) return;
 			decimal discount = this.getDiscount();
             
@@ -779,9 +785,15 @@ namespace DallaVia
                     }
                 }
             }
+            // A payment still waiting on the terminal is cancelled as on close, before the new fee
+            // is asked for.
+            if (aliDevId > 0 && !aliPayBack)
+            {
+                EPayClient.sdk.TWParkDev.TWCancel(aliDevId);
+            }
             if (DallaViaervices.AliPosId.ContainsKey(ChannelIDStr))
             {
-                Thread aliPosPayThread = new Thread(StartAliPosPay);
+                aliPosPayThread = new Thread(StartAliPosPay);
                 aliPosPayThread.Start();
             }
             else
@@ -789,7 +801,7 @@ namespace DallaVia
                 string otherChannel = DallaViaervices.getTwoCameraChannel(transitInfo.ChannelInfo);
                 if (otherChannel != null && DallaViaervices.AliPosId.ContainsKey(otherChannel))
                 {
-                    Thread aliPosPayThread = new Thread(StartAliPosPay);
+                    aliPosPayThread = new Thread(StartAliPosPay);
                     aliPosPayThread.Start();
                 }
             }
@@ -801,7 +813,8 @@ namespace DallaVia
         /// Runs on a background thread and polls the terminal every 500 ms until it reports status
         /// 0. It then requests the fee with a 60-second wait. On success it stores a result with
         /// PayType "2" in HtPayResult under the entry RecordID, where timer8 finds it and confirms.
-        /// On failure it retries after 7 seconds, for at most three attempts.
+        /// On failure it retries after 7 seconds, for at most three attempts. Once a later thread
+        /// has replaced it, it stops at its next pass.
         /// </summary>
         private void StartAliPosPay()
         {
@@ -817,7 +830,7 @@ namespace DallaVia
                 int pStatus = 1;
                 int pBusy = -1;
                 int initCount = 0;
-                while (aliDevId > 0)
+                while (aliDevId > 0 && aliPosPayThread == Thread.CurrentThread)
                 {
                     ret = EPayClient.sdk.TWParkDev.TWGetStatus(aliDevId, ref pStatus, ref pBusy);
                     if (ret == 0 && pStatus == 0)
