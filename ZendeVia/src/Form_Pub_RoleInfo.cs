@@ -418,13 +418,16 @@ namespace ZendeVia
                 DataOperateType = DataOptType.Browse;
                 return;
             }
-            Pub_RoleInfo showRowDataInfo = null, roleInfo = curItemInfo;
+            Pub_RoleInfo showRowDataInfo = null;
             // The base helper removes deleteItems using the service and the page list, and returns
             // the row to show next in showRowDataInfo.
             DeleteDataInfo(curPageInfos, deleteItems, dataProvide, ref curRowIndex, ref showRowDataInfo);
             //删除对应的权限信息
-            if (!curPageInfos.Contains(roleInfo))
-                dataProvide.ExecuteSQL("Delete From Pub_RolePurviewInfo Where RoleID = {0} ", roleInfo.RoleID);
+            // Each group that left the page was deleted (a delete answered No leaves them all
+            // there), whichever row is the current one.
+            foreach (Pub_RoleInfo roleInfo in deleteItems)
+                if (!curPageInfos.Contains(roleInfo))
+                    dataProvide.ExecuteSQL("Delete From Pub_RolePurviewInfo Where RoleID = {0} ", roleInfo.RoleID);
             curItemInfo = showRowDataInfo;
         }
         /// <summary>

@@ -20,7 +20,8 @@ namespace Tests.ZendeVia
     /// a page can be deleted. After a refused delete (001005's administrator) and a blacklist delete
     /// with rows left (004008) the screen is back in browse mode, and the pager counts a row that 新增
     /// adds. A delete answered No (001004) keeps the role, its rights and the row 保存 then stores; one
-    /// refused for two selected roles keeps both and their rights.
+    /// refused for two selected roles keeps both and their rights; one of the selected role while
+    /// another is the current row takes the deleted role's rights and keeps the other's.
     /// </summary>
     [Collection("Db_Manager")]
     public class BaseFormTests
@@ -253,6 +254,53 @@ namespace Tests.ZendeVia
                 Pub_RoleInfo admin = roles.ReadOneInfo(Pub_Admin.AdminID);
                 admin.RoleLevel = adminLevel;
                 roles.OptOneDataInfo(DataOptType.Update, admin);
+            }
+        }
+
+        [Fact]
+        public void ADeleteOfTheSelectedRoleWhileAnotherIsCurrentTakesTheDeletedRolesRightsOnly()
+        {
+            int adminLevel;
+            Pub_RoleInfo gone = new Pub_RoleInfo(Guid.NewGuid(), "R" + DateTime.Now.Ticks % 100000000, ""), kept = new Pub_RoleInfo(Guid.NewGuid(), "S" + DateTime.Now.Ticks % 100000000, "");
+            using (Pub_RoleInfoService roles = new Pub_RoleInfoService())
+            {
+                adminLevel = roles.ReadOneInfo(Pub_Admin.AdminID).RoleLevel;
+                foreach (Pub_RoleInfo r in new[] { gone, kept })
+                {
+                    r.RoleLevel = adminLevel + 1;
+                    Assert.True(roles.OptOneDataInfo(DataOptType.Insert, r));
+                }
+            }
+            using (Pub_RolePurviewService purviews = new Pub_RolePurviewService())
+                Assert.True(purviews.OptBatchDataInfo(DataOptType.Insert, new[] { gone, kept }.SelectMany(r => new[] { new Pub_RolePurviewInfo(r.RoleID, "002"), new Pub_RolePurviewInfo(r.RoleID, "002005") }).ToArray()));
+            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
+
+            FormTestHost.Run(OpenFromMenu("001004"), f =>
+            {
+                FormBaseInfo form = (FormBaseInfo)f;
+                DataGridView grid = form.dataGridPager1.CurDataGridView;
+                // kept is the current row and gone alone is selected, as a click on gone and two Ctrl+clicks on kept
+                // leave them; 删除, answered Yes.
+                SelectRow<Pub_RoleInfo>(form, r => r.RoleID == kept.RoleID);
+                grid.ClearSelection();
+                grid.Rows[Field<List<Pub_RoleInfo>>(form, "curPageInfos").FindIndex(r => r.RoleID == gone.RoleID)].Selected = true;
+                form.dataOptButton1.btDelete.PerformClick();
+            });
+            Pub_OptInfoService.OptLogout();
+
+            using (Pub_RolePurviewService purviews = new Pub_RolePurviewService())
+            using (Pub_RoleInfoService roles = new Pub_RoleInfoService())
+            {
+                Assert.Null(roles.ReadOneInfo(gone.RoleID));
+                int goneRights = purviews.ReadInfoListByRoleID(gone.RoleID).Count;
+                int keptRights = purviews.ReadInfoListByRoleID(kept.RoleID).Count;
+                purviews.OptBatchDataInfo(DataOptType.Delete, purviews.ReadInfoListByRoleID(gone.RoleID).Concat(purviews.ReadInfoListByRoleID(kept.RoleID)).ToArray());
+                roles.OptOneDataInfo(DataOptType.Delete, roles.ReadOneInfo(kept.RoleID));
+                Pub_RoleInfo admin = roles.ReadOneInfo(Pub_Admin.AdminID);
+                admin.RoleLevel = adminLevel;
+                roles.OptOneDataInfo(DataOptType.Update, admin);
+                Assert.Equal(0, goneRights);
+                Assert.Equal(2, keptRights);
             }
         }
 
