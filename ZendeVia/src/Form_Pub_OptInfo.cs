@@ -164,11 +164,9 @@ namespace ZendeVia
         }
         void comBoxRoleID_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.curItemInfo != null)
-            {
-                this.moduleTreeView1.CurRoleID = curItemInfo.RoleID;
-                this.moduleTreeView1.ShowRolePurviewInfo();
-            }
+            //取下拉框选中的权限组，不读curItemInfo：它会把各控件的值(含上一行的备注)写进正在显示的行
+            this.moduleTreeView1.CurRoleID = this.comBoxRoleID.SelectedValue == null ? Guid.Empty : (Guid)this.comBoxRoleID.SelectedValue;
+            this.moduleTreeView1.ShowRolePurviewInfo();
         }
         void textConfirmPass_CustomerValidated(object sender, CustomerEventArgs e)
         {

@@ -21,7 +21,8 @@ namespace Tests.ZendeVia
     /// with rows left (004008) the screen is back in browse mode, and the pager counts a row that 新增
     /// adds. A delete answered No (001004) keeps the role, its rights and the row 保存 then stores; one
     /// refused for two selected roles keeps both and their rights; one of the selected role while
-    /// another is the current row takes the deleted role's rights and keeps the other's.
+    /// another is the current row takes the deleted role's rights and keeps the other's. An operator
+    /// shown after one of another role (001005) shows and keeps its own remark.
     /// </summary>
     [Collection("Db_Manager")]
     public class BaseFormTests
@@ -301,6 +302,42 @@ namespace Tests.ZendeVia
                 roles.OptOneDataInfo(DataOptType.Update, admin);
                 Assert.Equal(0, goneRights);
                 Assert.Equal(2, keptRights);
+            }
+        }
+
+        [Fact]
+        public void AnOperatorShownAfterOneOfAnotherRoleKeepsItsOwnRemark()
+        {
+            string mark = "0" + DateTime.Now.Ticks % 100000000;
+            Pub_OptInfo first = new Pub_OptInfo(Guid.NewGuid(), mark + "1", "甲" + mark, Tcc_UserLibriary.CommFun.DES.EncryptDES(string.Empty), Pub_Admin.OptID) { Remark = "first" };
+            Pub_OptInfo second = new Pub_OptInfo(Guid.NewGuid(), mark + "2", "乙" + mark, Tcc_UserLibriary.CommFun.DES.EncryptDES(string.Empty), Pub_Admin.CwID) { Remark = "second" };
+            using (Pub_OptInfoService service = new Pub_OptInfoService())
+                foreach (Pub_OptInfo opt in new[] { first, second })
+                    Assert.True(service.OptOneDataInfo(DataOptType.Insert, opt));
+            Assert.True(Pub_OptInfoService.OptLogin(Pub_OptInfoService.AdminOptCode, string.Empty, Tcc_UserLibriary.CommFun.DES.DecryptDES));
+
+            string shown = null;
+            FormTestHost.Run(OpenFromMenu("001005"), f =>
+            {
+                FormBaseInfo form = (FormBaseInfo)f;
+                SelectRow<Pub_OptInfo>(form, p => p.OptID == first.OptID);
+                SelectRow<Pub_OptInfo>(form, p => p.OptID == second.OptID);
+                shown = FormTestHost.Find<Control>(f, "textRemark").Text;
+                form.dataOptButton1.btSave.PerformClick();
+            });
+            Pub_OptInfoService.OptLogout();
+
+            using (Pub_SysShortcutService shortcuts = new Pub_SysShortcutService())
+            using (Pub_OptInfoService service = new Pub_OptInfoService())
+            {
+                string stored = service.ReadOneInfo(second.OptID).Remark;
+                foreach (Pub_OptInfo opt in new[] { first, second })
+                {
+                    shortcuts.OptBatchDataInfo(DataOptType.Delete, shortcuts.ReadInfoListByOptID(opt.OptID).ToArray());
+                    service.OptOneDataInfo(DataOptType.Delete, service.ReadOneInfo(opt.OptID));
+                }
+                Assert.Equal("second", shown);
+                Assert.Equal("second", stored);
             }
         }
 
