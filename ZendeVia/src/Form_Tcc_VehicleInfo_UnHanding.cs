@@ -375,8 +375,7 @@ namespace ZendeVia
                     string vehModel = (string)e.Value;
                     if (vehModel == null || vehModel.Trim().Equals(""))
                     {
-                        htVechiInfoModel[vehModel] = "未知";
-                        e.Value = htVechiInfoModel[vehModel];
+                        e.Value = "未知";
                         e.FormattingApplied = true;
                     }
                     else

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Db_Models;
@@ -14,7 +15,8 @@ namespace Tests.ZendeVia
 {
     /// <summary>
     /// 人员基本信息管理 (menu 004004): its buttons open 延期/充值/报停/恢复/注销 for the chosen
-    /// owner, and each writes the rows its report (005017, 005001, 005018, 005019) reads.
+    /// owner, and each writes the rows its report (005017, 005001, 005018, 005019) reads. 恢复 lists
+    /// a suspended vehicle saved without a model as 未知.
     /// </summary>
     [Collection("Db_Manager")]
     public class OwnerButtonsTests
@@ -56,6 +58,36 @@ namespace Tests.ZendeVia
         static Report_LossOptLogInfo[] Logs(string plate)
         {
             return GateFlowTests.Rows<Report_LossOptLogInfo>("select * from Report_LossOptLogInfo where VehicleNo = {0}", plate).ToArray();
+        }
+
+        [Fact]
+        public void RestoreShowsASuspendedVehicleWithoutModelAsUnknown()
+        {
+            string tag = (DateTime.Now.Ticks / 10 % 100000).ToString("D5");
+            Pub_UseBaseInfo owner = new Pub_UseBaseInfo { UserNo = "7" + tag + "01", UserName = "车主" + tag, DeptCode = "", Tels = "13900000000", BirthDate = DateTime.Now, VehicleCount = 1 };
+            string plate = "粤M" + tag;
+            GateFlowTests.Insert(new Pub_UseBaseInfoService(), owner);
+            // Suspended (报停), and saved by 004001 with no model chosen.
+            Tcc_VehicleInfo car = VehicleInfoFormTests.Vehicle(plate, owner.UserID, owner.UserNo, owner.UserName);
+            car.UseState = "02";
+            car.VehicleModel = null;
+            GateFlowTests.Insert(new Tcc_VehicleInfoService(), car);
+
+            // As the owner screen's 恢复 opens it for the chosen person; the model cell as the grid formats it.
+            Form_Pub_UseBaseInfo.userInfo = owner;
+            object model = null;
+            List<string> boxes;
+            using (Form_Tcc_VehicleInfo_UnHanding form = new Form_Tcc_VehicleInfo_UnHanding())
+                boxes = Lanes.DismissMessageBoxes(() =>
+                {
+                    form.Init();
+                    model = form.dataGridPager1.CurDataGridView.Rows.Cast<DataGridViewRow>().Single(r => ((Tcc_VehicleInfo)r.DataBoundItem).VehicleNo == plate).Cells["VehicleModel"].FormattedValue;
+                });
+            Form_Pub_UseBaseInfo.userInfo = null;
+            using (Tcc_VehicleInfoService vehicles = new Tcc_VehicleInfoService())
+                vehicles.OptOneDataInfo(DataOptType.Delete, vehicles.ReadOneInfoByCarNum(plate));
+            Assert.Equal("未知", model);
+            Assert.Empty(boxes);
         }
 
         [Fact]
