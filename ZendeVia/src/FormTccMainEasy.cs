@@ -3,7 +3,8 @@
  * operator: one ModuleView tile per menu group (three-character codes) the operator's role may
  * use, and the group's screens when a group is clicked (OnEventMenuNavicat); the operator's
  * shortcuts (Pub_SysShortcutInfo) show as QuickModuleView tiles until a group is chosen. The
- * background workers of the program's run start when the window loads and stop in StopThread and
+ * background workers of the program's run start when the window loads (and again in StartThread
+ * when the database settings dialog, which stops them, closes unchanged) and stop in StopThread and
  * when it closes.
  */
 using System;
@@ -131,7 +132,7 @@ namespace ZendeVia
         /// <summary>
         /// 启动系统后台线程
         /// </summary>
-        private void StartThread()
+        public void StartThread()
         {
             optDayTotalThread = new OptDayTotal_Thread();
             optDayTotalThread.StartThread();

@@ -14,7 +14,7 @@ namespace Tests.DallaVia
     [Collection("Db_Manager")]
     public class DayTotalTests
     {
-        static Report_VehicleInOutInfo Charge(decimal money, Guid areaId)
+        internal static Report_VehicleInOutInfo Charge(decimal money, Guid areaId)
         {
             DateTime now = DateTime.Now;
             Report_VehicleInOutInfo charge = new Report_VehicleInOutInfo

@@ -279,6 +279,40 @@ namespace Tests.ZendeVia.Reports
         }
 
         /// <summary>
+        /// Opened from the main window (系统设置's 数据库配置), the database settings dialog stops the main window's
+        /// background threads while it is open; closed with the settings unchanged, the program goes on and they run
+        /// again: a charge recorded after it closed is totalled into the day totals.
+        /// </summary>
+        [Fact]
+        public void ClosedUnchangedFromTheMainWindowTheStoppedThreadsRunAgain()
+        {
+            Tcc_AreaInfo area = new Tcc_AreaInfo { AreaID = Guid.NewGuid(), AreaName = "外场", VehicleCount = 100, TempCount = 100, SpareCount = 100, BigAreaL = true, ShowCountMode = "01", FullInMode = "01", ForbidInAction = "01" };
+            global::Tests.DallaVia.GateFlowTests.Insert(new Tcc_AreaInfoService(), area);
+            FormTccMainEasy main = FormTccMainEasy.GetInstance();
+            main.Show();
+            try
+            {
+                using (Form_Sys_DBConfig form = new Form_Sys_DBConfig())
+                {
+                    form.Show(main);
+                    form.Close();
+                }
+                Report_VehicleInOutInfo charge = global::Tests.DallaVia.DayTotalTests.Charge(5, area.AreaID);
+                Assert.NotNull(global::Tests.DallaVia.GateFlowTests.WaitFor(() =>
+                {
+                    using (Report_VehicleInOutService service = new Report_VehicleInOutService())
+                        return service.ReadFirstInfoBySQL<Report_VehicleInOutInfo>(null,
+                            "select * from Report_VehicleInOutInfo where RecordID = {0} and TotalFlat = 1", charge.RecordID);
+                }, 60));
+            }
+            finally
+            {
+                main.StopThread();
+                main.Dispose();
+            }
+        }
+
+        /// <summary>
         /// Form_Sys_DBConfig creates a database from sql\V81_Create.sql on the SQL Server stand-in, as
         /// a user does it from the main window: type a database name, press 创建数据库. The database has
         /// its own name so the other tests' Park81 is untouched; the settings it saves are put back after.
@@ -319,6 +353,8 @@ namespace Tests.ZendeVia.Reports
                     restore(xmlFile, savedXml);
                     form.Close();
                 }
+                // Closed unchanged, it started the main window's threads again: the main window is not open here.
+                FormTccMainEasy.GetInstance().StopThread();
                 string connect = string.Format("Server=127.0.0.1; Database={0}; User ID=Sa; Password=;Connect Timeout=10", dbName);
                 // The LINQ tables are there, and those only hand-written SQL uses.
                 foreach (string table in new[] { "Report_VehicleInOutInfo", "Report_RobotPay", "Tcc_TempCharge", "SyncTableInfo", "temp_interface" })

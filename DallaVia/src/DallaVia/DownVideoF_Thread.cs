@@ -3,8 +3,8 @@
  * repeatedly asks DownVideoF to send its queued commands level by level. StartThread initialises
  * the camera and white-list SDKs, clears the shared DownVideoF.StopFlag and creates the workers.
  * AddChannelThread and DeleteChannelThread later adjust the static downVideoFList, and StopThread
- * raises every worker's stop flag. Each worker polls every 5 ms and runs a full command pass 5
- * seconds after a clean pass, or 1 second after a failed one.
+ * raises every worker's stop flag and empties the list. Each worker polls every 5 ms and runs a
+ * full command pass 5 seconds after a clean pass, or 1 second after a failed one.
  */
 using System;
 using System.Collections.Generic;
@@ -114,7 +114,8 @@ namespace DallaVia
         {
 
             // threadStopStatus is false while stop flags are being raised, and becomes true once
-            // every worker in the list has been signalled.
+            // every worker in the list has been signalled. The stopped workers leave the list, so
+            // a StartThread after this one lists only the workers it starts.
             threadStopStatus = false;
             foreach (DownVideoF_Thread downThread in downVideoFList)
             {
@@ -125,6 +126,7 @@ namespace DallaVia
                     break;
                 }
             }
+            downVideoFList.Clear();
             threadStopStatus = true;
         }
 

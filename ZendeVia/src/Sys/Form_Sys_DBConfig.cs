@@ -5,7 +5,8 @@
  * settings, then splits a script into batches in sqlList. It runs every batch in one transaction
  * on a background thread that posts progress to the UI with BeginInvoke. The upgrade button does
  * the same with an update script. On close the stored settings are compared with a snapshot taken
- * at construction, and a change makes the application exit. btnSave.Enabled doubles as the idle
+ * at construction, and a change makes the application exit; closed unchanged from the main window,
+ * the main window's threads that Load stopped start again. btnSave.Enabled doubles as the idle
  * flag, so closing is refused while any operation has the buttons disabled.
  */
 using System;
@@ -103,8 +104,8 @@ namespace ZendeVia.Sys
             // Because Load always sets this, a close after loading takes the exit branch whenever
             // FormClosed sees changed settings.
             exitFlag = true;
-            // Cleared while the dialog is open; FormClosed sets it back to true only on the branch
-            // that does not exit.
+            // Cleared while the dialog is open; FormClosed sets it back to true only on the branches
+            // that do not exit.
             FormTccMainEasy.checkLoginStatus = false;
             this.initDBConnectionString();
             // Asks the main form instance to stop its thread while the connection may be changed.
@@ -682,6 +683,14 @@ namespace ZendeVia.Sys
                         FormTccMainEasy.checkLoginStatus = true;
                     }
                 }
+            }
+            else if (!isClose)
+            {
+                // Closed unchanged from the main window: the program goes on, so the login check
+                // and the main window's threads that Load stopped start again.
+                isClose = true;
+                FormTccMainEasy.checkLoginStatus = true;
+                mainForm.StartThread();
             }
         }
 
