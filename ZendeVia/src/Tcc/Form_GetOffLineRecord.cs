@@ -1503,18 +1503,17 @@ namespace ZendeVia.Tcc
                         //创建回调实例
                         if (fGetOffLineImageCBExRouter == null)
                         {
-                            // Callbacks are registered only while their delegate field is still
-                            // null, that is on the first successful connection in this form's
-                            // lifetime, and with that connection's handle.
+                            // Each delegate is created once, on the first successful connection
+                            // in this form's lifetime; both are registered with every new handle.
                             fGetOffLineImageCBExRouter = new PelbeLix_SDK.FGetOffLineImageCBEx(this.FGetOffLineImageCBEx);
-                            //注册回调--脱机图片
-                            PelbeLix_SDK.Net_RegOffLineImageRecvEx(tHandle, fGetOffLineImageCBExRouter, IntPtr.Zero);
                         }
+                        //注册回调--脱机图片
+                        PelbeLix_SDK.Net_RegOffLineImageRecvEx(tHandle, fGetOffLineImageCBExRouter, IntPtr.Zero);
                         if (fGetOffLinePayRecordCBRouter == null)
                         {
                             fGetOffLinePayRecordCBRouter = new PelbeLix_SDK.FGetOffLinePayRecordCB(this.FGetOffLinePayRecordCB);
-                            PelbeLix_SDK.Net_RegOffLinePayRecord(tHandle, fGetOffLinePayRecordCBRouter, IntPtr.Zero);
                         }
+                        PelbeLix_SDK.Net_RegOffLinePayRecord(tHandle, fGetOffLinePayRecordCBRouter, IntPtr.Zero);
                         return tHandle;
                     }
                     else
