@@ -1,13 +1,18 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using DallaVia;
+using DallaVia.SDK_PelbeLix;
 using Db_Models;
 using Db_Services;
 using Net_Devices;
@@ -196,6 +201,41 @@ namespace Tests.ZendeVia.Monitoring
                 Assert.Empty(Lanes.Find<ListView>(form, "lvRecord").Items);
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void AnOffLinePaidExitWithAPictureKeepsIt()
+        {
+            // The camera SDK calls the form back with a paid exit and its panorama picture.
+            new Lanes("11");
+            Tests.Forms.ChargeInfoFormTests.CreateTableFromScript("temp_interface");
+            Lanes.PostsComeToThisThread();
+            Pub_OptInfoService.CurOptInfo = new Pub_OptInfo(Guid.NewGuid(), "888888", "系统管理员");
+            string plate = "京G" + (DateTime.Now.Ticks % 100000).ToString("D5"), time = DateTime.Now.ToString("yyyyMMddHHmmss") + "123";
+            var pay = new PelbeLix_SDK.T_VehPayRsp { acPlate = new byte[16], acEntryTime = new byte[24], acExitTime = new byte[24], uiRequired = 50 };
+            Encoding.Default.GetBytes(plate).CopyTo(pay.acPlate, 0);
+            Encoding.Default.GetBytes(time).CopyTo(pay.acEntryTime, 0);
+            Encoding.Default.GetBytes(time).CopyTo(pay.acExitTime, 0);
+            byte[] jpeg;
+            using (Bitmap bmp = new Bitmap(64, 48))
+            using (MemoryStream ms = new MemoryStream())
+            {
+                bmp.Save(ms, ImageFormat.Jpeg);
+                jpeg = ms.ToArray();
+            }
+            GCHandle pinned = GCHandle.Alloc(jpeg, GCHandleType.Pinned);
+            using (Form_GetOffLineRecord form = new Form_GetOffLineRecord())
+            {
+                form.Show();
+                typeof(Form_GetOffLineRecord).GetField("CurrentDeviceIp", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "127.0.0.1");
+                var pic = new PelbeLix_SDK.T_PicInfo { uiPanoramaPicLen = (uint)jpeg.Length, ptPanoramaPicBuff = pinned.AddrOfPinnedObject() };
+                object[] args = { 0, (byte)0, pay, (uint)Marshal.SizeOf(pay), pic, IntPtr.Zero };
+                Assert.Equal(0, typeof(Form_GetOffLineRecord).GetMethod("FGetOffLinePayRecordCB", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args));
+                form.Close();
+            }
+            pinned.Free();
+            Report_VehicleInOutInfo saved = DallaViaervices.ReadVehicleInOutInfo(plate, time.Insert(14, "."));
+            Assert.True(File.Exists(Path.Combine(Tcc_UserLibriary.CommFun.ImageHelper.CUR_IMAGEHEAD, saved.OutImageFile)), saved.OutImageFile);
         }
 
         [Fact]

@@ -1884,6 +1884,14 @@ namespace ZendeVia.Tcc
                     DateTime markNumFirstTime = new DateTime(int.Parse(tempCsDate.Substring(0, 4)), int.Parse(tempCsDate.Substring(4, 2)), int.Parse(tempCsDate.Substring(6, 2)), int.Parse(tempCsDate.Substring(8, 2)), int.Parse(tempCsDate.Substring(10, 2)), int.Parse(tempCsDate.Substring(12, 2)), int.Parse(tempCsDate.Substring(15, 3)));
                     string tempTime = markNumFirstTime.ToString("yyyy_MMdd_HHmm_ss_fff");
                     string fileName = string.Format("{0}\\{1}.jpg", tempPath, tempTime);
+                    // The panorama is written and moved as in FGetOffLineImageCBEx.
+                    if (ptPicInfo.ptPanoramaPicBuff != IntPtr.Zero && ptPicInfo.uiPanoramaPicLen != 0)
+                    {
+                        byte[] picData = new byte[ptPicInfo.uiPanoramaPicLen];
+                        Marshal.Copy(ptPicInfo.ptPanoramaPicBuff, picData, 0, (int)ptPicInfo.uiPanoramaPicLen);
+                        File.WriteAllBytes(fileName, picData);
+                        fileName = moveJpegImageFile(fileName);
+                    }
                     fileName = getImageFileName(exitPicPath, fileName, fileName);
                     //***获取车辆入场信息***
                     Tcc_VehicleInfo vehicleInfo = DallaViaervices.ReadVehicleInfo(exitPlateNo);
