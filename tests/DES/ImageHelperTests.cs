@@ -23,5 +23,16 @@ namespace Tests.DES
             using (var back = Image.FromFile(written))
                 Assert.Equal(new Size(4, 3), back.Size);
         }
+
+        [Fact]
+        public void ABitmapMadeInMemoryBecomesBmpBytes()
+        {
+            using (var bmp = new Bitmap(4, 3))
+            using (var back = global::DES.ImageHelper.BytesToImage(global::DES.ImageHelper.ImageToBytes(bmp)))
+            {
+                Assert.Equal(ImageFormat.Bmp, back.RawFormat);
+                Assert.Equal(new Size(4, 3), back.Size);
+            }
+        }
     }
 }

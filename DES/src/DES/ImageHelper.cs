@@ -17,8 +17,8 @@ namespace DES
         ///<param name="image">要转换的Image</param>
         public static byte[] ImageToBytes(Image image)
         {
-            // Only JPEG, PNG, BMP, GIF and Icon are re-encoded. Any other raw format writes
-            // nothing, so the result is an empty array.
+            // Only JPEG, PNG, BMP (a bitmap made in memory is saved as BMP), GIF and Icon are
+            // re-encoded. Any other raw format writes nothing, so the result is an empty array.
             ImageFormat format = image.RawFormat;
             using (MemoryStream ms = new MemoryStream())
             {
@@ -26,7 +26,7 @@ namespace DES
                 { image.Save(ms, ImageFormat.Jpeg); }
                 else if (format.Equals(ImageFormat.Png))
                 { image.Save(ms, ImageFormat.Png); }
-                else if (format.Equals(ImageFormat.Bmp))
+                else if (format.Equals(ImageFormat.Bmp) || format.Equals(ImageFormat.MemoryBmp))
                 { image.Save(ms, ImageFormat.Bmp); }
                 else if (format.Equals(ImageFormat.Gif))
                 { image.Save(ms, ImageFormat.Gif); }
