@@ -43,6 +43,7 @@ namespace Common
             catch (Exception exp)
             {
                 log.Log(Log.LogConstant.LogType.Exception, module, "Error occurs on ConvertToList modules: {0}.", exp.Message);
+                throw;
             }
             return varlist;  //返回目标类型的集合  
 
