@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using DallaVia;
 using Db_Models;
 using Db_Services;
+using Net_Devices;
+using Tests.Devices;
 using Tests.ZendeVia.Monitoring;
 using Xunit;
 
@@ -271,6 +275,54 @@ namespace Tests.DallaVia
             new Tcc_LedSmallConMng(inChannel, board).UpdateLedVehicleCount(0);
             new Tcc_LedSmallTCConMng(inChannel, board, camIn).UpdateLedVehicleCount(0);
             Pub_OptInfoService.OptLogout();
+        }
+
+        /// <summary>The frames a board behind the camera is sent through it.</summary>
+        class CameraSerial : LedTCSmallProtocolMng
+        {
+            internal readonly List<byte[]> Sent = new List<byte[]>();
+
+            public override long execCommand(byte[] content)
+            {
+                Sent.Add(content);
+                return 0;
+            }
+        }
+
+        [Fact]
+        public void WithTheProvinceHiddenAnEightCharacterPlateReachesTheBoardsWhole()
+        {
+            // 其他设置's OtherDisplayNoCN: the boards show the user type (临) in the province's place.
+            OnLineMonitoringTests.SetParam("OtherDisplayNoCN", "1");
+            try
+            {
+                Tcc_TransitInfo car = new Tcc_TransitInfo { PlateResult = PlateResultData.GetPlateResult("粤B12345D", "绿色", "", "0", DateTime.Now, "", inChannel, camIn, 0) };
+                string ip = "127.0.0." + new Random().Next(2, 255);
+                Tcc_DeviceInfo board = new Tcc_DeviceInfo { DeviceID = Guid.NewGuid(), DeviceName = "显示屏", DeviceModel = "31", DeviceType = "02", ConnectMode = "01", DeviceIP = ip, DevicePort = 27001, MachineNo = 1 };
+                using (DevicePeer peer = new DevicePeer("led", ip))
+                {
+                    Tcc_LedSmallConMng led = new Tcc_LedSmallConMng(inChannel, board);
+                    led.StartLedSmallNetThread();
+                    // The board answered the heartbeat and took the lane's settings.
+                    Assert.True(OnLineMonitoringTests.PumpUntil(() => peer.Count("voice/settings") >= 4));
+                    led.PlaySoundProc(car, TransitState.No_Purview, null);
+                    Assert.True(peer.Logged("0x0B area 0: 临B12345D"));
+                    led.StopFlag = true;
+                    TcpSocketNetMng.StopFlag = false;
+                }
+
+                Tcc_LedSmallTCConMng tc = new Tcc_LedSmallTCConMng(inChannel, board, camIn);
+                CameraSerial camera = new CameraSerial();
+                typeof(Tcc_LedSmallTCConMng).GetField("ledTcpSmallProMng", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(tc, camera);
+                tc.PlaySoundProc(car, TransitState.No_Purview, null);
+                string shown = BitConverter.ToString(Encoding.Default.GetBytes("临B12345D"));
+                Assert.Contains(camera.Sent, frame => BitConverter.ToString(frame).Contains(shown));
+            }
+            finally
+            {
+                OnLineMonitoringTests.SetParam("OtherDisplayNoCN", "0");
+                Pub_OptInfoService.OptLogout();
+            }
         }
 
         [Fact]

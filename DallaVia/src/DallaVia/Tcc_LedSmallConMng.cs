@@ -1838,8 +1838,8 @@ namespace DallaVia
         /// <returns></returns>
         private string getUserTypeCnName(int userTypeCode)
         {
-            // Codes outside 0 to 3 give an empty prefix, so the plate row then starts with the six
-            // kept characters.
+            // Codes outside 0 to 3 give an empty prefix, so the plate row then starts with the
+            // characters kept after the first.
             string userTypeString = string.Empty;
             switch (userTypeCode)
             {
@@ -1874,13 +1874,13 @@ namespace DallaVia
             short ledWith = 63;
             int sendWith = 0;
             // For plates of at least 7 characters, the OtherDisplayNoCN setting drops the first
-            // character and keeps the next six, led by the user type character. An 8-character
-            // plate also loses its last character. Shorter plates are shown unchanged.
+            // character and keeps the rest, led by the user type character. Shorter plates are
+            // shown unchanged.
             if (rowInfo1.Length >= 7)
             {
                 if (Tcc_GeneralParams.OtherDisplayNoCN)
                 {
-                    lCarNoInfo = rowInfo1.Substring(1, 6);
+                    lCarNoInfo = rowInfo1.Substring(1);
                     lCarNoInfo = getUserTypeCnName(userTypeCode) + lCarNoInfo;
                 }
                 else
@@ -2083,7 +2083,7 @@ namespace DallaVia
             {
                 if (Tcc_GeneralParams.OtherDisplayNoCN)
                 {
-                    lCarNoInfo = rowInfo1.Substring(1, 6);
+                    lCarNoInfo = rowInfo1.Substring(1);
                     lCarNoInfo = getUserTypeCnName(userTypeCode) + lCarNoInfo;
                 }
                 else

@@ -1631,14 +1631,14 @@ namespace DallaVia
             string sWelcomeInfo1 = rowInfo1;
             short wFontw = 0x3F;
             int iLen = 0;
-            // With OtherDisplayNoCN set, a text of 7 or more characters keeps only characters 1 to
-            // 6 and is prefixed with the user type label; for example "京A12345" for user type 2
+            // With OtherDisplayNoCN set, a text of 7 or more characters drops its first character
+            // and is prefixed with the user type label; for example "京A12345" for user type 2
             // becomes "月A12345".
             if (rowInfo1.Length >= 7)
             {
                 if (Tcc_GeneralParams.OtherDisplayNoCN)
                 {
-                    sWelcomeInfo1 = rowInfo1.Substring(1, 6);
+                    sWelcomeInfo1 = rowInfo1.Substring(1);
                     sWelcomeInfo1 = getUserTypeCnName(userTypeCode) + sWelcomeInfo1;
                 }
                 else
@@ -1793,7 +1793,7 @@ namespace DallaVia
             {
                 if (Tcc_GeneralParams.OtherDisplayNoCN)
                 {
-                    sWelcomeInfo1 = rowInfo1.Substring(1, 6);
+                    sWelcomeInfo1 = rowInfo1.Substring(1);
                     sWelcomeInfo1 = getUserTypeCnName(userTypeCode) + sWelcomeInfo1;
                 }
                 else
