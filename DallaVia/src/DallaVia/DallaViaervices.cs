@@ -4118,6 +4118,7 @@ namespace DallaVia
                         }
                         catch (Exception)
                         {
+                            retState = TransitState.Out_Not;
                         }
                         OpenFormCount--;
                         form.Dispose();
