@@ -382,6 +382,42 @@ namespace Tests.ZendeVia.Reports
             }
         }
 
+        /// <summary>
+        /// The create and update workers run each script batch as it is (a batch may hold braces, as a GUID default
+        /// does), and the progress each queues shows its own batch, also when the window thread runs it after the loop.
+        /// </summary>
+        [Fact]
+        public void ScriptBatchesWithBracesRunAndShowTheirOwnProgress()
+        {
+            List<string> tips = new List<string>();
+            Timer dismiss = dismissMessageBoxes(new List<string>());
+            try
+            {
+                using (Form_Sys_DBConfig form = new Form_Sys_DBConfig())
+                {
+                    form.Show(FormTccMainEasy.GetInstance());
+                    Label tip = (Label)field(form, "lblTipMessage");
+                    tip.TextChanged += delegate { tips.Add(tip.Text); };
+                    ((ProgressBar)field(form, "progressBar1")).Maximum = 2;
+                    foreach (string worker in new[] { "doCreateDBUpdateProgress", "doUpdateProgress" })
+                    {
+                        // Run on this (the window) thread, the worker's queued progress runs once it has returned.
+                        ((List<string>)field(form, "sqlList")).AddRange(new[] { "select '{x}'", "select '{y}'" });
+                        form.GetType().GetMethod(worker, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                        Application.DoEvents();
+                    }
+                    form.Close();
+                }
+                FormTccMainEasy.GetInstance().StopThread();
+            }
+            finally
+            {
+                dismiss.Stop();
+            }
+            Assert.Equal(new[] { "数据库创建成功，即将初始化数据表...", "正在创建数据表1/2", "正在创建数据表2/2", "数据库创建完成",
+                "正在升级数据库1/2", "正在升级数据库2/2", "数据库升级完成" }, tips);
+        }
+
         private static void restore(string xmlFile, string savedXml)
         {
             if (savedXml == null)

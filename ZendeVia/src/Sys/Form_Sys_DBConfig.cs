@@ -320,12 +320,15 @@ namespace ZendeVia.Sys
                     for (int i = 0; i < sqlList.Count(); i++)
                     {
                         cmd.Transaction = sqlTrans;
-                        cmd.CommandText = string.Format(sqlList[i]);
+                        cmd.CommandText = sqlList[i];
                         cmd.ExecuteNonQuery();
+                        // The delegate runs later on the UI thread, when the loop has moved on and the list may
+                        // be cleared: it shows this batch's number and the count as they are now.
+                        int n = i + 1, count = sqlList.Count();
                         mi1 = new MethodInvoker(delegate()
                         {
-                            this.lblTipMessage.Text = string.Format("正在创建数据表{0}/{1}", i + 1, sqlList.Count());
-                            this.progressBar1.Value = i + 1;
+                            this.lblTipMessage.Text = string.Format("正在创建数据表{0}/{1}", n, count);
+                            this.progressBar1.Value = n;
                         });
                         this.BeginInvoke(mi1);
                         // Paces the batches by at least 100 ms each, so a 40-batch script takes
@@ -457,12 +460,13 @@ namespace ZendeVia.Sys
                     for (int i = 0; i < sqlList.Count(); i++)
                     {
                         cmd.Transaction = sqlTrans;
-                        cmd.CommandText = string.Format(sqlList[i]);
+                        cmd.CommandText = sqlList[i];
                         cmd.ExecuteNonQuery();
+                        int n = i + 1, count = sqlList.Count();
                         mi = new MethodInvoker(delegate()
                         {
-                            this.lblTipMessage.Text = string.Format("正在升级数据库{0}/{1}", i + 1, sqlList.Count());
-                            this.progressBar1.Value = i + 1;
+                            this.lblTipMessage.Text = string.Format("正在升级数据库{0}/{1}", n, count);
+                            this.progressBar1.Value = n;
                         });
                         this.BeginInvoke(mi);
                         Thread.Sleep(100);
