@@ -242,6 +242,16 @@ namespace Db_Services
                 textWriter.WriteString(htConfig["PayNextTime"].ToString());
                 textWriter.WriteEndElement();
 
+                // Every other setting loaded from the file (StartToOnLine, Total, ZeroMoney, ...) is
+                // written back as it is, so the rewritten file keeps it.
+                foreach (DictionaryEntry entry in htConfig)
+                {
+                    string key = entry.Key.ToString();
+                    if (key != "UnitName" && key != "DayNight" && key != "PayNextTime")
+                    {
+                        textWriter.WriteElementString(key, entry.Value.ToString());
+                    }
+                }
 
                 textWriter.WriteEndElement();
                 textWriter.Close();
@@ -259,8 +269,8 @@ namespace Db_Services
         }
 
         /// <summary>
-        /// This overload also writes StartToOnLine and MoneyNoDialog; the single-argument overload
-        /// rewrites the whole file and drops them.
+        /// This overload also writes StartToOnLine and MoneyNoDialog from its arguments; like the
+        /// single-argument overload, it writes back every other setting htConfig holds.
         /// </summary>
         public static bool SaveConfigStringToXml(string unitName, string startToOnLine, string sMoneyNoDialog)
         {
@@ -302,6 +312,15 @@ namespace Db_Services
                 textWriter.WriteStartElement("PayNextTime");
                 textWriter.WriteString(htConfig["PayNextTime"].ToString());
                 textWriter.WriteEndElement();
+
+                foreach (DictionaryEntry entry in htConfig)
+                {
+                    string key = entry.Key.ToString();
+                    if (key != "UnitName" && key != "StartToOnLine" && key != "MoneyNoDialog" && key != "DayNight" && key != "PayNextTime")
+                    {
+                        textWriter.WriteElementString(key, entry.Value.ToString());
+                    }
+                }
 
                 textWriter.WriteEndElement();
                 textWriter.Close();
