@@ -2338,6 +2338,13 @@ namespace ZendeVia
                 SysMessageBox.ShowMessageBoxInfo(this, "最后一个车牌号码不能删除");
                 return;
             }
+            // In edit mode the save deletes each listed plate's row and then writes the edited
+            // record, so the plate that record was read with cannot be deleted here.
+            if (DataOperateType == DataOptType.Update && cbxHasVehicle.Text.Equals(preCarNum))
+            {
+                SysMessageBox.ShowMessageBoxInfo(this, "当前编辑的车牌号码不能删除");
+                return;
+            }
             // The selected plate moves from the kept list to the delete list; the database row is
             // deleted only by the next save.
             tempVehicleList.Remove(cbxHasVehicle.Text);
