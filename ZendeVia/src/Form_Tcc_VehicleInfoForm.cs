@@ -1013,7 +1013,7 @@ namespace ZendeVia
                 if (columns[e.ColumnIndex].Name.Equals("UseState"))
                 {
                     string key = (string)e.Value;
-                    if (key.Length < 1)
+                    if (key == null || key.Length < 1)
                     {
                         return;
                     }
@@ -1027,7 +1027,7 @@ namespace ZendeVia
                 else if (columns[e.ColumnIndex].Name.Equals("CardTypeCode"))
                 {
                     string key = (string)e.Value;
-                    if (key.Length < 1)
+                    if (key == null || key.Length < 1)
                     {
                         return;
                     }
@@ -1042,7 +1042,7 @@ namespace ZendeVia
                 else if (columns[e.ColumnIndex].Name.Equals("VehicleModel"))
                 {
                     string key = (string)e.Value;
-                    if (key.Length < 1)
+                    if (key == null || key.Length < 1)
                     {
                         return;
                     }
@@ -1061,7 +1061,7 @@ namespace ZendeVia
                 else if (columns[e.ColumnIndex].Name.Equals("OpenRule"))
                 {
                     string key = (string)e.Value;
-                    if (key.Length < 1)
+                    if (key == null || key.Length < 1)
                     {
                         return;
                     }
@@ -1082,7 +1082,7 @@ namespace ZendeVia
                 else if (columns[e.ColumnIndex].Name.Equals("OptCode") || columns[e.ColumnIndex].Name.Equals("PublishOptCode"))
                 {
                     string key = (string)e.Value;
-                    if (key.Length < 1)
+                    if (key == null || key.Length < 1)
                     {
                         return;
                     }
