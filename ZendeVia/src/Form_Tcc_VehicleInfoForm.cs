@@ -1679,6 +1679,12 @@ namespace ZendeVia
                 // plates just added.
                 iQueryableInfo = dataProvide.ReadInfoListByUserNo(user.UserNo).AsQueryable();
             }
+            else
+            {
+                // A refused record stays in the editor; Save, which disabled itself, takes it
+                // again once corrected.
+                btnSave.Enabled = true;
+            }
         }
 
         /// <summary>
@@ -2266,8 +2272,8 @@ namespace ZendeVia
 
         private void btnAddRow_Click(object sender, EventArgs e)
         {
-            // Add enables Save, and Save disables itself before saving, so each new record is
-            // saved once per click of Add.
+            // Add enables Save, and Save disables itself before saving and is enabled again when
+            // the checks refuse the record, so each new record is saved once per click of Add.
             btnSave.Enabled = true;
             insertDataInfo();
         }
