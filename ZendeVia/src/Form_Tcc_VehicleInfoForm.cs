@@ -1869,7 +1869,7 @@ namespace ZendeVia
                 // Reads the whole file into memory and builds the image from a memory stream, so
                 // the file is closed once the image exists; `Image.FromStream` needs its stream to
                 // stay open for as long as the image is used.
-                FileStream fs = new FileStream(fname, FileMode.Open);	//文件流
+                FileStream fs = new FileStream(fname, FileMode.Open, FileAccess.Read);	//文件流
                 byte[] pic = new byte[fs.Length];						//图片缓存
                 fs.Position = 0;
                 fs.Read(pic, 0, (int)fs.Length);
